@@ -1,0 +1,20 @@
+using System.Windows.Forms;
+using VeldaLin.Arbeitsplatz;
+using VeldaLin.BaseLib.Controls.Forms;
+using VeldaLin.BaseLib.Helpers;
+using VeldaLin.BaseLib.Helpers.Lib;
+using VeldaLin.Configuration;
+using VeldaLin.Data.XPO;
+using VeldaLin.Data.XPO.DataObjectBase;
+using VeldaLin.Data.XPO.Managed;
+using VeldaLin.Documents;
+using VeldaLin.Logger;
+
+
+namespace VeldaLin.Verwaltung.Funktionen.Leiher
+{
+    /// <summary>
+    /// Chooses which borrower data the generated password is built from.
+    /// </summary>
+    internal enum PasswordGenerationMode { LastNameId, NameVorname, Geburtstag}
+}

@@ -1,0 +1,33 @@
+#region Using-Direktiven
+using System;
+using System.Diagnostics.CodeAnalysis;
+using System.Windows.Forms;
+
+using DevExpress.XtraEditors;
+
+using VeldaLin.Data.Exchange.Xml.Verwaltung;
+using VeldaLin.Data.Functions;
+using VeldaLin.Data.OutputPrices;
+using VeldaLin.Data.Query;
+using VeldaLin.Data.Query.Templates;
+using VeldaLin.WBSession;
+using VeldaLin.Verwaltung.Kunden.Adressen;
+using DevExpress.XtraGrid.Views.Grid;
+#endregion Using-Direktiven
+
+namespace VeldaLin.Verwaltung.Historie.Ausleihe
+{
+    internal partial class frmMehrfachleihe : VeldaLin.BaseLib.Controls.Forms.VeldaLinBaseForm
+    {
+        #region SavedAusleihe
+        /// <summary>
+        /// Notification signature for a saved loan record. The two suppressions keep a custom
+        /// delegate nested in the form instead of EventHandler, so subscribers attach handlers
+        /// matching (object, EventArgs).
+        /// </summary>
+        [SuppressMessage("Microsoft.Design", "CA1003:UseGenericEventHandlerInstances")]
+        [SuppressMessage("Microsoft.Design", "CA1034:NestedTypesShouldNotBeVisible")]
+        public delegate void SavedAusleihe(object sender, EventArgs e);
+        #endregion SavedAusleihe
+    }
+}

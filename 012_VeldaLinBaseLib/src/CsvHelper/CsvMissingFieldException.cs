@@ -1,0 +1,45 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace VeldaLin.BaseLib.CsvHelper
+{
+	///<summary>
+	/// Represents errors that occur while reading a CSV file.
+	///</summary>
+	public class CsvMissingFieldException : CsvReaderException
+	{
+		///<summary>
+		/// Initializes a new instance of the <see cref="CsvMissingFieldException"/> class.
+		///</summary>
+		public CsvMissingFieldException() {}
+
+		///<summary>
+		/// Initializes a new instance of the <see cref="CsvMissingFieldException"/> class with a
+		/// specified error message.
+		///</summary>
+		///<param name="message">The message that describes the error.</param>
+		public CsvMissingFieldException( string message ) : base( message ) {}
+
+		///<summary>
+		/// Initializes a new instance of the <see cref="CsvMissingFieldException"/> class with a
+		/// specified error message and a reference to the inner exception that is the cause of
+		/// this exception.
+		///</summary>
+		///<param name="message">The message that describes the error.</param>
+		///<param name="innerException">The exception that is the cause of the current exception,
+		/// or a null reference if no inner exception is specified.</param>
+		public CsvMissingFieldException( string message, Exception innerException )
+			: base( message, innerException ) {}
+
+		///<summary>
+		/// Initializes a new instance of the <see cref="CsvMissingFieldException"/> class with serialized
+		/// data.
+		///</summary>
+		///<param name="info">The System.Runtime.Serialization.SerializationInfo that holds
+		/// the serialized object data about the exception being thrown.</param>
+		///<param name="context">The System.Runtime.Serialization.StreamingContext that contains
+		/// contextual information about the source or destination.</param>
+		public CsvMissingFieldException( SerializationInfo info, StreamingContext context )
+			: base( info, context ) {}
+	}
+}

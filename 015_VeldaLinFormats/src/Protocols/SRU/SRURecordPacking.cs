@@ -1,0 +1,10 @@
+namespace VeldaLin.Formats.Protocols.SRU
+{
+    /// <summary>
+    /// SRU record packing; XML is the only value.
+    /// </summary>
+    public enum SRURecordPacking
+    {
+        XML
+    }
+}

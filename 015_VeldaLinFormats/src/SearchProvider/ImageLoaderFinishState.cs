@@ -1,0 +1,13 @@
+namespace VeldaLin.Formats.SearchProvider
+{
+    /// <summary>
+    /// Outcome of loading an image; WithtoutIsbn is one of the possible states.
+    /// </summary>
+    public enum ImageLoaderFinishState
+    {
+        NotStarted,
+        Success,
+        WithtoutIsbn,
+        NoImageFound,
+    }
+}
