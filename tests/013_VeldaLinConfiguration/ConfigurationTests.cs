@@ -1,0 +1,66 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using VeldaLin.Configuration;
+using Xunit;
+
+namespace VeldaLin.Tests.Configuration
+{
+    public class ConfigurationTests
+    {
+        private static string NewAppDataPath()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "h013-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(path);
+            VeldaLin.Configuration.Configuration.AppDataPath = path;
+            return path;
+        }
+
+        [Fact]
+        public void SavedConfigurationLoadsWithItsValues()
+        {
+            NewAppDataPath();
+            var saved = new VeldaLin.Configuration.Configuration();
+            saved.BiblioName = "Schulbibliothek Test";
+            saved.ProxyMode = eProxyMode.UserProxy;
+            saved.BeitragsModus = BeitragsModus.Quartalsweise;
+            saved.LetzteDatenbanken = new List<LastUsedDatabase>
+            {
+                new LastUsedDatabase { DatabaseAlias = "Test", DatabaseProvider = "Provider.SQLite", UnencryptedConnectionString = "data source=test.veldalin" }
+            };
+            saved.LetzteFilterMedien.Add(new LastUsedFilter("[Titel] = 'A'") { Bezeichner = "Titel A" });
+            saved.SchliesstageKonfiguration.ListeSchliesstage.Add(new Schliesstag { SchliesstagDatum = new DateTime(2026, 12, 24), SchliesstagName = "Heiligabend" });
+            Assert.True(saved.Save());
+
+            var loaded = new VeldaLin.Configuration.Configuration();
+            Assert.True(loaded.Load(true));
+
+            Assert.Equal("Schulbibliothek Test", loaded.BiblioName);
+            Assert.Equal(eProxyMode.UserProxy, loaded.ProxyMode);
+            Assert.Equal(BeitragsModus.Quartalsweise, loaded.BeitragsModus);
+            LastUsedDatabase database = Assert.Single(loaded.LetzteDatenbanken);
+            Assert.Equal("Test", database.DatabaseAlias);
+            Assert.Equal("data source=test.veldalin", database.UnencryptedConnectionString);
+            Assert.Equal("Titel A", Assert.Single(loaded.LetzteFilterMedien).Bezeichner);
+            Assert.Equal(new DateTime(2026, 12, 24), Assert.Single(loaded.SchliesstageKonfiguration.ListeSchliesstage).SchliesstagDatum);
+        }
+
+        [Fact]
+        public void ConfigurationFileIsWrittenAndReadUnderAppDataPath()
+        {
+            string appDataPath = NewAppDataPath();
+            var configuration = new VeldaLin.Configuration.Configuration();
+            Assert.Equal(Path.Combine(appDataPath, "VeldaLin.config"), configuration.AppConfigurationName);
+            Assert.Throws<FileNotFoundException>(() => configuration.Load(true));
+
+            configuration.ProxyServer = "proxy.local";
+            configuration.Save();
+
+            Assert.True(File.Exists(Path.Combine(appDataPath, "VeldaLin.config")));
+            var other = new VeldaLin.Configuration.Configuration();
+            Assert.True(other.IsConfigFileInstalled());
+            Assert.True(other.Load(true));
+            Assert.Equal("proxy.local", other.ProxyServer);
+        }
+    }
+}
