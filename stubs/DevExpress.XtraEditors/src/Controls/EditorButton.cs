@@ -1,0 +1,85 @@
+// Stand-in for DevExpress.XtraEditors.Controls.EditorButton and its collection (DevExpress
+// controls): the buttons of a button editor (ellipsis, drop-down, glyph...).
+using System.Collections.ObjectModel;
+using System.Drawing;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public class EditorButton
+    {
+        public EditorButton()
+        {
+        }
+
+        public EditorButton(ButtonPredefines kind)
+        {
+            Kind = kind;
+        }
+
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
+            ImageLocation imageLocation, Image image, KeyShortcut shortcut, AppearanceObject appearance,
+            AppearanceObject appearanceHovered, AppearanceObject appearancePressed, AppearanceObject appearanceDisabled,
+            string toolTip, object tag, SuperToolTip superTip, bool enableImageTransparency)
+            : this(kind)
+        {
+            Caption = caption;
+            Width = width;
+            Enabled = enabled;
+            Visible = visible;
+            IsLeft = isLeft;
+            ImageOptions.Image = image;
+            ToolTip = toolTip;
+            Tag = tag;
+            SuperTip = superTip;
+        }
+
+        public ButtonPredefines Kind { get; set; }
+        public string Caption { get; set; }
+        public int Width { get; set; } = -1;
+        public bool Enabled { get; set; } = true;
+        public bool Visible { get; set; } = true;
+        public bool IsLeft { get; set; }
+        public EditorButtonImageOptions ImageOptions { get; } = new EditorButtonImageOptions();
+        public string ToolTip { get; set; }
+        public object Tag { get; set; }
+        public SuperToolTip SuperTip { get; set; }
+    }
+
+    /// <summary>Stand-in for DevExpress.XtraEditors.Controls.EditorButtonImageOptions.</summary>
+    public class EditorButtonImageOptions
+    {
+        public Image Image { get; set; }
+    }
+
+    /// <summary>Stand-in for DevExpress.XtraEditors.Controls.EditorButtonCollection.</summary>
+    public class EditorButtonCollection : Collection<EditorButton>
+    {
+        internal event System.EventHandler Changed;
+
+        public void AddRange(EditorButton[] buttons)
+        {
+            foreach (var button in buttons)
+                Items.Add(button);
+            Changed?.Invoke(this, System.EventArgs.Empty);
+        }
+
+        protected override void InsertItem(int index, EditorButton item)
+        {
+            base.InsertItem(index, item);
+            Changed?.Invoke(this, System.EventArgs.Empty);
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            base.RemoveItem(index);
+            Changed?.Invoke(this, System.EventArgs.Empty);
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            Changed?.Invoke(this, System.EventArgs.Empty);
+        }
+    }
+}

@@ -1,0 +1,161 @@
+// Stand-in for the item classes and item collections of DevExpress.XtraEditors.Controls
+// (DevExpress controls): combo box items, checked list items and look-up columns.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraEditors.Controls
+{
+    /// <summary>A list that tells its owner of each change, but once for a BeginUpdate/EndUpdate batch.</summary>
+    public class NotifyingCollection<T> : Collection<T>
+    {
+        private int _updating;
+
+        internal event EventHandler Changed;
+
+        public void BeginUpdate() => _updating++;
+
+        public void EndUpdate()
+        {
+            _updating--;
+            OnChanged();
+        }
+
+        public void AddRange(T[] items)
+        {
+            foreach (var item in items)
+                Items.Add(item);
+            OnChanged();
+        }
+
+        private void OnChanged()
+        {
+            if (_updating == 0)
+                Changed?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected override void InsertItem(int index, T item)
+        {
+            base.InsertItem(index, item);
+            OnChanged();
+        }
+
+        protected override void SetItem(int index, T item)
+        {
+            base.SetItem(index, item);
+            OnChanged();
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            base.RemoveItem(index);
+            OnChanged();
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            OnChanged();
+        }
+    }
+
+    /// <summary>Stand-in for DevExpress.XtraEditors.Controls.ComboBoxItemCollection.</summary>
+    public class ComboBoxItemCollection : NotifyingCollection<object>
+    {
+    }
+
+    /// <summary>Stand-in for DevExpress.XtraEditors.Controls.CheckedListBoxItem: a value with its text and check state.</summary>
+    public class CheckedListBoxItem
+    {
+        public CheckedListBoxItem()
+        {
+        }
+
+        public CheckedListBoxItem(object value)
+        {
+            Value = value;
+        }
+
+        public CheckedListBoxItem(object value, string description) : this(value)
+        {
+            Description = description;
+        }
+
+        public CheckedListBoxItem(object value, string description, CheckState checkState) : this(value, description)
+        {
+            CheckState = checkState;
+        }
+
+        public object Value { get; set; }
+        public string Description { get; set; }
+        public CheckState CheckState { get; set; }
+        public bool Enabled { get; set; } = true;
+
+        public override string ToString() => Description ?? Value?.ToString() ?? string.Empty;
+    }
+
+    /// <summary>Stand-in for DevExpress.XtraEditors.Controls.CheckedListBoxItemCollection.</summary>
+    public class CheckedListBoxItemCollection : NotifyingCollection<CheckedListBoxItem>
+    {
+        public void Add(object value) => Add(new CheckedListBoxItem(value));
+
+        public void Add(object value, string description) => Add(new CheckedListBoxItem(value, description));
+
+        public void Add(object value, bool isChecked) =>
+            Add(new CheckedListBoxItem(value, null, isChecked ? CheckState.Checked : CheckState.Unchecked));
+    }
+
+    /// <summary>Stand-in for DevExpress.XtraEditors.Controls.LookUpColumnInfo: a column of a look-up list.</summary>
+    public class LookUpColumnInfo
+    {
+        public LookUpColumnInfo()
+        {
+        }
+
+        public LookUpColumnInfo(string fieldName, string caption)
+        {
+            FieldName = fieldName;
+            Caption = caption;
+        }
+
+        public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString,
+            bool visible, HorzAlignment alignment)
+            : this(fieldName, caption)
+        {
+            Width = width;
+            FormatType = formatType;
+            FormatString = formatString;
+            Visible = visible;
+            Alignment = alignment;
+        }
+
+        public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString,
+            bool visible, HorzAlignment alignment, DevExpress.Data.ColumnSortOrder sortOrder)
+            : this(fieldName, caption, width, formatType, formatString, visible, alignment)
+        {
+            SortOrder = sortOrder;
+        }
+
+        public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString,
+            bool visible, HorzAlignment alignment, DevExpress.Data.ColumnSortOrder sortOrder, DefaultBoolean allowSort)
+            : this(fieldName, caption, width, formatType, formatString, visible, alignment, sortOrder)
+        {
+        }
+
+        public string FieldName { get; set; }
+        public string Caption { get; set; }
+        public int Width { get; set; }
+        public FormatType FormatType { get; set; }
+        public string FormatString { get; set; }
+        public bool Visible { get; set; } = true;
+        public HorzAlignment Alignment { get; set; }
+        public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
+    }
+
+    /// <summary>Stand-in for DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection.</summary>
+    public class LookUpColumnInfoCollection : NotifyingCollection<LookUpColumnInfo>
+    {
+    }
+}

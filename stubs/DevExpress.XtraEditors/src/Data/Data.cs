@@ -1,0 +1,35 @@
+// Stand-in for DevExpress.Data (DevExpress data library): sort orders, unbound column and
+// summary types, the selection-changed event of the data controls and the display name provider.
+using System;
+using System.ComponentModel;
+
+namespace DevExpress.Data
+{
+    public enum ColumnSortOrder { None, Ascending, Descending }
+    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
+    public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
+
+    public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
+
+    public class SelectionChangedEventArgs : EventArgs
+    {
+        public SelectionChangedEventArgs()
+        {
+        }
+
+        public SelectionChangedEventArgs(CollectionChangeAction action, int controllerRow)
+        {
+            Action = action;
+            ControllerRow = controllerRow;
+        }
+
+        public CollectionChangeAction Action { get; }
+        public int ControllerRow { get; }
+    }
+
+    public interface IDisplayNameProvider
+    {
+        string GetDataSourceDisplayName();
+        string GetFieldDisplayName(string[] fieldAccessors);
+    }
+}

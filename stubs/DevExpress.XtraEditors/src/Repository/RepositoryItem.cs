@@ -1,0 +1,130 @@
+// Stand-in for DevExpress.XtraEditors.Repository.RepositoryItem and RepositoryItemTextEdit
+// (DevExpress controls): the settings ("Properties") of an editor, kept as set; an editor that
+// owns them follows a change through the Changed event.
+using System;
+using System.ComponentModel;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Mask;
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItem : Component, ISupportInitialize
+    {
+        private bool _readOnly;
+
+        /// <summary>Raised when a setting the owning editor shows has changed.</summary>
+        internal event EventHandler Changed;
+
+        public string Name { get; set; }
+        public bool AutoHeight { get; set; } = true;
+        public bool AllowFocused { get; set; } = true;
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
+        public FormatInfo DisplayFormat { get; } = new FormatInfo();
+        public FormatInfo EditFormat { get; } = new FormatInfo();
+        public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
+
+        public bool ReadOnly
+        {
+            get => _readOnly;
+            set
+            {
+                _readOnly = value;
+                OnChanged();
+            }
+        }
+
+        public event EventHandler EditValueChanged;
+        public event ChangingEventHandler EditValueChanging;
+
+        internal void RaiseEditValueChanged(object sender, EventArgs e) => EditValueChanged?.Invoke(sender, e);
+
+        internal void RaiseEditValueChanging(object sender, ChangingEventArgs e) => EditValueChanging?.Invoke(sender, e);
+
+        protected void OnChanged() => Changed?.Invoke(this, EventArgs.Empty);
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit() => OnChanged();
+    }
+
+    /// <summary>Stand-in for DevExpress.XtraEditors.Repository.RepositoryItemTextEdit.</summary>
+    public class RepositoryItemTextEdit : RepositoryItem
+    {
+        private int _maxLength;
+        private bool _useSystemPasswordChar;
+        private char _passwordChar;
+
+        public string NullText { get; set; }
+        public string NullValuePrompt { get; set; }
+        public bool NullValuePromptShowForEmptyValue { get; set; }
+        public MaskProperties Mask { get; } = new MaskProperties();
+
+        public int MaxLength
+        {
+            get => _maxLength;
+            set
+            {
+                _maxLength = value;
+                OnChanged();
+            }
+        }
+
+        public bool UseSystemPasswordChar
+        {
+            get => _useSystemPasswordChar;
+            set
+            {
+                _useSystemPasswordChar = value;
+                OnChanged();
+            }
+        }
+
+        public char PasswordChar
+        {
+            get => _passwordChar;
+            set
+            {
+                _passwordChar = value;
+                OnChanged();
+            }
+        }
+    }
+}
+
+namespace DevExpress.Utils
+{
+    /// <summary>Stand-in for DevExpress.Utils.FormatInfo: how a value is shown as text.</summary>
+    public class FormatInfo
+    {
+        public FormatType FormatType { get; set; }
+        public string FormatString { get; set; } = string.Empty;
+
+        /// <summary>The value as text, by FormatString where one is set.</summary>
+        internal string Format(object value)
+        {
+            if (value == null)
+                return string.Empty;
+            if (!string.IsNullOrEmpty(FormatString) && value is IFormattable formattable)
+                return FormatString.Contains("{")
+                    ? string.Format(FormatString, value)
+                    : formattable.ToString(FormatString, null);
+            return value.ToString();
+        }
+    }
+}
+
+namespace DevExpress.XtraEditors.Mask
+{
+    /// <summary>Stand-in for DevExpress.XtraEditors.Mask.MaskProperties: the input mask, kept as set.</summary>
+    public class MaskProperties
+    {
+        public MaskType MaskType { get; set; }
+        public string EditMask { get; set; }
+        public bool UseMaskAsDisplayFormat { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+// Stand-in for event data of DevExpress.Utils (DevExpress controls).
+using System;
+using System.Windows.Forms;
+
+namespace DevExpress.Utils
+{
+    public class DXMouseEventArgs : MouseEventArgs
+    {
+        public DXMouseEventArgs(MouseButtons buttons, int clicks, int x, int y, int delta) : base(buttons, clicks, x, y, delta)
+        {
+        }
+
+        public bool Handled { get; set; }
+    }
+
+    public delegate void HyperlinkClickEventHandler(object sender, HyperlinkClickEventArgs e);
+
+    public class HyperlinkClickEventArgs : EventArgs
+    {
+        public string Link { get; set; }
+        public string Text { get; set; }
+    }
+}

@@ -1,0 +1,149 @@
+// Stand-in for DevExpress.XtraEditors.SimpleButton, DropDownButton and CheckButton (DevExpress
+// controls): Windows Forms buttons with the image options, appearance and tool tip of the callers;
+// a DropDownButton opens its drop-down control when clicked.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.Utils.Menu;
+
+namespace DevExpress.XtraEditors
+{
+    public class SimpleButton : Button
+    {
+        public SimpleButton()
+        {
+            ImageOptions = new SimpleButtonImageOptions(this);
+            Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
+        }
+
+        public SimpleButtonImageOptions ImageOptions { get; }
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        public SuperToolTip SuperTip { get; set; }
+
+        public new Image Image
+        {
+            get => ImageOptions.Image;
+            set => ImageOptions.Image = value;
+        }
+
+        public ImageLocation ImageLocation
+        {
+            get => ImageOptions.Location;
+            set => ImageOptions.Location = value;
+        }
+
+        /// <summary>Shows the image where ImageOptions place it.</summary>
+        internal void ApplyImage()
+        {
+            base.Image = ImageOptions.Image;
+            switch (ImageOptions.Location)
+            {
+                case ImageLocation.MiddleCenter:
+                    ImageAlign = ContentAlignment.MiddleCenter;
+                    TextImageRelation = TextImageRelation.Overlay;
+                    break;
+                case ImageLocation.TopCenter:
+                    ImageAlign = ContentAlignment.TopCenter;
+                    TextImageRelation = TextImageRelation.ImageAboveText;
+                    break;
+                case ImageLocation.MiddleRight:
+                    ImageAlign = ContentAlignment.MiddleRight;
+                    TextImageRelation = TextImageRelation.TextBeforeImage;
+                    break;
+                default:
+                    ImageAlign = ContentAlignment.MiddleLeft;
+                    TextImageRelation = TextImageRelation.ImageBeforeText;
+                    break;
+            }
+        }
+    }
+
+    /// <summary>Stand-in for DevExpress.XtraEditors.SimpleButtonImageOptions: the image of a button and where it stands.</summary>
+    public class SimpleButtonImageOptions
+    {
+        private readonly SimpleButton _owner;
+        private Image _image;
+        private ImageLocation _location;
+
+        internal SimpleButtonImageOptions(SimpleButton owner)
+        {
+            _owner = owner;
+        }
+
+        public Image Image
+        {
+            get => _image;
+            set
+            {
+                _image = value;
+                _owner.ApplyImage();
+            }
+        }
+
+        public ImageLocation Location
+        {
+            get => _location;
+            set
+            {
+                _location = value;
+                _owner.ApplyImage();
+            }
+        }
+    }
+
+    public class DropDownButton : SimpleButton
+    {
+        /// <summary>The menu or popup shown on a click (an IDXDropDownControl, or a Windows Forms ContextMenuStrip).</summary>
+        public object DropDownControl { get; set; }
+
+        public bool ActAsDropDown { get; set; }
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            var location = new Point(0, Height);
+            if (DropDownControl is IDXDropDownControl dropDown)
+                dropDown.Show(this, location);
+            else if (DropDownControl is ContextMenuStrip menu)
+                menu.Show(this, location);
+        }
+    }
+
+    public class CheckButton : SimpleButton
+    {
+        private bool _checked;
+
+        public bool Checked
+        {
+            get => _checked;
+            set
+            {
+                if (_checked == value)
+                    return;
+                _checked = value;
+                FlatStyle = value ? FlatStyle.Flat : FlatStyle.Standard;
+                CheckedChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        public event EventHandler CheckedChanged;
+
+        protected override void OnClick(EventArgs e)
+        {
+            Checked = !Checked;
+            base.OnClick(e);
+        }
+    }
+}
+
+namespace DevExpress.Utils.Menu
+{
+    /// <summary>A drop-down a DropDownButton can open (a popup menu of the bars).</summary>
+    public interface IDXDropDownControl
+    {
+        void Show(Control owner, Point location);
+    }
+}

@@ -1,0 +1,77 @@
+// Stand-in for DevExpress.XtraEditors.LabelControl and HyperlinkLabelControl (DevExpress
+// controls): a Windows Forms Label sized by AutoSizeMode; a click on a link tells HyperlinkClick.
+using System;
+using System.Drawing;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraEditors
+{
+    public class LabelControl : Label
+    {
+        private LabelAutoSizeMode _autoSizeMode;
+
+        public LabelControl()
+        {
+            AutoSize = true;
+            Appearance.Changed += (s, e) =>
+            {
+                Appearance.ApplyTo(this);
+                TextAlign = Appearance.ContentAlignment(ContentAlignment.TopLeft);
+            };
+        }
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        public bool AllowHtmlString { get; set; }
+
+        public LabelAutoSizeMode AutoSizeMode
+        {
+            get => _autoSizeMode;
+            set
+            {
+                _autoSizeMode = value;
+                AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal;
+            }
+        }
+
+        public event HyperlinkClickEventHandler HyperlinkClick;
+
+        /// <summary>The target of the first &lt;href&gt; in the text, or null.</summary>
+        protected string Link
+        {
+            get
+            {
+                var match = Regex.Match(Text ?? string.Empty, "<href=?([^>]*)>(.*?)</href>", RegexOptions.IgnoreCase);
+                return match.Success ? (match.Groups[1].Value.Length > 0 ? match.Groups[1].Value : match.Groups[2].Value) : null;
+            }
+        }
+
+        protected virtual void OnHyperlinkClick(HyperlinkClickEventArgs e) => HyperlinkClick?.Invoke(this, e);
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            var link = Link;
+            if (link != null)
+                OnHyperlinkClick(new HyperlinkClickEventArgs { Link = link, Text = Text });
+        }
+    }
+
+    public class HyperlinkLabelControl : LabelControl
+    {
+        public HyperlinkLabelControl()
+        {
+            Cursor = Cursors.Hand;
+            ForeColor = Color.Blue;
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            if (Link == null)
+                OnHyperlinkClick(new HyperlinkClickEventArgs { Link = Text, Text = Text });
+            base.OnClick(e);
+        }
+    }
+}
