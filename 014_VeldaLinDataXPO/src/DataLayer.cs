@@ -16,7 +16,6 @@ namespace VeldaLin.Data.XPO
     using System.Collections.Generic;
     using DevExpress.Xpo.DB.Exceptions;
     using DevExpress.Data.Filtering;
-    using VeldaLin.BaseLib.XPCollectionExtension;
 
     public static class DataLayer
     {
@@ -1333,7 +1332,7 @@ namespace VeldaLin.Data.XPO
         public static bool AssignSpracheToMedium(dboBook medienId, string strSprache, bool assign = true)
         {
             // All lookups and new links use the session that the medium already belongs to.
-            var session = (medienId as XPObject).Session;
+            var session = (medienId as XPBaseObject).Session;
             dboBook medium = medienId;
 
             if (string.IsNullOrEmpty(strSprache)) return false;

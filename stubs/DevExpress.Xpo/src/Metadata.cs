@@ -6,6 +6,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using DevExpress.Xpo.DB;
 using DevExpress.Xpo.Metadata;
 
 namespace DevExpress.Xpo {
@@ -136,9 +137,9 @@ namespace DevExpress.Xpo.Metadata {
         }
         public XPClassInfo QueryClassInfo(Type classType) { return typeof(PersistentBase).IsAssignableFrom(classType) ? GetClassInfo(classType) : null; }
         public ICollection Classes { get { lock (classes) return classes.Values.ToList(); } }
-        /// <summary>Registers the persistent classes of the assemblies.</summary>
-        public void GetDataStoreSchema(params Assembly[] assemblies) {
-            foreach (var t in assemblies.SelectMany(PersistentTypes)) GetClassInfo(t);
+        /// <summary>Registers the persistent classes of the assemblies and describes their tables.</summary>
+        public DBTable[] GetDataStoreSchema(params Assembly[] assemblies) {
+            return assemblies.SelectMany(PersistentTypes).Select(t => new DBTable(GetClassInfo(t))).ToArray();
         }
         internal static IEnumerable<Type> PersistentTypes(Assembly a) {
             Type[] types;
@@ -163,4 +164,29 @@ namespace DevExpress.Xpo.Metadata {
     }
 
     public class ReflectionDictionary : XPDictionary { }
+}
+
+namespace DevExpress.Xpo.DB {
+    public enum DBColumnType { Unknown, String }
+
+    /// <summary>A column of a table as the persistent classes describe it.</summary>
+    public class DBColumn {
+        internal DBColumn(XPMemberInfo member) {
+            Name = member.MappingField; Size = member.Size;
+            ColumnType = member.MemberType == typeof(string) ? DBColumnType.String : DBColumnType.Unknown;
+        }
+        public string Name { get; }
+        public int Size { get; }
+        public DBColumnType ColumnType { get; }
+    }
+
+    /// <summary>The table of a persistent class.</summary>
+    public class DBTable {
+        internal DBTable(XPClassInfo classInfo) {
+            Name = classInfo.TableName;
+            Columns = classInfo.PersistentMembers.Select(m => new DBColumn(m)).ToList();
+        }
+        public string Name { get; }
+        public List<DBColumn> Columns { get; }
+    }
 }

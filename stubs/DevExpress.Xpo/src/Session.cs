@@ -32,6 +32,7 @@ namespace DevExpress.Xpo {
         [Browsable(false)] public XPClassInfo ClassInfo => Session.Dictionary.GetClassInfo(GetType());
         [Browsable(false)] public bool IsLoading { get; internal set; }
         [Browsable(false)] public bool IsDeleted { get; internal set; }
+        [Browsable(false)] public bool IsSaving { get; internal set; }
         [Browsable(false)] public PersistentBase This => this;
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -276,6 +277,12 @@ namespace DevExpress.Xpo {
         void SaveCore(PersistentBase obj, HashSet<PersistentBase> visiting) {
             if (!visiting.Add(obj) || (obj.IsDeleted && !obj.isNew)) return;
             var ci = obj.ClassInfo;
+            obj.IsSaving = true;
+            try { SaveObject(obj, ci, visiting); } finally { obj.IsSaving = false; }
+            lock (pendingSave) pendingSave.Remove(obj);
+            obj.RaiseSaved();
+        }
+        void SaveObject(PersistentBase obj, XPClassInfo ci, HashSet<PersistentBase> visiting) {
             obj.RaiseSaving();
             var members = new List<XPMemberInfo>(); var values = new List<object>();
             foreach (var m in ci.PersistentMembers) {
@@ -300,8 +307,6 @@ namespace DevExpress.Xpo {
             }
             else Layer.Update(ci, Store.ToDb(ci.GetId(obj)), members, values);
             obj.modified = false;
-            lock (pendingSave) pendingSave.Remove(obj);
-            obj.RaiseSaved();
         }
         void DeleteCore(PersistentBase obj) {
             var ci = obj.ClassInfo;
