@@ -124,7 +124,7 @@ namespace VeldaLin.BaseLib.LocalSearchServer
                                 LocalSearchCommunicationFrame memStream = (LocalSearchCommunicationFrame)formatter.Deserialize(networkStream);
 
 
-                            Singleton.Singleton.Manager.LogDebug("LocalSearchServer", "LocalSearchServer", "Frame erhalten...");
+                            Singleton.Manager.LogDebug("LocalSearchServer", "LocalSearchServer", "Frame erhalten...");
 
                             DataFrame = memStream;
 

@@ -88,7 +88,7 @@ namespace VeldaLin.BaseLib.Layout.Forms
             }
             catch (Exception ex)
             {
-                Singleton.Singleton.Manager.LogError("LayoutSettings", "SaveSettings", ex);
+                Singleton.Manager.LogError("LayoutSettings", "SaveSettings", ex);
             }
         }
 
@@ -127,7 +127,7 @@ namespace VeldaLin.BaseLib.Layout.Forms
             }
             catch (Exception ex)
             {
-                Singleton.Singleton.Manager.LogError("LayoutSettings", "LoadSettings", ex);
+                Singleton.Manager.LogError("LayoutSettings", "LoadSettings", ex);
             }
         }
 

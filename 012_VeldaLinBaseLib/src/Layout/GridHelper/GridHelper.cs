@@ -139,7 +139,7 @@ namespace VeldaLin.BaseLib.Layout.GridHelper
             var invoker = new SafeInvoker(grid.GridControl);
             invoker.ExecuteThreadSafe(() =>
             {
-                Singleton.Singleton.Manager.LogDebug("GridHelper", "RefreshServerSideGrid", "Starting Refreshing Grid \"{0}\"", grid.Name);
+                Singleton.Manager.LogDebug("GridHelper", "RefreshServerSideGrid", "Starting Refreshing Grid \"{0}\"", grid.Name);
 
                 grid.BeginSelection();
                 grid.BeginUpdate();
@@ -164,7 +164,7 @@ namespace VeldaLin.BaseLib.Layout.GridHelper
                 grid.EndUpdate();
                 grid.EndSelection();
 
-                Singleton.Singleton.Manager.LogDebug("GridHelper", "RefreshServerSideGrid", "Refreshed Grid \"{0}\"", grid.Name);
+                Singleton.Manager.LogDebug("GridHelper", "RefreshServerSideGrid", "Refreshed Grid \"{0}\"", grid.Name);
 
             });
         }
@@ -300,7 +300,7 @@ namespace VeldaLin.BaseLib.Layout.GridHelper
             {
                 foreach (var g in grids)
                 {
-                    Singleton.Singleton.Manager.LogDebug("GridHelper", "RefreshGrids", "Starting Refreshing GridView \"{0}\"", g.Name);
+                    Singleton.Manager.LogDebug("GridHelper", "RefreshGrids", "Starting Refreshing GridView \"{0}\"", g.Name);
 
                     // Store Selection Info
                     // It should not be necessary to surround with BeginUpdate / EndUpdate, because these are part of SafeInvoker.
@@ -339,7 +339,7 @@ namespace VeldaLin.BaseLib.Layout.GridHelper
                     g.EndSelection();
 
 
-                    Singleton.Singleton.Manager.LogDebug("GridHelper", "RefreshGrids", "Refreshed GridView \"{0}\"", g.Name);
+                    Singleton.Manager.LogDebug("GridHelper", "RefreshGrids", "Refreshed GridView \"{0}\"", g.Name);
                     i++;
                 }
 
@@ -410,7 +410,7 @@ namespace VeldaLin.BaseLib.Layout.GridHelper
             }
             catch (Exception ex)
             {
-                Singleton.Singleton.Manager.LogError("GridHelper", "AddImageColumn", ex);
+                Singleton.Manager.LogError("GridHelper", "AddImageColumn", ex);
             }
         }
 
@@ -448,7 +448,7 @@ namespace VeldaLin.BaseLib.Layout.GridHelper
             }
             catch (Exception ex)
             {
-                Singleton.Singleton.Manager.LogError("GridHelper", "AddImageColumn", ex);
+                Singleton.Manager.LogError("GridHelper", "AddImageColumn", ex);
             }
         }
         public static void AddImageColumn(TreeList gridView)

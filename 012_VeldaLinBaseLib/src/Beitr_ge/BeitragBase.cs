@@ -1,0 +1,101 @@
+using System;
+using DevExpress.Xpo;
+using VeldaLin.Configuration;
+using VeldaLin.Data.XPO;
+
+namespace VeldaLin.BaseLib.Beiträge
+{
+    /// <summary>
+    /// The contribution of one borrower for the current payment period of the configured
+    /// BeitragsModus. Reading Beitrag computes the amount and fills BeitragName and Hinweis.
+    /// </summary>
+    public abstract class BeitragBase
+    {
+        public dboLeiher Leiher { get; protected set; }
+
+        /// <summary>
+        /// Amount still due for the current period; 0 when paid, exempt or not applicable.
+        /// </summary>
+        public abstract double Beitrag { get; }
+
+        public string BeitragName { get; protected set; }
+
+        public string Hinweis { get; protected set; }
+
+        public bool BeitragFällig
+        {
+            get { return Beitrag > 0; }
+        }
+
+        /// <summary>
+        /// Returns the contribution for the borrower under the configured mode, or null when the
+        /// mode has no period class (no contributions, monthly, quarterly, yearly from joining).
+        /// </summary>
+        public static BeitragBase GetFactory(dboLeiher leiher)
+        {
+            switch (Singleton.Manager.Settings.BeitragsModus)
+            {
+                case BeitragsModus.Jährlich:
+                    return new JahresBeiträge(leiher);
+                case BeitragsModus.Halbjährlich:
+                    return new HalbjahresBeiträge(leiher);
+                case BeitragsModus.Schuljahr:
+                    return new SchuljahresBeitrag(leiher);
+                case BeitragsModus.Jahreskarte:
+                    return new Jahreskarten(leiher);
+                default:
+                    return null;
+            }
+        }
+
+        /// <summary>
+        /// Books the due amount as a charge on the borrower's fee account. When paid is true the
+        /// payment is booked against it and the borrower's last payment becomes today.
+        /// </summary>
+        public void DoPayment(bool paid)
+        {
+            double betrag = Beitrag;
+            using (Session session = new Session())
+            {
+                dboLeiher leiher = session.GetObjectByKey<dboLeiher>(Leiher.ID);
+                new dboGebuehren(session)
+                {
+                    Betrag = betrag * -1,
+                    Datum = DateTime.Now,
+                    Notiz = BeitragName,
+                    Leiher = leiher
+                }.Save();
+                if (paid)
+                {
+                    new dboGebuehren(session)
+                    {
+                        Betrag = betrag,
+                        Datum = DateTime.Now,
+                        Notiz = "Zahlung " + BeitragName,
+                        Leiher = leiher
+                    }.Save();
+                    leiher.LetzteBeitragszahlung = DateTime.Today;
+                    leiher.Save();
+                }
+            }
+        }
+
+        /// <summary>
+        /// True when the day of value lies from start to end, both days included.
+        /// </summary>
+        protected static bool IsDateTimeBetween(DateTime value, DateTime start, DateTime end)
+        {
+            return value.Date >= start.Date && value.Date <= end.Date;
+        }
+
+        /// <summary>
+        /// Share of the period from the joining day to its end, e.g. 0.5 for a join in the middle.
+        /// </summary>
+        protected static double GetFaktorAnteilig(DateTime start, DateTime end, DateTime eintritt)
+        {
+            double tage = (end.Date - start.Date).TotalDays + 1;
+            double rest = (end.Date - eintritt.Date).TotalDays + 1;
+            return Math.Max(0D, Math.Min(1D, rest / tage));
+        }
+    }
+}
