@@ -9,7 +9,6 @@ using System;
 using System.Collections.Generic;
 using VeldaLin.BaseLib.Controls;
 using VeldaLin.Data.XPO;
-using IOC = VeldaLin.BaseLib.libIO;
 
 
 namespace VeldaLin.BaseLib.Helpers {

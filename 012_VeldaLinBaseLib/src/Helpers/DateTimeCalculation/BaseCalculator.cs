@@ -3,7 +3,6 @@ using System;
 using VeldaLin.BaseLib.Singleton;
 using VeldaLin.Configuration;
 using VeldaLin.Data.XPO;
-using VeldaLin.Logger;
 
 namespace VeldaLin.BaseLib.Helpers.DateTimeCalculation
 {

@@ -7,7 +7,6 @@ using VeldaLin.BaseLib.Helpers.Feiertage;
 using VeldaLin.BaseLib.Singleton;
 using VeldaLin.Configuration;
 using VeldaLin.Data.XPO;
-using VeldaLin.Logger;
 
 using static System.Diagnostics.Debug;
 

@@ -2,7 +2,6 @@ using System;
 
 using VeldaLin.BaseLib.Singleton;
 using VeldaLin.Data.XPO;
-using VeldaLin.Logger;
 
 namespace VeldaLin.BaseLib.Helpers.DateTimeCalculation
 {
