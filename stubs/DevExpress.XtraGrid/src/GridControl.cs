@@ -1,0 +1,321 @@
+// Stand-in for DevExpress.XtraGrid.GridControl: the control that shows its MainView over its
+// DataSource. It hosts a DataGridView (virtual mode) showing the view's visible columns and rows;
+// what a user does there (clicking a row, selecting, sorting by a header, editing a cell, a
+// double click, a key, the context menu) goes to the view, which raises its events.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace DevExpress.XtraGrid
+{
+    public enum ColumnSortMode { Default, Value, DisplayText, Custom }
+
+    public class GridControl : UserControl, ISupportInitialize
+    {
+        public const int InvalidRowHandle = int.MinValue;
+
+        readonly DataGridView _table;
+        object _dataSource;
+        BaseView _mainView;
+        bool _initializing, _syncing;
+        List<GridColumn> _shown = new List<GridColumn>();
+
+        public GridControl()
+        {
+            ViewCollection = new ViewCollection(this);
+            RepositoryItems = new RepositoryItemCollection();
+            _table = new DataGridView
+            {
+                Dock = DockStyle.Fill,
+                VirtualMode = true,
+                AllowUserToAddRows = false,
+                AllowUserToDeleteRows = false,
+                AllowUserToResizeRows = false,
+                SelectionMode = DataGridViewSelectionMode.FullRowSelect,
+                AutoGenerateColumns = false,
+                BackgroundColor = SystemColors.Window,
+                BorderStyle = System.Windows.Forms.BorderStyle.None,
+            };
+            _table.CellValueNeeded += Table_CellValueNeeded;
+            _table.CellValuePushed += Table_CellValuePushed;
+            _table.CellFormatting += Table_CellFormatting;
+            _table.CellPainting += Table_CellPainting;
+            _table.SelectionChanged += Table_SelectionChanged;
+            _table.ColumnHeaderMouseClick += Table_ColumnHeaderMouseClick;
+            _table.CurrentCellDirtyStateChanged += (s, e) => { if (_table.CurrentCell is DataGridViewCheckBoxCell) _table.CommitEdit(DataGridViewDataErrorContexts.Commit); };
+            _table.MouseDoubleClick += (s, e) =>
+            {
+                var p = PointToClient(_table.PointToScreen(e.Location));
+                var args = new DevExpress.Utils.DXMouseEventArgs(e.Button, e.Clicks, p.X, p.Y, e.Delta);
+                MainView?.RaiseDoubleClick(args);
+                OnDoubleClick(args);
+            };
+            _table.KeyDown += Table_KeyDown;
+            _table.MouseUp += Table_MouseUp;
+            _table.MouseDown += (s, e) => OnMouseDown(Translate(e));
+            _table.MouseClick += (s, e) => OnMouseClick(Translate(e));
+            _table.Paint += Table_Paint;
+            _table.DataError += (s, e) => e.ThrowException = false;
+            Controls.Add(_table);
+        }
+
+        public object DataSource
+        {
+            get { return _dataSource; }
+            set
+            {
+                _dataSource = value;
+                if (!_initializing) RefreshDataSource();
+            }
+        }
+
+        public BaseView MainView
+        {
+            get { return _mainView; }
+            set
+            {
+                _mainView = value;
+                if (value != null)
+                {
+                    if (!ViewCollection.Contains(value)) ViewCollection.Add(value);
+                    if (value.GridControl != this) value.GridControl = this;
+                }
+                if (!_initializing) RefreshDataSource();
+            }
+        }
+
+        public ViewCollection ViewCollection { get; }
+        public RepositoryItemCollection RepositoryItems { get; }
+        public object MenuManager { get; set; }
+        public bool UseEmbeddedNavigator { get; set; }
+
+        /// <summary>Raised for a key pressed in the grid, before the view's KeyDown.</summary>
+        public event KeyEventHandler ProcessGridKey;
+
+        public void BeginInit() { _initializing = true; }
+        public void EndInit()
+        {
+            _initializing = false;
+            RefreshDataSource();
+        }
+
+        public void BeginUpdate() { _initializing = true; }
+        public void EndUpdate() { EndInit(); }
+
+        /// <summary>Reads the rows of the data source again into every view.</summary>
+        public void RefreshDataSource()
+        {
+            foreach (var view in ViewCollection) view.RefreshData();
+            if (_mainView != null && !ViewCollection.Contains(_mainView)) _mainView.RefreshData();
+        }
+
+        ColumnView View => _mainView as ColumnView;
+        GridView Grid => _mainView as GridView;
+
+        /// <summary>Brings the table in line with the view: columns, row count, focus and selection.</summary>
+        internal void ShowView(BaseView view)
+        {
+            if (view != _mainView || _initializing) return;
+            if (InvokeRequired) { BeginInvoke(new Action(() => ShowView(view))); return; }
+            var columnView = View;
+            if (columnView == null) return;
+            _syncing = true;
+            try
+            {
+                var columns = columnView.VisibleColumns.ToList();
+                if (!columns.SequenceEqual(_shown) || _table.Columns.Count != columns.Count)
+                {
+                    _table.Columns.Clear();
+                    foreach (var c in columns) _table.Columns.Add(CreateTableColumn(c));
+                    _shown = columns;
+                }
+                for (int i = 0; i < columns.Count; i++)
+                {
+                    var tc = _table.Columns[i];
+                    tc.HeaderText = columns[i].Caption ?? columns[i].FieldName;
+                    tc.Width = Math.Max(columns[i].Width, 5);
+                    tc.ToolTipText = columns[i].ToolTip;
+                    tc.ReadOnly = !IsEditable(columns[i]);
+                    tc.SortMode = DataGridViewColumnSortMode.Programmatic;
+                    tc.HeaderCell.SortGlyphDirection = columns[i].SortOrder == DevExpress.Data.ColumnSortOrder.Ascending ? SortOrder.Ascending
+                        : columns[i].SortOrder == DevExpress.Data.ColumnSortOrder.Descending ? SortOrder.Descending : SortOrder.None;
+                }
+                var grid = Grid;
+                if (grid != null)
+                {
+                    _table.MultiSelect = grid.OptionsSelection.MultiSelect;
+                    _table.RowHeadersVisible = grid.OptionsView.ShowIndicator;
+                    _table.AutoSizeColumnsMode = grid.OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+                }
+                if (_table.RowCount != columnView.RowCount)
+                {
+                    _table.RowCount = 0;
+                    _table.RowCount = columnView.RowCount;
+                }
+                if (columns.Count > 0 && columnView.IsValidRowHandle(columnView.FocusedRowHandle))
+                {
+                    var current = _table.CurrentCell;
+                    if (current == null || current.RowIndex != columnView.FocusedRowHandle)
+                        _table.CurrentCell = _table.Rows[columnView.FocusedRowHandle].Cells[current != null ? current.ColumnIndex : 0];
+                }
+                var selected = new HashSet<int>(columnView.GetSelectedRows());
+                foreach (DataGridViewRow row in _table.Rows) row.Selected = selected.Contains(row.Index);
+                _table.Invalidate();
+            }
+            finally { _syncing = false; }
+        }
+
+        bool IsEditable(GridColumn column)
+        {
+            var grid = Grid;
+            return (grid == null || grid.OptionsBehavior.Editable) && column.OptionsColumn.AllowEdit && !column.OptionsColumn.ReadOnly;
+        }
+
+        static DataGridViewColumn CreateTableColumn(GridColumn column)
+        {
+            DataGridViewColumn tc;
+            if (column.ColumnEdit is RepositoryItemPictureEdit || column.UnboundType == DevExpress.Data.UnboundColumnType.Object)
+                tc = new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom, DefaultCellStyle = { NullValue = null } };
+            else if (column.ColumnEdit is RepositoryItemCheckEdit || column.UnboundType == DevExpress.Data.UnboundColumnType.Boolean)
+                tc = new DataGridViewCheckBoxColumn();
+            else
+                tc = new DataGridViewTextBoxColumn();
+            tc.Tag = column;
+            tc.Name = column.Name;
+            return tc;
+        }
+
+        GridColumn ColumnAt(int index) => index >= 0 && index < _shown.Count ? _shown[index] : null;
+
+        void Table_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
+        {
+            var view = View;
+            var column = ColumnAt(e.ColumnIndex);
+            if (view == null || column == null) return;
+            var value = view.GetRowCellValue(e.RowIndex, column);
+            var tc = _table.Columns[e.ColumnIndex];
+            if (tc is DataGridViewImageColumn) e.Value = value as Image;
+            else if (tc is DataGridViewCheckBoxColumn) e.Value = value is bool b && b;
+            else e.Value = view.GetRowCellDisplayText(e.RowIndex, column);
+        }
+
+        void Table_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
+        {
+            var view = View;
+            var column = ColumnAt(e.ColumnIndex);
+            if (view == null || column == null) return;
+            view.EditCell(e.RowIndex, column, e.Value);
+        }
+
+        void Table_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            var grid = Grid;
+            if (grid == null || e.RowIndex < 0) return;
+            var appearance = grid.RaiseRowStyle(e.RowIndex);
+            if (appearance == null) return;
+            if (!appearance.BackColor.IsEmpty) e.CellStyle.BackColor = appearance.BackColor;
+            if (!appearance.ForeColor.IsEmpty) e.CellStyle.ForeColor = appearance.ForeColor;
+            if (appearance.Font != null && appearance.Font != DefaultFont) e.CellStyle.Font = appearance.Font;
+        }
+
+        void Table_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            var grid = Grid;
+            var column = ColumnAt(e.ColumnIndex);
+            if (grid == null || e.RowIndex < 0 || column == null) return;
+            if (grid.RaiseCustomDrawCell(e.Graphics, e.CellBounds, e.RowIndex, column)) e.Handled = true;
+        }
+
+        void Table_Paint(object sender, PaintEventArgs e)
+        {
+            var grid = Grid;
+            if (grid == null || grid.RowCount != 0) return;
+            int top = _table.ColumnHeadersVisible ? _table.ColumnHeadersHeight : 0;
+            grid.RaiseCustomDrawEmptyForeground(e.Graphics, new Rectangle(0, top, _table.ClientSize.Width, Math.Max(0, _table.ClientSize.Height - top)), Font);
+        }
+
+        void Table_SelectionChanged(object sender, EventArgs e)
+        {
+            var view = View;
+            if (_syncing || view == null) return;
+            var rows = _table.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).ToList();
+            view.SetSelectionFromControl(rows, _table.CurrentCell?.RowIndex ?? InvalidRowHandle);
+        }
+
+        void Table_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            var column = ColumnAt(e.ColumnIndex);
+            if (e.Button != MouseButtons.Left || column == null || View == null) return;
+            if (Grid != null && !Grid.OptionsCustomization.AllowSort) return;
+            View.ToggleSort(column);
+        }
+
+        void Table_KeyDown(object sender, KeyEventArgs e)
+        {
+            ProcessGridKey?.Invoke(this, e);
+            if (e.Handled) return;
+            MainView?.RaiseKeyDown(e);
+            if (!e.Handled) OnKeyDown(e);
+        }
+
+        void Table_MouseUp(object sender, MouseEventArgs e)
+        {
+            OnMouseUp(Translate(e));
+            if (e.Button != MouseButtons.Right || Grid == null) return;
+            var hit = _table.HitTest(e.X, e.Y);
+            var menuType = hit.Type == DataGridViewHitTestType.ColumnHeader ? GridMenuType.Column
+                : hit.Type == DataGridViewHitTestType.Cell || hit.Type == DataGridViewHitTestType.RowHeader ? GridMenuType.Row : GridMenuType.User;
+            if (menuType == GridMenuType.Row && hit.RowIndex >= 0 && !Grid.IsRowSelected(hit.RowIndex))
+                Grid.FocusedRowHandle = hit.RowIndex;
+            Grid.RaisePopupMenuShowing(menuType, PointToClient(_table.PointToScreen(e.Location)), hit.RowIndex >= 0 ? hit.RowIndex : InvalidRowHandle);
+        }
+
+        MouseEventArgs Translate(MouseEventArgs e)
+        {
+            var p = PointToClient(_table.PointToScreen(e.Location));
+            return new MouseEventArgs(e.Button, e.Clicks, p.X, p.Y, e.Delta);
+        }
+
+        /// <summary>What lies under a point of this control: row index and column of the table.</summary>
+        internal void HitTest(Point point, out int rowIndex, out GridColumn column, out bool inHeader)
+        {
+            var p = _table.PointToClient(PointToScreen(point));
+            var hit = _table.HitTest(p.X, p.Y);
+            rowIndex = hit.RowIndex;
+            column = ColumnAt(hit.ColumnIndex);
+            inHeader = hit.Type == DataGridViewHitTestType.ColumnHeader;
+        }
+
+        /// <summary>Ends an edit in progress, so its value reaches the row.</summary>
+        internal void CommitEdit()
+        {
+            if (_table.IsCurrentCellInEditMode) _table.EndEdit();
+        }
+
+        internal GridColumn FocusedColumn => _table.CurrentCell != null ? ColumnAt(_table.CurrentCell.ColumnIndex) : null;
+
+        public override bool Focused => base.Focused || _table.Focused;
+    }
+
+    public class ViewCollection : Collection<BaseView>
+    {
+        readonly GridControl _grid;
+        internal ViewCollection(GridControl grid) { _grid = grid; }
+
+        public void AddRange(BaseView[] views) { foreach (var v in views) if (!Contains(v)) Add(v); }
+
+        protected override void InsertItem(int index, BaseView item)
+        {
+            base.InsertItem(index, item);
+            if (item.GridControl == null) item.GridControl = _grid;
+        }
+    }
+}

@@ -1,0 +1,278 @@
+// Stand-in for DevExpress.XtraGrid.Views.Grid.GridView: the table view of a GridControl, with
+// its option groups, hit testing, row deletion, group summaries and the row-style, custom-draw
+// and context-menu events the hosting control raises while it paints and is clicked.
+using System;
+using System.Collections.ObjectModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
+    public enum GridMenuType { User, Summary, Column, Group, Row }
+
+    public class GridView : ColumnView
+    {
+        readonly GridViewInfo _viewInfo;
+
+        public GridView()
+        {
+            _viewInfo = new GridViewInfo(this);
+        }
+
+        public GridOptionsView OptionsView { get; } = new GridOptionsView();
+        public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
+        public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
+        public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
+        public GridOptionsFilter OptionsFilter { get; } = new GridOptionsFilter();
+        public OptionsLayoutGrid OptionsLayout { get; } = new OptionsLayoutGrid();
+        public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
+        public DrawFocusRectStyle FocusRectStyle { get; set; }
+        public GridGroupSummaryItemCollection GroupSummary { get; } = new GridGroupSummaryItemCollection();
+
+        internal override bool MultiSelect => OptionsSelection.MultiSelect;
+
+        public event PopupMenuShowingEventHandler PopupMenuShowing;
+        public event RowStyleEventHandler RowStyle;
+        public event RowCellCustomDrawEventHandler CustomDrawCell;
+        public event CustomDrawEventHandler CustomDrawEmptyForeground;
+        public event RowObjectCustomDrawEventHandler CustomDrawGroupRow;
+        public event RowObjectEventHandler RowUpdated;
+        public event ValidateRowEventHandler ValidateRow;
+        public event EventHandler ShownEditor;
+
+        /// <summary>Rows are not grouped here: the number of grouping columns, with no group rows.</summary>
+        public int GroupCount => Columns.Count(c => c.GroupIndex >= 0);
+        public int GetChildRowCount(int rowHandle) => 0;
+        public void ExpandAllGroups() { }
+
+        public GridColumn FocusedColumn => GridControl?.FocusedColumn;
+
+        public GridHitInfo CalcHitInfo(Point pt)
+        {
+            var info = new GridHitInfo();
+            if (GridControl == null) return info;
+            GridControl.HitTest(pt, out int row, out GridColumn column, out bool inHeader);
+            info.RowHandle = row >= 0 ? row : GridControl.InvalidRowHandle;
+            info.Column = column;
+            info.InRow = row >= 0 && !inHeader;
+            info.InColumn = inHeader;
+            return info;
+        }
+
+        public GridViewInfo GetViewInfo() => _viewInfo;
+
+        public void Focus() => GridControl?.Focus();
+        public void CloseEditor() => GridControl?.CommitEdit();
+        public bool PostEditor()
+        {
+            GridControl?.CommitEdit();
+            return true;
+        }
+
+        /// <summary>Removes the selected rows from the data source (a list or a data view).</summary>
+        public void DeleteSelectedRows()
+        {
+            var rows = GetSelectedRows().Select(GetRow).Where(r => r != null).ToList();
+            var list = DataSource is System.ComponentModel.IListSource source ? source.GetList() : DataSource as System.Collections.IList;
+            if (list == null) return;
+            foreach (var row in rows)
+            {
+                if (row is System.Data.DataRowView view) view.Delete();
+                else list.Remove(row);
+            }
+            RefreshData();
+        }
+
+        public void BeginSort() => BeginUpdate();
+        public void EndSort()
+        {
+            EndUpdate();
+            RefreshData();
+        }
+
+        /// <summary>Opens the column chooser: a list of the columns a user can show or hide.</summary>
+        public void ShowCustomization()
+        {
+            using (var form = new Form { Text = "Spaltenauswahl", Size = new Size(260, 360), StartPosition = FormStartPosition.CenterParent, FormBorderStyle = FormBorderStyle.SizableToolWindow })
+            {
+                var list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true };
+                var columns = Columns.Where(c => c.OptionsColumn.ShowInCustomizationForm && c.OptionsColumn.AllowShowHide).ToList();
+                foreach (var c in columns) list.Items.Add(c.CustomizationCaption ?? c.ToString(), c.Visible);
+                list.ItemCheck += (s, e) => columns[e.Index].Visible = e.NewValue == CheckState.Checked;
+                form.Controls.Add(list);
+                form.ShowDialog(GridControl?.FindForm());
+            }
+        }
+        public void ColumnsCustomization() => ShowCustomization();
+
+        /// <summary>Opens the filter editor: the active filter as criteria text, to change or clear.</summary>
+        public void ShowFilterEditor(GridColumn defaultColumn)
+        {
+            using (var form = new Form { Text = "Filter", Size = new Size(420, 140), StartPosition = FormStartPosition.CenterParent, FormBorderStyle = FormBorderStyle.FixedDialog })
+            {
+                var text = new TextBox { Dock = DockStyle.Top, Text = ActiveFilterString != "" ? ActiveFilterString : (defaultColumn != null ? "[" + defaultColumn.FieldName + "] = ''" : "") };
+                var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+                form.Controls.Add(text);
+                form.Controls.Add(ok);
+                form.AcceptButton = ok;
+                if (form.ShowDialog(GridControl?.FindForm()) == DialogResult.OK) ActiveFilterString = text.Text;
+            }
+        }
+
+        /// <summary>Creates a column for each field of the data source's rows.</summary>
+        public void PopulateColumns()
+        {
+            var source = DataSource is System.ComponentModel.IListSource ls ? ls.GetList() : DataSource as System.Collections.IList;
+            if (source == null) return;
+            BeginUpdate();
+            Columns.Clear();
+            int i = 0;
+            foreach (System.ComponentModel.PropertyDescriptor p in System.Windows.Forms.ListBindingHelper.GetListItemProperties(source))
+                Columns.Add(new GridColumn { FieldName = p.Name, Name = "col" + p.Name, Caption = p.DisplayName, VisibleIndex = i++ });
+            EndUpdate();
+        }
+
+        internal AppearanceObject RaiseRowStyle(int rowHandle)
+        {
+            if (RowStyle == null) return null;
+            var e = new RowStyleEventArgs(rowHandle, new AppearanceObject());
+            RowStyle(this, e);
+            return e.Appearance;
+        }
+
+        internal bool RaiseCustomDrawCell(Graphics graphics, Rectangle bounds, int rowHandle, GridColumn column)
+        {
+            if (CustomDrawCell == null) return false;
+            var e = new RowCellCustomDrawEventArgs(graphics, bounds, column.AppearanceCell, rowHandle, column, new GridCellInfo(column, rowHandle, bounds));
+            CustomDrawCell(this, e);
+            return e.Handled;
+        }
+
+        internal void RaiseCustomDrawEmptyForeground(Graphics graphics, Rectangle bounds, Font font)
+        {
+            if (CustomDrawEmptyForeground == null) return;
+            var appearance = new AppearanceObject();
+            appearance.Font = font;
+            CustomDrawEmptyForeground(this, new CustomDrawEventArgs(graphics, bounds, appearance));
+        }
+
+        internal void RaisePopupMenuShowing(GridMenuType menuType, Point point, int rowHandle)
+        {
+            PopupMenuShowing?.Invoke(this, new PopupMenuShowingEventArgs(menuType, point, CalcHitInfo(point)));
+        }
+
+        /// <summary>A value a user entered in a cell: written, validated, and the row reported updated.</summary>
+        internal override void EditCell(int rowHandle, GridColumn column, object value)
+        {
+            ShownEditor?.Invoke(this, EventArgs.Empty);
+            base.EditCell(rowHandle, column, value);
+            var e = new ValidateRowEventArgs(rowHandle, GetRow(rowHandle));
+            ValidateRow?.Invoke(this, e);
+            if (!e.Valid)
+            {
+                if (!string.IsNullOrEmpty(e.ErrorText)) MessageBox.Show(GridControl?.FindForm(), e.ErrorText);
+                return;
+            }
+            RowUpdated?.Invoke(this, new RowObjectEventArgs(rowHandle, GetRow(rowHandle)));
+        }
+    }
+
+    public class RowStyleEventArgs : EventArgs
+    {
+        public RowStyleEventArgs(int rowHandle, AppearanceObject appearance)
+        {
+            RowHandle = rowHandle;
+            Appearance = appearance;
+        }
+        public int RowHandle { get; }
+        public AppearanceObject Appearance { get; }
+        public bool HighPriority { get; set; }
+    }
+    public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
+
+    public class PopupMenuShowingEventArgs : EventArgs
+    {
+        public PopupMenuShowingEventArgs(GridMenuType menuType, Point point, GridHitInfo hitInfo)
+        {
+            MenuType = menuType;
+            Point = point;
+            HitInfo = hitInfo;
+        }
+        public GridMenuType MenuType { get; }
+        public Point Point { get; }
+        public GridHitInfo HitInfo { get; }
+        public bool Allow { get; set; } = true;
+    }
+    public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
+
+    public class GridOptionsView
+    {
+        public bool ShowGroupPanel { get; set; } = true;
+        public bool ShowIndicator { get; set; } = true;
+        public bool ColumnAutoWidth { get; set; } = true;
+        public bool EnableAppearanceEvenRow { get; set; }
+        public bool ShowFooter { get; set; }
+        public DefaultBoolean ShowVerticalLines { get; set; }
+        public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
+        public ShowButtonModeEnum ShowButtonMode { get; set; }
+        public int BestFitMaxRowCount { get; set; } = -1;
+        public GridAnimationType AnimationType { get; set; }
+    }
+
+    public class GridOptionsBehavior
+    {
+        public bool Editable { get; set; } = true;
+        public DefaultBoolean AllowAddRows { get; set; }
+        public DefaultBoolean AllowDeleteRows { get; set; }
+        public DefaultBoolean AllowFixedGroups { get; set; }
+        public bool AllowIncrementalSearch { get; set; }
+        public EditorShowMode EditorShowMode { get; set; }
+    }
+
+    public class GridOptionsSelection
+    {
+        public bool MultiSelect { get; set; }
+        public bool EnableAppearanceFocusedCell { get; set; } = true;
+    }
+
+    public class GridOptionsDetail
+    {
+        public bool EnableMasterViewMode { get; set; } = true;
+    }
+
+    public class GridOptionsFilter
+    {
+        public bool AllowColumnMRUFilterList { get; set; } = true;
+        public bool AllowFilterEditor { get; set; } = true;
+        public bool AllowMRUFilterList { get; set; } = true;
+        public bool AllowMultiSelectInCheckedFilterPopup { get; set; } = true;
+    }
+
+    public class GridOptionsCustomization
+    {
+        public bool AllowFilter { get; set; } = true;
+        public bool AllowGroup { get; set; } = true;
+        public bool AllowSort { get; set; } = true;
+        public bool AllowColumnResizing { get; set; } = true;
+        public bool AllowColumnMoving { get; set; } = true;
+    }
+
+    public class OptionsLayoutGrid
+    {
+        public bool StoreAllOptions { get; set; }
+        public bool StoreAppearance { get; set; }
+        public OptionsColumnLayout Columns { get; } = new OptionsColumnLayout();
+    }
+
+    public class OptionsColumnLayout
+    {
+        public bool StoreAllOptions { get; set; }
+        public bool StoreAppearance { get; set; }
+    }
+}
