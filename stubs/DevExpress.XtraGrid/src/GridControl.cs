@@ -64,6 +64,13 @@ namespace DevExpress.XtraGrid
             _table.MouseClick += (s, e) => OnMouseClick(Translate(e));
             _table.Paint += Table_Paint;
             _table.DataError += (s, e) => e.ThrowException = false;
+            _table.CellBeginEdit += Table_CellBeginEdit;
+            _table.CellClick += (s, e) =>
+            {
+                if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && !_table.Columns[e.ColumnIndex].ReadOnly && !(_table.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn))
+                    _table.BeginEdit(false);
+            };
+            _table.Scroll += (s, e) => CloseEditor(true);
             Controls.Add(_table);
         }
 
@@ -93,6 +100,9 @@ namespace DevExpress.XtraGrid
         }
 
         public ViewCollection ViewCollection { get; }
+
+        /// <summary>The views this control shows: its main view and the other views of ViewCollection.</summary>
+        public System.Collections.Generic.IEnumerable<BaseView> Views => ViewCollection.Contains(_mainView) || _mainView == null ? ViewCollection : new[] { _mainView }.Concat(ViewCollection);
         public RepositoryItemCollection RepositoryItems { get; }
         public object MenuManager { get; set; }
         public bool UseEmbeddedNavigator { get; set; }
@@ -153,7 +163,6 @@ namespace DevExpress.XtraGrid
                 {
                     _table.MultiSelect = grid.OptionsSelection.MultiSelect;
                     _table.RowHeadersVisible = grid.OptionsView.ShowIndicator;
-                    _table.AutoSizeColumnsMode = grid.OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
                 }
                 if (_table.RowCount != columnView.RowCount)
                 {
@@ -166,11 +175,29 @@ namespace DevExpress.XtraGrid
                     if (current == null || current.RowIndex != columnView.FocusedRowHandle)
                         _table.CurrentCell = _table.Rows[columnView.FocusedRowHandle].Cells[current != null ? current.ColumnIndex : 0];
                 }
+                FitColumns();
                 var selected = new HashSet<int>(columnView.GetSelectedRows());
                 foreach (DataGridViewRow row in _table.Rows) row.Selected = selected.Contains(row.Index);
                 _table.Invalidate();
             }
             finally { _syncing = false; }
+        }
+
+        /// <summary>With ColumnAutoWidth, the columns share the table's width in the ratio of their widths.</summary>
+        void FitColumns()
+        {
+            if (Grid == null || !Grid.OptionsView.ColumnAutoWidth || _shown.Count == 0 || _shown.Count != _table.Columns.Count) return;
+            int available = _table.ClientSize.Width - (_table.RowHeadersVisible ? _table.RowHeadersWidth : 0) - SystemInformation.VerticalScrollBarWidth - 2;
+            int total = _shown.Sum(c => Math.Max(c.Width, 5));
+            if (available <= 0 || total <= 0) return;
+            for (int i = 0; i < _shown.Count; i++)
+                _table.Columns[i].Width = Math.Max(_shown[i].MinWidth > 0 ? _shown[i].MinWidth : 5, Math.Max(_shown[i].Width, 5) * available / total);
+        }
+
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            FitColumns();
         }
 
         bool IsEditable(GridColumn column)
@@ -204,6 +231,7 @@ namespace DevExpress.XtraGrid
             var tc = _table.Columns[e.ColumnIndex];
             if (tc is DataGridViewImageColumn) e.Value = value as Image;
             else if (tc is DataGridViewCheckBoxColumn) e.Value = value is bool b && b;
+            else if (column.ColumnEdit is RepositoryItemLookUpEditBase lookUp && !column.View.HasDisplayTextHandler) e.Value = LookUpItems.DisplayText(lookUp, value);
             else e.Value = view.GetRowCellDisplayText(e.RowIndex, column);
         }
 
@@ -231,7 +259,20 @@ namespace DevExpress.XtraGrid
             var grid = Grid;
             var column = ColumnAt(e.ColumnIndex);
             if (grid == null || e.RowIndex < 0 || column == null) return;
-            if (grid.RaiseCustomDrawCell(e.Graphics, e.CellBounds, e.RowIndex, column)) e.Handled = true;
+            var buttons = grid.RaiseCustomDrawCell(e.Graphics, e.CellBounds, e.RowIndex, column, out bool handled);
+            if (handled) { e.Handled = true; return; }
+            if (buttons == null || buttons.RightButtons.Count == 0) return;
+            e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
+            var r = new Rectangle(e.CellBounds.Right - 1, e.CellBounds.Top + 1, 0, e.CellBounds.Height - 3);
+            foreach (var b in buttons.RightButtons.AsEnumerable().Reverse())
+            {
+                int width = b.Button.Width > 0 ? b.Button.Width : 18;
+                r = new Rectangle(r.Left - width, r.Top, width, r.Height);
+                ControlPaint.DrawButton(e.Graphics, r, b.State == DevExpress.Utils.Drawing.ObjectState.Disabled ? ButtonState.Inactive : ButtonState.Normal);
+                if (b.Button.ImageOptions.Image != null) e.Graphics.DrawImage(b.Button.ImageOptions.Image, r.Left + (r.Width - b.Button.ImageOptions.Image.Width) / 2, r.Top + (r.Height - b.Button.ImageOptions.Image.Height) / 2);
+                else TextRenderer.DrawText(e.Graphics, b.Button.Caption ?? "...", Font, r, b.State == DevExpress.Utils.Drawing.ObjectState.Disabled ? SystemColors.GrayText : SystemColors.ControlText);
+            }
+            e.Handled = true;
         }
 
         void Table_Paint(object sender, PaintEventArgs e)
@@ -298,6 +339,69 @@ namespace DevExpress.XtraGrid
         internal void CommitEdit()
         {
             if (_table.IsCurrentCellInEditMode) _table.EndEdit();
+            CloseEditor(true);
+        }
+
+        Control _editor;
+        int _editorRow;
+        GridColumn _editorColumn;
+        object _editorPosted;
+
+        /// <summary>The editor open in a cell (text and button editors).</summary>
+        internal Control ActiveEditor => _editor;
+        internal bool IsEditing => _editor != null || _table.IsCurrentCellInEditMode;
+
+        /// <summary>Opens the column's own editor over the cell instead of the table's.</summary>
+        void Table_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            var column = ColumnAt(e.ColumnIndex);
+            if (View == null || column == null || _table.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) return;
+            e.Cancel = true;
+            CloseEditor(true);
+            var value = View.GetRowCellValue(e.RowIndex, column);
+            Control editor = column.ColumnEdit is RepositoryItemLookUpEditBase lookUp
+                ? (Control)new InplaceLookUpEdit(lookUp, value)
+                : InplaceTextEdit.Create(column.ColumnEdit, value);
+            editor.Bounds = _table.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
+            editor.KeyDown += (s, k) =>
+            {
+                if (k.KeyCode == Keys.Enter || k.KeyCode == Keys.Escape)
+                {
+                    k.Handled = true;
+                    CloseEditor(k.KeyCode == Keys.Enter);
+                    _table.Focus();
+                }
+            };
+            editor.Leave += (s, a) => CloseEditor(true);
+            if (editor is InplaceLookUpEdit list) list.SelectionChangeCommitted += (s, a) => PostEditor();
+            _editor = editor;
+            _editorRow = e.RowIndex;
+            _editorColumn = column;
+            _editorPosted = value;
+            _table.Controls.Add(editor);
+            editor.Focus();
+            Grid?.RaiseShownEditor();
+        }
+
+        /// <summary>Writes the open editor's value to the row; the editor stays open.</summary>
+        void PostEditor()
+        {
+            if (_editor == null || View == null) return;
+            object value = _editor is InplaceLookUpEdit list ? list.EditValue : ((InplaceTextEdit)_editor).EditValue;
+            if (Equals(value, _editorPosted) || (_editorPosted == null && Equals(value, ""))) return;
+            _editorPosted = value;
+            View.EditCell(_editorRow, _editorColumn, value);
+        }
+
+        internal void CloseEditor(bool post)
+        {
+            if (_editor == null) return;
+            var editor = _editor;
+            if (post) PostEditor();
+            _editor = null;
+            _table.Controls.Remove(editor);
+            editor.Dispose();
+            _table.InvalidateRow(Math.Min(_editorRow, _table.RowCount - 1) < 0 ? 0 : Math.Min(_editorRow, _table.RowCount - 1));
         }
 
         internal GridColumn FocusedColumn => _table.CurrentCell != null ? ColumnAt(_table.CurrentCell.ColumnIndex) : null;

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
@@ -45,12 +46,17 @@ namespace DevExpress.XtraEditors.Repository
             return Enumerable.Range(0, _view.RowCount).Select(_view.GetRow).ToList();
         }
 
-        internal object GetValue(object row) => string.IsNullOrEmpty(ValueMember) ? row : ColumnView.GetPropertyValue(row, ValueMember);
-        internal string GetText(object row) => row == null ? "" : Convert.ToString(string.IsNullOrEmpty(DisplayMember) ? row : ColumnView.GetPropertyValue(row, DisplayMember));
+        internal object GetValue(object row) => LookUpItems.ValueOf(this, row);
+        internal string GetText(object row) => LookUpItems.TextOf(this, row);
+
+        public new DevExpress.Utils.DefaultBoolean AllowNullInput { get; set; }
     }
 
     public class RepositoryItemGridLookUpEdit : RepositoryItemGridLookUpEditBase { }
-    public class RepositoryItemSearchLookUpEdit : RepositoryItemGridLookUpEditBase { }
+    public class RepositoryItemSearchLookUpEdit : RepositoryItemGridLookUpEditBase
+    {
+        public PopupFilterMode PopupFilterMode { get; set; }
+    }
 }
 
 namespace DevExpress.XtraEditors
@@ -76,6 +82,9 @@ namespace DevExpress.XtraEditors
         }
 
         public event EventHandler EditValueChanged;
+
+        /// <summary>Raised by a click on one of the editor's buttons other than its drop-down arrow.</summary>
+        public event ButtonPressedEventHandler ButtonClick;
 
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public object EditValue
@@ -116,6 +125,12 @@ namespace DevExpress.XtraEditors
         {
             base.OnCreateControl();
             Fill();
+            foreach (var editorButton in _properties.Buttons.Where(b => b.Visible && b.Kind != ButtonPredefines.Combo && b.Kind != ButtonPredefines.DropDown))
+            {
+                var button = new Button { Dock = DockStyle.Right, Width = 20, Text = editorButton.Caption ?? "", Image = editorButton.ImageOptions.Image, Enabled = editorButton.Enabled, TabStop = false, Tag = editorButton };
+                button.Click += (s, e) => ButtonClick?.Invoke(this, new ButtonPressedEventArgs((EditorButton)((Button)s).Tag));
+                Controls.Add(button);
+            }
         }
 
         protected override void OnSelectedIndexChanged(EventArgs e)
@@ -154,6 +169,7 @@ namespace DevExpress.XtraEditors
     public class SearchLookUpEdit : GridLookUpEditBase
     {
         public SearchLookUpEdit() : this(new RepositoryItemSearchLookUpEdit()) { }
+
         SearchLookUpEdit(RepositoryItemSearchLookUpEdit properties) : base(properties) { Properties = properties; }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public RepositoryItemSearchLookUpEdit Properties { get; }

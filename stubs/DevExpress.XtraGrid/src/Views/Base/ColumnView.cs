@@ -30,6 +30,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public ColumnView()
         {
             Columns = new GridColumnCollection(this);
+            DataController = new BaseGridController(this);
+            ActiveFilter = new ViewFilter(this);
             SortInfo = new GridColumnSortInfoCollection(this);
         }
 
@@ -46,6 +48,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public event CellValueChangedEventHandler CellValueChanging;
         public event CustomColumnDataEventHandler CustomUnboundColumnData;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+        internal bool HasDisplayTextHandler => CustomColumnDisplayText != null;
         public event SelectionChangedEventHandler SelectionChanged;
         public event EventHandler ColumnFilterChanged;
         public event EventHandler RowCountChanged;
@@ -351,6 +354,32 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void ClearColumnsFilter() { ActiveFilterCriteria = null; }
 
+        /// <summary>The active filter as an object: Clear removes it.</summary>
+        public ViewFilter ActiveFilter { get; }
+
+        /// <summary>The data-level filter: set directly, it filters the rows without raising ColumnFilterChanged.</summary>
+        public BaseGridController DataController { get; }
+
+        internal void SetDataFilter(CriteriaOperator filter)
+        {
+            _filter = filter;
+            RefreshData();
+        }
+
+        /// <summary>Opens the filter editor: the active filter as criteria text, to change or clear.</summary>
+        public void ShowFilterEditor(GridColumn defaultColumn)
+        {
+            using (var form = new Form { Text = "Filter", Size = new System.Drawing.Size(420, 140), StartPosition = FormStartPosition.CenterParent, FormBorderStyle = FormBorderStyle.FixedDialog })
+            {
+                var text = new TextBox { Dock = DockStyle.Top, Text = ActiveFilterString != "" ? ActiveFilterString : (defaultColumn != null ? "[" + defaultColumn.FieldName + "] = ''" : "") };
+                var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+                form.Controls.Add(text);
+                form.Controls.Add(ok);
+                form.AcceptButton = ok;
+                if (form.ShowDialog(GridControl?.FindForm()) == DialogResult.OK) ActiveFilterString = text.Text;
+            }
+        }
+
         public string GetFilterDisplayText(CriteriaOperator filter) => ReferenceEquals(filter, null) ? "" : filter.ToString();
 
         static bool Fit(CriteriaOperator filter, object row) => CriteriaFit.Fit(filter, row);
@@ -395,5 +424,12 @@ namespace DevExpress.XtraGrid.Views.Base
 
         /// <summary>The columns the control shows, in their visible order.</summary>
         internal IList<GridColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+    }
+
+    public class ViewFilter
+    {
+        readonly ColumnView _view;
+        internal ViewFilter(ColumnView view) { _view = view; }
+        public void Clear() => _view.ClearColumnsFilter();
     }
 }

@@ -46,8 +46,36 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event ValidateRowEventHandler ValidateRow;
         public event EventHandler ShownEditor;
 
-        /// <summary>Rows are not grouped here: the number of grouping columns, with no group rows.</summary>
-        public int GroupCount => Columns.Count(c => c.GroupIndex >= 0);
+        int _groupCount;
+
+        /// <summary>Rows are not grouped here: the number of grouping columns is kept, with no group rows.</summary>
+        public int GroupCount
+        {
+            get { return Math.Max(_groupCount, Columns.Count(c => c.GroupIndex >= 0)); }
+            set { _groupCount = value; }
+        }
+        public string VertScrollTipFieldName { get; set; }
+        public ColumnViewOptionsFind OptionsFind { get; } = new ColumnViewOptionsFind();
+
+        /// <summary>The text editor open in a cell, or null.</summary>
+        public InplaceTextEdit ActiveEditor => GridControl?.ActiveEditor as InplaceTextEdit;
+        public bool IsEditing => GridControl != null && GridControl.IsEditing;
+        public bool IsFocusedView => GridControl != null && GridControl.MainView == this && GridControl.ContainsFocus;
+        internal void RaiseShownEditor() => ShownEditor?.Invoke(this, EventArgs.Empty);
+
+        /// <summary>Ends the edit of the focused row: the open editor's value is written.</summary>
+        public void UpdateCurrentRow()
+        {
+            CloseEditor();
+            LayoutChanged();
+        }
+
+        public void BeginDataUpdate() => BeginUpdate();
+        public void EndDataUpdate()
+        {
+            EndUpdate();
+            RefreshData();
+        }
         public int GetChildRowCount(int rowHandle) => 0;
         public void ExpandAllGroups() { }
 
@@ -111,20 +139,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
         public void ColumnsCustomization() => ShowCustomization();
 
-        /// <summary>Opens the filter editor: the active filter as criteria text, to change or clear.</summary>
-        public void ShowFilterEditor(GridColumn defaultColumn)
-        {
-            using (var form = new Form { Text = "Filter", Size = new Size(420, 140), StartPosition = FormStartPosition.CenterParent, FormBorderStyle = FormBorderStyle.FixedDialog })
-            {
-                var text = new TextBox { Dock = DockStyle.Top, Text = ActiveFilterString != "" ? ActiveFilterString : (defaultColumn != null ? "[" + defaultColumn.FieldName + "] = ''" : "") };
-                var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
-                form.Controls.Add(text);
-                form.Controls.Add(ok);
-                form.AcceptButton = ok;
-                if (form.ShowDialog(GridControl?.FindForm()) == DialogResult.OK) ActiveFilterString = text.Text;
-            }
-        }
-
         /// <summary>Creates a column for each field of the data source's rows.</summary>
         public void PopulateColumns()
         {
@@ -146,12 +160,18 @@ namespace DevExpress.XtraGrid.Views.Grid
             return e.Appearance;
         }
 
-        internal bool RaiseCustomDrawCell(Graphics graphics, Rectangle bounds, int rowHandle, GridColumn column)
+        /// <summary>Raises CustomDrawCell; returns the buttons a button-editor cell is to draw, or null.</summary>
+        internal DevExpress.XtraEditors.ViewInfo.ButtonEditViewInfo RaiseCustomDrawCell(Graphics graphics, Rectangle bounds, int rowHandle, GridColumn column, out bool handled)
         {
-            if (CustomDrawCell == null) return false;
-            var e = new RowCellCustomDrawEventArgs(graphics, bounds, column.AppearanceCell, rowHandle, column, new GridCellInfo(column, rowHandle, bounds));
+            handled = false;
+            var buttons = column.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit item && !(item is DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase)
+                ? new DevExpress.XtraEditors.ViewInfo.ButtonEditViewInfo(item.Buttons.Where(b => b.Visible)) : null;
+            if (CustomDrawCell == null) return buttons;
+            var cell = new GridCellInfo(column, rowHandle, bounds) { ViewInfo = buttons };
+            var e = new RowCellCustomDrawEventArgs(graphics, bounds, column.AppearanceCell, rowHandle, column, cell);
             CustomDrawCell(this, e);
-            return e.Handled;
+            handled = e.Handled;
+            return buttons;
         }
 
         internal void RaiseCustomDrawEmptyForeground(Graphics graphics, Rectangle bounds, Font font)
@@ -170,7 +190,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>A value a user entered in a cell: written, validated, and the row reported updated.</summary>
         internal override void EditCell(int rowHandle, GridColumn column, object value)
         {
-            ShownEditor?.Invoke(this, EventArgs.Empty);
             base.EditCell(rowHandle, column, value);
             var e = new ValidateRowEventArgs(rowHandle, GetRow(rowHandle));
             ValidateRow?.Invoke(this, e);
@@ -233,6 +252,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DefaultBoolean AllowFixedGroups { get; set; }
         public bool AllowIncrementalSearch { get; set; }
         public EditorShowMode EditorShowMode { get; set; }
+    }
+
+    public class ColumnViewOptionsFind
+    {
+        public string FindFilterColumns { get; set; } = "*";
+        public DevExpress.XtraEditors.FindMode FindMode { get; set; }
     }
 
     public class GridOptionsSelection

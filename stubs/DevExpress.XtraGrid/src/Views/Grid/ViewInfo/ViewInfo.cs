@@ -39,5 +39,8 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public GridColumn Column { get; }
         public int RowHandle { get; }
         public Rectangle Bounds { get; }
+
+        /// <summary>For a button-editor cell, its buttons as drawn (a ButtonEditViewInfo); otherwise null.</summary>
+        public object ViewInfo { get; internal set; }
     }
 }
