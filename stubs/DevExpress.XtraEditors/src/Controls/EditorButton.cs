@@ -18,9 +18,36 @@ namespace DevExpress.XtraEditors.Controls
         }
 
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
+            EditorButtonImageOptions imageOptions, KeyShortcut shortcut, AppearanceObject appearance,
+            AppearanceObject appearanceHovered, AppearanceObject appearancePressed, AppearanceObject appearanceDisabled,
+            string toolTip, object tag, SuperToolTip superTip, ToolTipAnchor toolTipAnchor)
+            : this(kind, caption, width, enabled, visible, isLeft, imageOptions?.Image, toolTip, tag, superTip)
+        {
+        }
+
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
+            ImageLocation imageLocation, Image image, KeyShortcut shortcut, AppearanceObject appearance,
+            string toolTip, object tag, SuperToolTip superTip, bool enableImageTransparency)
+            : this(kind, caption, width, enabled, visible, isLeft, image, toolTip, tag, superTip)
+        {
+        }
+
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
             ImageLocation imageLocation, Image image, KeyShortcut shortcut, AppearanceObject appearance,
             AppearanceObject appearanceHovered, AppearanceObject appearancePressed, AppearanceObject appearanceDisabled,
             string toolTip, object tag, SuperToolTip superTip, bool enableImageTransparency)
+            : this(kind, caption, width, enabled, visible, isLeft, image, toolTip, tag, superTip)
+        {
+        }
+
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
+            HorzAlignment imageAlignment, Image image, KeyShortcut shortcut, AppearanceObject appearance, string toolTip)
+            : this(kind, caption, width, enabled, visible, isLeft, image, toolTip, null, null)
+        {
+        }
+
+        private EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
+            Image image, string toolTip, object tag, SuperToolTip superTip)
             : this(kind)
         {
             Caption = caption;
@@ -32,6 +59,17 @@ namespace DevExpress.XtraEditors.Controls
             ToolTip = toolTip;
             Tag = tag;
             SuperTip = superTip;
+        }
+
+        /// <summary>The collection that holds the button (for Index).</summary>
+        internal EditorButtonCollection Collection { get; set; }
+
+        public int Index => Collection?.IndexOf(this) ?? -1;
+
+        public Image Image
+        {
+            get => ImageOptions.Image;
+            set => ImageOptions.Image = value;
         }
 
         public ButtonPredefines Kind { get; set; }
@@ -60,12 +98,16 @@ namespace DevExpress.XtraEditors.Controls
         public void AddRange(EditorButton[] buttons)
         {
             foreach (var button in buttons)
+            {
+                button.Collection = this;
                 Items.Add(button);
+            }
             Changed?.Invoke(this, System.EventArgs.Empty);
         }
 
         protected override void InsertItem(int index, EditorButton item)
         {
+            item.Collection = this;
             base.InsertItem(index, item);
             Changed?.Invoke(this, System.EventArgs.Empty);
         }

@@ -25,6 +25,7 @@ namespace DevExpress.XtraEditors.Repository
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
+        public BorderStyles BorderStyle { get; set; }
 
         public bool ReadOnly
         {

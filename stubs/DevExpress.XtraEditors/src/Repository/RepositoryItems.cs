@@ -60,7 +60,7 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
         public ResizeMode PopupResizeMode { get; set; }
-        public bool AllowNullInput { get; set; }
+        public DefaultBoolean AllowNullInput { get; set; }
     }
 
     public class RepositoryItemComboBox : RepositoryItemPopupBase
@@ -236,6 +236,7 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public bool ShowMenu { get; set; } = true;
+        public string NullText { get; set; }
         public System.Drawing.Drawing2D.InterpolationMode PictureInterpolationMode { get; set; }
     }
 
@@ -338,6 +339,10 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowLabelsForHiddenTicks { get; set; }
         public bool ShowValueToolTip { get; set; }
         public AppearanceObject LabelAppearance { get; } = new AppearanceObject();
+
+        public event TrackBarValueToolTipEventHandler BeforeShowValueToolTip;
+
+        internal void RaiseBeforeShowValueToolTip(object sender, TrackBarValueToolTipEventArgs e) => BeforeShowValueToolTip?.Invoke(sender, e);
     }
 
     /// <summary>Stand-in for DevExpress.XtraEditors.Repository.RepositoryItemRichTextEdit: rich text in a grid cell.</summary>

@@ -51,6 +51,7 @@ namespace DevExpress.Utils
         }
 
         public Color BorderColor { get; set; }
+        public Color BackColor2 { get; set; }
         public Image Image { get; set; }
         public ContentAlignment ImageAlign { get; set; }
         public AppearanceOptions Options { get; } = new AppearanceOptions();

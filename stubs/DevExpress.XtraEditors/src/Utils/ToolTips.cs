@@ -25,6 +25,21 @@ namespace DevExpress.Utils
     public class BaseToolTipItem
     {
         public string Text { get; set; }
+        public int LeftIndent { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public ToolTipItemImageOptions ImageOptions { get; } = new ToolTipItemImageOptions();
+
+        public System.Drawing.Image Image
+        {
+            get => ImageOptions.Image;
+            set => ImageOptions.Image = value;
+        }
+    }
+
+    /// <summary>Stand-in for the image of a tool tip item, kept as set.</summary>
+    public class ToolTipItemImageOptions
+    {
+        public System.Drawing.Image Image { get; set; }
     }
 
     public class ToolTipItem : BaseToolTipItem
@@ -64,5 +79,11 @@ namespace DevExpress.Utils
                 _toolTip.Dispose();
             base.Dispose(disposing);
         }
+    }
+
+    /// <summary>Stand-in for DevExpress.Utils.ToolTipControllerShowEventArgs: the tool tip about to show.</summary>
+    public class ToolTipControllerShowEventArgs : EventArgs
+    {
+        public string ToolTip { get; set; }
     }
 }

@@ -9,7 +9,14 @@ using DevExpress.Utils.Menu;
 
 namespace DevExpress.XtraEditors
 {
-    public class SimpleButton : Button
+    /// <summary>Stand-in for DevExpress.XtraEditors.BaseButton: the base of the push buttons.</summary>
+    public class BaseButton : Button
+    {
+        public string ToolTip { get; set; }
+        public DefaultBoolean AllowHtmlDraw { get; set; }
+    }
+
+    public class SimpleButton : BaseButton
     {
         public SimpleButton()
         {

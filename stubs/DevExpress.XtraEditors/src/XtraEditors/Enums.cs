@@ -5,6 +5,8 @@ namespace DevExpress.XtraEditors
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
     public enum PopupFilterMode { Default, StartsWith, Contains }
     public enum FindMode { Default, Always, FindClick }
+    public enum LineLocation { Default, Top, Bottom, Left, Right, Center }
+    public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
 }
 
 namespace DevExpress.XtraEditors.Controls

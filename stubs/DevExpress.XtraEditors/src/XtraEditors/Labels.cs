@@ -5,12 +5,14 @@ using System.Drawing;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors
 {
     public class LabelControl : Label
     {
         private LabelAutoSizeMode _autoSizeMode;
+        private BorderStyles _borderStyle;
 
         public LabelControl()
         {
@@ -25,6 +27,22 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
 
         public bool AllowHtmlString { get; set; }
+
+        public LineLocation LineLocation { get; set; }
+
+        public ImageAlignToText ImageAlignToText { get; set; }
+
+        public new BorderStyles BorderStyle
+        {
+            get => _borderStyle;
+            set
+            {
+                _borderStyle = value;
+                base.BorderStyle = value == BorderStyles.Default || value == BorderStyles.NoBorder
+                    ? System.Windows.Forms.BorderStyle.None
+                    : System.Windows.Forms.BorderStyle.FixedSingle;
+            }
+        }
 
         public LabelAutoSizeMode AutoSizeMode
         {

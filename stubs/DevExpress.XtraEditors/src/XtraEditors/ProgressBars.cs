@@ -60,7 +60,12 @@ namespace DevExpress.XtraEditors
 
     public class TrackBarValueToolTipEventArgs : EventArgs
     {
-        public string ShowText { get; set; }
+        public TrackBarValueToolTipEventArgs(DevExpress.Utils.ToolTipControllerShowEventArgs showArgs)
+        {
+            ShowArgs = showArgs;
+        }
+
+        public DevExpress.Utils.ToolTipControllerShowEventArgs ShowArgs { get; }
     }
 
     public class TrackBarControl : TrackBar
@@ -79,17 +84,43 @@ namespace DevExpress.XtraEditors
 
         public event EventHandler EditValueChanged;
 
+        public event TrackBarValueToolTipEventHandler BeforeShowValueToolTip
+        {
+            add => Properties.BeforeShowValueToolTip += value;
+            remove => Properties.BeforeShowValueToolTip -= value;
+        }
+
         public object EditValue
         {
             get => Value;
             set => Value = Math.Min(Maximum, Math.Max(Minimum, value == null ? Minimum : Convert.ToInt32(value)));
         }
 
+        private readonly ToolTip _valueToolTip = new ToolTip();
+
         protected override void OnValueChanged(EventArgs e)
         {
             base.OnValueChanged(e);
             Properties.RaiseEditValueChanged(this, e);
             EditValueChanged?.Invoke(this, e);
+        }
+
+        /// <summary>While the user drags, shows the value (as BeforeShowValueToolTip words it).</summary>
+        protected override void OnScroll(EventArgs e)
+        {
+            base.OnScroll(e);
+            if (!Properties.ShowValueToolTip)
+                return;
+            var args = new TrackBarValueToolTipEventArgs(new DevExpress.Utils.ToolTipControllerShowEventArgs { ToolTip = Value.ToString() });
+            Properties.RaiseBeforeShowValueToolTip(this, args);
+            _valueToolTip.Show(args.ShowArgs.ToolTip, this, PointToClient(MousePosition).X, -20, 1500);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                _valueToolTip.Dispose();
+            base.Dispose(disposing);
         }
     }
 }

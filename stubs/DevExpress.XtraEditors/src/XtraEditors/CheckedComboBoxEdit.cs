@@ -1,0 +1,60 @@
+// Stand-in for DevExpress.XtraEditors.CheckedComboBoxEdit (DevExpress controls): a button editor
+// whose drop-down button opens a Windows Forms CheckedListBox of Properties.Items; the text lists
+// the checked items and EditValue their values, joined by the separator.
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    public class CheckedComboBoxEdit : PopupBaseEdit
+    {
+        public CheckedComboBoxEdit()
+        {
+            Properties.Items.Changed += (s, e) => ShowChecked();
+        }
+
+        protected override RepositoryItemTextEdit CreateProperties() => new RepositoryItemCheckedComboBoxEdit();
+
+        public new RepositoryItemCheckedComboBoxEdit Properties => (RepositoryItemCheckedComboBoxEdit)base.Properties;
+
+        protected override void ApplyProperties()
+        {
+            base.ApplyProperties();
+            ((TextBox)this).ReadOnly = true;
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            ShowPopup();
+        }
+
+        /// <summary>The list of items; each check is taken at once.</summary>
+        protected override Control CreatePopupControl()
+        {
+            var list = new CheckedListBox { CheckOnClick = true, IntegralHeight = false };
+            foreach (var item in Properties.Items)
+                list.Items.Add(item, item.CheckState);
+            list.Width = Math.Max(Width, 150);
+            list.Height = Math.Min(300, Math.Max(1, Properties.Items.Count) * list.ItemHeight + 6);
+            list.ItemCheck += (s, e) =>
+            {
+                Properties.Items[e.Index].CheckState = e.NewValue;
+                BeginInvoke(new Action(ShowChecked));
+            };
+            return list;
+        }
+
+        /// <summary>Shows the checked items as text and takes their values as EditValue.</summary>
+        private void ShowChecked()
+        {
+            var separator = Properties.SeparatorChar + " ";
+            var checkedItems = Properties.Items.Where(item => item.CheckState == CheckState.Checked).ToList();
+            SetEditValue(checkedItems.Count == 0 ? null : string.Join(separator, checkedItems.Select(item => item.Value)), false);
+            ShowText(string.Join(separator, checkedItems.Select(item => item.ToString())));
+        }
+    }
+}
