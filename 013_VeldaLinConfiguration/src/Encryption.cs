@@ -22,9 +22,11 @@ namespace VeldaLin.Configuration
 
         /// <summary>
         /// Encrypts text with AES under a key derived from the given key; the result is Base64.
+        /// No text (a user without password) stays as it is.
         /// </summary>
         public static string EncryptOnTheFly(string text, string key)
         {
+            if (string.IsNullOrEmpty(text)) return text;
             using (Aes aes = CreateAes(key))
             using (ICryptoTransform encryptor = aes.CreateEncryptor())
             {
