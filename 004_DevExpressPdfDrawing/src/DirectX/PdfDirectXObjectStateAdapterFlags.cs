@@ -8,5 +8,5 @@ namespace DevExpress.Pdf.Drawing.DirectX {
 	/// UseStrokeBrush is 9 and so also sets the IgnoreAlpha bit.
 	/// </summary>
 	[Flags]
-	public enum PdfDirectXObjectStateAdapterFlags { None = 0, IgnoreAlpha = 1, IgnoreSoftMask = 2, CopyClipBackground = 4, UseStrokeBrush = 9 }
+	public enum PdfDirectXObjectStateAdapterFlags { None = 0, IgnoreAlpha = 1, IgnoreSoftMask = 2, CopyClipBackground = 4, UseStrokeBrush = 9, UseSoftMask = 16 }
 }
