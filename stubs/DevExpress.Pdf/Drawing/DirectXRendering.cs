@@ -19,8 +19,7 @@ namespace DevExpress.Pdf.Drawing.DirectX {
 	public class PdfDirectXStrokeInfo {
 		public D2D1StrokeStyle StrokeStyle { get; }
 		public float LineWidth { get; }
-		public bool IsHairline { get; }
-		public PdfDirectXStrokeInfo(D2D1StrokeStyle strokeStyle, float lineWidth, bool isHairline) { StrokeStyle = strokeStyle; LineWidth = lineWidth; IsHairline = isHairline; }
+		public PdfDirectXStrokeInfo(D2D1StrokeStyle strokeStyle, float lineWidth, bool isHairline) { StrokeStyle = strokeStyle; LineWidth = lineWidth; }
 	}
 	public class PdfDirectXFontCachingResult {
 		public DWriteFontFace FontFace { get; set; }

@@ -22,7 +22,7 @@ namespace DevExpress.Pdf {
 		public PdfCachedPrinterSettings CachedSettings { get; }
 		public bool PrintInGrayscale { get; set; }
 		public bool EnableLegacyPrinting { get; set; }
-		public int PrintingDpi { get; set; } = 600;
+		public int PrintingDpi { get; set; }
 		/// <summary>
 		/// One-based page numbers of the print range: all pages, From..To, the current page, or the
 		/// selected pages (null when none are given).

@@ -39,7 +39,7 @@ namespace DevExpress.DirectX {
 		public D2D1_BEZIER_SEGMENT(D2D_POINT_2F point1, D2D_POINT_2F point2, D2D_POINT_2F point3) { Point1 = point1; Point2 = point2; Point3 = point3; }
 	}
 	public enum D2D1_CAP_STYLE { FLAT, SQUARE, ROUND }
-	public enum D2D1_LINE_JOIN { MITER, BEVEL, ROUND, MITER_OR_BEVEL }
+	public enum D2D1_LINE_JOIN { MITER_OR_BEVEL, BEVEL, ROUND }
 	public enum D2D1_FILL_MODE { ALTERNATE, WINDING }
 	public enum D2D1_FIGURE_BEGIN { FILLED, HOLLOW }
 	public enum D2D1_FIGURE_END { OPEN, CLOSED }
@@ -99,11 +99,10 @@ namespace DevExpress.DirectX {
 	}
 	public struct DWRITE_GLYPH_RUN {
 		public DWriteFontFace FontFace { get; }
-		public float FontEmSize { get; }
 		public short[] GlyphIndices { get; }
 		public float[] GlyphAdvances { get; }
 		public DWRITE_GLYPH_RUN(DWriteFontFace fontFace, float fontEmSize, short[] glyphIndices, float[] glyphAdvances) {
-			FontFace = fontFace; FontEmSize = fontEmSize; GlyphIndices = glyphIndices; GlyphAdvances = glyphAdvances;
+			FontFace = fontFace; GlyphIndices = glyphIndices; GlyphAdvances = glyphAdvances;
 		}
 	}
 	/// <summary>COM stream over a file or a byte array.</summary>

@@ -148,7 +148,7 @@ namespace DevExpress.Pdf.Native {
 	public enum PdfViewerTool { Select, Pan, ZoomRect, Highlight, Underline, Strikeout }
 	public enum PdfCursor { Default, Arrow, Hand, HandLink, MarqueeZoom, Text, ImageRectangle, TextMarkup }
 	public enum PdfDocumentContentType { None, Text, Image, Link }
-	public enum PdfMouseButton { None, Left, Right, Middle }
+	public enum PdfMouseButton { None, Left, Right }
 	[Flags]
 	public enum PdfDocumentStateChangedFlags { None = 0 }
 	public class PdfDocumentPosition {
