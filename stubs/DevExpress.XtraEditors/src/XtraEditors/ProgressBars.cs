@@ -1,0 +1,126 @@
+// Stand-in for DevExpress.XtraEditors.ProgressBarControl, MarqueeProgressBarControl and
+// TrackBarControl (DevExpress controls): Windows Forms ProgressBar and TrackBar whose range is in
+// Properties and whose EditValue is the position.
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    public class ProgressBarControl : ProgressBar
+    {
+        public ProgressBarControl()
+        {
+            Properties.Changed += (s, e) =>
+            {
+                Minimum = Properties.Minimum;
+                Maximum = Math.Max(Properties.Minimum, Properties.Maximum);
+                Step = Properties.Step;
+            };
+        }
+
+        public RepositoryItemProgressBar Properties { get; } = new RepositoryItemProgressBar();
+
+        public bool ShowProgressInTaskBar { get; set; }
+
+        public event CustomDisplayTextEventHandler CustomDisplayText
+        {
+            add => Properties.CustomDisplayText += value;
+            remove => Properties.CustomDisplayText -= value;
+        }
+
+        public object EditValue
+        {
+            get => Value;
+            set => Value = Math.Min(Maximum, Math.Max(Minimum, value == null ? Minimum : Convert.ToInt32(value)));
+        }
+
+        public int Position
+        {
+            get => Value;
+            set => EditValue = value;
+        }
+    }
+
+    public class MarqueeProgressBarControl : ProgressBar
+    {
+        public MarqueeProgressBarControl()
+        {
+            Style = ProgressBarStyle.Marquee;
+            Properties.Changed += (s, e) => MarqueeAnimationSpeed = Properties.Stopped ? 0 : 100;
+        }
+
+        public RepositoryItemMarqueeProgressBar Properties { get; } = new RepositoryItemMarqueeProgressBar();
+
+        public object EditValue { get; set; }
+    }
+
+    public delegate void TrackBarValueToolTipEventHandler(object sender, TrackBarValueToolTipEventArgs e);
+
+    public class TrackBarValueToolTipEventArgs : EventArgs
+    {
+        public TrackBarValueToolTipEventArgs(DevExpress.Utils.ToolTipControllerShowEventArgs showArgs)
+        {
+            ShowArgs = showArgs;
+        }
+
+        public DevExpress.Utils.ToolTipControllerShowEventArgs ShowArgs { get; }
+    }
+
+    public class TrackBarControl : TrackBar
+    {
+        public TrackBarControl()
+        {
+            Properties.Changed += (s, e) =>
+            {
+                Minimum = Properties.Minimum;
+                Maximum = Math.Max(Properties.Minimum, Properties.Maximum);
+                TickFrequency = Properties.TickFrequency;
+            };
+        }
+
+        public RepositoryItemTrackBar Properties { get; } = new RepositoryItemTrackBar();
+
+        public event EventHandler EditValueChanged;
+
+        public event TrackBarValueToolTipEventHandler BeforeShowValueToolTip
+        {
+            add => Properties.BeforeShowValueToolTip += value;
+            remove => Properties.BeforeShowValueToolTip -= value;
+        }
+
+        public object EditValue
+        {
+            get => Value;
+            set => Value = Math.Min(Maximum, Math.Max(Minimum, value == null ? Minimum : Convert.ToInt32(value)));
+        }
+
+        private readonly ToolTip _valueToolTip = new ToolTip();
+
+        protected override void OnValueChanged(EventArgs e)
+        {
+            base.OnValueChanged(e);
+            Properties.RaiseEditValueChanged(this, e);
+            EditValueChanged?.Invoke(this, e);
+        }
+
+        /// <summary>While the user drags, shows the value (as BeforeShowValueToolTip words it).</summary>
+        protected override void OnScroll(EventArgs e)
+        {
+            base.OnScroll(e);
+            if (!Properties.ShowValueToolTip)
+                return;
+            var args = new TrackBarValueToolTipEventArgs(new DevExpress.Utils.ToolTipControllerShowEventArgs { ToolTip = Value.ToString() });
+            Properties.RaiseBeforeShowValueToolTip(this, args);
+            _valueToolTip.Show(args.ShowArgs.ToolTip, this, PointToClient(MousePosition).X, -20, 1500);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                _valueToolTip.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+}
