@@ -22,6 +22,22 @@ namespace VeldaLin.BaseLib.Beiträge
 
         public string Hinweis { get; protected set; }
 
+        /// <summary>
+        /// Today lies in the first half of the contribution year (1 January to 31 May).
+        /// </summary>
+        protected static bool ErstesHalbjahr
+        {
+            get { return DateTime.Today.Month <= 5; }
+        }
+
+        /// <summary>
+        /// Today lies in the second half of the contribution year (1 June to 31 December).
+        /// </summary>
+        protected static bool ZweitesHalbjahr
+        {
+            get { return DateTime.Today.Month >= 6; }
+        }
+
         public bool BeitragFällig
         {
             get { return Beitrag > 0; }

@@ -1,10 +1,3 @@
-using DevExpress.Data.Async.Helpers;
-using DevExpress.Data.ModelTree.Native;
-using DevExpress.Data.Utils;
-using DevExpress.XtraExport.Helpers;
-using DevExpress.XtraPrintingLinks;
-using DevExpress.XtraReports.UI;
-using DevExpress.XtraRichEdit.Commands;
 using System;
 using System.Collections.Generic;
 using VeldaLin.BaseLib.Controls;
@@ -44,7 +37,7 @@ namespace VeldaLin.BaseLib.Helpers {
         }
 
         public Int32 MahnstufeZuMahnen { set; get; } = 0;
-        public MahnungErinnerungType Typ { set; get; } = MahnungErinnerungType.Erinnerung;
+        public MahnungErinnerungType Typ { set; get; } = MahnungErinnerungType.RückgabeErinnerung;
 
         /// <summary>
         /// Counts the entries added through MahnHistorieHinzufügen; 0 when none were added.

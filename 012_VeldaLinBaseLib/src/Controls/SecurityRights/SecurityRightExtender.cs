@@ -6,7 +6,6 @@ using System.Linq;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
-using VeldaLin.BaseLib.BaseForm;
 using VeldaLin.Data.XPO;
 using System.Windows.Forms;
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using VeldaLin.BaseLib.Checks;
 using VeldaLin.BaseLib.Controls.Forms;
 using VeldaLin.Data.XPO;
 using VeldaLin.Data.XPO.ISBN;

@@ -7,6 +7,7 @@ using DevExpress.Xpo;
 using VeldaLin.Data.XPO;
 using VeldaLin.BaseLib.Singleton;
 using VeldaLin.BaseLib;
+using VeldaLin.Configuration;
 
 namespace VeldaLin.Modules.Globals
 {
