@@ -391,6 +391,7 @@ namespace DevExpress.XtraGrid
             if (Equals(value, _editorPosted) || (_editorPosted == null && Equals(value, ""))) return;
             _editorPosted = value;
             View.EditCell(_editorRow, _editorColumn, value);
+            (_editorColumn.ColumnEdit as RepositoryItemGridLookUpEditBase)?.OnEditValueChanged(_editor);
         }
 
         internal void CloseEditor(bool post)

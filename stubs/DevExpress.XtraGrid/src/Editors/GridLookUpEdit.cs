@@ -1,31 +1,28 @@
-// Stand-in for DevExpress.XtraEditors.GridLookUpEdit and SearchLookUpEdit with their repository
-// items: look-up editors whose list is a GridView over Properties.DataSource. Each is a
-// drop-down list (ComboBox) of the view's rows, shown by DisplayMember; EditValue is the chosen
-// row's ValueMember (or the row itself), and EditValueChanged fires when a user picks a row.
+// Stand-in for DevExpress.XtraEditors.GridLookUpEdit, SearchLookUpEdit and TreeListLookUpEdit with
+// their repository items: look-up editors (the editors stand-in's LookUpEditBase) whose drop-down
+// shows a GridView (or a TreeList) over Properties.DataSource. A click on a row of the drop-down
+// sets EditValue to the row's ValueMember (or the row itself); SearchLookUpEdit's drop-down has a
+// find box above the grid that filters its rows by the text typed.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.XtraEditors.Controls;
+using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Editors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTreeList;
 
 namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItemGridLookUpEditBase : RepositoryItemLookUpEditBase
     {
-        GridView _view;
-
-        public RepositoryItemGridLookUpEditBase() { View = new GridView(); }
-
         /// <summary>The view the drop-down shows; its rows are those of DataSource.</summary>
-        public GridView View
-        {
-            get { return _view; }
-            set { _view = value; }
-        }
+        public GridView View { get; set; } = new GridView();
         public GridView PopupView
         {
             get { return View; }
@@ -33,145 +30,172 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+        public new DevExpress.Utils.DefaultBoolean AllowNullInput { get; set; }
 
+        /// <summary>Raised when the value of an editor with these settings changed (a grid cell or an editor control).</summary>
         public new event EventHandler EditValueChanged;
         internal void OnEditValueChanged(object sender) => EditValueChanged?.Invoke(sender, EventArgs.Empty);
 
         /// <summary>The rows of DataSource as the view filters and sorts them.</summary>
         internal IList<object> GetRows()
         {
-            if (_view == null) return new List<object>();
-            _view.LookUpDataSource = DataSource;
-            _view.RefreshData();
-            return Enumerable.Range(0, _view.RowCount).Select(_view.GetRow).ToList();
+            if (View == null) return new List<object>();
+            View.LookUpDataSource = DataSource;
+            View.RefreshData();
+            return Enumerable.Range(0, View.RowCount).Select(View.GetRow).ToList();
         }
-
-        internal object GetValue(object row) => LookUpItems.ValueOf(this, row);
-        internal string GetText(object row) => LookUpItems.TextOf(this, row);
-
-        public new DevExpress.Utils.DefaultBoolean AllowNullInput { get; set; }
     }
 
     public class RepositoryItemGridLookUpEdit : RepositoryItemGridLookUpEditBase { }
+
     public class RepositoryItemSearchLookUpEdit : RepositoryItemGridLookUpEditBase
     {
         public PopupFilterMode PopupFilterMode { get; set; }
+    }
+
+    public class RepositoryItemTreeListLookUpEdit : RepositoryItemLookUpEditBase
+    {
+        /// <summary>The tree the drop-down shows; its nodes are the rows of DataSource.</summary>
+        public TreeList TreeList { get; set; } = new TreeList();
     }
 }
 
 namespace DevExpress.XtraEditors
 {
-    public class GridLookUpEditBase : ComboBox
+    public class GridLookUpEditBase : LookUpEditBase
     {
-        readonly RepositoryItemGridLookUpEditBase _properties;
-        object _editValue;
-        bool _filling;
-
-        internal GridLookUpEditBase(RepositoryItemGridLookUpEditBase properties)
+        public GridLookUpEditBase()
         {
-            _properties = properties;
-            DropDownStyle = ComboBoxStyle.DropDownList;
+            EditValueChanged += (s, e) => (base.Properties as RepositoryItemGridLookUpEditBase)?.OnEditValueChanged(this);
         }
 
-        public object MenuManager { get; set; }
+        protected override RepositoryItemTextEdit CreateProperties() => new RepositoryItemGridLookUpEdit();
 
-        public bool ReadOnly
+        /// <summary>The drop-down: the view's rows in a grid; a click picks a row.</summary>
+        protected override Control CreatePopupControl()
         {
-            get { return _properties.ReadOnly; }
-            set { _properties.ReadOnly = value; Enabled = !value; }
-        }
-
-        public event EventHandler EditValueChanged;
-
-        /// <summary>Raised by a click on one of the editor's buttons other than its drop-down arrow.</summary>
-        public event ButtonPressedEventHandler ButtonClick;
-
-        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public object EditValue
-        {
-            get { return _editValue; }
-            set
+            var properties = (RepositoryItemGridLookUpEditBase)base.Properties;
+            var popup = new SearchEditLookUpPopup(properties, this is SearchLookUpEdit) { Size = new Size(Math.Max(Width, properties.PopupWidth > 0 ? properties.PopupWidth : 400), 300) };
+            popup.RowPicked += row =>
             {
-                if (Equals(_editValue, value)) return;
-                _editValue = value;
-                Fill();
-                OnEditValueChanged();
-            }
-        }
-
-        /// <summary>Shows the rows of the list, with the one of EditValue chosen.</summary>
-        void Fill()
-        {
-            _filling = true;
-            try
-            {
-                Items.Clear();
-                var rows = _properties.GetRows();
-                foreach (var row in rows) Items.Add(new Item(row, _properties.GetText(row)));
-                int index = rows.ToList().FindIndex(r => Equals(_properties.GetValue(r), _editValue));
-                SelectedIndex = index;
-                if (index < 0 && _editValue == null) Text = "";
-            }
-            finally { _filling = false; }
-        }
-
-        protected override void OnDropDown(EventArgs e)
-        {
-            Fill();
-            base.OnDropDown(e);
-        }
-
-        protected override void OnCreateControl()
-        {
-            base.OnCreateControl();
-            Fill();
-            foreach (var editorButton in _properties.Buttons.Where(b => b.Visible && b.Kind != ButtonPredefines.Combo && b.Kind != ButtonPredefines.DropDown))
-            {
-                var button = new Button { Dock = DockStyle.Right, Width = 20, Text = editorButton.Caption ?? "", Image = editorButton.ImageOptions.Image, Enabled = editorButton.Enabled, TabStop = false, Tag = editorButton };
-                button.Click += (s, e) => ButtonClick?.Invoke(this, new ButtonPressedEventArgs((EditorButton)((Button)s).Tag));
-                Controls.Add(button);
-            }
-        }
-
-        protected override void OnSelectedIndexChanged(EventArgs e)
-        {
-            base.OnSelectedIndexChanged(e);
-            if (_filling || !(SelectedItem is Item item)) return;
-            var value = _properties.GetValue(item.Row);
-            if (Equals(_editValue, value)) return;
-            _editValue = value;
-            OnEditValueChanged();
-        }
-
-        void OnEditValueChanged()
-        {
-            EditValueChanged?.Invoke(this, EventArgs.Empty);
-            _properties.OnEditValueChanged(this);
-        }
-
-        sealed class Item
-        {
-            public Item(object row, string text) { Row = row; Text = text; }
-            public object Row { get; }
-            public string Text { get; }
-            public override string ToString() => Text;
+                ClosePopup();
+                EditValue = LookUpItems.ValueOf(properties, row);
+            };
+            return popup;
         }
     }
 
     public class GridLookUpEdit : GridLookUpEditBase
     {
-        public GridLookUpEdit() : this(new RepositoryItemGridLookUpEdit()) { }
-        GridLookUpEdit(RepositoryItemGridLookUpEdit properties) : base(properties) { Properties = properties; }
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public RepositoryItemGridLookUpEdit Properties { get; }
+        protected override RepositoryItemTextEdit CreateProperties() => new RepositoryItemGridLookUpEdit();
+        public new RepositoryItemGridLookUpEdit Properties => (RepositoryItemGridLookUpEdit)base.Properties;
     }
 
     public class SearchLookUpEdit : GridLookUpEditBase
     {
-        public SearchLookUpEdit() : this(new RepositoryItemSearchLookUpEdit()) { }
+        protected override RepositoryItemTextEdit CreateProperties() => new RepositoryItemSearchLookUpEdit();
+        public new RepositoryItemSearchLookUpEdit Properties => (RepositoryItemSearchLookUpEdit)base.Properties;
+    }
 
-        SearchLookUpEdit(RepositoryItemSearchLookUpEdit properties) : base(properties) { Properties = properties; }
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public RepositoryItemSearchLookUpEdit Properties { get; }
+    public class TreeListLookUpEdit : LookUpEditBase
+    {
+        protected override RepositoryItemTextEdit CreateProperties() => new RepositoryItemTreeListLookUpEdit();
+        public new RepositoryItemTreeListLookUpEdit Properties => (RepositoryItemTreeListLookUpEdit)base.Properties;
+
+        /// <summary>The drop-down: the tree over DataSource; a double click or Enter picks the focused node.</summary>
+        protected override Control CreatePopupControl()
+        {
+            var tree = Properties.TreeList ?? new TreeList();
+            tree.Dock = DockStyle.None;
+            tree.Size = new Size(Math.Max(Width, 300), 250);
+            tree.DataSource = Properties.DataSource;
+            tree.ExpandAll();
+            void Pick()
+            {
+                var row = tree.GetDataRecordByNode(tree.FocusedNode);
+                ClosePopup();
+                if (row != null) EditValue = LookUpItems.ValueOf(Properties, row);
+            }
+            tree.DoubleClick -= OnTreeDoubleClick;
+            tree.DoubleClick += OnTreeDoubleClick;
+            _pick = Pick;
+            return tree;
+        }
+
+        Action _pick;
+        void OnTreeDoubleClick(object sender, EventArgs e) => _pick?.Invoke();
+    }
+}
+
+namespace DevExpress.XtraGrid.Editors
+{
+    /// <summary>
+    /// Stand-in for DevExpress.XtraGrid.Editors.SearchEditLookUpPopup: the drop-down of a grid look-up
+    /// editor, a grid showing the editor's view, with a find box (FindTextBox) for SearchLookUpEdit.
+    /// </summary>
+    public class SearchEditLookUpPopup : UserControl
+    {
+        readonly RepositoryItemGridLookUpEditBase _properties;
+        readonly GridControl _grid;
+
+        internal SearchEditLookUpPopup(RepositoryItemGridLookUpEditBase properties, bool withFindBox)
+        {
+            _properties = properties;
+            var view = properties.View ?? new GridView();
+            _grid = new GridControl { Dock = DockStyle.Fill };
+            view.LookUpDataSource = null;
+            _grid.MainView = view;
+            view.GridControl = _grid;
+            _grid.DataSource = properties.DataSource;
+            Controls.Add(_grid);
+            FindTextBox = new TextBox { Dock = DockStyle.Top, Visible = withFindBox };
+            FindTextBox.TextChanged += (s, e) => Find(FindTextBox.Text);
+            FindTextBox.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter && view.RowCount > 0) RowPicked?.Invoke(view.GetFocusedRow() ?? view.GetRow(0)); };
+            Controls.Add(FindTextBox);
+            view.DoubleClick += OnPick;
+            _grid.MouseClick += (s, e) => OnPick(view, e);
+            _grid.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) OnPick(view, e); };
+        }
+
+        public TextBox FindTextBox { get; }
+
+        internal event Action<object> RowPicked;
+
+        void OnPick(object sender, EventArgs e)
+        {
+            var row = _properties.View?.GetFocusedRow();
+            if (row != null) RowPicked?.Invoke(row);
+        }
+
+        /// <summary>Keeps the rows whose find columns contain every word typed.</summary>
+        void Find(string text)
+        {
+            var view = _properties.View;
+            var columns = (view.OptionsFind.FindFilterColumns ?? "*") == "*"
+                ? view.Columns.Where(c => c.Visible).Select(c => c.FieldName).ToList()
+                : view.OptionsFind.FindFilterColumns.Split(';').Where(c => c != "").ToList();
+            var words = (text ?? "").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            CriteriaOperator filter = null;
+            foreach (var word in words)
+            {
+                CriteriaOperator any = null;
+                foreach (var column in columns)
+                    any = any | new FunctionOperator(FunctionOperatorType.Contains, new OperandProperty(column), new OperandValue(word));
+                filter = filter & any;
+            }
+            view.DataController.FilterCriteria = filter;
+        }
+
+        protected override void OnHandleDestroyed(EventArgs e)
+        {
+            var view = _properties.View;
+            if (view != null)
+            {
+                view.DoubleClick -= OnPick;
+                if (view.GridControl == _grid) view.GridControl = null;
+                view.DataController.FilterCriteria = null;
+            }
+            base.OnHandleDestroyed(e);
+        }
     }
 }
