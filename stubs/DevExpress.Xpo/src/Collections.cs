@@ -43,7 +43,7 @@ namespace DevExpress.Xpo {
     }
 
     /// <summary>The objects of one class: by criteria from the database, or the association collection of an owner object.</summary>
-    public abstract class XPBaseCollection : Component, IList, ITypedList {
+    public abstract class XPBaseCollection : Component, IList, ITypedList, ISupportInitialize {
         protected List<object> items;
         readonly PersistentBase owner;
         CriteriaOperator filter;
@@ -69,6 +69,9 @@ namespace DevExpress.Xpo {
         public bool DeleteObjectOnRemove { get; set; }
         public bool LoadingEnabled { get; set; } = true;
         public CollectionBindingBehavior BindingBehavior { get; set; }
+        public string DisplayableProperties { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
         public bool IsLoaded => items != null;
         internal XPMemberInfo ReferenceMember { get; }
         XPClassInfo ClassInfo => Session.GetClassInfo(ObjectType);
@@ -161,7 +164,7 @@ namespace DevExpress.Xpo {
     }
 
     /// <summary>The data source of the lists: the objects of ObjectType that fit FixedFilterCriteria, sorted by DefaultSorting.</summary>
-    public class XPServerCollectionSource : Component, IListSource {
+    public class XPServerCollectionSource : Component, IListSource, ISupportInitialize {
         XPCollection list;
         public XPServerCollectionSource() { }
         public XPServerCollectionSource(IContainer container) { container?.Add(this); }
@@ -171,6 +174,9 @@ namespace DevExpress.Xpo {
         public Type ObjectType { get; set; }
         public CriteriaOperator FixedFilterCriteria { get { return fixedFilter; } set { fixedFilter = value; list = null; } }
         CriteriaOperator fixedFilter;
+        public string FixedFilterString { get { return fixedFilter?.ToString() ?? ""; } set { FixedFilterCriteria = CriteriaOperator.Parse(value); } }
+        public void BeginInit() { }
+        public void EndInit() { }
         public string DefaultSorting { get; set; }
         public string DisplayableProperties { get; set; }
         public bool AllowEdit { get; set; }
