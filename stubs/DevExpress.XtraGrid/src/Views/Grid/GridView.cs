@@ -164,8 +164,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal DevExpress.XtraEditors.ViewInfo.ButtonEditViewInfo RaiseCustomDrawCell(Graphics graphics, Rectangle bounds, int rowHandle, GridColumn column, out bool handled)
         {
             handled = false;
-            var buttons = column.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit item && !(item is DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase)
-                ? new DevExpress.XtraEditors.ViewInfo.ButtonEditViewInfo(item.Buttons.Where(b => b.Visible)) : null;
+            DevExpress.XtraEditors.ViewInfo.ButtonEditViewInfo buttons = null;
+            if (column.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit item && !(item is DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase))
+            {
+                buttons = new DevExpress.XtraEditors.ViewInfo.ButtonEditViewInfo();
+                foreach (var b in item.Buttons.Where(b => b.Visible))
+                    buttons.RightButtons.Add(new DevExpress.XtraEditors.Drawing.EditorButtonObjectInfoArgs(b) { State = b.Enabled ? DevExpress.Utils.Drawing.ObjectState.Normal : DevExpress.Utils.Drawing.ObjectState.Disabled });
+            }
             if (CustomDrawCell == null) return buttons;
             var cell = new GridCellInfo(column, rowHandle, bounds) { ViewInfo = buttons };
             var e = new RowCellCustomDrawEventArgs(graphics, bounds, column.AppearanceCell, rowHandle, column, cell);

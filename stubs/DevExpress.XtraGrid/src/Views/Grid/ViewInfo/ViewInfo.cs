@@ -41,6 +41,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public Rectangle Bounds { get; }
 
         /// <summary>For a button-editor cell, its buttons as drawn (a ButtonEditViewInfo); otherwise null.</summary>
-        public object ViewInfo { get; internal set; }
+        public DevExpress.XtraEditors.ViewInfo.BaseEditViewInfo ViewInfo { get; internal set; }
     }
 }
