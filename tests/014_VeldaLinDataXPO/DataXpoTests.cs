@@ -61,6 +61,38 @@ namespace VeldaLin.Tests.DataXpo
         }
     
         [Fact]
+        public void MissingSqliteFileIsReportedAndNotCreated()
+        {
+            string cs = NewSqliteConnectionString();
+            using (var connector = new DatabaseConnector("Provider.SQLite", cs, AutoCreateOption.SchemaOnly))
+            {
+                Assert.False(connector.ValidDatabase);
+                Assert.False(DatabaseConnector.IsConnected);
+                Assert.Contains("konnte nicht gefunden werden", connector.ErrorMessage);
+            }
+            Assert.Equal(-99, DatabaseHelper.GetMedienzahlForMru("Provider.SQLite", cs));
+            Assert.False(File.Exists(new System.Data.SQLite.SQLiteConnectionStringBuilder(cs).DataSource));
+        }
+
+        [Fact]
+        public void IsbnTenSearchFindsTheMediumStoredWithItsIsbnThirteen()
+        {
+            using (var connector = new DatabaseConnector("Provider.SQLite", NewSqliteConnectionString(), AutoCreateOption.DatabaseAndSchema))
+                Assert.True(connector.ValidDatabase, connector.ErrorMessage);
+            using (var uow = new UnitOfWork(XpoDefault.DataLayer))
+            {
+                new dboBook(uow) { Titel = "Gefunden", ISBN13 = "9783161484100" };
+                new dboBook(uow) { Titel = "Anderes", ISBN13 = "9783161484117" };
+                uow.CommitChanges();
+            }
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var found = new XPCollection<dboBook>(session, DefaultFilters.FilterSchnellsucheMedien("3-16-148410-X"));
+                Assert.Equal("Gefunden", found.Single().Titel);
+            }
+        }
+
+        [Fact]
         public void MariaDbDatabaseIsCreatedAndKeepsMediaAndBorrowers()
         {
             // .ci/servers starts MariaDB on this machine with the database veldalin_test.
