@@ -61,7 +61,9 @@ namespace DevExpress.XtraGrid
             _table.KeyDown += Table_KeyDown;
             _table.MouseUp += Table_MouseUp;
             _table.MouseDown += (s, e) => OnMouseDown(Translate(e));
-            _table.MouseClick += (s, e) => OnMouseClick(Translate(e));
+            _table.MouseClick += (s, e) => { OnClick(e); OnMouseClick(Translate(e)); };
+            _table.MouseMove += (s, e) => OnMouseMove(Translate(e));
+            _table.MouseHover += (s, e) => OnMouseHover(e);
             _table.Paint += Table_Paint;
             _table.DataError += (s, e) => e.ThrowException = false;
             _table.CellBeginEdit += Table_CellBeginEdit;
@@ -79,9 +81,22 @@ namespace DevExpress.XtraGrid
             get { return _dataSource; }
             set
             {
+                if (_boundList != null) _boundList.ListChanged -= BoundList_ListChanged;
                 _dataSource = value;
+                _boundList = (value is IListSource source ? source.GetList() : value) as IBindingList;
+                if (_boundList != null) _boundList.ListChanged += BoundList_ListChanged;
                 if (!_initializing) RefreshDataSource();
             }
+        }
+
+        IBindingList _boundList;
+
+        /// <summary>Rows added to, removed from or changed in a bound list show at once, as the list tells.</summary>
+        void BoundList_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (_initializing || IsDisposed) return;
+            if (InvokeRequired) { if (IsHandleCreated) BeginInvoke(new Action(RefreshDataSource)); return; }
+            RefreshDataSource();
         }
 
         public BaseView MainView

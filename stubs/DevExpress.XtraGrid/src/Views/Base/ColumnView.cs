@@ -402,6 +402,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (!File.Exists(xmlFile)) return;
             var root = XElement.Load(xmlFile);
+            if (!root.Elements("Column").Any()) return;
             BeginUpdate();
             var sort = new List<GridColumnSortInfo>();
             foreach (var element in root.Elements("Column"))
