@@ -69,14 +69,49 @@ namespace DevExpress.XtraEditors.Controls
         public Image Image
         {
             get => ImageOptions.Image;
-            set => ImageOptions.Image = value;
+            set
+            {
+                ImageOptions.Image = value;
+                Collection?.OnButtonChanged();
+            }
         }
 
-        public ButtonPredefines Kind { get; set; }
+        private ButtonPredefines _kind;
+        private bool _enabled = true;
+        private bool _visible = true;
+
+        public ButtonPredefines Kind
+        {
+            get => _kind;
+            set
+            {
+                _kind = value;
+                Collection?.OnButtonChanged();
+            }
+        }
+
+        public bool Enabled
+        {
+            get => _enabled;
+            set
+            {
+                _enabled = value;
+                Collection?.OnButtonChanged();
+            }
+        }
+
+        public bool Visible
+        {
+            get => _visible;
+            set
+            {
+                _visible = value;
+                Collection?.OnButtonChanged();
+            }
+        }
+
         public string Caption { get; set; }
         public int Width { get; set; } = -1;
-        public bool Enabled { get; set; } = true;
-        public bool Visible { get; set; } = true;
         public bool IsLeft { get; set; }
         public EditorButtonImageOptions ImageOptions { get; } = new EditorButtonImageOptions();
         public string ToolTip { get; set; }
@@ -94,6 +129,8 @@ namespace DevExpress.XtraEditors.Controls
     public class EditorButtonCollection : Collection<EditorButton>
     {
         internal event System.EventHandler Changed;
+
+        internal void OnButtonChanged() => Changed?.Invoke(this, System.EventArgs.Empty);
 
         public void AddRange(EditorButton[] buttons)
         {

@@ -99,12 +99,8 @@ namespace DevExpress.XtraEditors.Controls
     /// <summary>Stand-in for DevExpress.XtraEditors.Controls.CheckedListBoxItemCollection.</summary>
     public class CheckedListBoxItemCollection : NotifyingCollection<CheckedListBoxItem>
     {
-        public void Add(object value) => Add(new CheckedListBoxItem(value));
-
-        public void Add(object value, string description) => Add(new CheckedListBoxItem(value, description));
-
-        public void Add(object value, bool isChecked) =>
-            Add(new CheckedListBoxItem(value, null, isChecked ? CheckState.Checked : CheckState.Unchecked));
+        /// <summary>Adds an item, or a new item of the value.</summary>
+        public void Add(object value) => base.Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value));
     }
 
     /// <summary>Stand-in for DevExpress.XtraEditors.Controls.LookUpColumnInfo: a column of a look-up list.</summary>

@@ -23,7 +23,7 @@ namespace DevExpress.XtraEditors
         protected override void ApplyProperties()
         {
             base.ApplyProperties();
-            ((TextBox)this).ReadOnly = true;
+            Box.ReadOnly = true;
         }
 
         protected override void OnClick(EventArgs e)
