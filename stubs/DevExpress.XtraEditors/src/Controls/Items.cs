@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 
@@ -99,6 +100,11 @@ namespace DevExpress.XtraEditors.Controls
     /// <summary>Stand-in for DevExpress.XtraEditors.Controls.CheckedListBoxItemCollection.</summary>
     public class CheckedListBoxItemCollection : NotifyingCollection<CheckedListBoxItem>
     {
+        public new CheckedListBoxItem this[int index] => base[index];
+
+        /// <summary>The item of a value.</summary>
+        public CheckedListBoxItem this[object value] => this.FirstOrDefault(item => Equals(item.Value, value));
+
         /// <summary>Adds an item, or a new item of the value.</summary>
         public void Add(object value) => base.Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value));
     }

@@ -108,6 +108,15 @@ namespace DevExpress.XtraEditors
 
         public bool ActAsDropDown { get; set; }
 
+        /// <summary>Draws the drop-down arrow at the right.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (DropDownControl != null)
+                TextRenderer.DrawText(e.Graphics, "\u25BE", Font, new Rectangle(Width - 16, 0, 14, Height), ForeColor,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+        }
+
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
