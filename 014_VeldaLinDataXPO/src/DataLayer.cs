@@ -209,7 +209,7 @@ namespace VeldaLin.Data.XPO
         /// If the object already belongs to sessionToUse, it is returned unchanged. Otherwise it is
         /// loaded again by ID in that session, which gives null if the row is not in the database.
         /// </summary>
-        public static dboHistory EnsureSession(dboHistory sourceObject, Session sessionToUse)
+        public static dboHistory EnsureSession(this dboHistory sourceObject, Session sessionToUse)
         {
             if (sourceObject.Session == sessionToUse)
                 return sourceObject;
@@ -227,7 +227,7 @@ namespace VeldaLin.Data.XPO
                 return sourceObject;
             return sessionToUse.GetObjectByKey<dboBook>(sourceObject.ID);
         }
-        public static dboLeiher EnsureSession(dboLeiher sourceObject, Session sessionToUse)
+        public static dboLeiher EnsureSession(this dboLeiher sourceObject, Session sessionToUse)
         {
             if (sourceObject.Session == sessionToUse)
                 return sourceObject;
@@ -533,7 +533,7 @@ namespace VeldaLin.Data.XPO
         /// Gets the object count.
         /// </summary>
         /// <param name="sessionObject">The session object.</param>
-        public static int GetObjectCount<T>(Session sessionObject)
+        public static int GetObjectCount<T>(this Session sessionObject)
         {
             try
             {
