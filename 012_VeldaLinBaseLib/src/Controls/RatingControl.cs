@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using VeldaLin.BaseLib.Helpers.ImageBox;
 using System.Windows.Forms;
 
 namespace VeldaLin.BaseLib.Controls

@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using VeldaLin.BaseLib.Controls.Forms;
+
+namespace VeldaLin.BaseLib.Helpers.PrintHelper
+{
+    /// <summary>
+    /// Prints the rows of a grid view as a table of its visible columns, in the order and with
+    /// the texts the grid shows, after a print preview.
+    /// </summary>
+    public class XtraGridPrintHelper
+    {
+        private readonly GridView _view;
+        private readonly string _layoutName;
+        private readonly VeldaLinBaseForm _parent;
+        private List<GridColumn> _columns;
+        private int _nextRow;
+
+        public XtraGridPrintHelper(GridView gridToPrint, string layoutName, VeldaLinBaseForm dialogParent)
+        {
+            _view = gridToPrint;
+            _layoutName = layoutName;
+            _parent = dialogParent;
+        }
+
+        /// <summary>
+        /// Opens the print preview of the grid as a dialog of owner.
+        /// </summary>
+        public void Show(IWin32Window owner)
+        {
+            using (PrintDocument document = new PrintDocument { DocumentName = string.IsNullOrEmpty(_parent?.Text) ? _layoutName : _parent.Text })
+            using (PrintPreviewDialog preview = new PrintPreviewDialog { Document = document, Width = 900, Height = 700 })
+            {
+                document.DefaultPageSettings.Landscape = true;
+                document.BeginPrint += (s, e) =>
+                {
+                    _columns = _view.Columns.Cast<GridColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+                    _nextRow = 0;
+                };
+                document.PrintPage += PrintPage;
+                preview.ShowDialog(owner);
+            }
+        }
+
+        private void PrintPage(object sender, PrintPageEventArgs e)
+        {
+            Rectangle bounds = e.MarginBounds;
+            using (Font font = new Font(FontFamily.GenericSansSerif, 8F))
+            using (Font bold = new Font(font, FontStyle.Bold))
+            {
+                float lineHeight = font.GetHeight(e.Graphics) + 2;
+                float columnWidth = _columns.Count == 0 ? bounds.Width : (float)bounds.Width / _columns.Count;
+                float y = bounds.Top;
+                e.Graphics.DrawString(((PrintDocument)sender).DocumentName, bold, Brushes.Black, bounds.Left, y);
+                y += lineHeight * 2;
+                DrawRow(e.Graphics, bold, _columns.Select(c => c.Caption ?? c.FieldName), bounds.Left, y, columnWidth);
+                y += lineHeight;
+                while (_nextRow < _view.RowCount && y + lineHeight <= bounds.Bottom)
+                {
+                    int row = _nextRow++;
+                    DrawRow(e.Graphics, font, _columns.Select(c => _view.GetRowCellDisplayText(row, c)), bounds.Left, y, columnWidth);
+                    y += lineHeight;
+                }
+                e.HasMorePages = _nextRow < _view.RowCount;
+            }
+        }
+
+        private static void DrawRow(Graphics graphics, Font font, IEnumerable<string> texts, float left, float top, float columnWidth)
+        {
+            float x = left;
+            foreach (string text in texts)
+            {
+                graphics.DrawString(text ?? string.Empty, font, Brushes.Black, new RectangleF(x, top, columnWidth - 4, font.GetHeight(graphics)));
+                x += columnWidth;
+            }
+        }
+    }
+}
