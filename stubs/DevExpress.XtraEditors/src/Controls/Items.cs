@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 
@@ -99,12 +100,13 @@ namespace DevExpress.XtraEditors.Controls
     /// <summary>Stand-in for DevExpress.XtraEditors.Controls.CheckedListBoxItemCollection.</summary>
     public class CheckedListBoxItemCollection : NotifyingCollection<CheckedListBoxItem>
     {
-        public void Add(object value) => Add(new CheckedListBoxItem(value));
+        public new CheckedListBoxItem this[int index] => base[index];
 
-        public void Add(object value, string description) => Add(new CheckedListBoxItem(value, description));
+        /// <summary>The item of a value.</summary>
+        public CheckedListBoxItem this[object value] => this.FirstOrDefault(item => Equals(item.Value, value));
 
-        public void Add(object value, bool isChecked) =>
-            Add(new CheckedListBoxItem(value, null, isChecked ? CheckState.Checked : CheckState.Unchecked));
+        /// <summary>Adds an item, or a new item of the value.</summary>
+        public void Add(object value) => base.Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value));
     }
 
     /// <summary>Stand-in for DevExpress.XtraEditors.Controls.LookUpColumnInfo: a column of a look-up list.</summary>
