@@ -1,11 +1,13 @@
 // Stand-in for the DevExpress XtraBars BarEditItem (an editor on a bar) and the parts of bar
-// items that use the editors library (super tips, appearances). The editor is a Windows Forms
-// control picked by the kind of repository item: a progress bar, a number box, a drop-down
-// list or a text box.
+// items that use the editors library (super tips, appearances). The editor is picked by the kind
+// of repository item: a text, button or combo box editor of the editors stand-in that works on
+// the item's own repository item (so its events reach the handlers set there), a progress bar
+// or a number box.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
+using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraBars
@@ -83,23 +85,11 @@ namespace DevExpress.XtraBars
                 spin.ValueChanged += (s, e) => EditValue = spin.Value;
                 ts = new ToolStripControlHost(spin);
             }
-            else if (Edit is RepositoryItemComboBox)
-            {
-                var combo = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
-                combo.DropDown += (s, e) =>
-                {
-                    combo.Items.Clear();
-                    foreach (var item in ((RepositoryItemComboBox)Edit).Items) combo.Items.Add(item);
-                    combo.SelectedItem = EditValue;
-                };
-                combo.SelectedIndexChanged += (s, e) => { if (combo.SelectedItem != null) EditValue = combo.SelectedItem; };
-                ts = combo;
-            }
             else
             {
-                var text = new ToolStripTextBox();
-                text.TextChanged += (s, e) => EditValue = text.Text;
-                ts = text;
+                var editor = SharedEditor.Create(Edit as RepositoryItemTextEdit);
+                editor.EditValueChanged += (s, e) => EditValue = editor.EditValue;
+                ts = new ToolStripControlHost(editor);
             }
             ShowValue(ts);
             return ts;
@@ -111,11 +101,11 @@ namespace DevExpress.XtraBars
             base.UpdateStripItem(ts);
             ts.Text = text;
             ts.ToolTipText = Caption;
-            if (EditWidth > 0)
-            {
-                ts.AutoSize = false;
-                ts.Width = EditWidth;
-            }
+            int width = EditWidth > 0 ? EditWidth : 100;
+            ts.AutoSize = false;
+            ts.Width = width;
+            var host = ts as ToolStripControlHost;
+            if (host != null) host.Control.MinimumSize = host.Control.Size = new Size(width, host.Control.Height);
         }
 
         void ShowValue(ToolStripItem ts)
@@ -137,17 +127,43 @@ namespace DevExpress.XtraBars
                 if (_editValue != null && decimal.TryParse(Convert.ToString(_editValue), out d))
                     ((NumericUpDown)host.Control).Value = Math.Max(0, d);
             }
-            else if (ts is ToolStripComboBox)
+            else if (host?.Control is TextEdit)
+                ((TextEdit)host.Control).EditValue = _editValue;
+        }
+    }
+
+    /// <summary>Editors of the editors stand-in built on a given (shared) repository item.</summary>
+    static class SharedEditor
+    {
+        [ThreadStatic] static RepositoryItemTextEdit _pending;
+
+        internal static TextEdit Create(RepositoryItemTextEdit properties)
+        {
+            _pending = properties;
+            try
             {
-                var combo = (ToolStripComboBox)ts;
-                if (_editValue != null && !combo.Items.Contains(_editValue)) combo.Items.Add(_editValue);
-                combo.SelectedItem = _editValue;
+                if (properties is RepositoryItemComboBox) return new SharedComboBoxEdit();
+                if (properties is RepositoryItemButtonEdit) return new SharedButtonEdit();
+                return new SharedTextEdit();
             }
-            else if (ts is ToolStripTextBox)
-            {
-                var s = Convert.ToString(_editValue);
-                if (ts.Text != s) ts.Text = s;
-            }
+            finally { _pending = null; }
+        }
+
+        internal static RepositoryItemTextEdit Take() { var p = _pending; _pending = null; return p; }
+
+        class SharedTextEdit : TextEdit
+        {
+            protected override RepositoryItemTextEdit CreateProperties() { return Take() ?? base.CreateProperties(); }
+        }
+
+        class SharedButtonEdit : ButtonEdit
+        {
+            protected override RepositoryItemTextEdit CreateProperties() { return Take() ?? base.CreateProperties(); }
+        }
+
+        class SharedComboBoxEdit : ComboBoxEdit
+        {
+            protected override RepositoryItemTextEdit CreateProperties() { return Take() ?? base.CreateProperties(); }
         }
     }
 }

@@ -331,6 +331,7 @@ namespace DevExpress.XtraBars
                 Width = strips.Sum(s => s.Width);
             else
                 Height = strips.Sum(s => s.Height);
+            Visible = strips.Count > 0;
         }
 
         bool IsShown(ToolStrip s)

@@ -132,7 +132,7 @@ namespace DevExpress.XtraBars.Docking
         {
             _caption = new Panel { Dock = DockStyle.Top, Height = 20, BackColor = SystemColors.ActiveCaption };
             _captionText = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleLeft, ForeColor = SystemColors.ActiveCaptionText };
-            var close = new Button { Dock = DockStyle.Right, Width = 20, Text = "×", FlatStyle = FlatStyle.Flat, TabStop = false };
+            var close = new Button { Dock = DockStyle.Right, Width = 20, Text = "X", FlatStyle = FlatStyle.Flat, TabStop = false, BackColor = SystemColors.Control, ForeColor = SystemColors.ControlText };
             close.Click += (s, e) => Close();
             _caption.Controls.Add(_captionText);
             _caption.Controls.Add(close);

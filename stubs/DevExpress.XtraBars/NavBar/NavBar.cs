@@ -261,21 +261,23 @@ namespace DevExpress.XtraNavBar
             foreach (var link in group.ItemLinks)
             {
                 var l = link;
+                var icon = new PictureBox { Location = new Point(6, y + 2), Size = new Size(16, 16), SizeMode = PictureBoxSizeMode.Zoom };
                 var label = new LinkLabel
                 {
-                    Text = l.Caption, Location = new Point(4, y), AutoSize = false, Width = Math.Max(40, Width - 12), Height = 20,
-                    Image = l.Item.SmallImage, ImageAlign = ContentAlignment.MiddleLeft, TextAlign = ContentAlignment.MiddleLeft,
-                    Padding = new Padding(l.Item.SmallImage != null ? 20 : 0, 0, 0, 0), Enabled = l.Item.Enabled,
-                    Visible = l.Item.Visible, Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right
+                    Location = new Point(26, y), AutoSize = false, Width = Math.Max(40, Width - 34), Height = 20,
+                    TextAlign = ContentAlignment.MiddleLeft, Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right
                 };
                 label.LinkClicked += (s, e) => l.Item.RaiseLinkClicked(l, this);
                 EventHandler changed = (s, e) =>
                 {
-                    label.Text = l.Caption; label.Enabled = l.Item.Enabled; label.Visible = l.Item.Visible;
-                    label.Image = l.Item.SmallImage;
+                    label.Text = l.Caption; label.Enabled = l.Item.Enabled;
+                    label.Visible = icon.Visible = l.Item.Visible;
+                    icon.Image = l.Item.SmallImage;
                 };
+                changed(null, EventArgs.Empty);
                 l.Item.Changed += changed;
                 label.Disposed += (s, e) => l.Item.Changed -= changed;
+                body.Controls.Add(icon);
                 body.Controls.Add(label);
                 y += 22;
             }
