@@ -275,7 +275,7 @@ namespace DevExpress.Xpo {
             foreach (var o in deletes) DeleteCore(o);
         }
         void SaveCore(PersistentBase obj, HashSet<PersistentBase> visiting) {
-            if (!visiting.Add(obj) || (obj.IsDeleted && !obj.isNew)) return;
+            if (!visiting.Add(obj) || obj.IsDeleted) return;
             var ci = obj.ClassInfo;
             obj.IsSaving = true;
             try { SaveObject(obj, ci, visiting); } finally { obj.IsSaving = false; }
