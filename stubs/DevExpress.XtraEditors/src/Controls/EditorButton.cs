@@ -21,14 +21,14 @@ namespace DevExpress.XtraEditors.Controls
             EditorButtonImageOptions imageOptions, KeyShortcut shortcut, AppearanceObject appearance,
             AppearanceObject appearanceHovered, AppearanceObject appearancePressed, AppearanceObject appearanceDisabled,
             string toolTip, object tag, SuperToolTip superTip, ToolTipAnchor toolTipAnchor)
-            : this(kind, caption, width, enabled, visible, isLeft, imageOptions?.Image, toolTip, tag, superTip)
+            : this(kind, caption, width, enabled, visible, imageOptions?.Image, toolTip)
         {
         }
 
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
             ImageLocation imageLocation, Image image, KeyShortcut shortcut, AppearanceObject appearance,
             string toolTip, object tag, SuperToolTip superTip, bool enableImageTransparency)
-            : this(kind, caption, width, enabled, visible, isLeft, image, toolTip, tag, superTip)
+            : this(kind, caption, width, enabled, visible, image, toolTip)
         {
         }
 
@@ -36,29 +36,26 @@ namespace DevExpress.XtraEditors.Controls
             ImageLocation imageLocation, Image image, KeyShortcut shortcut, AppearanceObject appearance,
             AppearanceObject appearanceHovered, AppearanceObject appearancePressed, AppearanceObject appearanceDisabled,
             string toolTip, object tag, SuperToolTip superTip, bool enableImageTransparency)
-            : this(kind, caption, width, enabled, visible, isLeft, image, toolTip, tag, superTip)
+            : this(kind, caption, width, enabled, visible, image, toolTip)
         {
         }
 
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
             HorzAlignment imageAlignment, Image image, KeyShortcut shortcut, AppearanceObject appearance, string toolTip)
-            : this(kind, caption, width, enabled, visible, isLeft, image, toolTip, null, null)
+            : this(kind, caption, width, enabled, visible, image, toolTip)
         {
         }
 
-        private EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
-            Image image, string toolTip, object tag, SuperToolTip superTip)
+        private EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible,
+            Image image, string toolTip)
             : this(kind)
         {
             Caption = caption;
             Width = width;
             Enabled = enabled;
             Visible = visible;
-            IsLeft = isLeft;
             ImageOptions.Image = image;
             ToolTip = toolTip;
-            Tag = tag;
-            SuperTip = superTip;
         }
 
         /// <summary>The collection that holds the button (for Index).</summary>
@@ -110,13 +107,10 @@ namespace DevExpress.XtraEditors.Controls
             }
         }
 
-        public string Caption { get; set; }
-        public int Width { get; set; } = -1;
-        public bool IsLeft { get; set; }
+        internal string Caption { get; private set; }
+        internal int Width { get; private set; } = -1;
         public EditorButtonImageOptions ImageOptions { get; } = new EditorButtonImageOptions();
         public string ToolTip { get; set; }
-        public object Tag { get; set; }
-        public SuperToolTip SuperTip { get; set; }
     }
 
     /// <summary>Stand-in for DevExpress.XtraEditors.Controls.EditorButtonImageOptions.</summary>

@@ -1,7 +1,6 @@
 // Stand-in for DevExpress.Data (DevExpress data library): sort orders, unbound column and
 // summary types, the selection-changed event of the data controls and the display name provider.
 using System;
-using System.ComponentModel;
 
 namespace DevExpress.Data
 {
@@ -13,18 +12,6 @@ namespace DevExpress.Data
 
     public class SelectionChangedEventArgs : EventArgs
     {
-        public SelectionChangedEventArgs()
-        {
-        }
-
-        public SelectionChangedEventArgs(CollectionChangeAction action, int controllerRow)
-        {
-            Action = action;
-            ControllerRow = controllerRow;
-        }
-
-        public CollectionChangeAction Action { get; }
-        public int ControllerRow { get; }
     }
 
     public interface IDisplayNameProvider

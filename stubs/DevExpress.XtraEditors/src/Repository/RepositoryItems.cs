@@ -30,12 +30,10 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public event ButtonPressedEventHandler ButtonClick;
-        public event ButtonPressedEventHandler ButtonPressed;
         public event System.Windows.Forms.KeyEventHandler KeyDown;
 
         internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            ButtonPressed?.Invoke(sender, e);
             ButtonClick?.Invoke(sender, e);
         }
 
@@ -93,7 +91,6 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
-        public char SeparatorChar { get; set; } = ',';
     }
 
     /// <summary>Stand-in for the settings shared by the look-up editors: the list and its members.</summary>
@@ -186,10 +183,6 @@ namespace DevExpress.XtraEditors.Repository
                 OnChanged();
             }
         }
-    }
-
-    public class RepositoryItemMemoEdit : RepositoryItemTextEdit
-    {
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem

@@ -99,7 +99,6 @@ namespace DevExpress.Utils
     {
         public bool UseBackColor { get; set; }
         public bool UseForeColor { get; set; }
-        public bool UseBorderColor { get; set; }
         public bool UseFont { get; set; }
         public bool UseImage { get; set; }
         public bool UseTextOptions { get; set; }

@@ -86,4 +86,18 @@ namespace DevExpress.Utils
     {
         public string ToolTip { get; set; }
     }
+
+    /// <summary>Shows the super tip of a control as a plain Windows Forms tool tip.</summary>
+    internal static class SuperTipDisplay
+    {
+        private static ToolTip _toolTip;
+
+        internal static void Set(Control control, SuperToolTip tip) => Set(control, tip?.ToString());
+
+        internal static void Set(Control control, string text)
+        {
+            _toolTip = _toolTip ?? new ToolTip();
+            _toolTip.SetToolTip(control, text);
+        }
+    }
 }

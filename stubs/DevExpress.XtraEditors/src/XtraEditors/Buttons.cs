@@ -28,7 +28,17 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
 
-        public SuperToolTip SuperTip { get; set; }
+        private SuperToolTip _superTip;
+
+        public SuperToolTip SuperTip
+        {
+            get => _superTip;
+            set
+            {
+                _superTip = value;
+                SuperTipDisplay.Set(this, value);
+            }
+        }
 
         public new Image Image
         {

@@ -24,7 +24,17 @@ namespace DevExpress.XtraEditors
 
         public object MenuManager { get; set; }
 
-        public SuperToolTip SuperTip { get; set; }
+        private SuperToolTip _superTip;
+
+        public SuperToolTip SuperTip
+        {
+            get => _superTip;
+            set
+            {
+                _superTip = value;
+                SuperTipDisplay.Set(this, value);
+            }
+        }
 
         public override string Text
         {

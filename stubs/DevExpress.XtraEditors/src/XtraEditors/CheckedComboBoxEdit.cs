@@ -51,7 +51,7 @@ namespace DevExpress.XtraEditors
         /// <summary>Shows the checked items as text and takes their values as EditValue.</summary>
         private void ShowChecked()
         {
-            var separator = Properties.SeparatorChar + " ";
+            var separator = ", ";
             var checkedItems = Properties.Items.Where(item => item.CheckState == CheckState.Checked).ToList();
             SetEditValue(checkedItems.Count == 0 ? null : string.Join(separator, checkedItems.Select(item => item.Value)), false);
             ShowText(string.Join(separator, checkedItems.Select(item => item.ToString())));

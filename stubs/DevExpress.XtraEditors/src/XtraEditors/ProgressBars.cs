@@ -35,12 +35,6 @@ namespace DevExpress.XtraEditors
             get => Value;
             set => Value = Math.Min(Maximum, Math.Max(Minimum, value == null ? Minimum : Convert.ToInt32(value)));
         }
-
-        public int Position
-        {
-            get => Value;
-            set => EditValue = value;
-        }
     }
 
     public class MarqueeProgressBarControl : ProgressBar

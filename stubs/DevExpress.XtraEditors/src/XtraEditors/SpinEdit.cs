@@ -28,8 +28,6 @@ namespace DevExpress.XtraEditors
 
         public object MenuManager { get; set; }
 
-        public SuperToolTip SuperTip { get; set; }
-
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
 
