@@ -43,7 +43,7 @@ namespace DevExpress.Xpo {
     }
 
     /// <summary>The objects of one class: by criteria from the database, or the association collection of an owner object.</summary>
-    public abstract class XPBaseCollection : Component, IList, ITypedList, ISupportInitialize {
+    public abstract class XPBaseCollection : Component, IBindingList, ITypedList, ISupportInitialize {
         protected List<object> items;
         readonly PersistentBase owner;
         CriteriaOperator filter;
@@ -76,8 +76,10 @@ namespace DevExpress.Xpo {
         internal XPMemberInfo ReferenceMember { get; }
         XPClassInfo ClassInfo => Session.GetClassInfo(ObjectType);
 
-        public void Load() { if (items == null) Reload(); }
-        public void Reload() {
+        public void Load() { if (items == null) LoadItems(); }
+        /// <summary>Loads the objects again; bound lists are told that the list changed.</summary>
+        public void Reload() { LoadItems(); Changed(); }
+        void LoadItems() {
             if (!LoadingEnabled) { items = new List<object>(); return; }
             if (owner == null) { items = Session.LoadObjects(ClassInfo, Criteria, Sorting, SkipReturnedObjects, TopReturnedObjects); return; }
             var list = owner.isNew ? new List<object>()
@@ -88,8 +90,10 @@ namespace DevExpress.Xpo {
         }
         List<object> Items { get { Load(); return filter == null ? items : items.Where(o => Evaluator.Fit(o, filter)).ToList(); } }
 
-        internal void AddInternal(object obj) { if (items != null && !items.Contains(obj)) items.Add(obj); }
-        internal void RemoveInternal(object obj) { items?.Remove(obj); }
+        internal void AddInternal(object obj) { if (items != null && !items.Contains(obj)) { items.Add(obj); Changed(); } }
+        internal void RemoveInternal(object obj) { if (items != null && items.Remove(obj)) Changed(); }
+        public event ListChangedEventHandler ListChanged;
+        void Changed() { ListChanged?.Invoke(this, new ListChangedEventArgs(ListChangedType.Reset, -1)); }
 
         public int BaseAdd(object newObject) {
             Load();
@@ -102,6 +106,7 @@ namespace DevExpress.Xpo {
             if (owner != null && ReferenceMember.GetValue(theObject) == owner) ReferenceMember.SetValue(theObject, null);
             bool removed = items.Remove(theObject);
             if (DeleteObjectOnRemove) Session.Delete(theObject);
+            if (removed) Changed();
             return removed;
         }
         public int Count => Items.Count;
@@ -120,6 +125,21 @@ namespace DevExpress.Xpo {
         void ICollection.CopyTo(Array array, int index) { ((ICollection)Items).CopyTo(array, index); }
         object ICollection.SyncRoot => this;
         bool ICollection.IsSynchronized => false;
+        bool IBindingList.AllowEdit => true;
+        bool IBindingList.AllowNew => false;
+        bool IBindingList.AllowRemove => true;
+        bool IBindingList.SupportsChangeNotification => true;
+        bool IBindingList.SupportsSearching => false;
+        bool IBindingList.SupportsSorting => false;
+        bool IBindingList.IsSorted => false;
+        PropertyDescriptor IBindingList.SortProperty => null;
+        ListSortDirection IBindingList.SortDirection => ListSortDirection.Ascending;
+        object IBindingList.AddNew() { throw new NotSupportedException(); }
+        void IBindingList.AddIndex(PropertyDescriptor property) { }
+        void IBindingList.RemoveIndex(PropertyDescriptor property) { }
+        void IBindingList.ApplySort(PropertyDescriptor property, ListSortDirection direction) { throw new NotSupportedException(); }
+        void IBindingList.RemoveSort() { }
+        int IBindingList.Find(PropertyDescriptor property, object key) { throw new NotSupportedException(); }
         PropertyDescriptorCollection ITypedList.GetItemProperties(PropertyDescriptor[] listAccessors) { return TypeDescriptor.GetProperties(ObjectType); }
         string ITypedList.GetListName(PropertyDescriptor[] listAccessors) { return ObjectType?.Name; }
     }
@@ -172,7 +192,7 @@ namespace DevExpress.Xpo {
         public XPServerCollectionSource(Session session, Type objectType, CriteriaOperator fixedCriteria) : this(session, objectType) { FixedFilterCriteria = fixedCriteria; }
         public Session Session { get; set; }
         public Type ObjectType { get; set; }
-        public CriteriaOperator FixedFilterCriteria { get { return fixedFilter; } set { fixedFilter = value; list = null; } }
+        public CriteriaOperator FixedFilterCriteria { get { return fixedFilter; } set { fixedFilter = value; if (list != null) { list.Criteria = value; list.Reload(); } } }
         CriteriaOperator fixedFilter;
         public string FixedFilterString { get { return fixedFilter?.ToString() ?? ""; } set { FixedFilterCriteria = CriteriaOperator.Parse(value); } }
         public void BeginInit() { }
@@ -184,7 +204,7 @@ namespace DevExpress.Xpo {
         public bool AllowRemove { get; set; }
         public bool DeleteObjectOnRemove { get; set; }
         public bool TrackChanges { get; set; }
-        public void Reload() { list = null; }
+        public void Reload() { list?.Reload(); }
         public bool ContainsListCollection => false;
         public IList GetList() {
             return list ?? (list = new XPCollection(Session ?? Session.DefaultSession, ObjectType, FixedFilterCriteria, SortingCollection.Parse(DefaultSorting).ToArray()) { DeleteObjectOnRemove = DeleteObjectOnRemove });
