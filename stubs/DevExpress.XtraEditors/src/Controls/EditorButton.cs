@@ -107,8 +107,8 @@ namespace DevExpress.XtraEditors.Controls
             }
         }
 
-        internal string Caption { get; private set; }
-        internal int Width { get; private set; } = -1;
+        public string Caption { get; set; }
+        public int Width { get; set; } = -1;
         public EditorButtonImageOptions ImageOptions { get; } = new EditorButtonImageOptions();
         public string ToolTip { get; set; }
     }
