@@ -35,11 +35,11 @@ namespace DevExpress.XtraEditors
         /// <summary>The list of items; each check is taken at once.</summary>
         protected override Control CreatePopupControl()
         {
-            var list = new CheckedListBox { CheckOnClick = true, IntegralHeight = false };
+            var list = new CheckedListBox { CheckOnClick = true, IntegralHeight = false, Font = Font };
             foreach (var item in Properties.Items)
                 list.Items.Add(item, item.CheckState);
             list.Width = Math.Max(Width, 150);
-            list.Height = Math.Min(300, Math.Max(1, Properties.Items.Count) * list.ItemHeight + 6);
+            list.Height = Math.Min(300, Math.Max(1, Properties.Items.Count) * Math.Max(list.ItemHeight, Font.Height + 4) + 6);
             list.ItemCheck += (s, e) =>
             {
                 Properties.Items[e.Index].CheckState = e.NewValue;
