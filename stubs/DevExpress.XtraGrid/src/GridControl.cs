@@ -51,25 +51,37 @@ namespace DevExpress.XtraGrid
             _table.SelectionChanged += Table_SelectionChanged;
             _table.ColumnHeaderMouseClick += Table_ColumnHeaderMouseClick;
             _table.CurrentCellDirtyStateChanged += (s, e) => { if (_table.CurrentCell is DataGridViewCheckBoxCell) _table.CommitEdit(DataGridViewDataErrorContexts.Commit); };
-            _table.MouseDoubleClick += (s, e) =>
-            {
-                var p = PointToClient(_table.PointToScreen(e.Location));
-                var args = new DevExpress.Utils.DXMouseEventArgs(e.Button, e.Clicks, p.X, p.Y, e.Delta);
-                MainView?.RaiseDoubleClick(args);
-                OnDoubleClick(args);
-            };
             _table.KeyDown += Table_KeyDown;
             _table.MouseUp += Table_MouseUp;
-            _table.MouseDown += (s, e) => OnMouseDown(Translate(e));
+            _table.MouseDown += (s, e) =>
+            {
+                OnMouseDown(Translate(e));
+                // A second press soon at the same place is a double click (the table does not report one).
+                bool second = e.Clicks >= 2 || (Environment.TickCount - _lastDownTime <= SystemInformation.DoubleClickTime
+                    && Math.Abs(e.X - _lastDown.X) <= SystemInformation.DoubleClickSize.Width && Math.Abs(e.Y - _lastDown.Y) <= SystemInformation.DoubleClickSize.Height);
+                _lastDownTime = second ? 0 : Environment.TickCount;
+                _lastDown = e.Location;
+                if (!second) return;
+                var p = PointToClient(_table.PointToScreen(e.Location));
+                var args = new DevExpress.Utils.DXMouseEventArgs(e.Button, 2, p.X, p.Y, 0);
+                BeginInvoke(new Action(() =>
+                {
+                    MainView?.RaiseDoubleClick(args);
+                    OnDoubleClick(args);
+                }));
+            };
             _table.MouseClick += (s, e) => { OnClick(e); OnMouseClick(Translate(e)); };
             _table.MouseMove += (s, e) => OnMouseMove(Translate(e));
             _table.MouseHover += (s, e) => OnMouseHover(e);
             _table.Paint += Table_Paint;
+            _table.VisibleChanged += (s, e) => { if (_table.Visible && MainView != null) ShowView(MainView); };
             _table.DataError += (s, e) => e.ThrowException = false;
             _table.CellBeginEdit += Table_CellBeginEdit;
+            // As in the grid it stands for, a click on the focused cell opens its editor.
+            _table.CellMouseDown += (s, e) => _clickOnCurrent = _table.CurrentCell != null && _table.CurrentCell.RowIndex == e.RowIndex && _table.CurrentCell.ColumnIndex == e.ColumnIndex;
             _table.CellClick += (s, e) =>
             {
-                if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && !_table.Columns[e.ColumnIndex].ReadOnly && !(_table.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn))
+                if (_clickOnCurrent && e.RowIndex >= 0 && e.ColumnIndex >= 0 && !_table.Columns[e.ColumnIndex].ReadOnly && !(_table.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn))
                     _table.BeginEdit(false);
             };
             _table.Scroll += (s, e) => CloseEditor(true);
@@ -90,6 +102,9 @@ namespace DevExpress.XtraGrid
         }
 
         IBindingList _boundList;
+        int _lastDownTime;
+        bool _clickOnCurrent;
+        Point _lastDown;
 
         /// <summary>Rows added to, removed from or changed in a bound list show at once, as the list tells.</summary>
         void BoundList_ListChanged(object sender, ListChangedEventArgs e)
@@ -179,20 +194,22 @@ namespace DevExpress.XtraGrid
                     _table.MultiSelect = grid.OptionsSelection.MultiSelect;
                     _table.RowHeadersVisible = grid.OptionsView.ShowIndicator;
                 }
-                if (_table.RowCount != columnView.RowCount)
+                _display = columnView.DisplayRows.ToList();
+                if (_table.RowCount != _display.Count)
                 {
                     _table.RowCount = 0;
-                    _table.RowCount = columnView.RowCount;
+                    _table.RowCount = _display.Count;
                 }
-                if (columns.Count > 0 && columnView.IsValidRowHandle(columnView.FocusedRowHandle))
+                int focused = _display.IndexOf(columnView.FocusedRowHandle);
+                if (columns.Count > 0 && focused >= 0)
                 {
                     var current = _table.CurrentCell;
-                    if (current == null || current.RowIndex != columnView.FocusedRowHandle)
-                        _table.CurrentCell = _table.Rows[columnView.FocusedRowHandle].Cells[current != null ? current.ColumnIndex : 0];
+                    if (current == null || current.RowIndex != focused)
+                        _table.CurrentCell = _table.Rows[focused].Cells[current != null ? current.ColumnIndex : 0];
                 }
                 FitColumns();
                 var selected = new HashSet<int>(columnView.GetSelectedRows());
-                foreach (DataGridViewRow row in _table.Rows) row.Selected = selected.Contains(row.Index);
+                foreach (DataGridViewRow row in _table.Rows) row.Selected = selected.Contains(_display[row.Index]);
                 _table.Invalidate();
             }
             finally { _syncing = false; }
@@ -237,17 +254,23 @@ namespace DevExpress.XtraGrid
 
         GridColumn ColumnAt(int index) => index >= 0 && index < _shown.Count ? _shown[index] : null;
 
+        /// <summary>The rows the table shows, as row handles (group rows negative).</summary>
+        List<int> _display = new List<int>();
+        readonly Dictionary<int, string> _groupTexts = new Dictionary<int, string>();
+        int HandleAt(int index) => index >= 0 && index < _display.Count ? _display[index] : InvalidRowHandle;
+
         void Table_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
         {
             var view = View;
             var column = ColumnAt(e.ColumnIndex);
-            if (view == null || column == null) return;
-            var value = view.GetRowCellValue(e.RowIndex, column);
+            int handle = HandleAt(e.RowIndex);
+            if (view == null || column == null || handle < 0) return;
+            var value = view.GetRowCellValue(handle, column);
             var tc = _table.Columns[e.ColumnIndex];
             if (tc is DataGridViewImageColumn) e.Value = value as Image;
             else if (tc is DataGridViewCheckBoxColumn) e.Value = value is bool b && b;
             else if (column.ColumnEdit is RepositoryItemLookUpEditBase lookUp && !column.View.HasDisplayTextHandler) e.Value = LookUpItems.DisplayText(lookUp, value);
-            else e.Value = view.GetRowCellDisplayText(e.RowIndex, column);
+            else e.Value = view.GetRowCellDisplayText(handle, column);
         }
 
         void Table_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
@@ -255,14 +278,14 @@ namespace DevExpress.XtraGrid
             var view = View;
             var column = ColumnAt(e.ColumnIndex);
             if (view == null || column == null) return;
-            view.EditCell(e.RowIndex, column, e.Value);
+            if (HandleAt(e.RowIndex) >= 0) view.EditCell(HandleAt(e.RowIndex), column, e.Value);
         }
 
         void Table_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             var grid = Grid;
-            if (grid == null || e.RowIndex < 0) return;
-            var appearance = grid.RaiseRowStyle(e.RowIndex);
+            if (grid == null || HandleAt(e.RowIndex) < 0) return;
+            var appearance = grid.RaiseRowStyle(HandleAt(e.RowIndex));
             if (appearance == null) return;
             if (!appearance.BackColor.IsEmpty) e.CellStyle.BackColor = appearance.BackColor;
             if (!appearance.ForeColor.IsEmpty) e.CellStyle.ForeColor = appearance.ForeColor;
@@ -274,7 +297,23 @@ namespace DevExpress.XtraGrid
             var grid = Grid;
             var column = ColumnAt(e.ColumnIndex);
             if (grid == null || e.RowIndex < 0 || column == null) return;
-            var buttons = grid.RaiseCustomDrawCell(e.Graphics, e.CellBounds, e.RowIndex, column, out bool handled);
+            int handle = HandleAt(e.RowIndex);
+            if (handle < 0)
+            {
+                // A group row: each cell draws its part of the row's group text.
+                if (e.ColumnIndex == 0 || !_groupTexts.TryGetValue(handle, out var text))
+                    _groupTexts[handle] = text = grid.RaiseCustomDrawGroupRow(e.Graphics, e.CellBounds, handle);
+                e.Graphics.FillRectangle(SystemBrushes.Control, e.CellBounds);
+                int left = (_table.RowHeadersVisible ? _table.RowHeadersWidth : 0) - _table.HorizontalScrollingOffset + 4 + 16 * (grid.GetGroupRow(handle)?.Level ?? 0);
+                var state = e.Graphics.Save();
+                e.Graphics.SetClip(e.CellBounds);
+                using (var bold = new Font(Font, FontStyle.Bold))
+                    TextRenderer.DrawText(e.Graphics, text, bold, new Rectangle(left, e.CellBounds.Top, 4000, e.CellBounds.Height), SystemColors.ControlText, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.NoPrefix);
+                e.Graphics.Restore(state);
+                e.Handled = true;
+                return;
+            }
+            var buttons = grid.RaiseCustomDrawCell(e.Graphics, e.CellBounds, handle, column, out bool handled);
             if (handled) { e.Handled = true; return; }
             if (buttons == null || buttons.RightButtons.Count == 0) return;
             e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
@@ -302,8 +341,14 @@ namespace DevExpress.XtraGrid
         {
             var view = View;
             if (_syncing || view == null) return;
-            var rows = _table.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).ToList();
-            view.SetSelectionFromControl(rows, _table.CurrentCell?.RowIndex ?? InvalidRowHandle);
+            if (!_table.ContainsFocus)
+            {
+                // Not a user's doing (the table resets its rows): the view's selection stays and is shown again.
+                if (IsHandleCreated) BeginInvoke(new Action(() => ShowView(MainView)));
+                return;
+            }
+            var rows = _table.SelectedRows.Cast<DataGridViewRow>().Select(r => HandleAt(r.Index)).ToList();
+            view.SetSelectionFromControl(rows, HandleAt(_table.CurrentCell?.RowIndex ?? -1));
         }
 
         void Table_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
@@ -327,11 +372,12 @@ namespace DevExpress.XtraGrid
             OnMouseUp(Translate(e));
             if (e.Button != MouseButtons.Right || Grid == null) return;
             var hit = _table.HitTest(e.X, e.Y);
+            int handle = HandleAt(hit.RowIndex);
             var menuType = hit.Type == DataGridViewHitTestType.ColumnHeader ? GridMenuType.Column
-                : hit.Type == DataGridViewHitTestType.Cell || hit.Type == DataGridViewHitTestType.RowHeader ? GridMenuType.Row : GridMenuType.User;
-            if (menuType == GridMenuType.Row && hit.RowIndex >= 0 && !Grid.IsRowSelected(hit.RowIndex))
-                Grid.FocusedRowHandle = hit.RowIndex;
-            Grid.RaisePopupMenuShowing(menuType, PointToClient(_table.PointToScreen(e.Location)), hit.RowIndex >= 0 ? hit.RowIndex : InvalidRowHandle);
+                : hit.Type == DataGridViewHitTestType.Cell || hit.Type == DataGridViewHitTestType.RowHeader ? (handle < 0 ? GridMenuType.Group : GridMenuType.Row) : GridMenuType.User;
+            if (menuType == GridMenuType.Row && !Grid.IsRowSelected(handle))
+                Grid.FocusedRowHandle = handle;
+            Grid.RaisePopupMenuShowing(menuType, PointToClient(_table.PointToScreen(e.Location)), handle);
         }
 
         MouseEventArgs Translate(MouseEventArgs e)
@@ -345,7 +391,7 @@ namespace DevExpress.XtraGrid
         {
             var p = _table.PointToClient(PointToScreen(point));
             var hit = _table.HitTest(p.X, p.Y);
-            rowIndex = hit.RowIndex;
+            rowIndex = HandleAt(hit.RowIndex);
             column = ColumnAt(hit.ColumnIndex);
             inHeader = hit.Type == DataGridViewHitTestType.ColumnHeader;
         }
@@ -372,8 +418,9 @@ namespace DevExpress.XtraGrid
             var column = ColumnAt(e.ColumnIndex);
             if (View == null || column == null || _table.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) return;
             e.Cancel = true;
+            if (HandleAt(e.RowIndex) < 0) return;
             CloseEditor(true);
-            var value = View.GetRowCellValue(e.RowIndex, column);
+            var value = View.GetRowCellValue(HandleAt(e.RowIndex), column);
             Control editor = column.ColumnEdit is RepositoryItemLookUpEditBase lookUp
                 ? (Control)new InplaceLookUpEdit(lookUp, value)
                 : InplaceTextEdit.Create(column.ColumnEdit, value);
@@ -390,7 +437,7 @@ namespace DevExpress.XtraGrid
             editor.Leave += (s, a) => CloseEditor(true);
             if (editor is InplaceLookUpEdit list) list.SelectionChangeCommitted += (s, a) => PostEditor();
             _editor = editor;
-            _editorRow = e.RowIndex;
+            _editorRow = HandleAt(e.RowIndex);
             _editorColumn = column;
             _editorPosted = value;
             _table.Controls.Add(editor);
@@ -417,7 +464,7 @@ namespace DevExpress.XtraGrid
             _editor = null;
             _table.Controls.Remove(editor);
             editor.Dispose();
-            _table.InvalidateRow(Math.Min(_editorRow, _table.RowCount - 1) < 0 ? 0 : Math.Min(_editorRow, _table.RowCount - 1));
+            _table.Invalidate();
         }
 
         internal GridColumn FocusedColumn => _table.CurrentCell != null ? ColumnAt(_table.CurrentCell.ColumnIndex) : null;

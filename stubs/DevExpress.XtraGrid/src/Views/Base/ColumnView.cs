@@ -73,6 +73,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 foreach (var row in ReadSource(DataSource))
                     if (!_filterEnabled || ReferenceEquals(_filter, null) || Fit(_filter, row)) _rows.Add(row);
                 Sort();
+                BuildDisplayRows();
                 _selected.RemoveAll(h => h >= _rows.Count);
                 int index = focused == null ? -1 : _rows.IndexOf(focused);
                 if (index < 0) index = _focusedRowHandle < 0 ? 0 : Math.Min(_focusedRowHandle, _rows.Count - 1);
@@ -90,28 +91,76 @@ namespace DevExpress.XtraGrid.Views.Base
                 foreach (var row in list.Cast<object>().ToList()) yield return row;
         }
 
+        /// <summary>Sorts the rows: the grouping columns first, then SortInfo; each row's keys are read once.</summary>
         void Sort()
         {
-            var keys = SortInfo.Where(s => s.SortOrder != ColumnSortOrder.None).ToList();
+            var groups = GroupColumns;
+            var keys = groups.Select(c => new GridColumnSortInfo(c, c.SortOrder == ColumnSortOrder.Descending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending))
+                .Concat(SortInfo.Where(s => s.SortOrder != ColumnSortOrder.None && !groups.Contains(s.Column))).ToList();
             if (keys.Count == 0) return;
-            var sorted = _rows.Select((row, i) => new { row, i }).ToList();
+            var sorted = _rows.Select((row, i) => new
+            {
+                row, i,
+                values = keys.Select(k =>
+                {
+                    var v = GetValue(row, k.Column);
+                    return k.Column.SortMode == ColumnSortMode.DisplayText ? GetDisplayText(row, k.Column, v) : v;
+                }).ToArray()
+            }).ToList();
             sorted.Sort((a, b) =>
             {
-                foreach (var key in keys)
+                for (int k = 0; k < keys.Count; k++)
                 {
-                    object x = GetValue(a.row, key.Column), y = GetValue(b.row, key.Column);
-                    if (key.Column.SortMode == ColumnSortMode.DisplayText)
-                    {
-                        x = GetDisplayText(a.row, key.Column, x);
-                        y = GetDisplayText(b.row, key.Column, y);
-                    }
-                    int c = CompareValues(x, y);
-                    if (c != 0) return key.SortOrder == ColumnSortOrder.Descending ? -c : c;
+                    int c = CompareValues(a.values[k], b.values[k]);
+                    if (c != 0) return keys[k].SortOrder == ColumnSortOrder.Descending ? -c : c;
                 }
                 return a.i.CompareTo(b.i);
             });
             _rows.Clear();
             _rows.AddRange(sorted.Select(s => s.row));
+        }
+
+        /// <summary>The columns the rows are grouped by (grid views), outermost first.</summary>
+        internal virtual IList<GridColumn> GroupColumns => new List<GridColumn>();
+
+        readonly List<int> _display = new List<int>();
+        readonly Dictionary<int, GroupRow> _groupRows = new Dictionary<int, GroupRow>();
+
+        internal sealed class GroupRow
+        {
+            public GridColumn Column;
+            public object Value;
+            public int Level;
+            public int ChildCount;
+        }
+
+        /// <summary>The rows as shown: data row handles, with a group row (a negative handle) before each group.</summary>
+        internal IList<int> DisplayRows => _display;
+        internal GroupRow GetGroupRow(int rowHandle) => _groupRows.TryGetValue(rowHandle, out var g) ? g : null;
+
+        void BuildDisplayRows()
+        {
+            _display.Clear();
+            _groupRows.Clear();
+            var groups = GroupColumns;
+            var open = new GroupRow[groups.Count];
+            for (int r = 0; r < _rows.Count; r++)
+            {
+                bool outerChanged = false;
+                for (int level = 0; level < groups.Count; level++)
+                {
+                    var value = GetValue(_rows[r], groups[level]);
+                    if (!outerChanged && open[level] != null && Equals(open[level].Value, value)) continue;
+                    outerChanged = true;
+                    var group = new GroupRow { Column = groups[level], Value = value, Level = level };
+                    int handle = -1 - _groupRows.Count;
+                    _groupRows[handle] = group;
+                    _display.Add(handle);
+                    open[level] = group;
+                }
+                foreach (var g in open) g.ChildCount++;
+                _display.Add(r);
+            }
         }
 
         static int CompareValues(object x, object y)
@@ -424,7 +473,14 @@ namespace DevExpress.XtraGrid.Views.Base
         #endregion
 
         /// <summary>The columns the control shows, in their visible order.</summary>
-        internal IList<GridColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+        internal IList<GridColumn> VisibleColumns
+        {
+            get
+            {
+                var groups = GroupColumns;
+                return Columns.Where(c => c.Visible && !groups.Contains(c)).OrderBy(c => c.VisibleIndex).ToList();
+            }
+        }
     }
 
     public class ViewFilter

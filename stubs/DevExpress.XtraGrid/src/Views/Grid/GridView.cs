@@ -2,6 +2,7 @@
 // its option groups, hit testing, row deletion, group summaries and the row-style, custom-draw
 // and context-menu events the hosting control raises while it paints and is clicked.
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Drawing;
 using System.Linq;
@@ -52,7 +53,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int GroupCount
         {
             get { return Math.Max(_groupCount, Columns.Count(c => c.GroupIndex >= 0)); }
-            set { _groupCount = value; }
+            set
+            {
+                _groupCount = value;
+                SortChanged();
+            }
         }
         public string VertScrollTipFieldName { get; set; }
         public ColumnViewOptionsFind OptionsFind { get; } = new ColumnViewOptionsFind();
@@ -76,7 +81,31 @@ namespace DevExpress.XtraGrid.Views.Grid
             EndUpdate();
             RefreshData();
         }
-        public int GetChildRowCount(int rowHandle) => 0;
+        /// <summary>The number of data rows in a group row (0 for a data row).</summary>
+        public int GetChildRowCount(int rowHandle) => GetGroupRow(rowHandle)?.ChildCount ?? 0;
+
+        /// <summary>The grouping columns: those with a GroupIndex, else the first GroupCount sort columns.</summary>
+        internal override IList<GridColumn> GroupColumns
+        {
+            get
+            {
+                var byIndex = Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex).ToList();
+                return byIndex.Count > 0 ? byIndex : SortInfo.Take(_groupCount).Select(s => s.Column).ToList();
+            }
+        }
+
+        /// <summary>Raises CustomDrawGroupRow for a group row; returns the text it is to show.</summary>
+        internal string RaiseCustomDrawGroupRow(Graphics graphics, Rectangle bounds, int rowHandle)
+        {
+            var group = GetGroupRow(rowHandle);
+            if (group == null) return "";
+            var valueText = group.Value == null || group.Value == DBNull.Value ? "" : Convert.ToString(group.Value);
+            if (!string.IsNullOrEmpty(group.Column.GroupFormat.FormatString) && group.Value is IFormattable f)
+                valueText = string.Format(group.Column.GroupFormat.FormatString.Contains("{") ? group.Column.GroupFormat.FormatString : "{0:" + group.Column.GroupFormat.FormatString + "}", f);
+            var info = new GridGroupRowInfo { Column = group.Column, EditValue = group.Value, GroupValueText = valueText, GroupText = group.Column + ": " + valueText };
+            CustomDrawGroupRow?.Invoke(this, new RowObjectCustomDrawEventArgs(graphics, bounds, new AppearanceObject(), rowHandle, info));
+            return info.GroupText;
+        }
         public void ExpandAllGroups() { }
 
         public GridColumn FocusedColumn => GridControl?.FocusedColumn;
