@@ -320,11 +320,11 @@ namespace DevExpress.XtraGrid
             var r = new Rectangle(e.CellBounds.Right - 1, e.CellBounds.Top + 1, 0, e.CellBounds.Height - 3);
             foreach (var b in buttons.RightButtons.AsEnumerable().Reverse())
             {
-                int width = b.Button.Width > 0 ? b.Button.Width : 18;
+                int width = 18;
                 r = new Rectangle(r.Left - width, r.Top, width, r.Height);
                 ControlPaint.DrawButton(e.Graphics, r, b.State == DevExpress.Utils.Drawing.ObjectState.Disabled ? ButtonState.Inactive : ButtonState.Normal);
                 if (b.Button.ImageOptions.Image != null) e.Graphics.DrawImage(b.Button.ImageOptions.Image, r.Left + (r.Width - b.Button.ImageOptions.Image.Width) / 2, r.Top + (r.Height - b.Button.ImageOptions.Image.Height) / 2);
-                else TextRenderer.DrawText(e.Graphics, b.Button.Caption ?? "...", Font, r, b.State == DevExpress.Utils.Drawing.ObjectState.Disabled ? SystemColors.GrayText : SystemColors.ControlText);
+                else TextRenderer.DrawText(e.Graphics, b.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis ? "..." : b.Button.Kind.ToString().Substring(0, 1), Font, r, b.State == DevExpress.Utils.Drawing.ObjectState.Disabled ? SystemColors.GrayText : SystemColors.ControlText);
             }
             e.Handled = true;
         }
