@@ -13,6 +13,11 @@ namespace DevExpress.XtraEditors.Repository
     {
         private bool _readOnly;
 
+        public RepositoryItem()
+        {
+            DisplayFormat.Changed += (s, e) => OnChanged();
+        }
+
         /// <summary>Raised when a setting the owning editor shows has changed.</summary>
         internal event EventHandler Changed;
 
@@ -102,8 +107,30 @@ namespace DevExpress.Utils
     /// <summary>Stand-in for DevExpress.Utils.FormatInfo: how a value is shown as text.</summary>
     public class FormatInfo
     {
-        public FormatType FormatType { get; set; }
-        public string FormatString { get; set; } = string.Empty;
+        private FormatType _formatType;
+        private string _formatString = string.Empty;
+
+        internal event EventHandler Changed;
+
+        public FormatType FormatType
+        {
+            get => _formatType;
+            set
+            {
+                _formatType = value;
+                Changed?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        public string FormatString
+        {
+            get => _formatString;
+            set
+            {
+                _formatString = value;
+                Changed?.Invoke(this, EventArgs.Empty);
+            }
+        }
 
         /// <summary>The value as text, by FormatString where one is set.</summary>
         internal string Format(object value)

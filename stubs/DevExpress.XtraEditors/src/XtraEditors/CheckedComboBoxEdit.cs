@@ -48,13 +48,15 @@ namespace DevExpress.XtraEditors
             return list;
         }
 
-        /// <summary>Shows the checked items as text and takes their values as EditValue.</summary>
+        /// <summary>Takes the values of the checked items as EditValue and shows their texts.</summary>
         private void ShowChecked()
         {
-            var separator = ", ";
             var checkedItems = Properties.Items.Where(item => item.CheckState == CheckState.Checked).ToList();
-            SetEditValue(checkedItems.Count == 0 ? null : string.Join(separator, checkedItems.Select(item => item.Value)), false);
-            ShowText(string.Join(separator, checkedItems.Select(item => item.ToString())));
+            SetEditValue(checkedItems.Count == 0 ? null : string.Join(", ", checkedItems.Select(item => item.Value)), false);
+            ShowText(FormatEditValue(EditValue));
         }
+
+        protected override string FormatEditValue(object value) =>
+            string.Join(", ", Properties.Items.Where(item => item.CheckState == CheckState.Checked).Select(item => item.ToString()));
     }
 }
