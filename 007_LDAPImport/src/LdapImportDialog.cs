@@ -361,7 +361,7 @@ namespace LDAPImport
                                         myuser.Standort = DataLayer.SearchStandortByName(mysettings.VeldaLinStandortName, data);
 
                                         //Benutzergruppe zuweisen!
-                                        if (mysettings.VeldaLinBenutzerGruppe == VeldaLinUserLevel.None)
+                                        if (mysettings.VeldaLinBenutzerGruppe == VeldaLinUserLevel.Gast)
                                             myuser.SetGast();
 
                                         if (mysettings.VeldaLinBenutzerGruppe == VeldaLinUserLevel.Administrator)

@@ -126,7 +126,7 @@ namespace DevExpress.Xpo {
         internal DataLayerBase Layer => (DataLayerBase)DataLayer;
         public bool IsConnected { get; private set; }
         public bool TrackPropertiesModifications { get; set; }
-        public bool IsObjectModifiedOnNonPersistentPropertyChange { get; set; }
+        public bool? IsObjectModifiedOnNonPersistentPropertyChange { get; set; }
         public OptimisticLockingReadBehavior OptimisticLockingReadBehavior { get; set; }
         public bool InTransaction => inTransaction || this is UnitOfWork;
         public void Connect() { var _ = DataLayer; IsConnected = true; }
@@ -260,6 +260,9 @@ namespace DevExpress.Xpo {
             var obj = (PersistentBase)theObject;
             if (InTransaction) { lock (pendingSave) if (!pendingDelete.Contains(obj)) pendingDelete.Add(obj); obj.IsDeleted = true; }
             else DeleteCore(obj);
+        }
+        public void Delete(System.Collections.ICollection objects) {
+            foreach (object o in objects.Cast<object>().ToList()) Delete(o);
         }
         public void BeginTransaction() { inTransaction = true; }
         public void CommitTransaction() { Flush(); inTransaction = false; }
