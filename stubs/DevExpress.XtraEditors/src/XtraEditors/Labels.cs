@@ -26,7 +26,39 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
 
-        public bool AllowHtmlString { get; set; }
+        private string _text;
+        private bool _allowHtmlString;
+
+        /// <summary>With AllowHtmlString, the text's tags are not shown (a line break tag breaks the line).</summary>
+        public bool AllowHtmlString
+        {
+            get => _allowHtmlString;
+            set
+            {
+                _allowHtmlString = value;
+                ShowText();
+            }
+        }
+
+        /// <summary>The text as shown (Windows Forms draws a label by it); the link is read from the text as set.</summary>
+        public override string Text
+        {
+            get => base.Text;
+            set
+            {
+                _text = value;
+                ShowText();
+            }
+        }
+
+        private void ShowText()
+        {
+            base.Text = _allowHtmlString && _text != null
+                ? Regex.Replace(Regex.Replace(_text, "<br/?>", Environment.NewLine, RegexOptions.IgnoreCase), "<[^>]*>", string.Empty)
+                : _text;
+            if (Link != null)
+                Cursor = Cursors.Hand;
+        }
 
         public LineLocation LineLocation { get; set; }
 
@@ -61,7 +93,7 @@ namespace DevExpress.XtraEditors
         {
             get
             {
-                var match = Regex.Match(Text ?? string.Empty, "<href=?([^>]*)>(.*?)</href>", RegexOptions.IgnoreCase);
+                var match = Regex.Match(_text ?? string.Empty, "<href=?([^>]*)>(.*?)</href>", RegexOptions.IgnoreCase);
                 return match.Success ? (match.Groups[1].Value.Length > 0 ? match.Groups[1].Value : match.Groups[2].Value) : null;
             }
         }
