@@ -14,12 +14,20 @@ namespace DevExpress.XtraBars
 
     public class BarItemLink
     {
+        bool _beginGroup;
         internal BarItemLink(BarItem item) { Item = item; }
+        internal BarItemLinkCollection Links;
         public BarItem Item { get; }
-        public bool BeginGroup { get; set; }
-        public bool Visible { get; set; } = true;
+
+        /// <summary>Whether a separator goes before the link.</summary>
+        public bool BeginGroup
+        {
+            get { return _beginGroup; }
+            set { if (_beginGroup == value) return; _beginGroup = value; Links?.Changed(); }
+        }
+
+        internal bool Visible = true;
         internal BarItemPaintStyle? UserPaintStyle;
-        public string Caption { get { return Item.Caption; } }
     }
 
     public class BarCheckItemLink : BarItemLink
@@ -44,6 +52,7 @@ namespace DevExpress.XtraBars
         {
             var link = item.CreateLink();
             link.BeginGroup = beginGroup;
+            link.Links = this;
             _links.Add(link);
             _owner.OnLinksChanged();
             return link;
@@ -56,6 +65,7 @@ namespace DevExpress.XtraBars
             link.Visible = info.Visible;
             if ((info.UserDefines & BarLinkUserDefines.PaintStyle) != 0)
                 link.UserPaintStyle = info.PaintStyle;
+            link.Links = this;
             _links.Add(link);
         }
 

@@ -28,7 +28,6 @@ namespace DevExpress.XtraBars
         BarItemVisibility _visibility = BarItemVisibility.Always;
         BarItemPaintStyle _paintStyle = BarItemPaintStyle.Standard;
         BarShortcut _shortcut;
-        string _hint;
         internal readonly List<ToolStripItem> StripItems = new List<ToolStripItem>();
 
         protected BarItem() { ImageOptions = new BarItemImageOptions(this); }
@@ -43,7 +42,6 @@ namespace DevExpress.XtraBars
         public bool Enabled { get { return _enabled; } set { _enabled = value; UpdateStripItems(); } }
         public BarItemVisibility Visibility { get { return _visibility; } set { _visibility = value; UpdateStripItems(); } }
         public BarItemPaintStyle PaintStyle { get { return _paintStyle; } set { _paintStyle = value; UpdateStripItems(); } }
-        public string Hint { get { return _hint; } set { _hint = value; UpdateStripItems(); } }
         public Image Glyph { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
         public Image LargeGlyph { get { return ImageOptions.LargeImage; } set { ImageOptions.LargeImage = value; } }
         public int ImageIndex { get { return ImageOptions.ImageIndex; } set { ImageOptions.ImageIndex = value; } }
@@ -66,9 +64,6 @@ namespace DevExpress.XtraBars
         }
 
         internal virtual BarItemLink CreateLink() { return new BarItemLink(this); }
-
-        /// <summary>Clicks the item as a user would.</summary>
-        public void PerformClick() { OnClick(null); }
 
         internal virtual void OnClick(BarItemLink link)
         {
@@ -123,7 +118,7 @@ namespace DevExpress.XtraBars
             ts.Enabled = Enabled;
             ts.Visible = Visibility != BarItemVisibility.Never && Visibility != BarItemVisibility.OnlyInCustomizing
                 && (link == null || link.Visible);
-            string tip = Hint;
+            string tip = null;
             GetSuperTipText(ref tip);
             ts.ToolTipText = tip;
             ts.Image = CurrentImage;
@@ -154,19 +149,11 @@ namespace DevExpress.XtraBars
 
     public class BarButtonItem : BarBaseButtonItem
     {
-        bool _down;
-        public BarButtonItem() { }
-        public BarButtonItem(BarManager manager, string caption)
-        {
-            Caption = caption;
-            manager?.Items.Add(this);
-        }
 
         public BarButtonStyle ButtonStyle { get; set; }
         /// <summary>With a drop-down style, a click on the button opens the drop-down too.</summary>
         public bool ActAsDropDown { get; set; }
         public PopupMenu DropDownControl { get; set; }
-        public bool Down { get { return _down; } set { _down = value; UpdateStripItems(); } }
 
         protected override ToolStripItem CreateStripItemCore(BarItemLink link, bool inMenu)
         {
@@ -196,21 +183,6 @@ namespace DevExpress.XtraBars
             return base.CreateStripItemCore(link, inMenu);
         }
 
-        internal override void OnClick(BarItemLink link)
-        {
-            if (ButtonStyle == BarButtonStyle.Check)
-                Down = !Down;
-            base.OnClick(link);
-        }
-
-        internal override void UpdateStripItem(ToolStripItem ts)
-        {
-            base.UpdateStripItem(ts);
-            var b = ts as ToolStripButton;
-            if (b != null) b.Checked = Down;
-            var mi = ts as ToolStripMenuItem;
-            if (mi != null) mi.Checked = Down;
-        }
     }
 
     public class BarLargeButtonItem : BarButtonItem
@@ -233,12 +205,6 @@ namespace DevExpress.XtraBars
     public class BarCheckItem : BarBaseButtonItem
     {
         bool _checked;
-        public BarCheckItem() { }
-        public BarCheckItem(BarManager manager, bool check)
-        {
-            _checked = check;
-            manager?.Items.Add(this);
-        }
 
         public bool Checked
         {
@@ -319,13 +285,6 @@ namespace DevExpress.XtraBars
     /// <summary>A sub menu: its links open in a drop-down.</summary>
     public class BarSubItem : BarLinkContainerItem
     {
-        public BarSubItem() { }
-        public BarSubItem(BarManager manager, string caption)
-        {
-            Caption = caption;
-            manager?.Items.Add(this);
-        }
-
         public event EventHandler Popup;
 
         public void AddItems(BarItem[] items)

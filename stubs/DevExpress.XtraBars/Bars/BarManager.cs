@@ -29,12 +29,11 @@ namespace DevExpress.XtraBars
         public Bar StatusBar { get; set; }
         public int MaxItemId { get; set; }
         public object Images { get; set; }
-        public object LargeImages { get; set; }
+        public Docking.DockManager DockManager { get; set; }
+        public BarMdiMenuMergeStyle MdiMenuMergeStyle { get; set; }
         public bool AllowCustomization { get; set; } = true;
         public bool AllowQuickCustomization { get; set; } = true;
         public bool AllowShowToolbarsPopup { get; set; } = true;
-        public Docking.DockManager DockManager { get; set; }
-        public BarMdiMenuMergeStyle MdiMenuMergeStyle { get; set; }
         public bool ShowFullMenus { get; set; }
         public bool HideBarsWhenMerging { get; set; } = true;
         public bool CloseButtonAffectAllTabs { get; set; } = true;
@@ -83,8 +82,6 @@ namespace DevExpress.XtraBars
         {
             if (_initCount > 0 && --_initCount == 0) Rebuild();
         }
-
-        public void ForceInitialize() { Rebuild(); }
 
         /// <summary>Creates the links of every item now (the strips are built at once here).</summary>
         public void ForceLinkCreate() { if (!_built) Rebuild(); }
@@ -203,7 +200,6 @@ namespace DevExpress.XtraBars
 
         public int Count { get { return _items.Count; } }
         public BarItem this[int index] { get { return _items[index]; } }
-        public BarItem this[string name] { get { return _items.FirstOrDefault(i => i.Name == name); } }
 
         public event CollectionChangeEventHandler CollectionChanged;
 
@@ -234,7 +230,7 @@ namespace DevExpress.XtraBars
 
         public int Count { get { return _bars.Count; } }
         public Bar this[int index] { get { return _bars[index]; } }
-        public Bar this[string name] { get { return _bars.FirstOrDefault(b => b.BarName == name); } }
+        internal Bar this[string name] { get { return _bars.FirstOrDefault(b => b.BarName == name); } }
 
         public void Add(Bar bar)
         {

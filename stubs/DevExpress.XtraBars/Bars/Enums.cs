@@ -49,10 +49,10 @@ namespace DevExpress.XtraBars
         }
         public BarItem Item { get; }
         public bool BeginGroup { get; }
-        public BarLinkUserDefines UserDefines { get; }
-        public bool Visible { get; } = true;
-        public int Width { get; }
-        public BarItemPaintStyle PaintStyle { get; }
+        internal BarLinkUserDefines UserDefines { get; }
+        internal bool Visible { get; } = true;
+        internal int Width { get; }
+        internal BarItemPaintStyle PaintStyle { get; }
     }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);

@@ -53,7 +53,7 @@ namespace DevExpress.XtraBars.Docking
         public DockingOptions DockingOptions { get; } = new DockingOptions();
 
         /// <summary>Every panel, the root panels and the panels inside them.</summary>
-        public IEnumerable<DockPanel> Panels
+        internal IEnumerable<DockPanel> Panels
         {
             get { return RootPanels.SelectMany(p => new[] { p }.Concat(p.ChildPanels)); }
         }
@@ -132,8 +132,8 @@ namespace DevExpress.XtraBars.Docking
         {
             _caption = new Panel { Dock = DockStyle.Top, Height = 20, BackColor = SystemColors.ActiveCaption };
             _captionText = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleLeft, ForeColor = SystemColors.ActiveCaptionText };
-            var close = new Button { Dock = DockStyle.Right, Width = 20, Text = "X", FlatStyle = FlatStyle.Flat, TabStop = false, BackColor = SystemColors.Control, ForeColor = SystemColors.ControlText };
-            close.Click += (s, e) => Close();
+            var close = new Label { Dock = DockStyle.Right, Width = 20, Text = "X", TextAlign = ContentAlignment.MiddleCenter, ForeColor = SystemColors.ActiveCaptionText, Cursor = Cursors.Hand };
+            close.Click += (s, e) => Visibility = DockVisibility.Hidden;
             _caption.Controls.Add(_captionText);
             _caption.Controls.Add(close);
             Controls.Add(_caption);
@@ -147,7 +147,7 @@ namespace DevExpress.XtraBars.Docking
         public DockPanel ActiveChild { get; set; }
 
         /// <summary>The container panel this panel is docked in, if any.</summary>
-        public DockPanel DockParent
+        internal DockPanel DockParent
         {
             get
             {
@@ -212,8 +212,6 @@ namespace DevExpress.XtraBars.Docking
         public event VisibilityChangedEventHandler VisibilityChanged;
 
         public new void Show() { Visibility = DockVisibility.Visible; }
-        public new void Hide() { Visibility = DockVisibility.Hidden; }
-        public void Close() { Visibility = DockVisibility.Hidden; }
 
         void ApplyVisibility()
         {
@@ -239,7 +237,7 @@ namespace DevExpress.XtraBars.Docking
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);
-            if (e.Control is ControlContainer || e.Control is DockPanel) e.Control.BringToFront();
+            if (e.Control is ControlContainer) e.Control.BringToFront();
         }
 
         /// <summary>Lays the panel out once the designer has set it up.</summary>
@@ -262,6 +260,19 @@ namespace DevExpress.XtraBars.Docking
                 Controls.Add(_tabs);
                 _tabs.BringToFront();
                 _caption.Visible = false;
+            }
+            var split = Controls.OfType<DockPanel>().ToList();
+            if (split.Count > 0)
+            {
+                // an untabbed container shows its panels one under (or beside) the other
+                _caption.Visible = false;
+                bool across = base.Dock == DockStyle.Top || base.Dock == DockStyle.Bottom;
+                for (int i = 0; i < split.Count; i++)
+                {
+                    split[i].Dock = i == split.Count - 1 ? DockingStyle.Fill : across ? DockingStyle.Left : DockingStyle.Top;
+                    if (across) split[i].Width = Width / split.Count; else split[i].Height = Height / split.Count;
+                    split[i].BringToFront();
+                }
             }
             foreach (var child in ChildPanels.ToList()) child.Arrange();
             if (DockParent == null && Parent != null && _splitter == null && base.Dock != DockStyle.Fill && base.Dock != DockStyle.None)

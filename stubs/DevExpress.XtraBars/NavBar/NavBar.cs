@@ -38,7 +38,6 @@ namespace DevExpress.XtraNavBar
         internal event EventHandler Changed;
 
         public NavBarItem() { ImageOptions = new NavBarImageOptions(() => Changed?.Invoke(this, EventArgs.Empty)); }
-        public NavBarItem(string caption) : this() { _caption = caption; }
 
         public NavBarImageOptions ImageOptions { get; }
 
@@ -52,11 +51,9 @@ namespace DevExpress.XtraNavBar
 
         public event NavBarLinkEventHandler LinkClicked;
 
-        internal void RaiseLinkClicked(NavBarItemLink link, NavBarControl navBar)
+        internal void RaiseLinkClicked(NavBarItemLink link)
         {
-            var e = new NavBarLinkEventArgs(link);
-            LinkClicked?.Invoke(this, e);
-            navBar?.RaiseLinkClicked(e);
+            LinkClicked?.Invoke(this, new NavBarLinkEventArgs(link));
         }
     }
 
@@ -64,8 +61,7 @@ namespace DevExpress.XtraNavBar
     {
         public NavBarItemLink(NavBarItem item) { Item = item; }
         public NavBarItem Item { get; }
-        public NavBarGroup Group { get; internal set; }
-        public string Caption { get { return Item.Caption; } }
+        internal string Caption { get { return Item.Caption; } }
     }
 
     public class NavLinkCollection : IEnumerable<NavBarItemLink>
@@ -77,21 +73,11 @@ namespace DevExpress.XtraNavBar
         public int Count { get { return _links.Count; } }
         public NavBarItemLink this[int index] { get { return _links[index]; } }
 
-        public NavBarItemLink Add(NavBarItem item) { var link = new NavBarItemLink(item); Add(link); return link; }
-
-        void Add(NavBarItemLink link)
-        {
-            link.Group = _group;
-            _links.Add(link);
-        }
-
         public void AddRange(NavBarItemLink[] links)
         {
-            foreach (var l in links) Add(l);
+            _links.AddRange(links);
             _group.NavBar?.Rebuild();
         }
-
-        public void Clear() { _links.Clear(); _group.NavBar?.Rebuild(); }
 
         public IEnumerator<NavBarItemLink> GetEnumerator() { return _links.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return _links.GetEnumerator(); }
@@ -107,7 +93,6 @@ namespace DevExpress.XtraNavBar
             ItemLinks = new NavLinkCollection(this);
             ImageOptions = new NavBarImageOptions(() => { var b = Header as ButtonBase; if (b != null) b.Image = SmallImage; });
         }
-        public NavBarGroup(string caption) : this() { _caption = caption; }
 
         internal NavBarControl NavBar;
         internal Control Header, Body;
@@ -149,8 +134,6 @@ namespace DevExpress.XtraNavBar
 
         public int Count { get { return _groups.Count; } }
         public NavBarGroup this[int index] { get { return _groups[index]; } }
-
-        public NavBarGroup Add(NavBarGroup group) { _groups.Add(group); group.NavBar = _navBar; _navBar.Rebuild(); return group; }
 
         public void AddRange(NavBarGroup[] groups)
         {
@@ -200,10 +183,6 @@ namespace DevExpress.XtraNavBar
         public NavBarItemCollection Items { get; } = new NavBarItemCollection();
         public NavBarGroup ActiveGroup { get; set; }
         public NavPaneOptions OptionsNavPane { get; } = new NavPaneOptions();
-
-        public event NavBarLinkEventHandler LinkClicked;
-
-        internal void RaiseLinkClicked(NavBarLinkEventArgs e) { LinkClicked?.Invoke(this, e); }
 
         public void BeginInit() { _initCount++; }
         public void EndInit() { if (_initCount > 0 && --_initCount == 0) Rebuild(); }
@@ -267,7 +246,7 @@ namespace DevExpress.XtraNavBar
                     Location = new Point(26, y), AutoSize = false, Width = Math.Max(40, Width - 34), Height = 20,
                     TextAlign = ContentAlignment.MiddleLeft, Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right
                 };
-                label.LinkClicked += (s, e) => l.Item.RaiseLinkClicked(l, this);
+                label.LinkClicked += (s, e) => l.Item.RaiseLinkClicked(l);
                 EventHandler changed = (s, e) =>
                 {
                     label.Text = l.Caption; label.Enabled = l.Item.Enabled;

@@ -62,29 +62,17 @@ namespace DevExpress.XtraTab
 
         public int Count { get { return _pages.Count; } }
         public XtraTabPage this[int index] { get { return _pages[index]; } }
-        public int IndexOf(XtraTabPage page) { return _pages.IndexOf(page); }
-        public bool Contains(XtraTabPage page) { return _pages.Contains(page); }
+        internal int IndexOf(XtraTabPage page) { return _pages.IndexOf(page); }
 
-        public XtraTabPage Add(string text) { var p = new XtraTabPage { Text = text }; Add(p); return p; }
-        public void Add(XtraTabPage page) { Insert(_pages.Count, page); }
-
-        public void Insert(int index, XtraTabPage page)
+        public void AddRange(XtraTabPage[] pages)
         {
-            _pages.Insert(index, page);
-            page.TabControl = _control;
+            foreach (var p in pages)
+            {
+                _pages.Add(p);
+                p.TabControl = _control;
+            }
             _control.SyncPages();
         }
-
-        public void AddRange(XtraTabPage[] pages) { foreach (var p in pages) Add(p); }
-
-        public void Remove(XtraTabPage page)
-        {
-            _pages.Remove(page);
-            page.TabControl = null;
-            _control.SyncPages();
-        }
-
-        public void Clear() { foreach (var p in _pages.ToList()) Remove(p); }
 
         public IEnumerator<XtraTabPage> GetEnumerator() { return _pages.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return _pages.GetEnumerator(); }

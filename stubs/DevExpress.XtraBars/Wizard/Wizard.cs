@@ -97,8 +97,6 @@ namespace DevExpress.XtraWizard
         public BaseWizardPage this[int index] { get { return _pages[index]; } }
         public int IndexOf(BaseWizardPage page) { return _pages.IndexOf(page); }
 
-        public void Add(BaseWizardPage page) { AddRange(new[] { page }); }
-
         public void AddRange(BaseWizardPage[] pages)
         {
             foreach (var p in pages)
