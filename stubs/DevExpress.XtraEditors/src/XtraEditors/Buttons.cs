@@ -12,8 +12,34 @@ namespace DevExpress.XtraEditors
     /// <summary>Stand-in for DevExpress.XtraEditors.BaseButton: the base of the push buttons.</summary>
     public class BaseButton : Button
     {
+        private string _text;
+        private DefaultBoolean _allowHtmlDraw;
+
         public string ToolTip { get; set; }
-        public DefaultBoolean AllowHtmlDraw { get; set; }
+
+        /// <summary>With AllowHtmlDraw, the text's tags are not shown.</summary>
+        public DefaultBoolean AllowHtmlDraw
+        {
+            get => _allowHtmlDraw;
+            set
+            {
+                _allowHtmlDraw = value;
+                ShowText();
+            }
+        }
+
+        /// <summary>The text as shown (Windows Forms draws a button by it).</summary>
+        public override string Text
+        {
+            get => base.Text;
+            set
+            {
+                _text = value;
+                ShowText();
+            }
+        }
+
+        private void ShowText() => base.Text = _allowHtmlDraw == DefaultBoolean.True ? HtmlText.Strip(_text) : _text;
     }
 
     public class SimpleButton : BaseButton

@@ -53,9 +53,7 @@ namespace DevExpress.XtraEditors
 
         private void ShowText()
         {
-            base.Text = _allowHtmlString && _text != null
-                ? Regex.Replace(Regex.Replace(_text, "<br/?>", Environment.NewLine, RegexOptions.IgnoreCase), "<[^>]*>", string.Empty)
-                : _text;
+            base.Text = _allowHtmlString ? HtmlText.Strip(_text) : _text;
             if (Link != null)
                 Cursor = Cursors.Hand;
         }
@@ -107,6 +105,13 @@ namespace DevExpress.XtraEditors
             if (link != null)
                 OnHyperlinkClick(new HyperlinkClickEventArgs { Link = link, Text = Text });
         }
+    }
+
+    /// <summary>Text with the tags of DevExpress' HTML formatting left out, as a plain control shows it.</summary>
+    internal static class HtmlText
+    {
+        internal static string Strip(string text) =>
+            text == null ? null : Regex.Replace(Regex.Replace(text, "<br/?>", Environment.NewLine, RegexOptions.IgnoreCase), "<[^>]*>", string.Empty);
     }
 
     public class HyperlinkLabelControl : LabelControl
