@@ -33,7 +33,29 @@ namespace DevExpress.XtraEditors
         public object EditValue
         {
             get => Value;
-            set => Value = Math.Min(Maximum, Math.Max(Minimum, value == null ? Minimum : Convert.ToInt32(value)));
+            set
+            {
+                Value = Math.Min(Maximum, Math.Max(Minimum, value == null ? Minimum : Convert.ToInt32(value)));
+                Invalidate();
+            }
+        }
+
+        /// <summary>With ShowTitle, writes the position (a percentage with PercentView) or the text CustomDisplayText gives.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (!Properties.ShowTitle)
+                return;
+            string text = Properties.PercentView
+                ? (Maximum > Minimum ? (Value - Minimum) * 100 / (Maximum - Minimum) : 0) + "%"
+                : Value.ToString();
+            text = Properties.GetDisplayText(Value, text);
+            var size = TextRenderer.MeasureText(text, Font);
+            var box = new System.Drawing.Rectangle((Width - size.Width) / 2, (Height - size.Height) / 2, size.Width, size.Height);
+            box.Intersect(ClientRectangle);
+            e.Graphics.FillRectangle(System.Drawing.SystemBrushes.Control, box);
+            TextRenderer.DrawText(e.Graphics, text, Font, box, System.Drawing.SystemColors.ControlText,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
         }
     }
 
