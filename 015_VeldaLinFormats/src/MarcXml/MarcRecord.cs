@@ -4,6 +4,7 @@ using System.Linq;
 using VeldaLin.Formats.SearchFormats;
 using System.Xml.Linq;
 using VeldaLin.BaseLib;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Formats.MarcXml
 {

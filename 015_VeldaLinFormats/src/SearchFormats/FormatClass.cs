@@ -1,6 +1,5 @@
 using System;
 using VeldaLin.Data.XPO.ISBN;
-using VeldaLin.Data.XPO.XPOHelper;
 
 namespace VeldaLin.Formats.SearchFormats
 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using VeldaLin.BaseLib;
+using Singleton = VeldaLin.BaseLib.Singleton;
 using VeldaLin.BaseLib.ExtensionMethods;
 
 namespace VeldaLin.Formats.SearchFormats

@@ -2,14 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using VeldaLin.BaseLib;
-using VeldaLin.Formats.Protocols.Z3950.Query;
 using System.Web;
 using VeldaLin.Formats.MarcXml;
-using VeldaLin.Formats.Protocols.Z3950;
 using VeldaLin.Formats.SearchFormats;
 using VeldaLin.Formats.SearchProvider.HTML;
 using VeldaLin.Formats.SearchProvider.SRU;
 using VeldaLin.Configuration;
+using LocalSettingsManager = VeldaLin.BaseLib.Singleton;
+using SQLConnectionManager = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Formats.SearchProvider
 {

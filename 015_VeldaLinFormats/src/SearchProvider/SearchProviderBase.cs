@@ -1,12 +1,8 @@
 using System;
 using System.Collections.Generic;
 using VeldaLin.Formats.MarcXml;
-using VeldaLin.Formats.Protocols.Z3950.Communication;
-using VeldaLin.Formats.Protocols.Z3950.Communication.Query;
-using VeldaLin.Formats.Protocols.Z3950.Query;
 using VeldaLin.Formats.SearchFormats;
 using VeldaLin.Formats.SearchProvider.HTML;
-using VeldaLin.Formats.Protocols.Z3950;
 using VeldaLin.Configuration;
 
 namespace VeldaLin.Formats.SearchProvider

@@ -2,10 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Xml.Linq;
 using VeldaLin.BaseLib.Web;
 using VeldaLin.Formats.MarcXml;
 using VeldaLin.Formats.DublinCore;
 using VeldaLin.BaseLib;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Formats.Protocols.SRU
 {

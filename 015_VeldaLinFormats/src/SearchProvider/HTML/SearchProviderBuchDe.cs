@@ -7,6 +7,7 @@ using VeldaLin.BaseLib.Web;
 using VeldaLin.Formats.SearchFormats;
 using VeldaLin.Configuration;
 using VeldaLin.BaseLib;
+using Singleton = VeldaLin.BaseLib.Singleton;
 using VeldaLin.BaseLib.Logging;
 using System.Web;
 using VeldaLin.Data.XPO.ISBN;

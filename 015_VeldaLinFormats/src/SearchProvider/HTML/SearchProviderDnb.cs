@@ -7,6 +7,7 @@ using HtmlAgilityPack;
 using VeldaLin.BaseLib;
 using VeldaLin.BaseLib.Web;
 using VeldaLin.Configuration;
+using LocalSettingsManager = VeldaLin.BaseLib.Singleton;
 using VeldaLin.Formats.MarcXml;
 using VeldaLin.Formats.SearchFormats;
 using VeldaLin.Formats.SearchProvider;

@@ -2,6 +2,7 @@ using System;
 using VeldaLin.Formats.Protocols.SRU;
 using VeldaLin.BaseLib;
 using VeldaLin.Configuration;
+using LocalSettingsManager = VeldaLin.BaseLib.Singleton;
 using VeldaLin.Formats.SearchProvider;
 
 namespace VeldaLin.Formats.SearchProvider.SRU

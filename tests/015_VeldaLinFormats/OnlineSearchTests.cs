@@ -1,0 +1,122 @@
+using System;
+using System.Linq;
+using System.Net;
+using VeldaLin.BaseLib.Singleton;
+using VeldaLin.Configuration;
+using VeldaLin.Formats.SearchProvider.HTML;
+using VeldaLin.Formats.SearchProvider.SRU;
+using Xunit;
+
+namespace VeldaLin.Tests.Formats
+{
+    /// <summary>
+    /// Starts the local catalogue server (stubs/CatalogueServer) and points the program's proxy
+    /// setting at it, so the providers' own addresses reach it.
+    /// </summary>
+    public class CatalogueFixture : IDisposable
+    {
+        public readonly CatalogueServer.CatalogueServer Server = new CatalogueServer.CatalogueServer();
+
+        public CatalogueFixture()
+        {
+            Server.Start();
+            Manager.Settings.ProxyMode = eProxyMode.UserProxy;
+            Manager.Settings.ProxyServer = "127.0.0.1";
+            Manager.Settings.ProxyPort = Server.Port;
+            // The https catalogues answer through the server's tunnel with its own certificate.
+            ServicePointManager.ServerCertificateValidationCallback = (s, certificate, chain, errors) =>
+                certificate.GetCertHashString() == Server.Certificate.GetCertHashString();
+        }
+
+        public void Dispose()
+        {
+            ServicePointManager.ServerCertificateValidationCallback = null;
+            Manager.Settings.ProxyMode = eProxyMode.NoProxy;
+            Server.Dispose();
+        }
+    }
+
+    public class OnlineSearchTests : IClassFixture<CatalogueFixture>
+    {
+        public OnlineSearchTests(CatalogueFixture fixture)
+        {
+        }
+
+        [Fact]
+        public void SruDnbIsbnSearchReturnsTheBook()
+        {
+            var provider = new SearchProviderSruDnb { ISBN = "978-3-16-148410-0", MaximumResults = 5 };
+            provider.StartSearchProcess();
+
+            var book = Assert.Single(provider.Mediendaten);
+            Assert.Equal("Der kleine Leuchtturm", book.Titel);
+            Assert.Equal("eine Geschichte vom Meer", book.Untertitel);
+            Assert.Equal("Berger, Anna", book.Autor);
+            Assert.Equal("Lindenhof Verlag", book.Verlag);
+            Assert.Equal("Hamburg", book.Publikationsort);
+            Assert.Equal("Belletristik", book.Bereich);
+        }
+
+        [Fact]
+        public void SruDnbUnknownIsbnReturnsNothing()
+        {
+            var provider = new SearchProviderSruDnb { ISBN = "9783423700153", MaximumResults = 5 };
+            provider.StartSearchProcess();
+
+            Assert.Null(provider.Mediendaten);
+        }
+
+        [Fact]
+        public void SruDnbKeywordSearchAsksForBooksOnly()
+        {
+            // The comma of the author is sent as a space; the film of the same title is no book.
+            var provider = new SearchProviderSruDnb { Titel = "Leuchtturm", Autor = "Berger, Anna", MaximumResults = 5 };
+            provider.StartSearchProcess();
+
+            Assert.Equal("Der kleine Leuchtturm", Assert.Single(provider.Mediendaten).Titel);
+        }
+
+        [Fact]
+        public void DnbPortalPagesThroughAllHitsOfAPublisher()
+        {
+            var provider = new SearchProviderDnb { Verlag = "Lindenhof", MaximumResults = 10 };
+            provider.StartSearchProcess();
+
+            Assert.Equal(new[] { "Das Geheimnis der Möwe", "Der kleine Leuchtturm" },
+                provider.Mediendaten.Select(m => m.Titel).OrderBy(t => t).ToArray());
+        }
+
+        [Fact]
+        public void DnbPortalStopsAtMaximumResults()
+        {
+            var provider = new SearchProviderDnb { Autor = "Berger", MaximumResults = 2 };
+            provider.StartSearchProcess();
+
+            Assert.Equal(2, provider.Mediendaten.Count);
+        }
+
+        [Fact]
+        public void BuchDeReadsTheProductPage()
+        {
+            var provider = new SearchProviderBuchDe { ISBN = "9783446000018", MaximumResults = 5 };
+            provider.StartSearchProcess();
+
+            var book = Assert.Single(provider.Mediendaten);
+            Assert.Equal("Rechnen mit Brüchen", book.Titel);
+            Assert.Equal("Krause, Jonas", book.Autor);
+            Assert.Equal("Schulbuchverlag Isar", book.Verlag);
+            Assert.Equal("9783446000018", book.ISBN);
+            Assert.Equal("EUR 22.00", book.Preis);
+            Assert.Equal("Deutsch", book.Sprache.Single());
+        }
+
+        [Fact]
+        public void BuchDeFollowsTheLinksOfAHitList()
+        {
+            var provider = new SearchProviderBuchDe { Titel = "Leuchtturm", MaximumResults = 5 };
+            provider.StartSearchProcess();
+
+            Assert.Equal(new[] { "Buch", "DVD" }, provider.Mediendaten.Select(m => m.Medientyp).OrderBy(t => t).ToArray());
+        }
+    }
+}
