@@ -38,7 +38,6 @@ namespace DevExpress.XtraNavBar
         internal event EventHandler Changed;
 
         public NavBarItem() { ImageOptions = new NavBarImageOptions(() => Changed?.Invoke(this, EventArgs.Empty)); }
-        public NavBarItem(string caption) : this() { _caption = caption; }
 
         public NavBarImageOptions ImageOptions { get; }
 
@@ -52,11 +51,9 @@ namespace DevExpress.XtraNavBar
 
         public event NavBarLinkEventHandler LinkClicked;
 
-        internal void RaiseLinkClicked(NavBarItemLink link, NavBarControl navBar)
+        internal void RaiseLinkClicked(NavBarItemLink link)
         {
-            var e = new NavBarLinkEventArgs(link);
-            LinkClicked?.Invoke(this, e);
-            navBar?.RaiseLinkClicked(e);
+            LinkClicked?.Invoke(this, new NavBarLinkEventArgs(link));
         }
     }
 
@@ -64,8 +61,7 @@ namespace DevExpress.XtraNavBar
     {
         public NavBarItemLink(NavBarItem item) { Item = item; }
         public NavBarItem Item { get; }
-        public NavBarGroup Group { get; internal set; }
-        public string Caption { get { return Item.Caption; } }
+        internal string Caption { get { return Item.Caption; } }
     }
 
     public class NavLinkCollection : IEnumerable<NavBarItemLink>
@@ -77,21 +73,11 @@ namespace DevExpress.XtraNavBar
         public int Count { get { return _links.Count; } }
         public NavBarItemLink this[int index] { get { return _links[index]; } }
 
-        public NavBarItemLink Add(NavBarItem item) { var link = new NavBarItemLink(item); Add(link); return link; }
-
-        void Add(NavBarItemLink link)
-        {
-            link.Group = _group;
-            _links.Add(link);
-        }
-
         public void AddRange(NavBarItemLink[] links)
         {
-            foreach (var l in links) Add(l);
+            _links.AddRange(links);
             _group.NavBar?.Rebuild();
         }
-
-        public void Clear() { _links.Clear(); _group.NavBar?.Rebuild(); }
 
         public IEnumerator<NavBarItemLink> GetEnumerator() { return _links.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return _links.GetEnumerator(); }
@@ -107,7 +93,6 @@ namespace DevExpress.XtraNavBar
             ItemLinks = new NavLinkCollection(this);
             ImageOptions = new NavBarImageOptions(() => { var b = Header as ButtonBase; if (b != null) b.Image = SmallImage; });
         }
-        public NavBarGroup(string caption) : this() { _caption = caption; }
 
         internal NavBarControl NavBar;
         internal Control Header, Body;
@@ -149,8 +134,6 @@ namespace DevExpress.XtraNavBar
 
         public int Count { get { return _groups.Count; } }
         public NavBarGroup this[int index] { get { return _groups[index]; } }
-
-        public NavBarGroup Add(NavBarGroup group) { _groups.Add(group); group.NavBar = _navBar; _navBar.Rebuild(); return group; }
 
         public void AddRange(NavBarGroup[] groups)
         {
@@ -200,10 +183,6 @@ namespace DevExpress.XtraNavBar
         public NavBarItemCollection Items { get; } = new NavBarItemCollection();
         public NavBarGroup ActiveGroup { get; set; }
         public NavPaneOptions OptionsNavPane { get; } = new NavPaneOptions();
-
-        public event NavBarLinkEventHandler LinkClicked;
-
-        internal void RaiseLinkClicked(NavBarLinkEventArgs e) { LinkClicked?.Invoke(this, e); }
 
         public void BeginInit() { _initCount++; }
         public void EndInit() { if (_initCount > 0 && --_initCount == 0) Rebuild(); }
@@ -261,21 +240,23 @@ namespace DevExpress.XtraNavBar
             foreach (var link in group.ItemLinks)
             {
                 var l = link;
+                var icon = new PictureBox { Location = new Point(6, y + 2), Size = new Size(16, 16), SizeMode = PictureBoxSizeMode.Zoom };
                 var label = new LinkLabel
                 {
-                    Text = l.Caption, Location = new Point(4, y), AutoSize = false, Width = Math.Max(40, Width - 12), Height = 20,
-                    Image = l.Item.SmallImage, ImageAlign = ContentAlignment.MiddleLeft, TextAlign = ContentAlignment.MiddleLeft,
-                    Padding = new Padding(l.Item.SmallImage != null ? 20 : 0, 0, 0, 0), Enabled = l.Item.Enabled,
-                    Visible = l.Item.Visible, Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right
+                    Location = new Point(26, y), AutoSize = false, Width = Math.Max(40, Width - 34), Height = 20,
+                    TextAlign = ContentAlignment.MiddleLeft, Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right
                 };
-                label.LinkClicked += (s, e) => l.Item.RaiseLinkClicked(l, this);
+                label.LinkClicked += (s, e) => l.Item.RaiseLinkClicked(l);
                 EventHandler changed = (s, e) =>
                 {
-                    label.Text = l.Caption; label.Enabled = l.Item.Enabled; label.Visible = l.Item.Visible;
-                    label.Image = l.Item.SmallImage;
+                    label.Text = l.Caption; label.Enabled = l.Item.Enabled;
+                    label.Visible = icon.Visible = l.Item.Visible;
+                    icon.Image = l.Item.SmallImage;
                 };
+                changed(null, EventArgs.Empty);
                 l.Item.Changed += changed;
                 label.Disposed += (s, e) => l.Item.Changed -= changed;
+                body.Controls.Add(icon);
                 body.Controls.Add(label);
                 y += 22;
             }

@@ -28,7 +28,17 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
 
-        public SuperToolTip SuperTip { get; set; }
+        private SuperToolTip _superTip;
+
+        public SuperToolTip SuperTip
+        {
+            get => _superTip;
+            set
+            {
+                _superTip = value;
+                SuperTipDisplay.Set(this, value);
+            }
+        }
 
         public new Image Image
         {
@@ -107,6 +117,15 @@ namespace DevExpress.XtraEditors
         public object DropDownControl { get; set; }
 
         public bool ActAsDropDown { get; set; }
+
+        /// <summary>Draws the drop-down arrow at the right.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (DropDownControl != null)
+                TextRenderer.DrawText(e.Graphics, "\u25BE", Font, new Rectangle(Width - 16, 0, 14, Height), ForeColor,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+        }
 
         protected override void OnClick(EventArgs e)
         {
