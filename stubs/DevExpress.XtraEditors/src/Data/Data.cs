@@ -5,8 +5,8 @@ using System;
 namespace DevExpress.Data
 {
     public enum ColumnSortOrder { None, Ascending, Descending }
-    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
-    public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
+    public enum UnboundColumnType { Bound, Integer, String, Boolean, Object }
+    public enum SummaryItemType { Sum, Count }
 
     public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
 

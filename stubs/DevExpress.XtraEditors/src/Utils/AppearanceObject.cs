@@ -82,9 +82,7 @@ namespace DevExpress.Utils
             if (TextOptions.HAlignment == HorzAlignment.Default && TextOptions.VAlignment == VertAlignment.Default)
                 return fallback;
             int column = TextOptions.HAlignment == HorzAlignment.Center ? 1 : TextOptions.HAlignment == HorzAlignment.Far ? 2 : 0;
-            int row = TextOptions.VAlignment == VertAlignment.Center ? 1 : TextOptions.VAlignment == VertAlignment.Bottom ? 2 : 0;
-            if (TextOptions.VAlignment == VertAlignment.Default)
-                row = 1;
+            int row = TextOptions.VAlignment == VertAlignment.Top ? 0 : 1;
             return (ContentAlignment)(1 << (row * 4 + column));
         }
     }

@@ -39,15 +39,7 @@ namespace DevExpress.XtraEditors
 
         private static PictureBoxSizeMode SizeModeOf(PictureSizeMode mode)
         {
-            switch (mode)
-            {
-                case PictureSizeMode.Stretch:
-                case PictureSizeMode.StretchHorizontal:
-                case PictureSizeMode.StretchVertical: return PictureBoxSizeMode.StretchImage;
-                case PictureSizeMode.Zoom:
-                case PictureSizeMode.Squeeze: return PictureBoxSizeMode.Zoom;
-                default: return PictureBoxSizeMode.Normal;
-            }
+            return mode == PictureSizeMode.Squeeze ? PictureBoxSizeMode.Zoom : PictureBoxSizeMode.Normal;
         }
     }
 }

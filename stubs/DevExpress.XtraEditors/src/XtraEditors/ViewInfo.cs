@@ -33,5 +33,5 @@ namespace DevExpress.XtraEditors.Drawing
 
 namespace DevExpress.Utils.Drawing
 {
-    public enum ObjectState { Normal, Hot, Pressed, Disabled, Selected }
+    public enum ObjectState { Normal, Disabled }
 }
