@@ -35,11 +35,11 @@ namespace DevExpress.XtraEditors
         /// <summary>The list of items; each check is taken at once.</summary>
         protected override Control CreatePopupControl()
         {
-            var list = new CheckedListBox { CheckOnClick = true, IntegralHeight = false };
+            var list = new CheckedListBox { CheckOnClick = true, IntegralHeight = false, Font = Font };
             foreach (var item in Properties.Items)
                 list.Items.Add(item, item.CheckState);
             list.Width = Math.Max(Width, 150);
-            list.Height = Math.Min(300, Math.Max(1, Properties.Items.Count) * list.ItemHeight + 6);
+            list.Height = Math.Min(300, Math.Max(1, Properties.Items.Count) * Math.Max(list.ItemHeight, Font.Height + 4) + 6);
             list.ItemCheck += (s, e) =>
             {
                 Properties.Items[e.Index].CheckState = e.NewValue;
@@ -48,13 +48,15 @@ namespace DevExpress.XtraEditors
             return list;
         }
 
-        /// <summary>Shows the checked items as text and takes their values as EditValue.</summary>
+        /// <summary>Takes the values of the checked items as EditValue and shows their texts.</summary>
         private void ShowChecked()
         {
-            var separator = Properties.SeparatorChar + " ";
             var checkedItems = Properties.Items.Where(item => item.CheckState == CheckState.Checked).ToList();
-            SetEditValue(checkedItems.Count == 0 ? null : string.Join(separator, checkedItems.Select(item => item.Value)), false);
-            ShowText(string.Join(separator, checkedItems.Select(item => item.ToString())));
+            SetEditValue(checkedItems.Count == 0 ? null : string.Join(", ", checkedItems.Select(item => item.Value)), false);
+            ShowText(FormatEditValue(EditValue));
         }
+
+        protected override string FormatEditValue(object value) =>
+            string.Join(", ", Properties.Items.Where(item => item.CheckState == CheckState.Checked).Select(item => item.ToString()));
     }
 }
