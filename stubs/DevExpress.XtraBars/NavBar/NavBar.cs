@@ -184,6 +184,13 @@ namespace DevExpress.XtraNavBar
         public NavBarGroup ActiveGroup { get; set; }
         public NavPaneOptions OptionsNavPane { get; } = new NavPaneOptions();
 
+        /// <summary>Lays out the groups as the designer finally set them up.</summary>
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            Rebuild();
+        }
+
         public void BeginInit() { _initCount++; }
         public void EndInit() { if (_initCount > 0 && --_initCount == 0) Rebuild(); }
 
