@@ -8,7 +8,8 @@ namespace DevExpress.XtraEditors.Controls
 {
     public class EditorButton
     {
-        public EditorButton()
+        /// <summary>An ellipsis button (the button a new button editor has).</summary>
+        public EditorButton() : this(ButtonPredefines.Ellipsis)
         {
         }
 

@@ -70,10 +70,6 @@ namespace DevExpress.XtraEditors.Controls
     /// <summary>Stand-in for DevExpress.XtraEditors.Controls.CheckedListBoxItem: a value with its text and check state.</summary>
     public class CheckedListBoxItem
     {
-        public CheckedListBoxItem()
-        {
-        }
-
         public CheckedListBoxItem(object value)
         {
             Value = value;
@@ -92,7 +88,6 @@ namespace DevExpress.XtraEditors.Controls
         public object Value { get; set; }
         public string Description { get; set; }
         public CheckState CheckState { get; set; }
-        public bool Enabled { get; set; } = true;
 
         public override string ToString() => Description ?? Value?.ToString() ?? string.Empty;
     }
@@ -109,51 +104,28 @@ namespace DevExpress.XtraEditors.Controls
         public void Add(object value) => base.Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value));
     }
 
-    /// <summary>Stand-in for DevExpress.XtraEditors.Controls.LookUpColumnInfo: a column of a look-up list.</summary>
+    /// <summary>Stand-in for DevExpress.XtraEditors.Controls.LookUpColumnInfo: a column of a look-up list
+    /// (the drop-down here lists the display member only, so the column's settings are not kept).</summary>
     public class LookUpColumnInfo
     {
-        public LookUpColumnInfo()
-        {
-        }
-
         public LookUpColumnInfo(string fieldName, string caption)
         {
-            FieldName = fieldName;
-            Caption = caption;
         }
 
         public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString,
             bool visible, HorzAlignment alignment)
-            : this(fieldName, caption)
         {
-            Width = width;
-            FormatType = formatType;
-            FormatString = formatString;
-            Visible = visible;
-            Alignment = alignment;
         }
 
         public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString,
             bool visible, HorzAlignment alignment, DevExpress.Data.ColumnSortOrder sortOrder)
-            : this(fieldName, caption, width, formatType, formatString, visible, alignment)
         {
-            SortOrder = sortOrder;
         }
 
         public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString,
             bool visible, HorzAlignment alignment, DevExpress.Data.ColumnSortOrder sortOrder, DefaultBoolean allowSort)
-            : this(fieldName, caption, width, formatType, formatString, visible, alignment, sortOrder)
         {
         }
-
-        public string FieldName { get; set; }
-        public string Caption { get; set; }
-        public int Width { get; set; }
-        public FormatType FormatType { get; set; }
-        public string FormatString { get; set; }
-        public bool Visible { get; set; } = true;
-        public HorzAlignment Alignment { get; set; }
-        public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
     }
 
     /// <summary>Stand-in for DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection.</summary>

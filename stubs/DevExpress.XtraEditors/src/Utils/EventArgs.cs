@@ -9,15 +9,11 @@ namespace DevExpress.Utils
         public DXMouseEventArgs(MouseButtons buttons, int clicks, int x, int y, int delta) : base(buttons, clicks, x, y, delta)
         {
         }
-
-        public bool Handled { get; set; }
     }
 
     public delegate void HyperlinkClickEventHandler(object sender, HyperlinkClickEventArgs e);
 
     public class HyperlinkClickEventArgs : EventArgs
     {
-        public string Link { get; set; }
-        public string Text { get; set; }
     }
 }

@@ -7,9 +7,6 @@ namespace DevExpress.Utils
     {
         public KeyShortcut(Keys key)
         {
-            Key = key;
         }
-
-        public Keys Key { get; }
     }
 }

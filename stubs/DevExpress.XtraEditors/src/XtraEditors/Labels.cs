@@ -54,7 +54,7 @@ namespace DevExpress.XtraEditors
         private void ShowText()
         {
             base.Text = _allowHtmlString ? HtmlText.Strip(_text) : _text;
-            if (Link != null)
+            if (HasLink)
                 Cursor = Cursors.Hand;
         }
 
@@ -86,24 +86,16 @@ namespace DevExpress.XtraEditors
 
         public event HyperlinkClickEventHandler HyperlinkClick;
 
-        /// <summary>The target of the first &lt;href&gt; in the text, or null.</summary>
-        protected string Link
-        {
-            get
-            {
-                var match = Regex.Match(_text ?? string.Empty, "<href=?([^>]*)>(.*?)</href>", RegexOptions.IgnoreCase);
-                return match.Success ? (match.Groups[1].Value.Length > 0 ? match.Groups[1].Value : match.Groups[2].Value) : null;
-            }
-        }
+        /// <summary>Whether the text (as set) holds a link (an &lt;href&gt; tag).</summary>
+        protected bool HasLink => _text != null && Regex.IsMatch(_text, "<href", RegexOptions.IgnoreCase);
 
         protected virtual void OnHyperlinkClick(HyperlinkClickEventArgs e) => HyperlinkClick?.Invoke(this, e);
 
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
-            var link = Link;
-            if (link != null)
-                OnHyperlinkClick(new HyperlinkClickEventArgs { Link = link, Text = Text });
+            if (HasLink)
+                OnHyperlinkClick(new HyperlinkClickEventArgs());
         }
     }
 
@@ -124,8 +116,8 @@ namespace DevExpress.XtraEditors
 
         protected override void OnClick(EventArgs e)
         {
-            if (Link == null)
-                OnHyperlinkClick(new HyperlinkClickEventArgs { Link = Text, Text = Text });
+            if (!HasLink)
+                OnHyperlinkClick(new HyperlinkClickEventArgs());
             base.OnClick(e);
         }
     }
