@@ -4,6 +4,7 @@ using VeldaLin.Formats.Currency;
 using VeldaLin.Formats.DublinCore;
 using VeldaLin.Formats.MAB2;
 using VeldaLin.Formats.MarcXml;
+using VeldaLin.Formats.USMARC;
 using Xunit;
 
 namespace VeldaLin.Tests.Formats
@@ -73,6 +74,22 @@ namespace VeldaLin.Tests.Formats
             var records = MAB2.ParseString("100 Krause, Jonas\u001e331 Rechnen mit Brüchen\u001e\u001d100 Ohne Titel\u001e\u001d");
 
             Assert.Equal("Rechnen mit Brüchen", records.Single().Hauptsachtitel.FieldData);
+        }
+
+        [Fact]
+        public void UsmarcFileGivesItsRecords()
+        {
+            // Directory lengths count bytes: the umlauts take two each in UTF-8.
+            var records = USMARC.ParseMultiTextFile(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "data", "015", "records.mrc"));
+
+            Assert.Equal(2, records.Count);
+            var data = records[0].ToExchangeData();
+            Assert.Equal("Das Geheimnis der Möwe", data.Titel);
+            Assert.Equal("Küstenkrimi für Kinder", data.Untertitel);
+            Assert.Equal("Berger, Anna", data.Autor);
+            Assert.Equal("Lindenhof Verlag", data.Verlag);
+            Assert.Equal("9783401100425", data.ISBN);
+            Assert.Equal("Krause, Jonas", records[1].ToExchangeData().Autor);
         }
 
         [Fact]

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Net;
 using VeldaLin.BaseLib.Singleton;
 using VeldaLin.Configuration;
+using VeldaLin.Formats.SearchProvider;
 using VeldaLin.Formats.SearchProvider.HTML;
 using VeldaLin.Formats.SearchProvider.SRU;
 using Xunit;
@@ -55,6 +56,35 @@ namespace VeldaLin.Tests.Formats
             Assert.Equal("Lindenhof Verlag", book.Verlag);
             Assert.Equal("Hamburg", book.Publikationsort);
             Assert.Equal("Belletristik", book.Bereich);
+        }
+
+        [Fact]
+        public void SearchObjectAsksProviderAndFallbackInTheBackground()
+        {
+            var search = new MediaDataSearchObject(SearchProviderFactoryType.Gvk, SearchProviderMediaType.Book, SearchProviderFactoryType.Lcdb)
+            {
+                ISBN = "9783401100425", Tag = "mine"
+            };
+            ProviderFinishedEventArgs result = null;
+            Manager.Settings.QueryAllSuchanbieter = false;
+            try
+            {
+                using (var finished = new System.Threading.ManualResetEventSlim())
+                {
+                    search.OnProviderFinished += (sender, e) => { result = e; finished.Set(); };
+                    search.StartSearchAsync();
+                    Assert.True(finished.Wait(30000));
+                }
+            }
+            finally
+            {
+                Manager.Settings.QueryAllSuchanbieter = true;
+            }
+
+            Assert.True(result.Success);
+            Assert.Equal("mine", result.Tag);
+            Assert.Equal(new[] { "Das Geheimnis der Möwe", "Das Geheimnis der Möwe" }, result.Mediendaten.Select(m => m.Titel));
+            Assert.True(search.IsFinished);
         }
 
         [Fact]

@@ -9,5 +9,7 @@ namespace VeldaLin.Formats.SearchProvider
         Success,
         WithtoutIsbn,
         NoImageFound,
+        // The name the main program (010) uses for Success.
+        CoverFound = Success
     }
 }

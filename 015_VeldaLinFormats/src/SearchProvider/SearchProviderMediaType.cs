@@ -11,6 +11,11 @@ namespace VeldaLin.Formats.SearchProvider
         CD,
         Software,
         Games,
-        All
+        All,
+        // The names the main program (010) uses for the same types.
+        Buch = Book,
+        Media_Book = Book,
+        ComputerGame = Games,
+        Ignore = All
     }
 }

@@ -7,6 +7,8 @@ namespace VeldaLin.Formats.SearchProvider
     {
         EAN,
         TitleAuthor,
-        Keywords
+        Keywords,
+        // The name the main program (010) uses for the barcode (EAN) search.
+        BarcodeSuche = EAN
     }
 }
