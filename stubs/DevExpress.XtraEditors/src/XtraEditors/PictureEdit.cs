@@ -21,7 +21,6 @@ namespace DevExpress.XtraEditors
 
         public RepositoryItemPictureEdit Properties { get; } = new RepositoryItemPictureEdit();
 
-        public event EventHandler EditValueChanged;
 
         public object EditValue
         {
@@ -33,7 +32,6 @@ namespace DevExpress.XtraEditors
                 _editValue = value;
                 Image = value as Image ?? (value is byte[] bytes && bytes.Length > 0 ? Image.FromStream(new MemoryStream(bytes)) : null);
                 Properties.RaiseEditValueChanged(this, EventArgs.Empty);
-                EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 

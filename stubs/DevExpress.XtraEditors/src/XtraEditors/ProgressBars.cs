@@ -98,7 +98,6 @@ namespace DevExpress.XtraEditors
 
         public RepositoryItemTrackBar Properties { get; } = new RepositoryItemTrackBar();
 
-        public event EventHandler EditValueChanged;
 
         public event TrackBarValueToolTipEventHandler BeforeShowValueToolTip
         {
@@ -118,7 +117,6 @@ namespace DevExpress.XtraEditors
         {
             base.OnValueChanged(e);
             Properties.RaiseEditValueChanged(this, e);
-            EditValueChanged?.Invoke(this, e);
         }
 
         /// <summary>While the user drags, shows the value (as BeforeShowValueToolTip words it).</summary>

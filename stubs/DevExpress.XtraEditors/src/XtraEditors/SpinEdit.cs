@@ -28,7 +28,6 @@ namespace DevExpress.XtraEditors
 
         public object MenuManager { get; set; }
 
-        public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
 
         public object EditValue
@@ -60,7 +59,6 @@ namespace DevExpress.XtraEditors
             _value = base.Value;
             base.OnValueChanged(e);
             Properties.RaiseEditValueChanged(this, e);
-            EditValueChanged?.Invoke(this, e);
         }
 
         private void ApplyProperties()
