@@ -28,6 +28,7 @@ namespace DevExpress.XtraEditors
 
         public object MenuManager { get; set; }
 
+        public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
 
         public object EditValue
@@ -59,6 +60,7 @@ namespace DevExpress.XtraEditors
             _value = base.Value;
             base.OnValueChanged(e);
             Properties.RaiseEditValueChanged(this, e);
+            EditValueChanged?.Invoke(this, e);
         }
 
         private void ApplyProperties()
