@@ -60,7 +60,7 @@ namespace VeldaLin.Tests.AdsSyncService
         public void SyncCreatesBorrowersAndUsersOfTheGroupsAndASecondRunChangesNothing()
         {
             string ini = Settings + "AdsSyncGroups=2\n" +
-                "[AdsSyncGroup1]\nAdsGroupName=Lehrer\nImportAsUser=True\nUserRights=Verwalter\nDefaultPassword=geheim\nVeldaLinStandortName=Lehrerzimmer\n" +
+                "[AdsSyncGroup1]\nAdsGroupName=Lehrer\nImportAsUser=True\nUserRights=Verwalter\nDefaultPassword=geheim\n" +
                 "[AdsSyncGroup2]\nAdsGroupName=Schueler\nDynamicPassword=True\n";
             string output = Run(ini);
             Assert.Contains("I: 2 Mitglieder der Gruppe \"Lehrer\" importiert", output);
@@ -72,14 +72,13 @@ namespace VeldaLin.Tests.AdsSyncService
                 dboLeiher anna = leiher[0];
                 Assert.Equal(("Anna", "aalbers", "12345", "Musterstadt", "aalbers@veldalin.test", "0123 4567"), (anna.Vorname, anna.AdSyncGuid, anna.PLZ, anna.Ort, anna.EMail, anna.Telefonnummer));
                 Assert.Equal(Encryption.getMD5("geheim"), anna.OPACPasswort);
-                Assert.Equal("Lehrerzimmer", anna.Standort.Name);
                 Assert.Equal(Encryption.getMD5("Dorn" + leiher[3].ID), leiher[3].OPACPasswort);
 
                 var users = new XPCollection<dboUser>(session, CriteriaOperator.Parse("AdSyncGuid Is Not Null")).OrderBy(u => u.Name).ToList();
                 Assert.Equal(new[] { "aalbers", "bberger" }, users.Select(u => u.Name));
                 Assert.Equal(("Anna", "Albers", "LDAP://127.0.0.1:3890/dc=veldalin,dc=test"), (users[0].Vorname, users[0].Nachname, users[0].AdDomain));
                 Assert.Equal(Encryption.getMD5("geheim"), users[0].Passwort);
-                Assert.Equal(UserRights.Verwalter, users[0].Rechtestufe);
+                Assert.Equal((SecurityUserRight.Vollzugriff, SecurityUserRight.Betrachten), (users[0].BerechtigungenBenutzerverwaltung, users[0].BerechtigungenDatenbanken));
             }
 
             string second = Run(null);
