@@ -26,12 +26,13 @@ namespace DevExpress.XtraEditors.Controls
 
         public void AddRange(T[] items)
         {
+            BeginUpdate();
             foreach (var item in items)
-                Items.Add(item);
-            OnChanged();
+                InsertItem(Count, item);
+            EndUpdate();
         }
 
-        private void OnChanged()
+        internal void OnChanged()
         {
             if (_updating == 0)
                 Changed?.Invoke(this, EventArgs.Empty);
@@ -85,9 +86,23 @@ namespace DevExpress.XtraEditors.Controls
             CheckState = checkState;
         }
 
+        private CheckState _checkState;
+
+        /// <summary>The collection that holds the item, told when its check state changes.</summary>
+        internal CheckedListBoxItemCollection Owner { get; set; }
+
         public object Value { get; set; }
         public string Description { get; set; }
-        public CheckState CheckState { get; set; }
+
+        public CheckState CheckState
+        {
+            get => _checkState;
+            set
+            {
+                _checkState = value;
+                Owner?.OnChanged();
+            }
+        }
 
         public override string ToString() => Description ?? Value?.ToString() ?? string.Empty;
     }
@@ -102,6 +117,12 @@ namespace DevExpress.XtraEditors.Controls
 
         /// <summary>Adds an item, or a new item of the value.</summary>
         public void Add(object value) => base.Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value));
+
+        protected override void InsertItem(int index, CheckedListBoxItem item)
+        {
+            item.Owner = this;
+            base.InsertItem(index, item);
+        }
     }
 
     /// <summary>Stand-in for DevExpress.XtraEditors.Controls.LookUpColumnInfo: a column of a look-up list
