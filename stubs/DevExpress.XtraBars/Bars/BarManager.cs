@@ -97,6 +97,7 @@ namespace DevExpress.XtraBars
         internal void Rebuild()
         {
             if (_form == null || _initCount > 0) return;
+            if (!_built) ShortcutFilter.Register(this);
             _built = true;
             foreach (Bar bar in Bars) BuildBar(bar);
             foreach (var dc in DockControls.Concat(Bars.Select(b => b.StandaloneBarDockControl)).Where(d => d != null).Distinct())
@@ -189,6 +190,45 @@ namespace DevExpress.XtraBars
                 }
                 target.Add(link.Item.CreateStripItem(link, inMenu));
             }
+        }
+    }
+
+    /// <summary>
+    /// Clicks the item whose shortcut the user pressed on a manager's form (or its MDI child),
+    /// for items that no menu shows (a menu item takes its own shortcut).
+    /// </summary>
+    sealed class ShortcutFilter : IMessageFilter
+    {
+        static readonly List<WeakReference> Managers = new List<WeakReference>();
+        static bool _added;
+
+        internal static void Register(BarManager manager)
+        {
+            Managers.Add(new WeakReference(manager));
+            if (_added) return;
+            _added = true;
+            Application.AddMessageFilter(new ShortcutFilter());
+        }
+
+        public bool PreFilterMessage(ref Message m)
+        {
+            if (m.Msg != 0x100 && m.Msg != 0x104) return false;
+            var keys = ((Keys)(int)(long)m.WParam & Keys.KeyCode) | Control.ModifierKeys;
+            if (!ToolStripManager.IsValidShortcut(keys)) return false;
+            var form = Control.FromChildHandle(m.HWnd)?.FindForm();
+            for (var f = form; f != null; f = f.MdiParent)
+            {
+                Managers.RemoveAll(w => !w.IsAlive);
+                foreach (var manager in Managers.Select(w => w.Target as BarManager).Where(b => b != null && b.Form?.FindForm() == f).ToList())
+                {
+                    var item = manager.Items.FirstOrDefault(i => i.ItemShortcut != null && i.ItemShortcut.Key == keys
+                        && i.Enabled && i.Visibility != BarItemVisibility.Never && !i.StripItems.OfType<ToolStripMenuItem>().Any());
+                    if (item == null) continue;
+                    item.OnClick(null);
+                    return true;
+                }
+            }
+            return false;
         }
     }
 
