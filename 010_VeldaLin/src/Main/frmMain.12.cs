@@ -12,14 +12,9 @@ using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraTab;
 using VeldaLin.BaseLib;
-using VeldaLin.BaseLib.Controls.CtlMedienliste;
 using VeldaLin.BaseLib.Controls.Forms;
 using VeldaLin.BaseLib.Controls.SecurityRights;
 using VeldaLin.Data.XPO;
-using VeldaLin.Main.Reports;
-using VeldaLin.ReportBase.Reports;
-using VeldaLin.ReportBase.Reports.BenutzerReports;
-using VeldaLin.ReportBase.XtraReportExtentions;
 using static VeldaLin.Main.Functions;
 
 namespace VeldaLin.Main

@@ -24,8 +24,6 @@ using VeldaLin.BaseLib.Update;
 using VeldaLin.Configuration;
 using VeldaLin.Data.XPO;
 using VeldaLin.Database.Macros;
-using VeldaLin.Dialoge.Eingaben;
-using VeldaLin.Dialoge.Misc;
 using VeldaLin.Main.Welcome;
 using VeldaLin.Modules.Barcode;
 using VeldaLin.Modules.Globals;

@@ -10,7 +10,6 @@ using VeldaLin.BaseLib.Controls;
 using VeldaLin.BaseLib.Controls.SecurityRights;
 using VeldaLin.BaseLib.Helpers.Ausleihe;
 using VeldaLin.BaseLib.Helpers.DateTimeCalculation;
-using VeldaLin.BaseLib.Model;
 using VeldaLin.BaseLib.Singleton;
 using VeldaLin.Configuration;
 using VeldaLin.Data.XPO;

@@ -16,7 +16,6 @@ using VeldaLin.BaseLib.Helpers.Query;
 using VeldaLin.BaseLib.Singleton;
 using VeldaLin.BaseLib.webOPAC;
 using VeldaLin.Data.XPO;
-using VeldaLin.Dialoge.Misc;
 using VeldaLin.Modules.ToDo;
 
 namespace VeldaLin.Main

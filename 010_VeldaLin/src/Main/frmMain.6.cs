@@ -9,17 +9,7 @@ using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using DevExpress.Utils;
 using VeldaLin.BaseLib;
-using VeldaLin.BaseLib.Configuration;
-using VeldaLin.BaseLib.DataManagement;
-using VeldaLin.BaseLib.Controls.Classes;
-using VeldaLin.BaseLib.Controls.Components;
-using VeldaLin.BaseLib.Custom;
-using VeldaLin.BaseLib.DbLib;
-using VeldaLin.BaseLib.Dialogs.SupportDialogs;
 using VeldaLin.BaseLib.ExtensionMethods;
-using VeldaLin.BaseLib.Formats;
-using VeldaLin.BaseLib.Properties;
-using VeldaLin.BaseLib.Enums.Data.Medien;
 using VeldaLin.BaseLib.Controls.Dialogs;
 using VeldaLin.BaseLib.Controls.Forms;
 using VeldaLin.BaseLib.ORM;
@@ -27,17 +17,7 @@ using VeldaLin.Data;
 using VeldaLin.Data.XPO;
 using VeldaLin.Data.XPO.DataStoreNotifications;
 using VeldaLin.Data.XPO.ISBN;
-using VeldaLin.DesignData.Main;
-using VeldaLin.DesignData.Main.Enums;
-using VeldaLin.DesignData.Scanner;
-using VeldaLin.DesignData.Shared.Classes;
-using VeldaLin.DesignData.Shared.Data.Medien;
-using VeldaLin.Formats.Images;
-using VeldaLin.Logger.Services;
-using VeldaLin.Modules.Exportimport.Workers;
-using VeldaLin.Modules.Leiher.Dialogs;
 using VeldaLin.Modules.Signaturen;
-using VeldaLin.Utilities;
 
 namespace VeldaLin.Main
 {

@@ -15,19 +15,12 @@ using VeldaLin.BaseLib.Controls.Forms;
 using VeldaLin.BaseLib.Singleton;
 using VeldaLin.Configuration;
 using VeldaLin.Data.XPO;
-using VeldaLin.Formats.Common;
-using VeldaLin.Formats.DNBMapping;
 using VeldaLin.Kundenfunktionen;
-using VeldaLin.Management;
 using VeldaLin.Modules;
-using VeldaLin.Modules.ApiSchnittstelle;
 using VeldaLin.Modules.ToDo;
-using VeldaLin.Services;
 using VeldaLin.Verwaltung.Autoren;
-using VeldaLin.Verwaltung.Exemplare;
 using VeldaLin.Verwaltung.Leiher;
 using VeldaLin.Verwaltung.Medien.Listen;
-using VeldaLin.Verwaltung.Schueler;
 using VeldaLin.Verwaltung.Verleger;
 
 #endregion

@@ -13,7 +13,6 @@ using VeldaLin.BaseLib.Singleton;
 using VeldaLin.Data.XPO.Import;
 using VeldaLin.Data.XPO;
 using System.IO;
-using VeldaLin.Database.Import.Controls;
 using VeldaLin.BaseLib.Controls.Forms;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Linq;
-using VeldaLin.Dialoge.Eingaben;
 using VeldaLin.Data.XPO;
 using VeldaLin.BaseLib.ErrorHandling;
 using VeldaLin.BaseLib;
@@ -17,20 +16,11 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid;
 using VeldaLin.Dialoge;
 using DevExpress.XtraTreeList.Nodes;
-using VeldaLin.Data.DTO.Management;
 using DevExpress.XtraGrid.Views.Grid;
 using VeldaLin.BaseLib.Controls;
 using DevExpress.XtraBars.Ribbon;
-using VeldaLin.Data.XPO.Questions;
-using VeldaLin.Data.PopupDialogForms.Management;
 using DevExpress.XtraTreeList;
-using VeldaLin.Data.XPO.Extensions;
-using VeldaLin.Data.XPO.Helper;
-using VeldaLin.Data.XPO.Import.CsvImport;
-using VeldaLin.Data.XPO.Export.ListExport;
-using VeldaLin.Data.Extensions;
 using VeldaLin.Data.XPO.Import;
-using VeldaLin.Dialoge.StandardayDialoge;
 
 namespace VeldaLin.Database.Management
 {

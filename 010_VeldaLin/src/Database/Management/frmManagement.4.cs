@@ -19,7 +19,6 @@ using VeldaLin.BaseLib.Layout.GridHelper;
 using VeldaLin.BaseLib.Singleton;
 using VeldaLin.Data.XPO;
 using VeldaLin.Dialoge.Systematik;
-using VeldaLin.Ext;
 
 namespace VeldaLin.Database.Management
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using DevExpress.XtraEditors;
 using DevExpress.Skins;
 using DevExpress.LookAndFeel;
-using DevExpress.UserSkins;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;

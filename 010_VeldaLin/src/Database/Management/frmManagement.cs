@@ -20,23 +20,13 @@ using DevExpress.XtraTab;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using VeldaLin.BaseLib;
-using VeldaLin.BaseLib.Classes;
 using VeldaLin.BaseLib.Controls.Forms;
 using VeldaLin.BaseLib.Helpers.GridHelper;
 using VeldaLin.BaseLib.Layout.Forms;
 using VeldaLin.BaseLib.Layout.GridHelper;
-using VeldaLin.BaseLib.Properties;
 using VeldaLin.Configuration;
 using VeldaLin.Database.Import;
-using VeldaLin.Database.Management.Neuer_Mitarbeiter;
-using VeldaLin.Database.Util;
-using VeldaLin.Datenbank;
-using VeldaLin.Datenbank.Sortierung;
-using VeldaLin.Formatierung;
-using VeldaLin.Meldungen;
-using VeldaLin.Tools.Signaturen;
 using VeldaLin.Data.XPO;
-using VeldaLin.Expressions;
 namespace VeldaLin.Database.Management
 {
     internal partial class frmManagement : VeldaLinBaseForm

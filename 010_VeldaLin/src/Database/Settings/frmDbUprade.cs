@@ -10,7 +10,6 @@ using VeldaLin.BaseLib.Helpers.Ausleihe;
 using VeldaLin.BaseLib.ImageTools;
 using VeldaLin.BaseLib.Layout.Docking;
 using VeldaLin.BaseLib.Singleton;
-using VeldaLin.BaseLib.TimeControl;
 using VeldaLin.Configuration;
 using VeldaLin.Data.XPO;
 using VeldaLin.Data.XPO.Checks;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Data.SQLite;
-using VeldaLin.Logging;
 
 namespace VeldaLin.Dialoge.Systematik
 {

@@ -20,7 +20,6 @@ using VeldaLin.Data.XPO;
 using VeldaLin.Data.XPO.Filtering;
 using VeldaLin.Database;
 using VeldaLin.Database.Management;
-using VeldaLin.Dialoge.Misc;
 using VeldaLin.Main;
 using VeldaLin.Modules.Globals;
 using VeldaLin.Properties;

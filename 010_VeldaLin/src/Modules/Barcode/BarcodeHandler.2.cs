@@ -3,24 +3,15 @@ using VeldaLin.BaseLib;
 using System.Windows.Forms;
 using VeldaLin.Configuration;
 using VeldaLin.BaseLib.Helpers;
-using VeldaLin.Configuration.Client;
 using System.IO.Ports;
 using VeldaLin.Data.XPO;
-using VeldaLin.Data.Helper;
-using VeldaLin.Forms;
 using VeldaLin.Verwaltung.Historie.Verlaengerung;
 using VeldaLin.Verwaltung;
 using VeldaLin.Verwaltung.Leiher;
 using DevExpress.Xpo;
-using VeldaLin.Modules.Leiher_Medium;
-using VeldaLin.Data.XPO.Managed;
 using DevExpress.Data.Filtering;
 using VeldaLin.Verwaltung.Medien.Helper;
-using VeldaLin.Modules.Scanner;
 using VeldaLin.Verwaltung.Historie;
-using VeldaLin.Verwaltung.Leiher.Kategorisierung;
-using VeldaLin.BaseLib.Controls.Prompt;
-using VeldaLin.Verwaltung.Medien.Bestand;
 
 namespace VeldaLin.Modules.Barcode
 {

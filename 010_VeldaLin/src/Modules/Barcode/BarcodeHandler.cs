@@ -10,7 +10,6 @@ using VeldaLin.Properties;
 using VeldaLin.Data.XPO.ISBN;
 using DevExpress.Data.Filtering;
 using VeldaLin.Configuration;
-using VersandStatus = VeldaLin.Data.XPO.VersandStatus;
 using System.Globalization;
 
 namespace VeldaLin.Modules.Barcode {

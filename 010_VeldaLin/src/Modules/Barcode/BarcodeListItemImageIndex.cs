@@ -3,12 +3,9 @@ using System.Windows.Forms;
 using VeldaLin.Configuration;
 using VeldaLin.BaseLib.Helpers;
 using VeldaLin.BaseLib.Controls.Forms;
-using VeldaLin.Configuration.Client;
 using VeldaLin.BaseLib;
 using VeldaLin.BaseLib.Controls;
 using VeldaLin.Logger;
-using VeldaLin.Data.XPO.Managed;
-using VeldaLin.Verwaltung.Medien.Bestand;
 using DevExpress.Xpo;
 
 namespace VeldaLin.Modules.Barcode

@@ -1,8 +1,4 @@
-using VeldaLin.Data.XPO.Managed;
 using VeldaLin.Configuration;
-using VeldaLin.Data.XPO.DataObjectBase;
-using VeldaLin.Modules.Buchen;
-using VeldaLin.Kalender;
 using VeldaLin.BaseLib;
 using VeldaLin.Verwaltung.Medien;
 using System.Windows.Forms;

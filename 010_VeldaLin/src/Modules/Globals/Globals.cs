@@ -10,20 +10,10 @@ using DevExpress.XtraNavBar;
 using VeldaLin.BaseLib;
 using VeldaLin.BaseLib.Singleton;
 using VeldaLin.Configuration;
-using VeldaLin.Data.Loan;
-using VeldaLin.Data.Mail;
-using VeldaLin.Data.Statistics;
-using VeldaLin.Data.Webserver;
 using VeldaLin.Data.XPO;
 using VeldaLin.Data.XPO.ISBN;
-using VeldaLin.Exceptions;
-using VeldaLin.Formats.Exporter;
 using VeldaLin.Formats.SearchProvider;
-using VeldaLin.Resources;
-using VeldaLin.Verwaltung.Ausleihen.BaseClasses;
-using VeldaLin.Verwaltung.Guis;
 using VeldaLin.Verwaltung.Historie.Ausleihe;
-using Settings = VeldaLin.Configuration.Settings;
 
 namespace VeldaLin.Modules.Globals {
     internal class Globals {

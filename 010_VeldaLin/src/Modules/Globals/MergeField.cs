@@ -1,15 +1,10 @@
 using VeldaLin.Data.XPO;
 using DevExpress.Xpo;
-using VeldaLin.Data.XPO.Managed;
 using VeldaLin.Configuration;
 using VeldaLin.Properties;
-using VeldaLin.Data.XPO.DataObjectBase;
-using VeldaLin.Widgets.Support;
 using VeldaLin.Settings.Container;
 using System.Windows.Forms;
-using VeldaLin.Forms;
 using VeldaLin.BaseLib.Controls.Forms;
-using VeldaLin.Configuration.Client;
 
 namespace VeldaLin.Modules.Globals
 {

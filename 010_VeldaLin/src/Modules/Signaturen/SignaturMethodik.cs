@@ -2,9 +2,7 @@ using System.Windows.Forms;
 using VeldaLin.Configuration;
 using VeldaLin.BaseLib;
 using VeldaLin.Data.XPO;
-using VeldaLin.Data.XPO.Managed;
 using DevExpress.Xpo;
-using VeldaLin.Verwaltung.Medien.Bestand;
 
 namespace VeldaLin.Modules.Signaturen
 {

@@ -8,9 +8,7 @@ using DevExpress.XtraTab;
 using VeldaLin.BaseLib.Controls.Dialogs;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using VeldaLin.BaseLib.IOExtentions;
 using VeldaLin.BaseLib.Controls.Forms;
-using VeldaLin.Data.XPO.Helpers;
 using DevExpress.XtraEditors;
 
 namespace VeldaLin.Modules.Signaturen

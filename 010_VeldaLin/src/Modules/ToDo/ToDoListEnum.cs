@@ -1,11 +1,8 @@
 using VeldaLin.BaseLib;
 using DevExpress.Xpo;
-using VeldaLin.Data.XPO.Managed;
 using VeldaLin.Configuration;
 using VeldaLin.Verwaltung.Leiher;
 using VeldaLin.Data.XPO;
-using VeldaLin.Data.Overloads;
-using VeldaLin.Verwaltung.Medien.Bestand;
 using DevExpress.XtraLayout;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout.Utils;
@@ -13,23 +10,16 @@ using System.Windows.Forms;
 using VeldaLin.BaseLib.Controls;
 using VeldaLin.BaseLib.Helpers;
 using DevExpress.XtraGrid.Columns;
-using VeldaLin.BaseLib.Controls.Grid.Builder;
 using DevExpress.XtraGrid;
-using VeldaLin.BaseLib.Controls.Grid;
 using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 using DevExpress.XtraGrid.Views.Base.ViewInfo;
 using DevExpress.XtraGrid.Views.Layout;
-using VeldaLin.Arbeitsplatz;
 using VeldaLin.Properties;
 using VeldaLin.Logger;
-using VeldaLin.Configuration.Client;
 using VeldaLin.Data;
-using VeldaLin.BaseLib.Controls.Prompt;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraBars;
-using VeldaLin.Forms;
 using VeldaLin.Verwaltung.Historie;
-using DevExpress.XtraSpellChecker.Native;
 
 namespace VeldaLin.Modules.ToDo
 {

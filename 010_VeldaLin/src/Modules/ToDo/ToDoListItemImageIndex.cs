@@ -7,8 +7,6 @@ using DevExpress.XtraLayout.ViewInfo;
 using VeldaLin.BaseLib.Controls;
 using VeldaLin.BaseLib.Controls.Forms;
 using VeldaLin.BaseLib.Helpers;
-using VeldaLin.Data.XPO.DataObjectBase;
-using VeldaLin.Data.XPO.Managed;
 
 namespace VeldaLin.Modules.ToDo
 {

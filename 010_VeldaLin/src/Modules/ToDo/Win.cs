@@ -6,11 +6,8 @@ using DevExpress.Utils;
 using DevExpress.XtraBars.Docking;
 using VeldaLin.BaseLib;
 using VeldaLin.BaseLib.Controls.Forms;
-using VeldaLin.BaseLib.Controls.IconCollection;
-using NavigateController.Models;
 using DevExpress.Xpo;
 using VeldaLin.Configuration;
-using VeldaLin.Modules.Navigate;
 using VeldaLin.Data.XPO;
 
 namespace VeldaLin.Modules.ToDo

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using VeldaLin.BaseLib;
 using VeldaLin.Data.XPO;
 using VeldaLin.Web.Antolin;
-using VeldaLin.BaseLib.Controls.Types.Control;
 using VeldaLin.BaseLib.Controls.Dialogs;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
@@ -15,7 +14,7 @@ using System.Threading;
 
 namespace VeldaLin.Settings.Container
 {
-	internal class setAntolin : setBase
+	internal partial class setAntolin : setBase
 	{
 
 		#region Locale Variablen

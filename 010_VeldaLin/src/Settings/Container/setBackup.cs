@@ -3,7 +3,6 @@ using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting.Native;
 using DevExpress.XtraEditors;
-using Symbole = WinDesignResources.Properties;
 
 namespace VeldaLin.Settings.Container
 {

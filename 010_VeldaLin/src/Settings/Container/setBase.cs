@@ -1,13 +1,6 @@
 using System.Windows.Forms;
 using System.Drawing.Printing;
-using Symbole = WinDesignResources.Properties;
 using VeldaLin.BaseLib;
-using VeldaLin.BaseLib.Modules.POI;
-using VeldaLin.BaseLib.POI;
-using VeldaLin.BaseLib.Library;
-using VeldaLin.Data.Adressen;
-using VeldaLin.BaseLib.Data;
-using VeldaLin.BaseLib.Data.Adressen;
 
 namespace VeldaLin.Settings.Container {
   // Base Control für alle Kategorieen

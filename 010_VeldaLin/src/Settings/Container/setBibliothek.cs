@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Reflection.Emit;
 using System.Windows.Forms;
 using VeldaLin.BaseLib;
-using VeldaLin.Data.Adressen;
-using Symbole = WinDesignResources.Properties;
 
 namespace VeldaLin.Settings.Container
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using DevExpress.XtraEditors;
 using VeldaLin.BaseLib;
 using VeldaLin.Data.XPO;
-using VeldaLin.Modules.Controls;
 
 namespace VeldaLin.Settings.Container
 {

@@ -8,7 +8,6 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 using VeldaLin.BaseLib.Controls.Dialogs;
-using VeldaLin.BaseLib.Security;
 using VeldaLin.BaseLib.Singleton;
 using VeldaLin.Data.XPO;
 using DevExpress.Xpo;

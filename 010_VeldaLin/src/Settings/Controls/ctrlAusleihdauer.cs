@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using System.ComponentModel;
 using System.Globalization;
-using VeldaLin.Settings.Static;
 
 namespace VeldaLin.Settings.Controls
 {

@@ -15,7 +15,6 @@ using VeldaLin.BaseLib;
 using VeldaLin.BaseLib.Controls.Dialogs;
 using VeldaLin.BaseLib.Controls.Forms;
 using VeldaLin.BaseLib.Controls.SecurityRights;
-using VeldaLin.BaseLib.Security;
 using VeldaLin.Configuration;
 using VeldaLin.Data.XPO;
 using VeldaLin.Modules.Globals;

@@ -9,7 +9,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using VeldaLin.BaseLib.Controls.Forms;
-using VeldaLin.BaseLib.Controls.RepositoryItems.RepositoryItemAxButtonEdits;
 using VeldaLin.BaseLib.Controls.SecurityRights;
 using VeldaLin.BaseLib.Controls.TextBox;
 using VeldaLin.BaseLib.ErrorHandling;

@@ -4,14 +4,10 @@ namespace VeldaLin.Verwaltung.Leiher
     using System.Drawing;
     using System.Windows.Forms;
     using VeldaLin.BaseLib.Controls;
-    using VeldaLin.BaseLib.Controls.ComboBox;
     using VeldaLin.BaseLib.Controls.Forms;
     using VeldaLin.BaseLib.Controls.Images;
-    using VeldaLin.BaseLib.Controls.Label;
-    using VeldaLin.BaseLib.Controls.Menu;
     using VeldaLin.BaseLib.Controls.SecurityRights;
     using VeldaLin.BaseLib.Controls.TextBox;
-    using VeldaLin.WBControls;
 
     partial class frmEditLeiher
     {

@@ -8,11 +8,9 @@ using VeldaLin.BaseLib.Controls.Forms;
 using VeldaLin.BaseLib.ErrorHandling;
 using VeldaLin.BaseLib.Helpers.Threading;
 using VeldaLin.BaseLib.ImageTools;
-using VeldaLin.BaseLib.Navigation;
 using VeldaLin.Configuration;
 using VeldaLin.Data.XPO;
 using VeldaLin.Verwaltung.Historie.Ausleihe;
-using VeldaLin.Verwaltung.Integration;
 
 namespace VeldaLin.Verwaltung.Leiher
 {

@@ -1,5 +1,4 @@
 using VeldaLin.BaseLib.Controls.Forms;
-using VeldaLin.Controls;
 
 namespace VeldaLin.Verwaltung.Leiher
 {

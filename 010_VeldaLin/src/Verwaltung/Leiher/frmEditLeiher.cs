@@ -12,27 +12,15 @@ using DevExpress.Xpo;
 using DevExpress.XtraBars;
 using VeldaLin.BaseLib.Controls.Forms;
 using VeldaLin.BaseLib.Helpers.GridHelper;
-using VeldaLin.BaseLib.Helpers.GridHelper.Dataset;
 using VeldaLin.BaseLib.Layout.GridHelper;
 using VeldaLin.BaseLib.Layout.Docking;
 using VeldaLin.Dialoge.Filter.Dialoge;
 using VeldaLin.BaseLib.ErrorHandling;
-using VeldaLin.VeldaLinLogging;
-using VeldaLin.Verwaltung.Medien.Medienaufnahme.Dialogs;
 using DevExpress.Xpo.DB.Exceptions;
-using VeldaLin.Controls;
 using VeldaLin.Dialoge.Filter.Klassen;
 using VeldaLin.BaseLib.Layout.Forms;
-using VeldaLin.BaseLib.DevExtender.Microsoft.VisualBasic;
 using VeldaLin.Data.XPO;
-using VeldaLin.Formats.Classes.TWAIN;
-using VeldaLin.UserManagement.UserManagement.Dialogs;
-using VeldaLin.UserManagement.UserManagement.Klassen;
-using VeldaLin.Modules.Miscellaneous.Image;
-using VeldaLin.Modules.Voucher;
-using VeldaLin.Verwaltung.Leiher.Dialogs;
 using VeldaLin.BaseLib.Singleton;
-using VeldaLin.Verwaltung.Medien.FormCS;
 
 namespace VeldaLin.Verwaltung.Leiher
 {

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 using DevExpress.Xpo;
-using DevExpress.Xpo.Helpers;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
@@ -17,7 +16,6 @@ using DevExpress.Data.Filtering;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraTab;
 
-using QWhale.Editor;
 
 using VeldaLin.BaseLib;
 using VeldaLin.BaseLib.Controls;
@@ -28,13 +26,11 @@ using VeldaLin.BaseLib.Controls.TextBox;
 using VeldaLin.BaseLib.Controls.SecurityRights;
 using VeldaLin.BaseLib.ErrorHandling;
 using VeldaLin.BaseLib.ORM;
-using VeldaLin.BaseLib.PrintingHelper;
 using VeldaLin.BaseLib.Layout.GridHelper;
 using VeldaLin.BaseLib.Layout.Docking;
 using VeldaLin.BaseLib.Helpers.GridHelper;
 using VeldaLin.BaseLib.Helpers.PrintHelper;
 using VeldaLin.BaseLib.Helpers.Threading;
-using VeldaLin.BaseLib.Helpers.EditorHelper;
 using VeldaLin.BaseLib.ImageTools;
 using VeldaLin.BaseLib.Layout.Forms;
 

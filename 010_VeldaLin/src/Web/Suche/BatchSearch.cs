@@ -1,19 +1,13 @@
 using System;
-using VeldaLin.Data.XPO.Managed;
 using VeldaLin.Configuration;
 using VeldaLin.Data.XPO;
-using VeldaLin.Web.Helpers;
 using System.Windows.Forms;
-using VeldaLin.BaseLib.Controls.Grid;
 using VeldaLin.BaseLib.Controls;
 using DevExpress.XtraEditors;
 using VeldaLin.BaseLib.Helpers;
 using DevExpress.XtraBars;
-using VeldaLin.Forms;
-using VeldaLin.Web.Helpers.BCpoint.Helpers;
 using VeldaLin.Verwaltung.Medien;
 using VeldaLin.Logger;
-using VeldaLin.Verwaltung.Ausleihe.Helper;
 
 namespace VeldaLin.Web.Suche
 {

@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using VeldaLin.Data.XPO;
-using VeldaLin.Data.XPO.BroschurdruckVerwaltung;
-using VeldaLin.Data.XPO.Einstellungen;
 using VeldaLin.Data.XPO.ISBN;
 using VeldaLin.Formats.SearchFormats;
-using VeldaLin.BaseLib.Helpers.Serialization;
 
 
 namespace VeldaLin.Web.Suche

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using VeldaLin.Formats.SearchFormats;
 using VeldaLin.Modules.Globals;
-using VeldaLin.Reader.Modules.Configurations;
 
 namespace VeldaLin.Web.Suche
 {

@@ -6,7 +6,6 @@ using VeldaLin.Data.XPO;
 using VeldaLin.Data.XPO.ISBN;
 using VeldaLin.Formats.SearchFormats;
 using VeldaLin.Modules.Globals;
-using VeldaLin.Reader.Modules.Configurations;
 
 namespace VeldaLin.Web.Suche
 {

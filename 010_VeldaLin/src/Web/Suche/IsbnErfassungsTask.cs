@@ -4,7 +4,6 @@ using VeldaLin.BaseLib.Controls.Forms;
 using System.Windows.Forms;
 using VeldaLin.Verwaltung.Medien.Dialoge;
 using VeldaLin.Data.XPO.ISBN;
-using VeldaLin.BaseLib.BuchdatenService;
 using VeldaLin.Web.Antolin;
 
 namespace VeldaLin.Web.Suche

@@ -5,7 +5,6 @@ using VeldaLin.BaseLib.Controls.Forms;
 using VeldaLin.BaseLib.Controls.Taskbar;
 using VeldaLin.BaseLib.Helpers.Threading;
 using VeldaLin.BaseLib.ImageTools;
-using VeldaLin.BaseLib.TimeControl;
 using VeldaLin.Data.XPO;
 using VeldaLin.BaseLib;
 using VeldaLin.Formats.SearchProvider;

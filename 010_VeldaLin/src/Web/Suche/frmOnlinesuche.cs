@@ -25,7 +25,6 @@ using VeldaLin.BaseLib.Layout.GridHelper;
 using VeldaLin.Main;
 using VeldaLin.Modules.Globals;
 using VeldaLin.Web.Antolin;
-using VeldaLin.Web.Services;
 using VeldaLin.BaseLib.Singleton;
 using VeldaLin.BaseLib.Layout.Forms;
 

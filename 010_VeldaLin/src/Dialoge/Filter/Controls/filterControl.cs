@@ -8,7 +8,6 @@ using VeldaLin.Data.XPO.Filtering;
 
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
-using DevExpress.Xpo.Helpers;
 using DevExpress.Xpo.Metadata;
 
 namespace VeldaLin.Dialoge.Filter.Controls {

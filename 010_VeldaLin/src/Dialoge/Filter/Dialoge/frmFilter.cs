@@ -13,11 +13,9 @@ using System.Windows.Forms;
 using VeldaLin.BaseLib;
 using VeldaLin.BaseLib.Controls.Dialogs;
 using VeldaLin.BaseLib.Layout.Docking;
-using VeldaLin.Configuration.Manager;
 using VeldaLin.Data.XPO;
 using VeldaLin.Dialoge.Filter.Controls;
 using VeldaLin.Dialoge.Filter.Klassen;
-using VeldaLin.Dialoge.Misc;
 
 namespace VeldaLin.Dialoge.Filter.Dialoge
 {

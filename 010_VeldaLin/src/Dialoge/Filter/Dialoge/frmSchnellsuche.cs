@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using VeldaLin.BaseLib.Controls.Forms;
-using VeldaLin.BaseLib.Controls.Helpers;
 using VeldaLin.Data.XPO;
 using VeldaLin.Data.XPO.Filtering;
 

@@ -1,13 +1,8 @@
 using System.Windows.Forms;
-using VeldaLin.Arbeitsplatz;
 using VeldaLin.BaseLib.Controls.Forms;
 using VeldaLin.BaseLib.Helpers;
-using VeldaLin.BaseLib.Helpers.Lib;
 using VeldaLin.Configuration;
 using VeldaLin.Data.XPO;
-using VeldaLin.Data.XPO.DataObjectBase;
-using VeldaLin.Data.XPO.Managed;
-using VeldaLin.Documents;
 using VeldaLin.Logger;
 
 

@@ -28,7 +28,6 @@ using VeldaLin.BaseLib.Helpers.Ausleihe;
 using VeldaLin.Main;
 using VeldaLin.Modules;
 using VeldaLin.Modules.Barcode;
-using VeldaLin.BaseLib.Controls.Grid;
 using VeldaLin.BaseLib.Helpers;
 using VeldaLin.BaseLib.Layout.Docking;
 using VeldaLin.Verwaltung.Gebühren;

@@ -25,7 +25,6 @@ using VeldaLin.Dialoge.Filter.Dialoge;
 using VeldaLin.Modules;
 using VeldaLin.Modules.Barcode;
 using VeldaLin.Modules.Globals;
-using VeldaLin.Modules.Print;
 using VeldaLin.Verwaltung.Historie.Dialoge;
 using VeldaLin.Verwaltung.Historie.Verlaengerung;
 using VeldaLin.Verwaltung.Leiher;

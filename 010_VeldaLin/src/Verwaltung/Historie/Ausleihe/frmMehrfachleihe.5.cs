@@ -7,36 +7,19 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid;
 using VeldaLin.BaseLib;
-using VeldaLin.BaseLib.Controls.Print;
-using VeldaLin.BaseLib.Helper;
-using VeldaLin.BaseLib.Layout.Classes;
 using VeldaLin.Configuration;
-using VeldaLin.Configuration.Klassen;
-using VeldaLin.Configuration.Konfigurator;
 using VeldaLin.Data.XPO;
 using VeldaLin.Formats;
-using VeldaLin.Formats.Eigene_Formate.Bibliothekssystem_Tobit;
-using VeldaLin.Formats.Quittungen;
 using VeldaLin.Logger;
-using VeldaLin.Verwaltung.Allgemein;
-using VeldaLin.Verwaltung.Historie.Ausleihe.Eigene_Reports;
-using VeldaLin.Verwaltung.Historie.Ausleihe.IChipControl;
-using VeldaLin.Verwaltung.Historie.Ausleihe.IChipScanner;
-using VeldaLin.Verwaltung.Reports;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using VeldaLin.Verwaltung.Leiher;
 using static VeldaLin.Verwaltung.Historie.Ausleihe.IChipScanner.IChipScannerMultiloan;
 using static VeldaLin.Formats.Quittungen.Quittungen;
-using VeldaLin.Verwaltung.Historie.Ausleihe.Eigene_Reports.MultiLoan;
 using DevExpress.XtraPrinting;
-using Helper = VeldaLin.Verwaltung.Historie.Ausleihe.IChipScanner.Helper;
 using DevExpress.XtraBars.Alerter;
-using VeldaLin.BaseLib.Helper.Extension;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
-using Symbole = VeldaLin.Formats.Symbole;
-using ScannerResult = VeldaLin.Verwaltung.Historie.Ausleihe.IChipScanner.IChipScannerMultiloan.ScannerResult;
 
 
 namespace VeldaLin.Verwaltung.Historie.Ausleihe

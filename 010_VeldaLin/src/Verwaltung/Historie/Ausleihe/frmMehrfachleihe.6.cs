@@ -5,13 +5,6 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 
-using VeldaLin.Data.Exchange.Xml.Verwaltung;
-using VeldaLin.Data.Functions;
-using VeldaLin.Data.OutputPrices;
-using VeldaLin.Data.Query;
-using VeldaLin.Data.Query.Templates;
-using VeldaLin.WBSession;
-using VeldaLin.Verwaltung.Kunden.Adressen;
 using DevExpress.XtraGrid.Views.Grid;
 #endregion Using-Direktiven
 

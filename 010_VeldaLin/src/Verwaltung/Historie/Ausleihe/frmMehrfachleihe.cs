@@ -13,7 +13,6 @@ using VeldaLin.Data.XPO;
 using VeldaLin.Data;
 using VeldaLin.Verwaltung.Medien;
 using VeldaLin.Verwaltung.Leiher;
-using VeldaLin.Verwaltung.Verlag;
 using VeldaLin.BaseLib.Helpers.Ausleihe;
 using VeldaLin.BaseLib.Controls.Dialogs;
 
@@ -24,26 +23,14 @@ using VeldaLin.Modules.Barcode;
 using VeldaLin.Verwaltung.Gebühren;
 using DevExpress.Xpo;
 using VeldaLin.BaseLib.Vorlagen;
-using VeldaLin.BaseLib.Enums;
 using VeldaLin.BaseLib.Helpers;
-using VeldaLin.Verwaltung.Gebührenfrei;
 using VeldaLin.BaseLib.Beiträge;
-using VeldaLin.Errorhandling;
 using static VeldaLin.BaseLib.Singleton.Manager;
 using VeldaLin.BaseLib.ErrorHandling;
-using VeldaLin.BaseLib.Helpers.Barcode;
 using DevExpress.XtraGrid.Views.Grid;
-using VeldaLin.BaseLib.Settings;
-using VeldaLin.Modules.Helper.ALex;
-using VeldaLin.ALexPHP;
-using VeldaLin.ALexPHP.Elements;
-using VeldaLin.Modules.ALex;
 using DevExpress.XtraGrid.Columns;
-using VeldaLin.Verwaltung.Medien.Utils;
 using static VeldaLin.BaseLib.Layout.GridHelper.GridHelper;
 using VeldaLin.BaseLib.Layout;
-using VeldaLin.DocumentDB;
-using VeldaLin.DDBUtility;
 
 namespace VeldaLin.Verwaltung.Historie.Ausleihe
 {
@@ -292,7 +279,6 @@ namespace VeldaLin.Verwaltung.Historie.Ausleihe
         /// <summary>
         /// Wird ausgelöst, wenn eine Medienauswahl verarbeitet wurde
         /// </summary>
-        public delegate void SavedAusleihe(IList<dboMedienList> medienList);
 
         public event SavedAusleihe OnSavedAusleihe;
 

@@ -5,7 +5,6 @@ using DevExpress.Xpo;
 using VeldaLin.BaseLib;
 using VeldaLin.BaseLib.Controls.Dialogs;
 using VeldaLin.BaseLib.Controls.Forms;
-using VeldaLin.BaseLib.Controls.FormsSupport.XPOSupport;
 using VeldaLin.BaseLib.ErrorHandling;
 using VeldaLin.BaseLib.Helpers.Ausleihe;
 using VeldaLin.BaseLib.Layout.GridHelper;

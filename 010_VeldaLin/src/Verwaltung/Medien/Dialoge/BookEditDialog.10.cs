@@ -5,23 +5,18 @@ using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using VeldaLin.BaseLib.Controls.Dialogs;
-using VeldaLin.BaseLib.Formatvorlagen;
 using VeldaLin.BaseLib.Singleton;
 using VeldaLin.Configuration;
 using VeldaLin.Data.XPO;
-using VeldaLin.Formats.Verwaltung.Katalog;
-using VeldaLin.Formats.Verwaltung.Katalog.GND;
 using VeldaLin.Verwaltung.Medien.Controls;
 using VeldaLin.BaseLib.ErrorHandling;
 using DevExpress.XtraEditors;
 using VeldaLin.Verwaltung.Medien.Helper;
-using VeldaLin.Verwaltung.Vormerkungen;
 using System.Globalization;
 using System.Linq;
 using VeldaLin.BaseLib.Layout.GridHelper;
 using VeldaLin.Verwaltung.Controls;
 using DevExpress.XtraEditors.Controls;
-using VeldaLin.Verwaltung.Dokumente;
 
 namespace VeldaLin.Verwaltung.Medien.Dialoge
 {

@@ -9,15 +9,10 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Layout;
-using VeldaLin.BaseLib.Api.Database;
-using VeldaLin.BaseLib.Api.Database.SQLite;
-using VeldaLin.BaseLib.Api.General;
 using VeldaLin.BaseLib.Controls.Forms;
 using VeldaLin.BaseLib.Controls.SecurityRights;
 using VeldaLin.BaseLib.Controls.TextBox;
-using VeldaLin.BaseLib.Library.FileOperations;
 using VeldaLin.Data.XPO;
-using VeldaLin.Verwaltung.Medien.Properties;
  
 
 namespace VeldaLin.Verwaltung.Medien.Dialoge

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 using DevExpress.Xpo;
-using DevExpress.Xpo.Helpers;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraTreeList;
@@ -27,30 +26,17 @@ using VeldaLin.Formats.SearchProvider;
 using VeldaLin.ReportBase;
 using VeldaLin.Verwaltung.Berichte.Etiketten;
 using VeldaLin.Verwaltung.Medien.Dialoge;
-using VeldaLin.Verwaltung.Medien.Properties;
 using VeldaLin.BaseLib.Helpers;
-using VeldaLin.BaseLib.Helpers.Grid;
 using VeldaLin.BaseLib.ErrorHandling;
 using VeldaLin.BaseLib.Controls.Forms;
 using DevExpress.Xpo.DB;
 using System.IO;
-using VeldaLin.Configuration.Configuration;
-using VeldaLin.BaseLib.Zusatzfelder;
 using System.Diagnostics;
 using VeldaLin.Web.Antolin;
-using VeldaLin.BaseLib.Controls.Grid.Dialoge;
-using VeldaLin.BaseLib.Threading;
 using VeldaLin.Formats.SearchFormats;
 using VeldaLin.Web.Suche;
-using VeldaLin.BaseLib.Controls.Grid.Nodes;
-using VeldaLin.Web.Bilder;
 using VeldaLin.Modules;
 using VeldaLin.Modules.Globals;
-using VeldaLin.Main.Ausleihe;
-using VeldaLin.StartHelper;
-using VeldaLin.Web.Helpers;
-using VeldaLin.Versioning;
-using VeldaLin.Web.Overdrive;
 
 namespace VeldaLin.Verwaltung.Medien.Dialoge
 {

@@ -31,10 +31,6 @@ namespace VeldaLin.Verwaltung.Medien.Dialoge {
     using VeldaLin.Dialoge.Filter.Klassen;
     using VeldaLin.Modules;
     using VeldaLin.Verwaltung.Medien;
-    using VeldaLin.Verwaltung.Mitglieder;
-    using VeldaLin.Verwaltung.Mitglieder.Dialoge;
-    using VeldaLin.Verwaltung.Protokoll;
-    using VeldaLin.Verwaltung.Protokoll.Dialoge;
 
     internal partial class BookEditDialog : VeldaLinBaseForm {
 

@@ -39,18 +39,13 @@ using VeldaLin.BaseLib.ErrorHandling;
 using VeldaLin.BaseLib.Helpers.Ausleihe;
 
 using VeldaLin.Verwaltung.Medien.Listen;
-using VeldaLin.Verwaltung.Medien.Forms;
 
 using VeldaLin.Verwaltung.Medien.Helper;
 
-using Gedenkbuch2.ReportLib.Medien;
 using VeldaLin.Verwaltung.Medien.Dialoge;
 using System.ComponentModel.Design;
 using DevExpress.Utils.Extensions;
 using System.Security.Cryptography;
-using VeldaLin.Export;
-using VeldaLin.Export.DataTableConversion;
-using VeldaLin.Verwaltung.Medien.Components;
 
 
 

@@ -1,14 +1,11 @@
 using System.Windows.Forms;
 using DevExpress.Xpo;
-using VeldaLin.BaseLib.Controls.Forms.Hint;
 using VeldaLin.Data.XPO;
-using VeldaLin.Verwaltung.Medien.Quickinfo;
 using DevExpress.XtraEditors.DXErrorProvider;
 using VeldaLin.BaseLib;
 using System.Drawing.Drawing2D;
 using Microsoft.VisualBasic;
 using VeldaLin.Data.XPO.ISBN;
-using VeldaLin.Security.CodeSigning;
 using System.Xml.Schema;
 
 namespace VeldaLin.Verwaltung.Medien.Helper {

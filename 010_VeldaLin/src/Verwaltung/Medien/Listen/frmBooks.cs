@@ -21,7 +21,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using VeldaLin.BaseLib.Controls.Forms;
 using VeldaLin.BaseLib.Controls.SecurityRights;
-using VeldaLin.BaseLib.Data;
 using VeldaLin.BaseLib.Helpers;
 using VeldaLin.BaseLib.Helpers.GridHelper;
 using VeldaLin.BaseLib.Helpers.Query;
@@ -29,16 +28,9 @@ using VeldaLin.BaseLib.Layout;
 using VeldaLin.BaseLib.Layout.Forms;
 using VeldaLin.BaseLib.Layout.GridHelper;
 using VeldaLin.BaseLib.Singleton;
-using VeldaLin.BaseLib.Utility;
 using VeldaLin.Data.XPO;
-using VeldaLin.Dialoge.Ausgabe.Barcode;
 using VeldaLin.Dialoge.Filter.Dialoge;
 using VeldaLin.Dialoge.Filter.Klassen;
-using VeldaLin.Formular.Medien;
-using VeldaLin.Formular.Medien.Detail_Dialoge;
-using VeldaLin.Verwaltung.Medien.Aktion;
-using VeldaLin.Verwaltung.Medien.Neuanlage;
-using VeldaLin.Verwaltung.Medien.ResultTransferObjects;
 
 #endregion
 

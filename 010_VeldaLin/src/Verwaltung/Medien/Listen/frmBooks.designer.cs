@@ -12,7 +12,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 
 using VeldaLin.BaseLib.Controls.SecurityRights;
-using VeldaLin.BaseLib.Data;
 using VeldaLin.BaseLib.Controls.Forms;
 using VeldaLin.Data.XPO;
 
