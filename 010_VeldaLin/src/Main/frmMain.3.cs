@@ -43,6 +43,7 @@ using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
 using System.Linq.Expressions;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Main
 {

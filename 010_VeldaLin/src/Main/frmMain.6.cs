@@ -18,6 +18,7 @@ using VeldaLin.Data.XPO;
 using VeldaLin.Data.XPO.DataStoreNotifications;
 using VeldaLin.Data.XPO.ISBN;
 using VeldaLin.Modules.Signaturen;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Main
 {

@@ -23,6 +23,7 @@ namespace VeldaLin.Database.Import
     using VeldaLin.Formats.MAB2;
     using VeldaLin.Formats.USMARC;
     using VeldaLin.Modules.Globals;
+    using Singleton = VeldaLin.BaseLib.Singleton;
 
     internal class frmMABImport : VeldaLinBaseForm
     {

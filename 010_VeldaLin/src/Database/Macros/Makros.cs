@@ -5,6 +5,7 @@ using System.Reflection;
 using System.CodeDom.Compiler;
 using System.Windows.Forms;
 using VeldaLin.BaseLib;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 
 namespace VeldaLin.Database.Macros

@@ -27,6 +27,7 @@ using VeldaLin.BaseLib.Layout.GridHelper;
 using VeldaLin.Configuration;
 using VeldaLin.Database.Import;
 using VeldaLin.Data.XPO;
+using Singleton = VeldaLin.BaseLib.Singleton;
 namespace VeldaLin.Database.Management
 {
     internal partial class frmManagement : VeldaLinBaseForm

@@ -11,6 +11,7 @@ using VeldaLin.Data.XPO.ISBN;
 using DevExpress.Data.Filtering;
 using VeldaLin.Configuration;
 using System.Globalization;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Modules.Barcode {
     internal class BarcodeHandler {

@@ -14,6 +14,7 @@ using VeldaLin.Data.XPO;
 using VeldaLin.Data.XPO.ISBN;
 using VeldaLin.Formats.SearchProvider;
 using VeldaLin.Verwaltung.Historie.Ausleihe;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Modules.Globals {
     internal class Globals {

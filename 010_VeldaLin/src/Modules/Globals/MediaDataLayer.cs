@@ -8,6 +8,7 @@ using VeldaLin.Data.XPO.ISBN;
 using VeldaLin.Formats.Currency;
 using VeldaLin.Formats.SearchFormats;
 using VeldaLin.Formats.SearchProvider;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Modules.Globals
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Reflection;
 using VeldaLin.BaseLib;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Modules.Globals
 {

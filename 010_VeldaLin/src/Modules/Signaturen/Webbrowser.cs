@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using VeldaLin.BaseLib.Controls.Forms;
 using DevExpress.XtraEditors;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Modules.Signaturen
 {

@@ -11,6 +11,7 @@ using DevExpress.Xpo;
 using System.Data;
 using VeldaLin.BaseLib.Controls.Forms;
 using System.Threading;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Settings.Container
 {

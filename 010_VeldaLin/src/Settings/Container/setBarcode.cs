@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using VeldaLin.BaseLib;
 using VeldaLin.Configuration;
 using VeldaLin.Logger;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Settings.Container
 {

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Reflection.Emit;
 using System.Windows.Forms;
 using VeldaLin.BaseLib;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Settings.Container
 {

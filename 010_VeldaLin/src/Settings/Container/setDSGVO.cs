@@ -3,6 +3,7 @@ namespace VeldaLin.Settings.Container
     using System.ComponentModel;
     using System.Windows.Forms;
     using VeldaLin.BaseLib;
+    using Singleton = VeldaLin.BaseLib.Singleton;
 
     /// <summary>
     /// Einstellungen für den Datenschutz (DSGVO)

@@ -12,6 +12,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using VeldaLin.BaseLib;
 using VeldaLin.BaseLib.Controls.Dialogs;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Settings.Container {
   /// <summary>

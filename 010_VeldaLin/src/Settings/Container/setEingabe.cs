@@ -3,6 +3,7 @@ using System.Linq;
 using DevExpress.XtraEditors;
 using VeldaLin.BaseLib;
 using VeldaLin.Data.XPO;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Settings.Container
 {

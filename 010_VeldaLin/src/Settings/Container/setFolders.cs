@@ -15,6 +15,7 @@ using VeldaLin.BaseLib;
 using VeldaLin.BaseLib.Controls;
 using VeldaLin.BaseLib.Controls.Forms;
 using VeldaLin.Settings.Container;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 #endregion
 

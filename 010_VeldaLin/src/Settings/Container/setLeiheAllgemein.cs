@@ -8,6 +8,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using VeldaLin.BaseLib;
 using VeldaLin.BaseLib.Controls.Dialogs;
+using Singleton = VeldaLin.BaseLib.Singleton;
 #endregion
 
 namespace VeldaLin.Settings.Container

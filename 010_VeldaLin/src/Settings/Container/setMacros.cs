@@ -5,6 +5,7 @@ using System.IO;
 using System.Windows.Forms;
 using VeldaLin.BaseLib;
 using VeldaLin.Database.Macros;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Settings.Container {
     /// <summary>

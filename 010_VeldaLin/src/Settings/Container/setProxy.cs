@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using VeldaLin.BaseLib;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Settings.Container
 {

@@ -12,6 +12,7 @@ using System.Drawing;
 using DevExpress.XtraEditors.Calendar;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Settings.Container
 {

@@ -2,6 +2,7 @@ using DevExpress.Skins;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using VeldaLin.BaseLib;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Settings.Container {
     /// <summary>

@@ -36,6 +36,7 @@ using VeldaLin.BaseLib.Controls.Dialogs;
 using DevExpress.Xpo.DB.Exceptions;
 using VeldaLin.BaseLib.Controls.SecurityRights;
 using VeldaLin.BaseLib.Controls.TextBox;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 #endregion
 

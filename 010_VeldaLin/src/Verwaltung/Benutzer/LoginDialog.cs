@@ -21,6 +21,7 @@ using VeldaLin.Modules.Globals;
 using VeldaLin.Properties;
 
 using Language = VeldaLin.Configuration.Language;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Verwaltung.Benutzer
 {

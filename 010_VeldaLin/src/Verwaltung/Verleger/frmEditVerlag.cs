@@ -39,6 +39,7 @@ using VeldaLin.Data.XPO;
 using VeldaLin.Verwaltung.Medien.Dialoge;
 
 using VeldaLin.Modules.Globals;
+using Singleton = VeldaLin.BaseLib.Singleton;
 namespace VeldaLin.Verwaltung.Verleger
 {
     internal class frmEditVerlag : VeldaLinBaseForm

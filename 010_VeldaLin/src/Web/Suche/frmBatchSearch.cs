@@ -42,6 +42,7 @@ using VeldaLin.Modules.Globals;
 using VeldaLin.Verwaltung.Medien.Dialoge;
 
 using VeldaLin.Web.Antolin;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Web.Suche
 {

@@ -16,6 +16,7 @@ using VeldaLin.BaseLib.Layout.Docking;
 using VeldaLin.Data.XPO;
 using VeldaLin.Dialoge.Filter.Controls;
 using VeldaLin.Dialoge.Filter.Klassen;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Dialoge.Filter.Dialoge
 {

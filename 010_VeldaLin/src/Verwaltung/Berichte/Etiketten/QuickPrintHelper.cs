@@ -8,6 +8,7 @@ using VeldaLin.BaseLib;
 using VeldaLin.BaseLib.Helpers.PrintHelper;
 using VeldaLin.ReportBase;
 using VeldaLin.ReportBase.Etiketten;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Verwaltung.Berichte.Etiketten
 {

@@ -18,6 +18,7 @@ using VeldaLin.BaseLib.Helpers.GridHelper;
 using VeldaLin.BaseLib.Layout.GridHelper;
 using VeldaLin.Dialoge.Filter.Dialoge;
 using VeldaLin.Dialoge.Filter.Klassen;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 // ReSharper disable InconsistentNaming
 

@@ -28,6 +28,7 @@ using VeldaLin.Web.Antolin;
 using Filter = VeldaLin.Dialoge.Filter;
 using SecurityRights = VeldaLin.BaseLib.Controls.SecurityRights;
 using GridHelper = VeldaLin.BaseLib.Layout.GridHelper.GridHelper;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Verwaltung.Medien.Dialoge {
     /// <summary>

@@ -31,6 +31,7 @@ namespace VeldaLin.Verwaltung.Medien.Dialoge {
     using VeldaLin.Dialoge.Filter.Klassen;
     using VeldaLin.Modules;
     using VeldaLin.Verwaltung.Medien;
+    using Singleton = VeldaLin.BaseLib.Singleton;
 
     internal partial class BookEditDialog : VeldaLinBaseForm {
 

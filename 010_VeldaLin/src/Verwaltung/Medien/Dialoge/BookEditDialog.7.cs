@@ -29,6 +29,7 @@ using VeldaLin.Data.XPO;
 using VeldaLin.Modules;
 using VeldaLin.Verwaltung.Leiher;
 using BarcodeBaseForm = VeldaLin.BarcodeScanner.Dialoge.frmQuickShot;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Verwaltung.Medien.Dialoge
 {
