@@ -65,9 +65,39 @@ namespace DevExpress.XtraEditors.Repository
         private bool _useSystemPasswordChar;
         private char _passwordChar;
 
-        public string NullText { get; set; }
-        public string NullValuePrompt { get; set; }
-        public bool NullValuePromptShowForEmptyValue { get; set; }
+        private string _nullText;
+        private string _nullValuePrompt;
+        private bool _nullValuePromptShowForEmptyValue;
+
+        public string NullText
+        {
+            get => _nullText;
+            set
+            {
+                _nullText = value;
+                OnChanged();
+            }
+        }
+
+        public string NullValuePrompt
+        {
+            get => _nullValuePrompt;
+            set
+            {
+                _nullValuePrompt = value;
+                OnChanged();
+            }
+        }
+
+        public bool NullValuePromptShowForEmptyValue
+        {
+            get => _nullValuePromptShowForEmptyValue;
+            set
+            {
+                _nullValuePromptShowForEmptyValue = value;
+                OnChanged();
+            }
+        }
         public MaskProperties Mask { get; } = new MaskProperties();
 
         public int MaxLength
