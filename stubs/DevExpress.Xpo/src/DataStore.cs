@@ -218,6 +218,9 @@ namespace DevExpress.Xpo.DB {
             objectsToDisposeOnDisconnect = new IDisposable[] { connection };
             return new MSSqlConnectionProvider(connection, autoCreateOption);
         }
+        public static string GetConnectionString(string server, string userId, string password, string database) {
+            return XpoProviderTypeParameterName + "=" + XpoProviderTypeString + ";Data Source=" + server + ";User ID=" + userId + ";Password=" + password + ";Initial Catalog=" + database;
+        }
         protected internal override string QuoteName(string name) { return "[" + name + "]"; }
         protected internal override string AutoIncrementKey(string column) { return QuoteName(column) + " int IDENTITY NOT NULL PRIMARY KEY"; }
         protected internal override string GetSqlType(Type t, int size) {
@@ -252,6 +255,9 @@ namespace DevExpress.Xpo.DB {
             var connection = new OleDbConnection(connectionString);
             objectsToDisposeOnDisconnect = new IDisposable[] { connection };
             return new AccessConnectionProvider(connection, autoCreateOption);
+        }
+        public static string GetConnectionString(string database, string userId, string password) {
+            return XpoProviderTypeParameterName + "=" + XpoProviderTypeString + ";Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + database + ";User ID=" + userId + ";Jet OLEDB:Database Password=" + password;
         }
         protected internal override string QuoteName(string name) { return "[" + name + "]"; }
         protected internal override string AutoIncrementKey(string column) { return QuoteName(column) + " counter PRIMARY KEY"; }

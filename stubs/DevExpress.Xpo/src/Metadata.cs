@@ -190,3 +190,7 @@ namespace DevExpress.Xpo.DB {
         public List<DBColumn> Columns { get; }
     }
 }
+
+// A namespace that a caller imports with a using directive but whose types it does not name: one
+// internal marker type so the namespace exists in this stand-in.
+namespace DevExpress.Xpo.Logger { internal static class NamespaceMarker { } }

@@ -126,7 +126,7 @@ namespace DevExpress.Xpo {
         internal DataLayerBase Layer => (DataLayerBase)DataLayer;
         public bool IsConnected { get; private set; }
         public bool TrackPropertiesModifications { get; set; }
-        public bool IsObjectModifiedOnNonPersistentPropertyChange { get; set; }
+        public bool? IsObjectModifiedOnNonPersistentPropertyChange { get; set; }
         public OptimisticLockingReadBehavior OptimisticLockingReadBehavior { get; set; }
         public bool InTransaction => inTransaction || this is UnitOfWork;
         public void Connect() { var _ = DataLayer; IsConnected = true; }
