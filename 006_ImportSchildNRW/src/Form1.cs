@@ -34,7 +34,7 @@ using DevExpress.Data;
 
 namespace ImportSchildNRW
 {
-    internal class frmImportSchild : VeldaLinBaseForm
+    internal partial class frmImportSchild : VeldaLinBaseForm
     {
         private CriteriaOperator _filterQuery = null;
 
