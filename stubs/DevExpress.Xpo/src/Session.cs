@@ -261,6 +261,9 @@ namespace DevExpress.Xpo {
             if (InTransaction) { lock (pendingSave) if (!pendingDelete.Contains(obj)) pendingDelete.Add(obj); obj.IsDeleted = true; }
             else DeleteCore(obj);
         }
+        public void Delete(System.Collections.ICollection objects) {
+            foreach (object o in objects.Cast<object>().ToList()) Delete(o);
+        }
         public void BeginTransaction() { inTransaction = true; }
         public void CommitTransaction() { Flush(); inTransaction = false; }
         public void RollbackTransaction() {
