@@ -9,7 +9,7 @@ namespace VeldaLin.BaseLib.Helpers {
         /// </summary>
         public static bool AutoLoginADEnabled {
             get {
-                return LicenseFactory.BaseLicense.LicenseType != SecurityRights.licenseTypes.Lite;
+                return LicenseFactory.BaseLicense.LicenseType != Controls.SecurityRights.licenseTypes.Lite;
             }
         }
         
