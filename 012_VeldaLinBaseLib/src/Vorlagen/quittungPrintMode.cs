@@ -1,0 +1,14 @@
+namespace VeldaLin.BaseLib.Vorlagen
+{
+    /// <summary>
+    /// What VorlagenBase.Show does with a document: print it, open it in the designer, show the
+    /// preview or export it as PDF.
+    /// </summary>
+    public enum quittungPrintMode
+    {
+        PrintMode = 0,
+        DesignMode = 1,
+        PreviewMode = 2,
+        ExportPdf = 3
+    }
+}
