@@ -7,6 +7,9 @@ namespace VeldaLin.ReportBase {
     FileNotFound,
     Incompatible,   // Template doesn't support selected field
     Unknown,
+    // The names the main program (010) uses.
+    ReportNotFound = FileNotFound,
+    ReportIncompatible = Incompatible,
   }
 
   public enum reportFilterType {
@@ -15,5 +18,8 @@ namespace VeldaLin.ReportBase {
     Historie,
     Gebuehren,
     Unbound,
+    // The names the main program (010) uses for the media filter.
+    Medium = Medien,
+    MedienReportFilterType = Medien,
   }
 }

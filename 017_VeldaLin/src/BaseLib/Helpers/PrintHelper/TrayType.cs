@@ -10,5 +10,9 @@ namespace VeldaLin.BaseLib.Helpers.PrintHelper {
     LabelMedien,
     LabelLeiher,
     BerichtA4,
+    // The names the callers (010, 012) use.
+    Media = LabelMedien,
+    Leiher = LabelLeiher,
+    Default = BerichtA4,
   }
 }
