@@ -113,10 +113,13 @@ namespace CatalogueServer
                     {
                         parts[1] = "http://" + Header(request, "Host") + parts[1];
                     }
-                    string contentType;
-                    var body = Answer(new Uri(parts[1]), out contentType);
-                    var bytes = Encoding.UTF8.GetBytes(body ?? "Not found");
-                    Write(stream, string.Format("HTTP/1.1 {0}\r\nContent-Type: {1}; charset=utf-8\r\nContent-Length: {2}\r\nConnection: close\r\n\r\n",
+                    string contentType = null;
+                    var uri = new Uri(parts[1]);
+                    var cover = Cover(uri);
+                    var body = cover != null ? "" : Answer(uri, out contentType);
+                    var bytes = cover ?? Encoding.UTF8.GetBytes(body ?? "Not found");
+                    contentType = cover != null ? "image/jpeg" : body == null ? "text/plain; charset=utf-8" : contentType + "; charset=utf-8";
+                    Write(stream, string.Format("HTTP/1.1 {0}\r\nContent-Type: {1}\r\nContent-Length: {2}\r\nConnection: close\r\n\r\n",
                         body == null ? "404 Not Found" : "200 OK", contentType, bytes.Length));
                     stream.Write(bytes, 0, bytes.Length);
                     stream.Flush();
@@ -392,6 +395,26 @@ namespace CatalogueServer
                     Id(record), HttpUtility.HtmlEncode(First(record, "245", "a")));
             }
             return Html("Suchergebnis", list.Append("</div>").ToString());
+        }
+
+        /// <summary>
+        /// The shop's cover of a record (/cover/{id}.jpg): a JPEG with its title, or null.
+        /// </summary>
+        private byte[] Cover(Uri uri)
+        {
+            if (uri.Host != "www.buch.de" || !uri.AbsolutePath.StartsWith("/cover/")) return null;
+            var record = _records.FirstOrDefault(r => Id(r) + ".jpg" == uri.Segments.Last());
+            if (record == null) return null;
+            using (var image = new System.Drawing.Bitmap(120, 180))
+            using (var graphics = System.Drawing.Graphics.FromImage(image))
+            using (var font = new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 10))
+            using (var buffer = new MemoryStream())
+            {
+                graphics.Clear(System.Drawing.Color.SteelBlue);
+                graphics.DrawString(First(record, "245", "a"), font, System.Drawing.Brushes.White, new System.Drawing.RectangleF(8, 20, 104, 140));
+                image.Save(buffer, System.Drawing.Imaging.ImageFormat.Jpeg);
+                return buffer.ToArray();
+            }
         }
 
         private static string BuchDeProductPage(XElement record)

@@ -87,6 +87,23 @@ namespace VeldaLin.Tests.Formats
             Assert.True(search.IsFinished);
         }
 
+        [Theory]
+        [InlineData("9783446000018", ImageLoaderFinishState.CoverFound, 120)]
+        [InlineData("9783423700153", ImageLoaderFinishState.NoImageFound, 200)]
+        public void ImageLoaderStoresTheShopsCoverOrADummy(string isbn, ImageLoaderFinishState state, int width)
+        {
+            var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "h015-" + Guid.NewGuid().ToString("N"));
+            var book = new VeldaLin.Data.XPO.dboBook(new DevExpress.Xpo.Session()) { Titel = "Rechnen mit Brüchen", ISBN13 = isbn, GUID = "b1" };
+            using (var loader = new ImageLoader(book, 90, true, folder))
+            {
+                loader.LoadImage();
+
+                Assert.Equal(state, loader.FinishState);
+                Assert.Equal(width, loader.ResultImage.Width);
+            }
+            Assert.True(System.IO.File.Exists(System.IO.Path.Combine(folder, "Medien", "b1.jpg")));
+        }
+
         [Fact]
         public void SruDnbUnknownIsbnReturnsNothing()
         {
