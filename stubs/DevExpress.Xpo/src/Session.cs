@@ -117,7 +117,7 @@ namespace DevExpress.Xpo {
         /// <summary>The session of objects created without one: XpoDefault.Session.</summary>
         public static Session DefaultSession {
             get {
-                if (XpoDefault.Session != null) return XpoDefault.Session;
+                if (XpoDefault.session != null) return XpoDefault.session;
                 return defaultSession ?? (defaultSession = new Session());
             }
         }
@@ -344,7 +344,9 @@ namespace DevExpress.Xpo {
     public static class XpoDefault {
         static IDataLayer dataLayer;
         public static IDataLayer DataLayer { get { return dataLayer; } set { dataLayer = value; } }
-        public static Session Session { get; set; }
+        internal static Session session;
+        /// <summary>Unset, it is the default session of Session.DefaultSession.</summary>
+        public static Session Session { get { return session ?? Session.DefaultSession; } set { session = value; } }
         public static bool DefaultCaseSensitive { get; set; }
         internal static XPDictionary Dictionary { get; } = new ReflectionDictionary();
         public static IDataLayer GetDataLayer(string connectionString, AutoCreateOption autoCreateOption) {
