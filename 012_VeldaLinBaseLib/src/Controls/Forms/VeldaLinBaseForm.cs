@@ -77,6 +77,13 @@ namespace VeldaLin.BaseLib.Controls.Forms {
         public bool IsWorkInProgress { get; private set; }
 
         /// <summary>
+        /// Set when the user cancels the running work; the work polls it and stops. Cleared when
+        /// new work starts.
+        /// </summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public bool CancelLongRunningTask { get; set; }
+
+        /// <summary>
         /// The form may not be closed while it works.
         /// </summary>
         [DefaultValue(false)]
@@ -172,6 +179,7 @@ namespace VeldaLin.BaseLib.Controls.Forms {
         /// </summary>
         public void StartWorkingProgress(string message, bool lockControls, bool showWaitCursor) {
             IsWorkInProgress = true;
+            CancelLongRunningTask = false;
             SafeInvokeContext.ExecuteThreadSafe(() => {
                 if (lockControls) {
                     WorkState.SetEnabled(false);
@@ -285,6 +293,7 @@ namespace VeldaLin.BaseLib.Controls.Forms {
         protected override void OnFormClosing(FormClosingEventArgs e) {
             if (!e.Cancel && IsWorkInProgress && PreventClosingIfBusy) {
                 if (AllowCancellation && VeldaLinMessageBox.Show(this, "Es wird noch eine Aktion ausgeführt. Soll die Aktion abgebrochen werden?", "Aktion abbrechen?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
+                    CancelLongRunningTask = true;
                     CancelLongRunningOperation?.Invoke(this, EventArgs.Empty);
                 }
                 e.Cancel = true;
