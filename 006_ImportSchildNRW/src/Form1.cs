@@ -475,7 +475,7 @@ namespace ImportSchildNRW
                             {
                                 if (Leiher != null)
                                 {
-                                    element.TargetLeiherDaten.Gesperrt = true;
+                                    Leiher.Gesperrt = true;
                                     sess.Save(Leiher);
                                 }
                             }
