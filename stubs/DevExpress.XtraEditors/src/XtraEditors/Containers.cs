@@ -78,10 +78,32 @@ namespace DevExpress.XtraEditors
             set => Orientation = value ? Orientation.Vertical : Orientation.Horizontal;
         }
 
+        private int _requestedPosition = -1;
+
+        /// <summary>The splitter's place; one set before the control has room for it is taken once it has.</summary>
         public int SplitterPosition
         {
             get => SplitterDistance;
-            set => SplitterDistance = value;
+            set
+            {
+                _requestedPosition = value;
+                TakeRequestedPosition();
+            }
+        }
+
+        private void TakeRequestedPosition()
+        {
+            int room = Orientation == Orientation.Vertical ? Width : Height;
+            if (_requestedPosition < Panel1MinSize || _requestedPosition > room - Panel2MinSize - SplitterWidth)
+                return;
+            SplitterDistance = _requestedPosition;
+            _requestedPosition = -1;
+        }
+
+        protected override void OnSizeChanged(System.EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            TakeRequestedPosition();
         }
 
         public SplitPanelVisibility PanelVisibility
