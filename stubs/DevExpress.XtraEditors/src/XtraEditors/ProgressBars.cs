@@ -17,8 +17,13 @@ namespace DevExpress.XtraEditors
                 Minimum = Properties.Minimum;
                 Maximum = Math.Max(Properties.Minimum, Properties.Maximum);
                 Step = Properties.Step;
+                if (_pending.HasValue)
+                    EditValue = _pending.Value;
             };
         }
+
+        /// <summary>A position set outside the range so far, taken once the range holds it.</summary>
+        private int? _pending;
 
         public RepositoryItemProgressBar Properties { get; } = new RepositoryItemProgressBar();
 
@@ -35,7 +40,9 @@ namespace DevExpress.XtraEditors
             get => Value;
             set
             {
-                Value = Math.Min(Maximum, Math.Max(Minimum, value == null ? Minimum : Convert.ToInt32(value)));
+                int position = value == null ? Minimum : Convert.ToInt32(value);
+                _pending = position < Minimum || position > Maximum ? position : (int?)null;
+                Value = Math.Min(Maximum, Math.Max(Minimum, position));
                 Invalidate();
             }
         }
@@ -93,8 +100,13 @@ namespace DevExpress.XtraEditors
                 Minimum = Properties.Minimum;
                 Maximum = Math.Max(Properties.Minimum, Properties.Maximum);
                 TickFrequency = Properties.TickFrequency;
+                if (_pending.HasValue)
+                    EditValue = _pending.Value;
             };
         }
+
+        /// <summary>A position set outside the range so far, taken once the range holds it.</summary>
+        private int? _pending;
 
         public RepositoryItemTrackBar Properties { get; } = new RepositoryItemTrackBar();
 
@@ -108,7 +120,12 @@ namespace DevExpress.XtraEditors
         public object EditValue
         {
             get => Value;
-            set => Value = Math.Min(Maximum, Math.Max(Minimum, value == null ? Minimum : Convert.ToInt32(value)));
+            set
+            {
+                int position = value == null ? Minimum : Convert.ToInt32(value);
+                _pending = position < Minimum || position > Maximum ? position : (int?)null;
+                Value = Math.Min(Maximum, Math.Max(Minimum, position));
+            }
         }
 
         private readonly ToolTip _valueToolTip = new ToolTip();
