@@ -47,6 +47,7 @@ namespace LDAPImport
             gridGroups = new DataGridView();
             var buttonSave = new SimpleButton();
             var buttonCancel = new SimpleButton();
+            ClientSize = new Size(524, 347);
 
             AddRow("LDAP-Pfad:", textLdapPath, 12);
             AddRow("Benutzer:", textLdapUser, 40);
@@ -76,7 +77,6 @@ namespace LDAPImport
             Controls.Add(buttonSave);
             Controls.Add(buttonCancel);
             CancelButton = buttonCancel;
-            ClientSize = new Size(524, 347);
             StartPosition = FormStartPosition.CenterParent;
             Text = "Active Directory konfigurieren";
         }
