@@ -1,6 +1,6 @@
-// Stand-in for DevExpress.XtraEditors.CheckedComboBoxEdit (DevExpress controls): a button editor
-// whose drop-down button opens a Windows Forms CheckedListBox of Properties.Items; the text lists
-// the checked items and EditValue their values, joined by the separator.
+// Stand-in for DevExpress.XtraEditors.CheckedComboBoxEdit (DevExpress controls): a drop-down editor
+// whose drop-down (its button or a click) is a Windows Forms CheckedListBox of Properties.Items; the
+// text lists the checked items and EditValue their values, joined by ", ".
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -29,7 +29,8 @@ namespace DevExpress.XtraEditors
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
-            ShowPopup();
+            if (Properties.TextEditStyle != TextEditStyles.DisableTextEditor)
+                ShowPopup();
         }
 
         /// <summary>The list of items; each check is taken at once.</summary>
