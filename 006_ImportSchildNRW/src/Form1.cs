@@ -34,7 +34,7 @@ using DevExpress.Data;
 
 namespace ImportSchildNRW
 {
-    internal class frmImportSchild : VeldaLinBaseForm
+    internal partial class frmImportSchild : VeldaLinBaseForm
     {
         private CriteriaOperator _filterQuery = null;
 
@@ -475,7 +475,7 @@ namespace ImportSchildNRW
                             {
                                 if (Leiher != null)
                                 {
-                                    element.TargetLeiherDaten.Gesperrt = true;
+                                    Leiher.Gesperrt = true;
                                     sess.Save(Leiher);
                                 }
                             }
