@@ -39,6 +39,19 @@ namespace LDAPImport
             Close();
         }
 
+        private void buttonAddGroup_Click(object sender, EventArgs e)
+        {
+            _groups.Add(new LdapGroupSettings());
+        }
+
+        private void buttonRemoveGroup_Click(object sender, EventArgs e)
+        {
+            if (gridGroups.CurrentRow != null)
+            {
+                _groups.RemoveAt(gridGroups.CurrentRow.Index);
+            }
+        }
+
         private void InitializeComponent()
         {
             textLdapPath = new TextEdit();
@@ -47,6 +60,8 @@ namespace LDAPImport
             gridGroups = new DataGridView();
             var buttonSave = new SimpleButton();
             var buttonCancel = new SimpleButton();
+            var buttonAddGroup = new SimpleButton();
+            var buttonRemoveGroup = new SimpleButton();
             ClientSize = new Size(524, 347);
 
             AddRow("LDAP-Pfad:", textLdapPath, 12);
@@ -55,12 +70,24 @@ namespace LDAPImport
             textLdapPassword.Properties.UseSystemPasswordChar = true;
 
             gridGroups.AutoGenerateColumns = false;
+            gridGroups.AllowUserToAddRows = false;
             gridGroups.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "LdapGruppenName", HeaderText = "LDAP-Gruppe", Width = 180 });
             gridGroups.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "VeldaLinStandortName", HeaderText = "Standort", Width = 150 });
             gridGroups.Columns.Add(new DataGridViewComboBoxColumn { DataPropertyName = "VeldaLinBenutzerGruppe", HeaderText = "Benutzergruppe", Width = 120, DataSource = Enum.GetValues(typeof(VeldaLinUserLevel)), ValueType = typeof(VeldaLinUserLevel) });
             gridGroups.Location = new Point(12, 100);
             gridGroups.Size = new Size(500, 200);
             gridGroups.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+
+            buttonAddGroup.Text = "Gruppe hinzufügen";
+            buttonAddGroup.Location = new Point(12, 312);
+            buttonAddGroup.Size = new Size(120, 23);
+            buttonAddGroup.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            buttonAddGroup.Click += buttonAddGroup_Click;
+            buttonRemoveGroup.Text = "Gruppe entfernen";
+            buttonRemoveGroup.Location = new Point(138, 312);
+            buttonRemoveGroup.Size = new Size(120, 23);
+            buttonRemoveGroup.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            buttonRemoveGroup.Click += buttonRemoveGroup_Click;
 
             buttonSave.Text = "Speichern";
             buttonSave.Location = new Point(356, 312);
@@ -74,6 +101,8 @@ namespace LDAPImport
             buttonCancel.DialogResult = DialogResult.Cancel;
 
             Controls.Add(gridGroups);
+            Controls.Add(buttonAddGroup);
+            Controls.Add(buttonRemoveGroup);
             Controls.Add(buttonSave);
             Controls.Add(buttonCancel);
             CancelButton = buttonCancel;
