@@ -142,6 +142,10 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
         public DateTime NullDate { get; set; } = DateTime.MinValue;
+
+        public event EventHandler DateTimeChanged;
+
+        internal void RaiseDateTimeChanged(object sender, EventArgs e) => DateTimeChanged?.Invoke(sender, e);
     }
 
     public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
