@@ -12,6 +12,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraScheduler;
 using VeldaLin.BaseLib;
+using VeldaLin.BaseLib.Controls.Dialogs;
 using VeldaLin.BaseLib.Controls.Forms;
 using VeldaLin.BaseLib.Layout;
 using VeldaLin.BaseLib.Layout.Docking;

@@ -11,6 +11,7 @@ using VeldaLin.BaseLib.Controls.Dialogs;
 using VeldaLin.BaseLib.Singleton;
 using VeldaLin.Data.XPO;
 using DevExpress.Xpo;
+using VeldaLin.BaseLib.Security;
 
 namespace VeldaLin.Settings.Container {
     // ReSharper disable InconsistentNaming

@@ -19,6 +19,7 @@ using VeldaLin.Configuration;
 using VeldaLin.Data.XPO;
 using VeldaLin.Modules.Globals;
 using VeldaLin.Properties;
+using VeldaLin.BaseLib.Security;
 
 using Language = VeldaLin.Configuration.Language;
 using Singleton = VeldaLin.BaseLib.Singleton;
