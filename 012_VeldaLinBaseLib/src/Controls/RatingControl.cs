@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.Windows.Forms;
 using VeldaLin.BaseLib.Helpers.ImageBox;
+using System.Windows.Forms;
 
 namespace VeldaLin.BaseLib.Controls
 {

@@ -21,14 +21,14 @@ namespace DevExpress.XtraEditors.Controls
             EditorButtonImageOptions imageOptions, KeyShortcut shortcut, AppearanceObject appearance,
             AppearanceObject appearanceHovered, AppearanceObject appearancePressed, AppearanceObject appearanceDisabled,
             string toolTip, object tag, SuperToolTip superTip, ToolTipAnchor toolTipAnchor)
-            : this(kind, caption, width, enabled, visible, isLeft, imageOptions?.Image, toolTip, tag, superTip)
+            : this(kind, caption, width, enabled, visible, imageOptions?.Image, toolTip)
         {
         }
 
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
             ImageLocation imageLocation, Image image, KeyShortcut shortcut, AppearanceObject appearance,
             string toolTip, object tag, SuperToolTip superTip, bool enableImageTransparency)
-            : this(kind, caption, width, enabled, visible, isLeft, image, toolTip, tag, superTip)
+            : this(kind, caption, width, enabled, visible, image, toolTip)
         {
         }
 
@@ -36,29 +36,26 @@ namespace DevExpress.XtraEditors.Controls
             ImageLocation imageLocation, Image image, KeyShortcut shortcut, AppearanceObject appearance,
             AppearanceObject appearanceHovered, AppearanceObject appearancePressed, AppearanceObject appearanceDisabled,
             string toolTip, object tag, SuperToolTip superTip, bool enableImageTransparency)
-            : this(kind, caption, width, enabled, visible, isLeft, image, toolTip, tag, superTip)
+            : this(kind, caption, width, enabled, visible, image, toolTip)
         {
         }
 
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
             HorzAlignment imageAlignment, Image image, KeyShortcut shortcut, AppearanceObject appearance, string toolTip)
-            : this(kind, caption, width, enabled, visible, isLeft, image, toolTip, null, null)
+            : this(kind, caption, width, enabled, visible, image, toolTip)
         {
         }
 
-        private EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
-            Image image, string toolTip, object tag, SuperToolTip superTip)
+        private EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible,
+            Image image, string toolTip)
             : this(kind)
         {
             Caption = caption;
             Width = width;
             Enabled = enabled;
             Visible = visible;
-            IsLeft = isLeft;
             ImageOptions.Image = image;
             ToolTip = toolTip;
-            Tag = tag;
-            SuperTip = superTip;
         }
 
         /// <summary>The collection that holds the button (for Index).</summary>
@@ -69,19 +66,51 @@ namespace DevExpress.XtraEditors.Controls
         public Image Image
         {
             get => ImageOptions.Image;
-            set => ImageOptions.Image = value;
+            set
+            {
+                ImageOptions.Image = value;
+                Collection?.OnButtonChanged();
+            }
         }
 
-        public ButtonPredefines Kind { get; set; }
+        private ButtonPredefines _kind;
+        private bool _enabled = true;
+        private bool _visible = true;
+
+        public ButtonPredefines Kind
+        {
+            get => _kind;
+            set
+            {
+                _kind = value;
+                Collection?.OnButtonChanged();
+            }
+        }
+
+        public bool Enabled
+        {
+            get => _enabled;
+            set
+            {
+                _enabled = value;
+                Collection?.OnButtonChanged();
+            }
+        }
+
+        public bool Visible
+        {
+            get => _visible;
+            set
+            {
+                _visible = value;
+                Collection?.OnButtonChanged();
+            }
+        }
+
         public string Caption { get; set; }
         public int Width { get; set; } = -1;
-        public bool Enabled { get; set; } = true;
-        public bool Visible { get; set; } = true;
-        public bool IsLeft { get; set; }
         public EditorButtonImageOptions ImageOptions { get; } = new EditorButtonImageOptions();
         public string ToolTip { get; set; }
-        public object Tag { get; set; }
-        public SuperToolTip SuperTip { get; set; }
     }
 
     /// <summary>Stand-in for DevExpress.XtraEditors.Controls.EditorButtonImageOptions.</summary>
@@ -94,6 +123,8 @@ namespace DevExpress.XtraEditors.Controls
     public class EditorButtonCollection : Collection<EditorButton>
     {
         internal event System.EventHandler Changed;
+
+        internal void OnButtonChanged() => Changed?.Invoke(this, System.EventArgs.Empty);
 
         public void AddRange(EditorButton[] buttons)
         {
