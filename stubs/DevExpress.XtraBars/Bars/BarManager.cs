@@ -29,12 +29,11 @@ namespace DevExpress.XtraBars
         public Bar StatusBar { get; set; }
         public int MaxItemId { get; set; }
         public object Images { get; set; }
-        public object LargeImages { get; set; }
+        public Docking.DockManager DockManager { get; set; }
+        public BarMdiMenuMergeStyle MdiMenuMergeStyle { get; set; }
         public bool AllowCustomization { get; set; } = true;
         public bool AllowQuickCustomization { get; set; } = true;
         public bool AllowShowToolbarsPopup { get; set; } = true;
-        public Docking.DockManager DockManager { get; set; }
-        public BarMdiMenuMergeStyle MdiMenuMergeStyle { get; set; }
         public bool ShowFullMenus { get; set; }
         public bool HideBarsWhenMerging { get; set; } = true;
         public bool CloseButtonAffectAllTabs { get; set; } = true;
@@ -84,8 +83,6 @@ namespace DevExpress.XtraBars
             if (_initCount > 0 && --_initCount == 0) Rebuild();
         }
 
-        public void ForceInitialize() { Rebuild(); }
-
         /// <summary>Creates the links of every item now (the strips are built at once here).</summary>
         public void ForceLinkCreate() { if (!_built) Rebuild(); }
 
@@ -100,6 +97,7 @@ namespace DevExpress.XtraBars
         internal void Rebuild()
         {
             if (_form == null || _initCount > 0) return;
+            if (!_built) ShortcutFilter.Register(this);
             _built = true;
             foreach (Bar bar in Bars) BuildBar(bar);
             foreach (var dc in DockControls.Concat(Bars.Select(b => b.StandaloneBarDockControl)).Where(d => d != null).Distinct())
@@ -195,6 +193,45 @@ namespace DevExpress.XtraBars
         }
     }
 
+    /// <summary>
+    /// Clicks the item whose shortcut the user pressed on a manager's form (or its MDI child),
+    /// for items that no menu shows (a menu item takes its own shortcut).
+    /// </summary>
+    sealed class ShortcutFilter : IMessageFilter
+    {
+        static readonly List<WeakReference> Managers = new List<WeakReference>();
+        static bool _added;
+
+        internal static void Register(BarManager manager)
+        {
+            Managers.Add(new WeakReference(manager));
+            if (_added) return;
+            _added = true;
+            Application.AddMessageFilter(new ShortcutFilter());
+        }
+
+        public bool PreFilterMessage(ref Message m)
+        {
+            if (m.Msg != 0x100 && m.Msg != 0x104) return false;
+            var keys = ((Keys)(int)(long)m.WParam & Keys.KeyCode) | Control.ModifierKeys;
+            if (!ToolStripManager.IsValidShortcut(keys)) return false;
+            var form = Control.FromChildHandle(m.HWnd)?.FindForm();
+            for (var f = form; f != null; f = f.MdiParent)
+            {
+                Managers.RemoveAll(w => !w.IsAlive);
+                foreach (var manager in Managers.Select(w => w.Target as BarManager).Where(b => b != null && b.Form?.FindForm() == f).ToList())
+                {
+                    var item = manager.Items.FirstOrDefault(i => i.ItemShortcut != null && i.ItemShortcut.Key == keys
+                        && i.Enabled && i.Visibility != BarItemVisibility.Never && !i.StripItems.OfType<ToolStripMenuItem>().Any());
+                    if (item == null) continue;
+                    item.OnClick(null);
+                    return true;
+                }
+            }
+            return false;
+        }
+    }
+
     public class BarManagerItems : IEnumerable<BarItem>
     {
         readonly BarManager _manager;
@@ -203,7 +240,6 @@ namespace DevExpress.XtraBars
 
         public int Count { get { return _items.Count; } }
         public BarItem this[int index] { get { return _items[index]; } }
-        public BarItem this[string name] { get { return _items.FirstOrDefault(i => i.Name == name); } }
 
         public event CollectionChangeEventHandler CollectionChanged;
 
@@ -234,7 +270,7 @@ namespace DevExpress.XtraBars
 
         public int Count { get { return _bars.Count; } }
         public Bar this[int index] { get { return _bars[index]; } }
-        public Bar this[string name] { get { return _bars.FirstOrDefault(b => b.BarName == name); } }
+        internal Bar this[string name] { get { return _bars.FirstOrDefault(b => b.BarName == name); } }
 
         public void Add(Bar bar)
         {

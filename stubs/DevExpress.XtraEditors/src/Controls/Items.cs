@@ -26,12 +26,13 @@ namespace DevExpress.XtraEditors.Controls
 
         public void AddRange(T[] items)
         {
+            BeginUpdate();
             foreach (var item in items)
-                Items.Add(item);
-            OnChanged();
+                InsertItem(Count, item);
+            EndUpdate();
         }
 
-        private void OnChanged()
+        internal void OnChanged()
         {
             if (_updating == 0)
                 Changed?.Invoke(this, EventArgs.Empty);
@@ -70,10 +71,6 @@ namespace DevExpress.XtraEditors.Controls
     /// <summary>Stand-in for DevExpress.XtraEditors.Controls.CheckedListBoxItem: a value with its text and check state.</summary>
     public class CheckedListBoxItem
     {
-        public CheckedListBoxItem()
-        {
-        }
-
         public CheckedListBoxItem(object value)
         {
             Value = value;
@@ -89,10 +86,23 @@ namespace DevExpress.XtraEditors.Controls
             CheckState = checkState;
         }
 
+        private CheckState _checkState;
+
+        /// <summary>The collection that holds the item, told when its check state changes.</summary>
+        internal CheckedListBoxItemCollection Owner { get; set; }
+
         public object Value { get; set; }
         public string Description { get; set; }
-        public CheckState CheckState { get; set; }
-        public bool Enabled { get; set; } = true;
+
+        public CheckState CheckState
+        {
+            get => _checkState;
+            set
+            {
+                _checkState = value;
+                Owner?.OnChanged();
+            }
+        }
 
         public override string ToString() => Description ?? Value?.ToString() ?? string.Empty;
     }
@@ -107,53 +117,36 @@ namespace DevExpress.XtraEditors.Controls
 
         /// <summary>Adds an item, or a new item of the value.</summary>
         public void Add(object value) => base.Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value));
+
+        protected override void InsertItem(int index, CheckedListBoxItem item)
+        {
+            item.Owner = this;
+            base.InsertItem(index, item);
+        }
     }
 
-    /// <summary>Stand-in for DevExpress.XtraEditors.Controls.LookUpColumnInfo: a column of a look-up list.</summary>
+    /// <summary>Stand-in for DevExpress.XtraEditors.Controls.LookUpColumnInfo: a column of a look-up list
+    /// (the drop-down here lists the display member only, so the column's settings are not kept).</summary>
     public class LookUpColumnInfo
     {
-        public LookUpColumnInfo()
-        {
-        }
-
         public LookUpColumnInfo(string fieldName, string caption)
         {
-            FieldName = fieldName;
-            Caption = caption;
         }
 
         public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString,
             bool visible, HorzAlignment alignment)
-            : this(fieldName, caption)
         {
-            Width = width;
-            FormatType = formatType;
-            FormatString = formatString;
-            Visible = visible;
-            Alignment = alignment;
         }
 
         public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString,
             bool visible, HorzAlignment alignment, DevExpress.Data.ColumnSortOrder sortOrder)
-            : this(fieldName, caption, width, formatType, formatString, visible, alignment)
         {
-            SortOrder = sortOrder;
         }
 
         public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString,
             bool visible, HorzAlignment alignment, DevExpress.Data.ColumnSortOrder sortOrder, DefaultBoolean allowSort)
-            : this(fieldName, caption, width, formatType, formatString, visible, alignment, sortOrder)
         {
         }
-
-        public string FieldName { get; set; }
-        public string Caption { get; set; }
-        public int Width { get; set; }
-        public FormatType FormatType { get; set; }
-        public string FormatString { get; set; }
-        public bool Visible { get; set; } = true;
-        public HorzAlignment Alignment { get; set; }
-        public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
     }
 
     /// <summary>Stand-in for DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection.</summary>

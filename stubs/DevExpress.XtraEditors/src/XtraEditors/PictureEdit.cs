@@ -21,7 +21,6 @@ namespace DevExpress.XtraEditors
 
         public RepositoryItemPictureEdit Properties { get; } = new RepositoryItemPictureEdit();
 
-        public event EventHandler EditValueChanged;
 
         public object EditValue
         {
@@ -33,21 +32,12 @@ namespace DevExpress.XtraEditors
                 _editValue = value;
                 Image = value as Image ?? (value is byte[] bytes && bytes.Length > 0 ? Image.FromStream(new MemoryStream(bytes)) : null);
                 Properties.RaiseEditValueChanged(this, EventArgs.Empty);
-                EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
         private static PictureBoxSizeMode SizeModeOf(PictureSizeMode mode)
         {
-            switch (mode)
-            {
-                case PictureSizeMode.Stretch:
-                case PictureSizeMode.StretchHorizontal:
-                case PictureSizeMode.StretchVertical: return PictureBoxSizeMode.StretchImage;
-                case PictureSizeMode.Zoom:
-                case PictureSizeMode.Squeeze: return PictureBoxSizeMode.Zoom;
-                default: return PictureBoxSizeMode.Normal;
-            }
+            return mode == PictureSizeMode.Squeeze ? PictureBoxSizeMode.Zoom : PictureBoxSizeMode.Normal;
         }
     }
 }
