@@ -5,8 +5,9 @@
 set -e
 here="$(cd "$(dirname "$0")" && pwd)"
 run=/tmp/veldalin-slapd
-if [ -f "$run/slapd.pid" ]; then
-  kill "$(cat "$run/slapd.pid")" 2>/dev/null || true
+pid="$(cat "$run/slapd.pid" 2>/dev/null || true)"
+if [ -n "$pid" ] && [ "$(cat "/proc/$pid/comm" 2>/dev/null)" = slapd ]; then
+  kill "$pid"
   for i in $(seq 1 20); do [ -f "$run/slapd.pid" ] || break; sleep 0.5; done
 fi
 rm -rf "$run"
