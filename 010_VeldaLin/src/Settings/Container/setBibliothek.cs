@@ -4,8 +4,7 @@ using System.ComponentModel;
 using System.Reflection.Emit;
 using System.Windows.Forms;
 using VeldaLin.BaseLib;
-using VeldaLin.Data.Adressen;
-using Symbole = WinDesignResources.Properties;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Settings.Container
 {

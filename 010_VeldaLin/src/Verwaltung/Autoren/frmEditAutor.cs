@@ -11,10 +11,8 @@ using VeldaLin.BaseLib;
 using VeldaLin.BaseLib.Layout.Forms;
 using VeldaLin.BaseLib.Layout.Docking;
 using VeldaLin.BaseLib.Layout.GridHelper;
-using VeldaLin.Data.Services;
 using VeldaLin.BaseLib.Helpers.PrintHelper;
 using VeldaLin.BaseLib.ORM;
-using VeldaLin.BaseLib.Localization;
 using VeldaLin.BaseLib.ErrorHandling;
 using VeldaLin.BaseLib.Helpers.GridHelper;
 using VeldaLin.BaseLib.Controls.Forms;
@@ -38,6 +36,7 @@ using VeldaLin.BaseLib.Controls.Dialogs;
 using DevExpress.Xpo.DB.Exceptions;
 using VeldaLin.BaseLib.Controls.SecurityRights;
 using VeldaLin.BaseLib.Controls.TextBox;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 #endregion
 

@@ -5,7 +5,6 @@ using VeldaLin.BaseLib.Controls.Forms;
 using VeldaLin.BaseLib.Controls.Taskbar;
 using VeldaLin.BaseLib.Helpers.Threading;
 using VeldaLin.BaseLib.ImageTools;
-using VeldaLin.BaseLib.TimeControl;
 using VeldaLin.Data.XPO;
 using VeldaLin.BaseLib;
 using VeldaLin.Formats.SearchProvider;
@@ -17,6 +16,7 @@ using DevExpress.XtraEditors.Controls;
 using VeldaLin.BaseLib.Controls.Dialogs;
 using System.Windows.Forms;
 using System.Threading;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Web.Suche
 {

@@ -11,13 +11,10 @@ using DevExpress.Data.Filtering;
 using DevExpress.Data.Linq;
 using DevExpress.Xpo;
 using VeldaLin.BaseLib;
-using VeldaLin.BaseLib.Controls.ControlsHelper;
 using VeldaLin.BaseLib.Controls.Dialogs;
 using VeldaLin.BaseLib.Controls.Forms;
-using VeldaLin.BaseLib.Extensions;
 using VeldaLin.BaseLib.Helpers;
 using VeldaLin.BaseLib.Helpers.Ausleihe;
-using VeldaLin.BaseLib.Helpers.ExceptionHandling;
 using VeldaLin.BaseLib.Helpers.GridHelper;
 using VeldaLin.BaseLib.ImageTools;
 using VeldaLin.BaseLib.Layout;
@@ -25,15 +22,13 @@ using VeldaLin.BaseLib.Layout.Docking;
 using VeldaLin.Data.XPO;
 using VeldaLin.Formats;
 using VeldaLin.Formats.SearchProvider;
-using VeldaLin.Report;
-using VeldaLin.Report.ExportPrint;
-using VeldaLin.Setup.Suche;
 using VeldaLin.Verwaltung.Medien.Controls;
 using VeldaLin.Verwaltung.Medien.Helper;
 using VeldaLin.Web.Antolin;
 using Filter = VeldaLin.Dialoge.Filter;
 using SecurityRights = VeldaLin.BaseLib.Controls.SecurityRights;
 using GridHelper = VeldaLin.BaseLib.Layout.GridHelper.GridHelper;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Verwaltung.Medien.Dialoge {
     /// <summary>
