@@ -38,6 +38,12 @@ namespace VeldaLin.Tests.BaseLib
                 Assert.Equal(AusleihHelperErrorResults.None, ausleihe.PruefeAusleihwunsch(reserved, anna));
                 Assert.Equal(AusleihHelperErrorResults.None, ausleihe.PruefeAusleihwunsch(free, ben));
                 Assert.Throws<AusleihException>(() => ausleihe.BuchAusleihen(lent, ben, DateTime.Today, DateTime.Today.AddDays(14), false));
+
+                // A return closes the loan and frees the medium; returning it again is refused.
+                Assert.True(ausleihe.BuchRueckgabe(lent).Success);
+                Assert.False(Ausleihe.BuchAusgeliehen(lent));
+                Assert.Equal(AusleihHelperErrorResults.None, ausleihe.PruefeAusleihwunsch(lent, ben));
+                Assert.Throws<AusleihException>(() => ausleihe.BuchRueckgabe(lent));
             }
         }
     }
