@@ -10,8 +10,8 @@ using VeldaLin.Properties;
 using VeldaLin.Data.XPO.ISBN;
 using DevExpress.Data.Filtering;
 using VeldaLin.Configuration;
-using VersandStatus = VeldaLin.Data.XPO.VersandStatus;
 using System.Globalization;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Modules.Barcode {
     internal class BarcodeHandler {
