@@ -9,7 +9,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using System.ComponentModel;
 using System.Globalization;
-using VeldaLin.Settings.Static;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Settings.Controls
 {

@@ -15,13 +15,13 @@ using VeldaLin.BaseLib;
 using VeldaLin.BaseLib.Controls.Dialogs;
 using VeldaLin.BaseLib.Controls.Forms;
 using VeldaLin.BaseLib.Controls.SecurityRights;
-using VeldaLin.BaseLib.Security;
 using VeldaLin.Configuration;
 using VeldaLin.Data.XPO;
 using VeldaLin.Modules.Globals;
 using VeldaLin.Properties;
 
 using Language = VeldaLin.Configuration.Language;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Verwaltung.Benutzer
 {
