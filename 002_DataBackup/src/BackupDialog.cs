@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using VeldaLin.BaseLib.ApplicationLogging;
 using VeldaLin.BaseLib.Controls;
 using VeldaLin.BaseLib.Controls.Dialogs;
 using VeldaLin.BaseLib.Controls.Forms;

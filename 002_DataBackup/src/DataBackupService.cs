@@ -11,7 +11,7 @@ using System.Security.Principal;
 using EnterpriseDT.Net.Ftp;
 using MySql.Data.MySqlClient;
 using VeldaLin.BaseLib.Logging;
-using VeldaLin.BaseLib.SharpZipLib.Zip;
+using ICSharpCode.SharpZipLib.Zip;
 using VeldaLin.Configuration;
 using Application = System.Windows.Forms.Application;
 
@@ -270,7 +270,7 @@ namespace DataBackup
 
         public bool Restore(BackupOptions options)
         {
-            var rootPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "VeldaLin");
+            var rootPath = Configuration.AppDataPath;
             // The folder is only created, with its shared rights, when it does not exist yet. Its
             // ACL is not touched otherwise.
             if (!Directory.Exists(rootPath)) CreateApplicationsPathFolder();
@@ -345,7 +345,7 @@ namespace DataBackup
 
         private static void CreateApplicationsPathFolder()
         {
-            var path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "VeldaLin");
+            var path = Configuration.AppDataPath;
 
             var directoryInfo = Directory.CreateDirectory(path);
             var dSecurity = directoryInfo.GetAccessControl();
@@ -384,7 +384,7 @@ namespace DataBackup
 
             LogEntries.Info("DataBackupService", "Restore", "Konfigurationsdatei wird angepasst");
 
-            var rootPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "VeldaLin");
+            var rootPath = Configuration.AppDataPath;
 
             //Letzte Datenbankverbindungen entfernen
             configuration.LetzteDatenbanken.RemoveAll(p =>
@@ -504,7 +504,7 @@ namespace DataBackup
             {
                 try
                 {
-                    var rootPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "VeldaLin");
+                    var rootPath = Configuration.AppDataPath;
                     if (!IsInsideFolder(rootPath, targetPath))
                     {
                         LogEntries.Warning("DataBackupService", "ReadFromZipStream", $"Datei {zipEintrag.Name} liegt außerhalb von {rootPath} und wird nicht wiederhergestellt");
@@ -584,8 +584,7 @@ namespace DataBackup
         /// <returns/>
         public bool GenerateBackupFileInfos(BackupOptions options, Configuration configuration)
         {
-            var rootPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
-                "VeldaLin");
+            var rootPath = Configuration.AppDataPath;
             _filesToBackup = new List<BackupFileInfo>();
 
             LogEntries.Info("DataBackupService", "GenerateBackupFileInfos", "Konfigurationsdateien werden durchsucht");

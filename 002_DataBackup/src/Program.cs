@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using VeldaLin.BaseLib;
 using VeldaLin.BaseLib.ErrorHandling;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace DataBackup
 {

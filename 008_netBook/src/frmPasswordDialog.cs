@@ -15,7 +15,7 @@ namespace netBook
 {
     /// <summary>
     /// Login dialog that closes with OK only for an existing user whose password checks out and
-    /// whose configuration right is Allowed. On success it sets Manager.CurrentUser.
+    /// whose configuration right is Vollzugriff. On success it sets Manager.CurrentUser.
     /// </summary>
     public class frmPasswordDialog : VeldaLinBaseForm
     {
@@ -61,7 +61,7 @@ namespace netBook
                         // cases cannot be told apart.
                         if (xpcUser.Any() && ValidateUser(xpcUser.First()))
                         {
-                            if (xpcUser.First().BerechtigungenKonfiguration == SecurityUserRight.Allowed)
+                            if (xpcUser.First().BerechtigungenKonfiguration == SecurityUserRight.Vollzugriff)
                             {
                                 // Closing here keeps the OK result set by cmdOK.
                                 Manager.CurrentUser = new UserCache(xpcUser.First());
