@@ -5,17 +5,17 @@ using System.Windows.Forms;
 using VeldaLin.BaseLib;
 using VeldaLin.Data.XPO;
 using VeldaLin.Web.Antolin;
-using VeldaLin.BaseLib.Controls.Types.Control;
 using VeldaLin.BaseLib.Controls.Dialogs;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using System.Data;
 using VeldaLin.BaseLib.Controls.Forms;
 using System.Threading;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Settings.Container
 {
-	internal class setAntolin : setBase
+	internal partial class setAntolin : setBase
 	{
 
 		#region Locale Variablen
