@@ -7,6 +7,17 @@ namespace DevExpress.XtraEditors
 {
     public class XtraForm : Form
     {
+        public System.Drawing.Image BackgroundImageStore
+        {
+            get { return BackgroundImage; }
+            set { BackgroundImage = value; }
+        }
+
+        public ImageLayout BackgroundImageLayoutStore
+        {
+            get { return BackgroundImageLayout; }
+            set { BackgroundImageLayout = value; }
+        }
     }
 
     public class XtraUserControl : UserControl
