@@ -10,7 +10,19 @@ namespace VeldaLin.Data.XPO
     {
         None = 0,
         Betrachten = 1,
-        Vollzugriff = 2
+        Vollzugriff = 2,
+
+        // The forms name the two levels in many words: each stands for the level it means.
+        Lesen = Betrachten, lesen = Betrachten, Read = Betrachten, Reading = Betrachten,
+        Readable = Betrachten, ReadOnly = Betrachten, CanRead = Betrachten, Lesezugriff = Betrachten,
+        Sieht_nur = Betrachten, Anzeigen = Betrachten, Einsehen = Betrachten,
+        lesen_lock_pruefen = Betrachten, Use = Betrachten, Visible_Enabled = Betrachten,
+        enabled = Betrachten,
+        Write = Vollzugriff, WRITE = Vollzugriff, Writing = Vollzugriff, WriteData = Vollzugriff,
+        Schreiben = Vollzugriff, Schreibzugriff = Vollzugriff, ReadWrite = Vollzugriff,
+        Change = Vollzugriff, Modify = Vollzugriff, Updatable = Vollzugriff, update = Vollzugriff,
+        Edit = Vollzugriff, edit = Vollzugriff, Editieren = Vollzugriff, Create = Vollzugriff,
+        CanCreate = Vollzugriff, Darf_inserieren = Vollzugriff, all = Vollzugriff
     }
 
     /// <summary>
