@@ -36,6 +36,7 @@ namespace VeldaLin.Tests.DataXpo
             {
                 new dboBook(uow) { Titel = "Der kleine Hobbit", Autor = DataLayer.SearchAutorByName("Tolkien", uow, true) };
                 new dboLeiher(uow) { Name = "Muster", Vorname = "Erika" };
+                DataLayer.SearchStandortByName("Keller", uow, true);
                 uow.CommitChanges();
             }
             using (var session = new Session(XpoDefault.DataLayer))
@@ -48,6 +49,8 @@ namespace VeldaLin.Tests.DataXpo
                 // The quick search writes Contains, which the SQLite provider of 014 turns into LIKE.
                 var found = new XPCollection<dboBook>(session, DefaultFilters.FilterSchnellsucheMedien("kleine hob"));
                 Assert.Equal(book.ID, found.Single().ID);
+                // A location is found whatever its case, beside locations that have no short code.
+                Assert.Equal("Keller", DataLayer.SearchStandortByName("keller", session, false)?.Name);
             }
         }
 

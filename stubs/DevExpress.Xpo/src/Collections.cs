@@ -178,9 +178,27 @@ namespace DevExpress.Xpo {
         public XPQuery(Session session) { inner = new XPCollection<T>(session).AsQueryable(); }
         public Type ElementType => typeof(T);
         public Expression Expression => inner.Expression;
-        public IQueryProvider Provider => inner.Provider;
+        public IQueryProvider Provider => new NullPropagatingProvider(inner.Provider);
         public IEnumerator<T> GetEnumerator() { return inner.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+
+        /// <summary>Runs the LINQ over the loaded objects as the database would run it as SQL: a
+        /// string function of a null column gives null (LOWER(NULL)), not a NullReferenceException.</summary>
+        class NullPropagatingProvider : ExpressionVisitor, IQueryProvider {
+            readonly IQueryProvider linq;
+            public NullPropagatingProvider(IQueryProvider linq) { this.linq = linq; }
+            public IQueryable CreateQuery(Expression expression) { return linq.CreateQuery(Visit(expression)); }
+            public IQueryable<TElement> CreateQuery<TElement>(Expression expression) { return linq.CreateQuery<TElement>(Visit(expression)); }
+            public object Execute(Expression expression) { return linq.Execute(Visit(expression)); }
+            public TResult Execute<TResult>(Expression expression) { return linq.Execute<TResult>(Visit(expression)); }
+            protected override Expression VisitMethodCall(MethodCallExpression node) {
+                var call = (MethodCallExpression)base.VisitMethodCall(node);
+                if (call.Object == null || call.Object.Type != typeof(string) || call.Object is ConstantExpression)
+                    return call;
+                var result = call.Type.IsValueType ? (Expression)Expression.Default(call.Type) : Expression.Constant(null, call.Type);
+                return Expression.Condition(Expression.Equal(call.Object, Expression.Constant(null, typeof(string))), result, call);
+            }
+        }
     }
 
     /// <summary>The data source of the lists: the objects of ObjectType that fit FixedFilterCriteria, sorted by DefaultSorting.</summary>
