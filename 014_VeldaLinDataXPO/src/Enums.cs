@@ -117,7 +117,12 @@ namespace VeldaLin.Data.XPO.ISBN
         ISBN10,
         ISBN13,
         ISSN,
-        UPCA
+        UPCA,
+
+        // The names the online search (010 Web/Suche) uses. An ISMN (979-0 and nine digits) is an
+        // EAN-13 as well, so CheckISBNType reports it as ISBN13.
+        Isbn10 = ISBN10, Isbn13 = ISBN13, ISBN = ISBN13, ISMN = ISBN13,
+        NoIsbnNumber = Invalid, None = Invalid
     }
 
     /// <summary>
@@ -127,7 +132,13 @@ namespace VeldaLin.Data.XPO.ISBN
     {
         Unchanged,
         IsbnWithoutMinus,
-        IsbnWithMinus
+        IsbnWithMinus,
+        // An ISBN-10 turned into its EAN-13, without hyphens; other codes without hyphens.
+        Isbn13,
+
+        // The names the online search (010 Web/Suche) uses.
+        Isbn13With = IsbnWithMinus, Isbn13Without = IsbnWithoutMinus,
+        Gs1Code128 = IsbnWithoutMinus, ISBNPositive = IsbnWithoutMinus
     }
 }
 

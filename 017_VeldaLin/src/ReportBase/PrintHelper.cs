@@ -21,5 +21,8 @@ namespace VeldaLin.ReportBase {
     // The names the main program (010) uses for the media filter.
     Medium = Medien,
     MedienReportFilterType = Medien,
+    // The names the online search (010 Web/Suche) uses for a medium's label.
+    BuchMedien = Medien,
+    TextEingrenzen = Medien,
   }
 }

@@ -219,7 +219,7 @@ namespace VeldaLin.Web.Suche
             this.realPosition1.SetRestoreLocation(this.txtIsbn, false);
             this.txtIsbn.Size = new System.Drawing.Size(190, 22);
             this.txtIsbn.TabIndex = 0;
-            this.txtIsbn.ValidationMethod = VeldaLin.BaseLib.Controls.TextBox.AutoCheckTextBoxValidationMethod.Isbn;
+            this.txtIsbn.ValidationMethod = VeldaLin.BaseLib.Controls.TextBox.AutoCheckTextBoxValidationMethod.AutoIsbnValidator;
             this.txtIsbn.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.txtISBN_ButtonClick);
             this.txtIsbn.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtIsbn_KeyDown);
             // 

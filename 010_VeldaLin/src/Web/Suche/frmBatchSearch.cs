@@ -266,7 +266,7 @@ namespace VeldaLin.Web.Suche
                                                                               cmdDeleAll.Enabled = true;
                                                                               cmdAddISBN.Enabled = true;
                                                                               cmdDelSingle.Enabled = true;
-                                                                              Windows7Taskbar.SetProgressState(frmMain.MainForm.Handle, ThumbnailProgressState.NoProgress);
+                                                                              Windows7Taskbar.SetProgressState(frmMain.MainForm.Handle, ThumbnailProgressState.None);
                                                                               Windows7Taskbar.SetProgressValue(frmMain.MainForm.Handle, (ulong)(GetTotalThreads() - GetUnfinishedThreads()), (ulong)GetTotalThreads());
                                                                           }
                                                                           else
@@ -432,7 +432,7 @@ namespace VeldaLin.Web.Suche
 
                 foreach (dboStichwort stichwort in lists[0])
                 {
-                    comStichworte.Properties.Items.Add(new ItemContainerTag { DisplayName = stichwort.Name, IdForContainerType = stichwort.ID, TypeOfContainer = ContainerType.Stichworth });
+                    comStichworte.Properties.Items.Add(new ItemContainerTag { DisplayName = stichwort.Name, IdForContainerType = stichwort.ID, TypeOfContainer = ContainerType.Stichwort });
                 }
             }
             else
@@ -574,7 +574,7 @@ namespace VeldaLin.Web.Suche
 
         private void frmBatchSearch_FormClosing(object sender, FormClosingEventArgs e)
         {
-            Windows7Taskbar.SetProgressState(frmMain.MainForm.Handle, ThumbnailProgressState.NoProgress);
+            Windows7Taskbar.SetProgressState(frmMain.MainForm.Handle, ThumbnailProgressState.None);
             DockLayoutHelper.SaveGridLayout(Singleton.Manager.UserId, Name, gridSuche);
 
             // Closing is refused while searches run, but the scanners are still stopped and the

@@ -174,7 +174,7 @@ namespace VeldaLin.Web.Suche
         {
           repositoryItemProgressBar1.Maximum = 0;
           progressLabel.EditValue = 0;
-          Windows7Taskbar.SetProgressState(frmMain.MainForm.Handle, ThumbnailProgressState.NoProgress);
+          Windows7Taskbar.SetProgressState(frmMain.MainForm.Handle, ThumbnailProgressState.None);
           VeldaLinMessageBox.Show(this, "Die Suche wurde beendet!", Properties.Resources.GlobalSuccessString, MessageBoxButtons.OK, MessageBoxIcon.Information);
         });
     }

@@ -100,12 +100,12 @@ namespace VeldaLin.Web.Suche
                     // A provider returning null or an empty result is skipped. Every medium it
                     // returns becomes its own grid row.
                     foreach (var medium in from provider in searchModuleList
-                                           select LocalServerSearchService.RetrieveBaseBookData(isbn: isbn,
-                                                titel: txtTitel.Text,
-                                                autor: txtAutor.Text,
-                                                verlag: txtVerlag.Text,
-                                                timeoutSeconds: 10, searchProvider: provider, mediaType: SearchProviderMediaType.Buch,
-                                               index: SearchProviderSearchOperation.BarcodeSuche, forceOnline: false) into mediendaten
+                                           select LocalServerSearchService.RetrieveBaseBookData(iISBN: isbn,
+                                                iTitle: txtTitel.Text,
+                                                iAuthor: txtAutor.Text,
+                                                iPublisher: txtVerlag.Text,
+                                                iMaxNumberOfResults: 10, iFactoryType: provider, iMediaType: SearchProviderMediaType.Buch,
+                                               iSearchOperation: SearchProviderSearchOperation.BarcodeSuche, searchIssn: false) into mediendaten
                                            where mediendaten != null && mediendaten.Any()
                                            from medium in mediendaten
                                            select medium)
@@ -153,7 +153,7 @@ namespace VeldaLin.Web.Suche
                         var newId = -1;
                         using (new WorkingProgressHelper("Speichere Mediendaten", this))
                         {
-                            newId = Globals.MediaDataLayer.CreateBookFromTransferData(_selectedResult, true, null);
+                            newId = Modules.Globals.MediaDataLayer.CreateBookFromTransferData(_selectedResult, true, null);
                         }
 
                         // If no book exists for newId, book is null and no label is printed.
@@ -490,7 +490,7 @@ namespace VeldaLin.Web.Suche
             this.layoutCache1.SetRestoreLocation(this.txtIsbn, false);
             this.txtIsbn.Size = new System.Drawing.Size(386, 22);
             this.txtIsbn.TabIndex = 1;
-            this.txtIsbn.ValidationMethod = VeldaLin.BaseLib.Controls.TextBox.AutoCheckTextBoxValidationMethod.Isbn;
+            this.txtIsbn.ValidationMethod = VeldaLin.BaseLib.Controls.TextBox.AutoCheckTextBoxValidationMethod.AutoIsbnValidator;
             // 
             // labelControl1
             // 

@@ -307,7 +307,7 @@ namespace VeldaLin.Web.Suche
                     mnuFileStartSearch.Enabled = tlbrSearch.Enabled = true;
 
                     Windows7Taskbar.SetProgressState(frmMain.MainForm.Handle,
-                         ThumbnailProgressState.NoProgress);
+                         ThumbnailProgressState.None);
 
                     StopWorkingProgress("Suche wurde abgeschlossen!");
                 }

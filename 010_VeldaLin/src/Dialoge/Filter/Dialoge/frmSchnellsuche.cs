@@ -246,7 +246,7 @@ namespace VeldaLin.Dialoge.Filter.Dialoge
             this.waitControl1.Name = "waitControl1";
             this.waitControl1.SmallControl = false;
             this.waitControl1.UsePercantageDisplay = false;
-            this.waitControl1.WaitControlPos = VeldaLin.BaseLib.Controls.WaitControlPosition.Center;
+            this.waitControl1.WaitControlPos = VeldaLin.BaseLib.Controls.WaitControlPosition.Middle;
             // 
             // txtMedientyp
             // 
