@@ -17,7 +17,7 @@ using VeldaLin.Verwaltung.Historie.Ausleihe;
 using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Modules.Globals {
-    internal class Globals {
+    internal static class Globals {
         #region Fields
 
         /// <summary>
@@ -54,7 +54,6 @@ namespace VeldaLin.Modules.Globals {
 
         #endregion Fields
 
-        private Globals() { }
         
         /// <summary>
         /// Culture chosen in InitializeApplicationStack. It stays null until that runs, so threads
@@ -66,7 +65,7 @@ namespace VeldaLin.Modules.Globals {
         /// Set's the global culture information for the specified thread.
         /// </summary>
         /// <param name="t">Thread.</param>
-        internal static void SetThreadInformation(System.Threading.Thread t, System.Threading.ThreadPriority Priority, bool isBackgroundThread) {
+        internal static void SetThreadInformation(this System.Threading.Thread t, System.Threading.ThreadPriority Priority, bool isBackgroundThread) {
             // Threads started later do not inherit the culture set on the UI thread, so each one
             // must be given the global culture explicitly.
             t.CurrentCulture = Globals.GlobalCulture;
@@ -79,7 +78,7 @@ namespace VeldaLin.Modules.Globals {
         /// Set's the global culture information for the specified thread using its current priority and background thread configuration.
         /// </summary>
         /// <param name="t">Thread</param>
-        internal static void SetThreadInformation(System.Threading.Thread t) {
+        internal static void SetThreadInformation(this System.Threading.Thread t) {
             SetThreadInformation(t, t.Priority, t.IsBackground);
         }
 
