@@ -52,7 +52,6 @@ namespace netBook
         {
             InitializeComponent();
             DataSession = new Session();
-            ApplySettings();
         }
 
         private void ApplySettings()
@@ -68,7 +67,8 @@ namespace netBook
             if (settings.netBookRunFullscreen)
             {
                 FormBorderStyle = FormBorderStyle.None;
-                WindowState = FormWindowState.Maximized;
+                WindowState = FormWindowState.Normal;
+                Bounds = Screen.FromControl(this).Bounds;
             }
             else
             {
@@ -92,8 +92,12 @@ namespace netBook
                 new SortProperty("Titel", DevExpress.Xpo.DB.SortingDirection.Ascending));
         }
 
+        /// <summary>
+        /// Runs after the layout cache has restored the saved window, so full screen wins over it.
+        /// </summary>
         private void frmMain_Load(object sender, EventArgs e)
         {
+            ApplySettings();
             Search();
         }
 
