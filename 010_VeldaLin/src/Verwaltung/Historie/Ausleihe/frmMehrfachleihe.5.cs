@@ -14,8 +14,6 @@ using VeldaLin.Logger;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using VeldaLin.Verwaltung.Leiher;
-using static VeldaLin.Verwaltung.Historie.Ausleihe.IChipScanner.IChipScannerMultiloan;
-using static VeldaLin.Formats.Quittungen.Quittungen;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraEditors.Repository;

@@ -732,7 +732,7 @@ namespace VeldaLin.Verwaltung.Historie.Ausleihe
             else
             {
                 // Standardempfehlung anzeigen von heute aus
-                var medientyp = DataLayer.SearchMedientypByName("Buch", true, dataSession);
+                var medientyp = DataLayer.SearchMedientypByName("Buch", dataSession, true);
                 using (var ausleihe = new BaseLib.Helpers.Ausleihe.Ausleihe(dataSession))
                     form.SetSelectedDate(ausleihe.CalculateAusleihdauer(medientyp, DateTime.Today));
             }
