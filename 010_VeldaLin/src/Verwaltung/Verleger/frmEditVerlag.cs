@@ -1,3 +1,4 @@
+using DevExpress.XtraGrid.Views.Base;
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;

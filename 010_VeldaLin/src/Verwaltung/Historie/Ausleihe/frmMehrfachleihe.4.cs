@@ -140,7 +140,7 @@ namespace VeldaLin.Verwaltung.Historie.Ausleihe
         {
             // A modal multiselect search. Its events add the selected media and the borrower to
             // this form while the dialog is still open.
-            using (Dialoge.Filter.Dialoge.frmFilterForm frm = new VeldaLin.Dialoge.Filter.Dialoge.frmFilterForm(typeof(dboBook)))
+            using (VeldaLin.Dialoge.Filter.Dialoge.frmFilterForm frm = new VeldaLin.Dialoge.Filter.Dialoge.frmFilterForm(typeof(dboBook)))
             {
                 frm.StartPosition = FormStartPosition.Manual;
                 frm.Left = this.Left + this.Width;

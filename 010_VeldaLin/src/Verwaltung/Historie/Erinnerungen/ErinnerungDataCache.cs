@@ -44,7 +44,7 @@ namespace VeldaLin.Verwaltung.Historie.Erinnerungen
                 {
                     erg += "SMS";
                 }
-                if (_leiher.Kommunikationsart.Contains(Kommunikationsart.Email))
+                if (_leiher.Kommunikationsart.Contains(Kommunikationsart.EMail))
                 {
                     if (!string.IsNullOrEmpty(erg)) erg += ", ";
                     erg += "E-Mail";
@@ -104,7 +104,7 @@ namespace VeldaLin.Verwaltung.Historie.Erinnerungen
                 _leiher = DataLayer.EnsureSession(_history.Leiher, this.dataSession);
                 // Setting the history marks this as an overdue notice; setting a reservation later
                 // overwrites Typ and the borrower and item.
-                this.Typ = MahnungErinnerungType.Mahung;
+                this.Typ = MahnungErinnerungType.Mahnung;
             }
         }
 
@@ -139,7 +139,7 @@ namespace VeldaLin.Verwaltung.Historie.Erinnerungen
                 // "Unbekannt".
                 switch (this.Typ)
                 {
-                    case MahnungErinnerungType.Mahung:
+                    case MahnungErinnerungType.Mahnung:
                         return "Mahnung";
                     default:
                         return "Unbekannt";

@@ -676,7 +676,7 @@ namespace VeldaLin.Verwaltung.Historie.Erinnerungen
             Dictionary<int, List<dboHistory>> data = new Dictionary<int, List<dboHistory>>();
 
             using (var session = new Session())
-            using (var ausleihe = new Ausleihe(session))
+            using (var ausleihe = new BaseLib.Helpers.Ausleihe.Ausleihe(session))
             {
                 var mahnungen = _dsMahnungen.Where(p => p.Ausgabe);
 

@@ -154,7 +154,7 @@ namespace VeldaLin.Verwaltung.Historie.Verlaengerung
 			// Without a preset, the date is the loan period for medium type "Buch" counted from
 			// now.
 			var mt = DataLayer.SearchMedientypByName("Buch", true, DataSession, true);
-			using (var aus = new Ausleihe(DataSession))
+			using (var aus = new BaseLib.Helpers.Ausleihe.Ausleihe(DataSession))
 				dateEdit1.DateTime = aus.CalculateAusleihdauer(mt, DateTime.Now);
 		}
 
@@ -203,7 +203,7 @@ namespace VeldaLin.Verwaltung.Historie.Verlaengerung
 				}
 				else
 				{
-					using (var aus = new Ausleihe(DataSession))
+					using (var aus = new BaseLib.Helpers.Ausleihe.Ausleihe(DataSession))
 					{
 						dateEdit1.DateTime = aus.CalculateAusleihdauer(mt, DateTime.Now);
 					}
@@ -231,7 +231,7 @@ namespace VeldaLin.Verwaltung.Historie.Verlaengerung
 				session.BeginTransaction();
 				try
 				{
-					using (var aushelper = new Ausleihe(session))
+					using (var aushelper = new BaseLib.Helpers.Ausleihe.Ausleihe(session))
 					{
 						// With no date chosen, no item is touched, but the commit and the saved
 						// notice still run.
@@ -309,7 +309,7 @@ namespace VeldaLin.Verwaltung.Historie.Verlaengerung
 											    "Benutzerabfrage", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 										{
 											vor.VormerkungVon = DateTime.Now;
-											using (var v = new Ausleihe(vor))
+											using (var v = new BaseLib.Helpers.Ausleihe.Ausleihe(vor))
 												vor.VormerkungBis = v.CalculateAusleihdauer(vor.Medium.Medientyp,
 													DateTime.Now);
 										}
@@ -364,7 +364,7 @@ namespace VeldaLin.Verwaltung.Historie.Verlaengerung
 				if (li.Historie == null) return;
 				if (li.Historie.IsÜberfällig())
 				{
-					using (var v = new Ausleihe(li.Historie))
+					using (var v = new BaseLib.Helpers.Ausleihe.Ausleihe(li.Historie))
 					{
 						// Levels 1 to 3 have their own icons. Any other level shows the general
 						// overdue icon.
