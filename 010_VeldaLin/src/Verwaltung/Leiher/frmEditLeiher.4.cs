@@ -193,7 +193,7 @@ namespace VeldaLin.Verwaltung.Leiher
       }
     }
 
-    private void barButtonDSGVO_Click(object sender, EventArgs e) => PrintHelper.ThrowErrorIfNeeded(PrintHelper.PrintReport(Path.Combine(Singleton.Manager.Settings.BasePathFormulare, "FormularDSGVO.repx"), "", VeldaLin.ReportBase.reportFilterType.Leiher, this._dataSource.ID, true, "", false), (Exception) null);
+    private void barButtonDSGVO_Click(object sender, EventArgs e) => PrintHelper.ThrowErrorIfNeeded(PrintHelper.PrintReport(Path.Combine(Singleton.Manager.Settings.BasePathFormulare, "FormularDSGVO.repx"), "", VeldaLin.ReportBase.reportFilterType.Leiher, this._dataSource.ID, true, "", false), (Form) null);
 
     private void cmdOpenRichTextInEditor_Click(object sender, EventArgs e) => this.txtNotiz.OpenEditor();
 

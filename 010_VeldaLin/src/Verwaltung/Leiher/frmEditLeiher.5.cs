@@ -233,8 +233,8 @@ namespace VeldaLin.Verwaltung.Leiher
       this.txtVorname.Properties.BeginInit();
       this.txtStraße.Properties.BeginInit();
       this.txtName.Properties.BeginInit();
-      this.picUser.BeginInit();
-      this.pictureBox3.BeginInit();
+      ((System.ComponentModel.ISupportInitialize)(this.picUser)).BeginInit();
+      ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).BeginInit();
       this.txtBankname.Properties.BeginInit();
       this.txtBankleitzahl.Properties.BeginInit();
       this.txtKontoinhaber.Properties.BeginInit();

@@ -80,7 +80,7 @@ namespace VeldaLin.Verwaltung.Historie.Ausleihe
                         int mahnstufe = handler.CalculateMahnstufe(Historie);
 
                         //assign values
-                        container.Historie = DataLayer.EnsureSession<dboHistory>(Historie, this.session1);
+                        container.Historie = DataLayer.EnsureSession(Historie, this.session1);
                         container.Gebuehr = gebühr;
                         container.Mahnstufe = mahnstufe;
                         container.Verlängerungen = Historie.Verlängerungen;
