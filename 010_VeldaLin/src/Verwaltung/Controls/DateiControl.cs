@@ -21,6 +21,7 @@ using VeldaLin.BaseLib.ErrorHandling;
 using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
 using VeldaLin.BaseLib.Controls.Dialogs;
+using VeldaLin.BaseLib.Controls.Forms;
 using VeldaLin.Modules;
 
 namespace VeldaLin.Verwaltung.Controls

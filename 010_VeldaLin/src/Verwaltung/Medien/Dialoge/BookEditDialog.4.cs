@@ -41,6 +41,18 @@ namespace VeldaLin.Verwaltung.Medien.Dialoge {
         private readonly Image _vormerkungsImage = Symbole.Vormerkung;
         private string _initialIsbn = "";
         private AntolinCache _cache = null;
+        private const string ClassName = "BookEditDialog";
+        private const int FILE_ATTRIBUTE_DIRECTORY = 0x10;
+        private const int FILE_ATTRIBUTE_NORMAL = 0x80;
+        private dboBook _dataSource;
+        private Filter.Dialoge.frmComboBoxFilter _comboFilter;
+        private ImageLoader _imageLoader;
+        private bool _isLoadingImage;
+        private Image _tempCoverImage;
+        private Vintasoft.Twain.DeviceManager _twainManager;
+        private Vintasoft.Twain.Device _device;
+        private VeldaLin.BaseLib.Controls.waitControl ISBNWartedialog;
+        private bool DisableDataChangedEvent;
 
         #region constructor
 
