@@ -91,6 +91,7 @@ namespace DevExpress.Xpo {
         public virtual void Delete() { Session.Delete(this); }
         public void Reload() { Session.Reload(this); }
     }
+    public class ObjectChangeEventArgs : EventArgs { }
     public abstract class XPLiteObject : XPBaseObject {
         protected XPLiteObject(Session session) : base(session) { }
         protected XPLiteObject() : base(Session.DefaultSession) { }

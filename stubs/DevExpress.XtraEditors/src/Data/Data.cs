@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.Data (DevExpress data library): sort orders, unbound column and
-// summary types, the selection-changed event of the data controls and the display name provider.
+// summary types, the selection-changed and row-deleting events of the data controls and the display name provider.
 using System;
 
 namespace DevExpress.Data
@@ -12,6 +12,13 @@ namespace DevExpress.Data
 
     public class SelectionChangedEventArgs : EventArgs
     {
+    }
+
+    public class RowDeletingEventArgs : EventArgs
+    {
+        public RowDeletingEventArgs(object row) { Row = row; }
+
+        public object Row { get; }
     }
 
     public interface IDisplayNameProvider
