@@ -10,23 +10,14 @@ using DevExpress.XtraNavBar;
 using VeldaLin.BaseLib;
 using VeldaLin.BaseLib.Singleton;
 using VeldaLin.Configuration;
-using VeldaLin.Data.Loan;
-using VeldaLin.Data.Mail;
-using VeldaLin.Data.Statistics;
-using VeldaLin.Data.Webserver;
 using VeldaLin.Data.XPO;
 using VeldaLin.Data.XPO.ISBN;
-using VeldaLin.Exceptions;
-using VeldaLin.Formats.Exporter;
 using VeldaLin.Formats.SearchProvider;
-using VeldaLin.Resources;
-using VeldaLin.Verwaltung.Ausleihen.BaseClasses;
-using VeldaLin.Verwaltung.Guis;
 using VeldaLin.Verwaltung.Historie.Ausleihe;
-using Settings = VeldaLin.Configuration.Settings;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Modules.Globals {
-    internal class Globals {
+    internal static class Globals {
         #region Fields
 
         /// <summary>
@@ -63,7 +54,6 @@ namespace VeldaLin.Modules.Globals {
 
         #endregion Fields
 
-        private Globals() { }
         
         /// <summary>
         /// Culture chosen in InitializeApplicationStack. It stays null until that runs, so threads
@@ -75,7 +65,7 @@ namespace VeldaLin.Modules.Globals {
         /// Set's the global culture information for the specified thread.
         /// </summary>
         /// <param name="t">Thread.</param>
-        internal static void SetThreadInformation(System.Threading.Thread t, System.Threading.ThreadPriority Priority, bool isBackgroundThread) {
+        internal static void SetThreadInformation(this System.Threading.Thread t, System.Threading.ThreadPriority Priority, bool isBackgroundThread) {
             // Threads started later do not inherit the culture set on the UI thread, so each one
             // must be given the global culture explicitly.
             t.CurrentCulture = Globals.GlobalCulture;
@@ -88,7 +78,7 @@ namespace VeldaLin.Modules.Globals {
         /// Set's the global culture information for the specified thread using its current priority and background thread configuration.
         /// </summary>
         /// <param name="t">Thread</param>
-        internal static void SetThreadInformation(System.Threading.Thread t) {
+        internal static void SetThreadInformation(this System.Threading.Thread t) {
             SetThreadInformation(t, t.Priority, t.IsBackground);
         }
 

@@ -8,10 +8,10 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 using VeldaLin.BaseLib.Controls.Dialogs;
-using VeldaLin.BaseLib.Security;
 using VeldaLin.BaseLib.Singleton;
 using VeldaLin.Data.XPO;
 using DevExpress.Xpo;
+using VeldaLin.BaseLib.Security;
 
 namespace VeldaLin.Settings.Container {
     // ReSharper disable InconsistentNaming

@@ -11,13 +11,10 @@ using DevExpress.Data.Filtering;
 using DevExpress.Data.Linq;
 using DevExpress.Xpo;
 using VeldaLin.BaseLib;
-using VeldaLin.BaseLib.Controls.ControlsHelper;
 using VeldaLin.BaseLib.Controls.Dialogs;
 using VeldaLin.BaseLib.Controls.Forms;
-using VeldaLin.BaseLib.Extensions;
 using VeldaLin.BaseLib.Helpers;
 using VeldaLin.BaseLib.Helpers.Ausleihe;
-using VeldaLin.BaseLib.Helpers.ExceptionHandling;
 using VeldaLin.BaseLib.Helpers.GridHelper;
 using VeldaLin.BaseLib.ImageTools;
 using VeldaLin.BaseLib.Layout;
@@ -25,15 +22,13 @@ using VeldaLin.BaseLib.Layout.Docking;
 using VeldaLin.Data.XPO;
 using VeldaLin.Formats;
 using VeldaLin.Formats.SearchProvider;
-using VeldaLin.Report;
-using VeldaLin.Report.ExportPrint;
-using VeldaLin.Setup.Suche;
 using VeldaLin.Verwaltung.Medien.Controls;
 using VeldaLin.Verwaltung.Medien.Helper;
 using VeldaLin.Web.Antolin;
 using Filter = VeldaLin.Dialoge.Filter;
 using SecurityRights = VeldaLin.BaseLib.Controls.SecurityRights;
 using GridHelper = VeldaLin.BaseLib.Layout.GridHelper.GridHelper;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Verwaltung.Medien.Dialoge {
     /// <summary>
@@ -46,6 +41,18 @@ namespace VeldaLin.Verwaltung.Medien.Dialoge {
         private readonly Image _vormerkungsImage = Symbole.Vormerkung;
         private string _initialIsbn = "";
         private AntolinCache _cache = null;
+        private const string ClassName = "BookEditDialog";
+        private const int FILE_ATTRIBUTE_DIRECTORY = 0x10;
+        private const int FILE_ATTRIBUTE_NORMAL = 0x80;
+        private dboBook _dataSource;
+        private Filter.Dialoge.frmComboBoxFilter _comboFilter;
+        private ImageLoader _imageLoader;
+        private bool _isLoadingImage;
+        private Image _tempCoverImage;
+        private Vintasoft.Twain.DeviceManager _twainManager;
+        private Vintasoft.Twain.Device _device;
+        private VeldaLin.BaseLib.Controls.waitControl ISBNWartedialog;
+        private bool DisableDataChangedEvent;
 
         #region constructor
 
