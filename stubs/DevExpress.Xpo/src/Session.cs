@@ -245,6 +245,7 @@ namespace DevExpress.Xpo {
             obj.ClearCollections();
             Register(ci, key, obj);
         }
+        public void Reload(object theObject, bool forceAggregatesReload) { Reload(theObject); }
         public void DropIdentityMap() { lock (identityMap) identityMap.Clear(); }
         #endregion
 
