@@ -21,5 +21,7 @@ namespace VeldaLin.ReportBase {
     // The names the main program (010) uses for the media filter.
     Medium = Medien,
     MedienReportFilterType = Medien,
+    // Blank forms, tied to no record.
+    Allgemein = Unbound,
   }
 }
