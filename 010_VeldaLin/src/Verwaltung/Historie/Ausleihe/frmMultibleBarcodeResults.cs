@@ -12,7 +12,7 @@ namespace VeldaLin.Modules.Barcode
     /// </summary>
     internal class frmMultibleBarcodeResults : VeldaLinBaseForm
     {
-        private readonly ListBox lstResults = new ListBox { Dock = DockStyle.Fill, SelectionMode = SelectionMode.MultiExtended, FormattingEnabled = true };
+        private readonly ListBox lstResults = new ListBox { Dock = DockStyle.Fill, SelectionMode = SelectionMode.MultiExtended };
 
         public frmMultibleBarcodeResults()
         {
@@ -27,24 +27,34 @@ namespace VeldaLin.Modules.Barcode
             Controls.Add(buttons);
             AcceptButton = cmdOk;
             CancelButton = cmdCancel;
-            lstResults.Format += (sender, e) =>
-            {
-                if (e.ListItem is dboBook book)
-                    e.Value = string.Format("Medium {0}: {1}", book.ID, book.Titel);
-                else if (e.ListItem is dboLeiher leiher)
-                    e.Value = string.Format("Leiher {0}: {1}", leiher.ID, leiher.CompleteName);
-            };
             lstResults.DoubleClick += (sender, e) => cmdOk.PerformClick();
         }
 
         public void AddObject(object obj)
         {
-            lstResults.Items.Add(obj);
+            lstResults.Items.Add(new Treffer { Objekt = obj });
         }
 
         public List<object> SelectedObjects
         {
-            get { return lstResults.SelectedItems.Cast<object>().ToList(); }
+            get { return lstResults.SelectedItems.Cast<Treffer>().Select(t => t.Objekt).ToList(); }
+        }
+
+        /// <summary>
+        /// A row of the list: the medium or borrower found, shown by kind, ID and name.
+        /// </summary>
+        private class Treffer
+        {
+            public object Objekt;
+
+            public override string ToString()
+            {
+                if (Objekt is dboBook book)
+                    return string.Format("Medium {0}: {1}", book.ID, book.Titel);
+                if (Objekt is dboLeiher leiher)
+                    return string.Format("Leiher {0}: {1}", leiher.ID, leiher.CompleteName);
+                return Objekt?.ToString();
+            }
         }
     }
 }
