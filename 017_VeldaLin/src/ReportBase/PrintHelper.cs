@@ -24,5 +24,7 @@ namespace VeldaLin.ReportBase {
     // The names the online search (010 Web/Suche) uses for a medium's label.
     BuchMedien = Medien,
     TextEingrenzen = Medien,
+    // Blank forms, tied to no record.
+    Allgemein = Unbound,
   }
 }
