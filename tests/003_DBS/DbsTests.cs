@@ -91,13 +91,14 @@ namespace VeldaLin.Tests.Dbs
                                 if (control.Name != null) values[control.Name] = (string)item.GetType().GetField("Text").GetValue(item);
                             }
                     }
-                    if (open != form) open.Close();
+                    // The preview, and the message of Mono's preview where no printer is set up.
+                    if (open is PrintPreviewDialog || open.GetType().Name == "MessageBoxForm") open.Close();
                 }
             };
             timer.Start();
             typeof(frmDBS).GetMethod("cmdCreate_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
             var end = DateTime.Now.AddSeconds(60);
-            while ((values == null || Application.OpenForms.Count > 1) && DateTime.Now < end) Application.DoEvents();
+            while ((values == null || Application.OpenForms.OfType<PrintPreviewDialog>().Any()) && DateTime.Now < end) Application.DoEvents();
             timer.Stop();
             Assert.NotNull(values);
             return values;
