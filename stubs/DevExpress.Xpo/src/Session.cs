@@ -91,6 +91,7 @@ namespace DevExpress.Xpo {
         public virtual void Delete() { Session.Delete(this); }
         public void Reload() { Session.Reload(this); }
     }
+    public class ObjectChangeEventArgs : EventArgs { }
     public abstract class XPLiteObject : XPBaseObject {
         protected XPLiteObject(Session session) : base(session) { }
         protected XPLiteObject() : base(Session.DefaultSession) { }
@@ -244,6 +245,7 @@ namespace DevExpress.Xpo {
             obj.ClearCollections();
             Register(ci, key, obj);
         }
+        public void Reload(object theObject, bool forceAggregatesReload) { Reload(theObject); }
         public void DropIdentityMap() { lock (identityMap) identityMap.Clear(); }
         #endregion
 
