@@ -4,8 +4,12 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.Xpo;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using VeldaLin.BaseLib.Controls.Dialogs;
+using VeldaLin.BaseLib.Controls.SecurityRights;
+using VeldaLin.BaseLib.Helpers.Licensing;
 using VeldaLin.BaseLib.ImageTools;
+using VeldaLin.BaseLib.Layout.Docking;
 
 namespace VeldaLin.BaseLib.Controls.Forms {
     /// <summary>
@@ -38,6 +42,8 @@ namespace VeldaLin.BaseLib.Controls.Forms {
         private string _helpKeyword;
         private bool _taskHistoryMarked;
         private readonly List<VeldaLinBaseForm> _editDialogs = new List<VeldaLinBaseForm>();
+        private readonly List<GridLayoutSaveCache> _gridLayouts = new List<GridLayoutSaveCache>();
+        private Session _sessionObject;
 
         public VeldaLinBaseForm() {
             SafeInvokeContext = new SafeInvoker(this);
@@ -72,6 +78,27 @@ namespace VeldaLin.BaseLib.Controls.Forms {
         /// </summary>
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public Session DataSession { get; set; }
+
+        /// <summary>
+        /// A session of the form's own, created on first use and disposed with the form.
+        /// </summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Session SessionObject {
+            get { return _sessionObject ?? (_sessionObject = new Session()); }
+            set { _sessionObject = value; }
+        }
+
+        /// <summary>
+        /// The installation runs the Lite edition.
+        /// </summary>
+        [Browsable(false)]
+        public bool IsLite => SecurityRightsManager.LicenseType == licenseTypes.Lite || SecurityRightsManager.LicenseType == licenseTypes.FreeLite;
+
+        /// <summary>
+        /// The installation holds no licence and runs as trial.
+        /// </summary>
+        [Browsable(false)]
+        public bool IsEvaluation => LicenseFactory.BaseLicense.LicenseState != LicenseStateEnum.Licensed;
 
         [Browsable(false)]
         public bool IsWorkInProgress { get; private set; }
@@ -155,6 +182,17 @@ namespace VeldaLin.BaseLib.Controls.Forms {
                     _validData = value;
                     ValidDataStateChanged?.Invoke(this, new ValidDataChangedEventArgs { NewState = value });
                 }
+            }
+        }
+
+        /// <summary>
+        /// The grid's layout is restored now (per user, under layoutName) and saved when the form
+        /// closes, unless DoNotTrackLayoutChanges is set.
+        /// </summary>
+        public void AddLayoutCache(GridView gridView, string layoutName) {
+            _gridLayouts.Add(new GridLayoutSaveCache { SavingGridName = layoutName, SavingGridView = gridView });
+            if (!DoNotTrackLayoutChanges) {
+                DockLayoutHelper.RestoreGridLayout(Singleton.Manager.UserId, layoutName, gridView);
             }
         }
 
@@ -317,6 +355,11 @@ namespace VeldaLin.BaseLib.Controls.Forms {
             if (!e.Cancel) {
                 BeforeFormClosing?.Invoke(this, e);
             }
+            if (!e.Cancel && !DoNotTrackLayoutChanges) {
+                foreach (var layout in _gridLayouts) {
+                    DockLayoutHelper.SaveGridLayout(Singleton.Manager.UserId, layout.SavingGridName, layout.SavingGridView);
+                }
+            }
             if (!e.Cancel) {
                 foreach (var dialog in _editDialogs.ToArray()) {
                     dialog.Close();
@@ -337,6 +380,7 @@ namespace VeldaLin.BaseLib.Controls.Forms {
                     DataSession.Dispose();
                     SessionDisposed = true;
                 }
+                _sessionObject?.Dispose();
             }
             base.Dispose(disposing);
             if (disposing && CollectGarbageAfterDispose) {

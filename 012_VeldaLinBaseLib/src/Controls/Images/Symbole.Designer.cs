@@ -93,10 +93,10 @@ namespace VeldaLin.BaseLib.Controls.Images {
             }
         }
 
-        public static System.Drawing.Bitmap VeldaLin {
+        public static System.Drawing.Icon VeldaLin {
             get {
                 object obj = ResourceManager.GetObject("VeldaLin", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return ((System.Drawing.Icon)(obj));
             }
         }
 

@@ -12,6 +12,16 @@ namespace VeldaLin.BaseLib.Controls.SecurityRights
         Ultimate = 4,
         Trial = 5,
         FreeLite = 6,
-        webOPAC = 7
+        webOPAC = 7,
+
+        // The forms name the licence a control needs in many words: each stands for the edition
+        // it means; words for "no licence needed" stand for None.
+        noneLicense = None, NOTSET = None, Always = None, LIZENZ_FREI = None,
+        Light = Lite, LicTypeSchulTiny = Lite,
+        Basic = Workstation, Base = Workstation, Standard = Workstation, SingleUser = Workstation,
+        Einzelplatz_Server_und_Client = Workstation, LicTypeSchulBasic = Workstation, EDUCATION = Workstation,
+        Professional = Network, Professionell = Network, Verwaltung = Network, Leihsystem = Network,
+        OfflineInventar = Network,
+        full = Ultimate, Alvimex = Ultimate, VollBetrieb = Ultimate
     }
 }
