@@ -21,6 +21,12 @@ namespace VeldaLin.BaseLib.Controls
         LeiherPrefilter = 13,
         AutorenPrefilter = 14,
         VerlagePrefilter = 15,
-        MedienPrefilter = 16
+        MedienPrefilter = 16,
+
+        // The forms name the members in many words: each stands for the member it means.
+        User = Leiher, Activity = Historie, Stichworth = Stichwort,
+        Mediengruppe = MedienPrefilter, ViewMedienAlphabet = MedienPrefilter, MedienExemplar = BereichPrefilter,
+        Leihergruppe = LeiherPrefilter, ViewLeiher = LeiherPrefilter, Autorengruppe = AutorenPrefilter,
+        AutorenEbene = AutorenPrefilter, Verlaggruppe = VerlagePrefilter, VerlageEbene = VerlagePrefilter
     }
 }

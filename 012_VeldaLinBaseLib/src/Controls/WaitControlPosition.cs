@@ -6,6 +6,9 @@ namespace VeldaLin.BaseLib.Controls
     public enum WaitControlPosition
     {
         Middle = 0,
-        RightBottom = 1
+        RightBottom = 1,
+
+        // The forms name the members in many words: each stands for the member it means.
+        Center = Middle, CenterIn = Middle
     }
 }

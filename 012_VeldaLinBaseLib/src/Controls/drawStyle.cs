@@ -9,6 +9,9 @@ namespace VeldaLin.BaseLib.Controls
         CorkBord = 1,
         Wood2 = 2,
         Wood3 = 3,
-        MetalLatif = 4
+        MetalLatif = 4,
+
+        // The forms name the members in many words: each stands for the member it means.
+        Wood1 = BasicWood, Cork = CorkBord
     }
 }

@@ -6,6 +6,13 @@ namespace VeldaLin.BaseLib.ErrorHandling
     public enum ErrorHandlingResult
     {
         Cancel = 0,
-        ReloadRecord = 1
+        ReloadRecord = 1,
+
+        // The forms name the members in many words: each stands for the member it means.
+        Abort = Cancel, Retry = ReloadRecord, Reload = ReloadRecord, SessionResetRequired = ReloadRecord,
+        DatabaseObjectDeleted = ReloadRecord,
+
+        /// <summary>A result the handler does not give.</summary>
+        Ignore = 2
     }
 }

@@ -37,7 +37,7 @@ namespace VeldaLin.BaseLib.Helpers {
         }
 
         public Int32 MahnstufeZuMahnen { set; get; } = 0;
-        public MahnungErinnerungType Typ { set; get; } = MahnungErinnerungType.RückgabeErinnerung;
+        public MahnungErinnerungType Typ { set; get; } = MahnungErinnerungType.Erinnerung;
 
         /// <summary>
         /// Counts the entries added through MahnHistorieHinzufügen; 0 when none were added.

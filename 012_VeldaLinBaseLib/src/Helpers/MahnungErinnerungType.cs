@@ -7,6 +7,9 @@ namespace VeldaLin.BaseLib.Helpers
     {
         Mahnung = 0,
         RückgabeErinnerung = 1,
-        Vormerkung = 2
+        Vormerkung = 2,
+
+        // The forms name the members in many words: each stands for the member it means.
+        Erinnerung = RückgabeErinnerung
     }
 }

@@ -21,9 +21,14 @@ namespace VeldaLin.BaseLib.Modules
 
         public DateTime Zeitpunkt { get; set; }
 
-        public static void AddTask(string taskName)
+        /// <summary>
+        /// Shows the task again (double click in the list).
+        /// </summary>
+        public Action taskHistoryExecution;
+
+        public static void AddTask(string taskName, Action execution)
         {
-            TaskHistories.Add(new TaskHistory { TaskName = taskName, Zeitpunkt = DateTime.Now });
+            TaskHistories.Add(new TaskHistory { TaskName = taskName, Zeitpunkt = DateTime.Now, taskHistoryExecution = execution });
             RefreshTaskHistory?.Invoke();
         }
     }

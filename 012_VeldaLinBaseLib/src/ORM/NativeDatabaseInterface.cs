@@ -78,6 +78,36 @@ namespace VeldaLin.BaseLib.ORM
         }
 
         /// <summary>
+        /// The field of the current row as a number; 0 for a database null.
+        /// </summary>
+        public int getIntFieldFromReader(string fieldName)
+        {
+            object value = _reader[fieldName];
+            return value == null || value == DBNull.Value ? 0 : Convert.ToInt32(value);
+        }
+
+        /// <summary>
+        /// Closes the open reader, so the connection can run the next statement.
+        /// </summary>
+        public void closeDataReader()
+        {
+            _reader?.Dispose();
+            _reader = null;
+        }
+
+        /// <summary>
+        /// Runs a statement that returns no rows; gives the number of rows it changed.
+        /// </summary>
+        public int executeSql(string sql)
+        {
+            using (DbCommand command = Connection.CreateCommand())
+            {
+                command.CommandText = sql;
+                return command.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
         /// The first field of the first row as a number; 0 when the query gives no row or null.
         /// </summary>
         public int getScalarInt(string sql)

@@ -9,6 +9,10 @@ namespace VeldaLin.BaseLib.Vorlagen
         PrintMode = 0,
         DesignMode = 1,
         PreviewMode = 2,
-        ExportPdf = 3
+        ExportPdf = 3,
+
+        // The forms name the members in many words: each stands for the member it means.
+        asdirectToPrinter = PrintMode, USE_DIALOG = PrintMode, PrintPreview = PreviewMode, Vorschau = PreviewMode,
+        DesignerPreview = DesignMode
     }
 }

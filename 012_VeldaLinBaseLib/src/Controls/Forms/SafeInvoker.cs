@@ -36,6 +36,22 @@ namespace VeldaLin.BaseLib.Controls.Forms {
         }
 
         /// <summary>
+        /// Runs the delegate on the control's thread and waits until it has finished; does
+        /// nothing once the window is closed.
+        /// </summary>
+        public void EndExecuteThreadSafe(Delegate method) {
+            try {
+                if(this._controlToInvoke.InvokeRequired) {
+                    this._controlToInvoke.Invoke(method);
+                } else {
+                    method.DynamicInvoke(null);
+                }
+            } catch {
+                Manager.LogDebug(nameof(SafeInvoker),nameof(EndExecuteThreadSafe),"EndExecuteThreadSafe failed, window already closed");
+            }
+        }
+
+        /// <summary>
         /// Queues the call asynchronously from other threads, but runs it inline when already on
         /// the interface thread; only parameterless delegates fit DynamicInvoke(null).
         /// </summary>

@@ -9,6 +9,12 @@ namespace VeldaLin.BaseLib.Controls.Forms
         EnterKeyPressed = 1,
         TabKeyPressed = 2,
         TimerTicked = 3,
-        Code = 4
+        Code = 4,
+
+        // The forms name the members in many words: each stands for the member it means.
+        EnterKey = EnterKeyPressed, TabKey = TabKeyPressed, Timer = TimerTicked,
+        LOST_FOCUS = TextBoxLeft, UserLeave = TextBoxLeft, Validating = TextBoxLeft, ValidatingToolTip = TextBoxLeft,
+        ValueChanged = TimerTicked, UserInput = TimerTicked,
+        ActiveChange = Code, FormLoad = Code, ProgramClose = Code, OK_BUTTON = Code, SAVE_BUTTON = Code, SaveButtonCreate = Code
     }
 }

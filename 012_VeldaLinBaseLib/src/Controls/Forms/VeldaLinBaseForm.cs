@@ -269,7 +269,12 @@ namespace VeldaLin.BaseLib.Controls.Forms {
             // The first save of a record is listed once in the task history of the day.
             if (!_taskHistoryMarked) {
                 _taskHistoryMarked = true;
-                Modules.TaskHistory.AddTask(Text);
+                Modules.TaskHistory.AddTask(Text, () => {
+                    if (!IsDisposed) {
+                        Show();
+                        Activate();
+                    }
+                });
             }
             RecordSaved?.Invoke(this, EventArgs.Empty);
         }

@@ -12,6 +12,9 @@ namespace VeldaLin.BaseLib.Controls.Taskbar
         Indeterminate = 1,
         Normal = 2,
         Error = 4,
-        Paused = 8
+        Paused = 8,
+
+        // The forms name the members in many words: each stands for the member it means.
+        NoProgress = None
     }
 }

@@ -70,12 +70,12 @@ namespace VeldaLin.BaseLib.Controls.TextBox
             // current before focus moves.
             if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Tab)
             {
-                if (this.ValidationMethod == AutoCheckTextBoxValidationMethod.Event)
+                if (this.ValidationMethod == AutoCheckTextBoxValidationMethod.Custom)
                 {
 
                     // A handled custom event has set the icon itself; if it is unhandled, the
                     // built-in checks below still run.
-                    if (this.ValidationEvent((e.KeyCode == Keys.Enter ? ValidationSource.EnterKeyPressed : e.KeyCode == Keys.Tab ? ValidationSource.TabKeyPressed : ValidationSource.Code)))
+                    if (this.ValidationEvent((e.KeyCode == Keys.Enter ? ValidationSource.EnterKey : e.KeyCode == Keys.Tab ? ValidationSource.TabKey : ValidationSource.Code)))
                     {
                         return;
                     }
@@ -183,7 +183,7 @@ namespace VeldaLin.BaseLib.Controls.TextBox
             {
                 switch (this.validationMethod)
                 {
-                    case AutoCheckTextBoxValidationMethod.Event:
+                    case AutoCheckTextBoxValidationMethod.Custom:
                         this.ValidationEvent(ValidationSource.Code);
                         // For a required Custom field, a non-null Tag is what counts as valid
                         // input, e.g. an id set by the handler after a lookup.
@@ -326,7 +326,7 @@ namespace VeldaLin.BaseLib.Controls.TextBox
 
             // Editing the text of a Custom box discards the previously resolved object, so Tag has
             // to be set again by the handler.
-            if (this.ValidationMethod == AutoCheckTextBoxValidationMethod.Event && this.Tag != null)
+            if (this.ValidationMethod == AutoCheckTextBoxValidationMethod.Custom && this.Tag != null)
             {
                 this.Tag = null;
             }
@@ -446,7 +446,7 @@ namespace VeldaLin.BaseLib.Controls.TextBox
             }
 
 
-            if (this.ValidationMethod == AutoCheckTextBoxValidationMethod.Event)
+            if (this.ValidationMethod == AutoCheckTextBoxValidationMethod.Custom)
             {
                 if (this.ValidationEvent(ValidationSource.TimerTicked, force))
                 {

@@ -11,6 +11,11 @@ namespace VeldaLin.BaseLib.Controls.TextBox
         AutoIsbnValidator = 3,
         AutoDoiValidator = 4,
         AutoIBANValidator = 5,
-        None = 6
+        None = 6,
+
+        // The forms name the members in many words: each stands for the member it means.
+        Custom = Event, Isbn = AutoIsbnValidator, MathCheckIsbn = AutoIsbnValidator,
+        Default = None, Anything = None, AlphaNumericInput = None, RegEx = None, IsbnMethodDisabled = None,
+        Textbox_AlwaysValid = None, Textbox_NotEmpty = None
     }
 }

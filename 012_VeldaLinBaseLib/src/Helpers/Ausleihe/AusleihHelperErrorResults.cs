@@ -25,6 +25,17 @@ namespace VeldaLin.BaseLib.Helpers.Ausleihe
         FehlerMedienAllgemein = 16,
         FehlerStandortNichtErlaubt = 17,
         FehlerDatenschutz = 18,
-        HinweisAusleiheLeiher = 19
+        HinweisAusleiheLeiher = 19,
+
+        // The forms name the members in many words: each stands for the member it means.
+        OK = None, Ok = None, NoError = None, ValidEinverstaendnis = None,
+        LeiherGesperrt = FehlerLeiherGesperrt, LeiherGesperrtVonBis = FehlerLeiherGesperrt, ERROR_SPERRE = FehlerLeiherGesperrt,
+        OverlappingVormerkung = FehlerMediumBereitsVorgemerkt, VormerkungUeberschneidet = FehlerMediumBereitsVorgemerkt,
+        VormerkungUeberschneidung = FehlerMediumBereitsVorgemerkt, MedienVorgemerkt = FehlerMediumBereitsVorgemerkt,
+        LeiherVorgemerkt = WarnungMediumBereitsVorgemerkt, VormerkungNichtErwünscht = WarnungMediumBereitsVorgemerkt,
+        AlreadyVerliehen = FehlerMediumBereitsVerliehen, MediumIstBereitsVerliehen = FehlerMediumBereitsVerliehen,
+        NoLeiherSelected = FehlerLeiherAllgemein, NoLeiherFound = FehlerLeiherAllgemein,
+        HinweisLeiher = HinweisAusleiheLeiher, LeiherAusleihHinweis = HinweisAusleiheLeiher,
+        ErrorVormerkungVonNachBis = FehlerAusleihStartNachEnde
     }
 }

@@ -6,6 +6,9 @@ namespace VeldaLin.BaseLib.Helpers.Ausleihe
     public enum AusleiheResultCode
     {
         None = 0,
-        VerlängerungNichtMöglich = 1
+        VerlängerungNichtMöglich = 1,
+
+        // The forms name the members in many words: each stands for the member it means.
+        Max_Verlängerungen_überschritten = VerlängerungNichtMöglich, AusleihDauerNichtVerfuegbar = VerlängerungNichtMöglich
     }
 }
