@@ -41,7 +41,10 @@ namespace VeldaLin.Data.XPO
     public enum BenutzerKontoTyp
     {
         LocalUser,
-        LDAPUser
+        LDAPUser,
+
+        // The forms name the local account in German.
+        Lokal = LocalUser
     }
 
     /// <summary>
@@ -102,7 +105,10 @@ namespace VeldaLin.Data.XPO.Klassen
     {
         Brief,
         EMail,
-        SMS
+        SMS,
+
+        // The forms also write it Email.
+        Email = EMail
     }
 }
 
@@ -117,7 +123,13 @@ namespace VeldaLin.Data.XPO.ISBN
         ISBN10,
         ISBN13,
         ISSN,
-        UPCA
+        UPCA,
+        ASIN,
+        DOI,
+
+        // The forms name some kinds in other words: each stands for the kind it means.
+        INVALID = Invalid, None = Invalid, NoIsbnNumber = Invalid, NotDefined = Invalid,
+        Isbn10 = ISBN10, Isbn13 = ISBN13
     }
 
     /// <summary>
@@ -127,7 +139,13 @@ namespace VeldaLin.Data.XPO.ISBN
     {
         Unchanged,
         IsbnWithoutMinus,
-        IsbnWithMinus
+        IsbnWithMinus,
+        // ISBN-13 without hyphens: an ISBN-10 is converted to it.
+        Isbn13,
+
+        // The forms name the forms in other words: each stands for the form it means.
+        CompactIsbn = IsbnWithoutMinus, Isbn13Without = IsbnWithoutMinus,
+        GS1Isbn = IsbnWithMinus, Isbn13With = IsbnWithMinus
     }
 }
 

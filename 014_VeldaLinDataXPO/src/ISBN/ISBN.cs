@@ -59,6 +59,11 @@ namespace VeldaLin.Data.XPO.ISBN
                         result = NormalizeIsbn(isbn);
                         break;
                     }
+                case IsbnFormatType.Isbn13:
+                    {
+                        result = CheckISBNType(isbn) == IsbnCodeType.ISBN10 ? ISBN10.IsbnToEan13(isbn, IsbnFormatType.IsbnWithoutMinus) : NormalizeIsbn(isbn);
+                        break;
+                    }
                 case IsbnFormatType.IsbnWithMinus:
                     {
                         switch(CheckISBNType(isbn))

@@ -23,7 +23,7 @@ namespace DevExpress.Xpo {
         public SortProperty(string propertyName, SortingDirection direction) : this(new OperandProperty(propertyName.Trim('[', ']')), direction) { }
         public SortProperty(CriteriaOperator property, SortingDirection direction) { Property = property; Direction = direction; }
         public CriteriaOperator Property { get; set; }
-        public string PropertyName => (Property as OperandProperty)?.PropertyName;
+        public string PropertyName { get { return (Property as OperandProperty)?.PropertyName; } set { Property = new OperandProperty(value); } }
         public SortingDirection Direction { get; set; }
     }
 

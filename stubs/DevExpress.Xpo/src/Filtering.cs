@@ -41,6 +41,8 @@ namespace DevExpress.Data.Filtering {
         public static CriteriaOperator operator &(CriteriaOperator left, CriteriaOperator right) { return And(left, right); }
         public static CriteriaOperator operator |(CriteriaOperator left, CriteriaOperator right) { return Or(left, right); }
         public static CriteriaOperator operator !(CriteriaOperator operand) { return new UnaryOperator(UnaryOperatorType.Not, operand); }
+        /// <summary>A string used as an operand is its value.</summary>
+        public static implicit operator CriteriaOperator(string value) { return new OperandValue(value); }
         public override string ToString() { return CriteriaText.Write(this); }
         internal static CriteriaOperator FromObject(object value) { return value as CriteriaOperator ?? new OperandValue(value); }
     }
@@ -67,6 +69,8 @@ namespace DevExpress.Data.Filtering {
         public BinaryOperator(CriteriaOperator leftOperand, CriteriaOperator rightOperand, BinaryOperatorType type = BinaryOperatorType.Equal) {
             LeftOperand = leftOperand; RightOperand = rightOperand; OperatorType = type;
         }
+        public BinaryOperator(string propertyName, string value, BinaryOperatorType type = BinaryOperatorType.Equal) : this(propertyName, (object)value, type) { }
+        public BinaryOperator(string propertyName, CriteriaOperator value, BinaryOperatorType type = BinaryOperatorType.Equal) : this(propertyName, (object)value, type) { }
         public BinaryOperator(string propertyName, object value, BinaryOperatorType type = BinaryOperatorType.Equal)
             : this(new OperandProperty(propertyName), FromObject(value), type) { }
         public CriteriaOperator LeftOperand { get; set; }

@@ -1,14 +1,22 @@
 // Stand-in for the parts of the DevExpress XtraTab control that use the editors stand-in: the
-// tab header switch (hidden headers leave only the selected page's area) and page super tips.
+// tab header switch (hidden headers leave only the selected page's area), page super tips and the
+// appearance of the control and its pages (kept as set).
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
 
 namespace DevExpress.XtraTab
 {
+    public class PageAppearance
+    {
+        public AppearanceObject PageClient { get; } = new AppearanceObject();
+    }
+
     public partial class XtraTabPage
     {
         SuperToolTip _superTip;
+
+        public PageAppearance Appearance { get; } = new PageAppearance();
 
         public SuperToolTip SuperTip
         {
@@ -21,6 +29,8 @@ namespace DevExpress.XtraTab
     {
         DefaultBoolean _showTabHeader = DefaultBoolean.Default;
 
+        public new AppearanceObject Appearance { get; } = new AppearanceObject();
+
         public DefaultBoolean ShowTabHeader
         {
             get { return _showTabHeader; }
@@ -28,7 +38,7 @@ namespace DevExpress.XtraTab
             {
                 _showTabHeader = value;
                 bool hide = value == DefaultBoolean.False;
-                Appearance = hide ? TabAppearance.FlatButtons : TabAppearance.Normal;
+                base.Appearance = hide ? TabAppearance.FlatButtons : TabAppearance.Normal;
                 SizeMode = hide ? TabSizeMode.Fixed : TabSizeMode.Normal;
                 ItemSize = hide ? new Size(0, 1) : new Size(0, 0);
             }

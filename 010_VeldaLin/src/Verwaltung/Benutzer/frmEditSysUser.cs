@@ -14,6 +14,7 @@ using VeldaLin.BaseLib.Controls.TextBox;
 using VeldaLin.BaseLib.ErrorHandling;
 using VeldaLin.Configuration;
 using VeldaLin.Data.XPO;
+using SecurityCategoryRights = VeldaLin.Data.XPO.SecurityUserRight;
 // ReSharper disable InconsistentNaming
 // ReSharper disable ArrangeThisQualifier
 // ReSharper disable LoopCanBeConvertedToQuery

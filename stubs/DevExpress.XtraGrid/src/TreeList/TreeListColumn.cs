@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraTreeList.Columns: TreeListColumn (a field the tree shows, with its
-// caption, visibility, order, width, sort order and editor) and the column collection of a tree.
+// caption, visibility, order, width, sort order, editor and column options) and the column collection of a tree.
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
@@ -27,6 +27,7 @@ namespace DevExpress.XtraTreeList.Columns
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
+        public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         internal TreeList TreeList { get; set; }
 
         public bool Visible

@@ -895,6 +895,503 @@ namespace VeldaLin.Verwaltung.Medien.Dialoge
             this.colExemplarTitel.Name = "colExemplarTitel";
         }
 
+        /// <summary>
+        /// Last part of the control setup: the copy and volume columns, the volume, file and loan
+        /// count tabs, the image menu, the header and the form itself; then every component that
+        /// InitializeComponent suspended is resumed.
+        /// </summary>
+        private void InitializeComponentPart5()
+        {
+            this.colExemplarTitel.Visible = true;
+            this.colExemplarTitel.VisibleIndex = 0;
+            this.colExemplarTitel.Width = 180;
+            // 
+            // colExemplarUntertitel
+            // 
+            this.colExemplarUntertitel.FieldName = "Untertitel";
+            this.colExemplarUntertitel.Name = "colExemplarUntertitel";
+            this.colExemplarUntertitel.Visible = true;
+            this.colExemplarUntertitel.VisibleIndex = 1;
+            this.colExemplarUntertitel.Width = 120;
+            // 
+            // colExemplarVerliehen
+            // 
+            this.colExemplarVerliehen.ColumnEdit = this.repositoryItemCheckEdit1;
+            this.colExemplarVerliehen.FieldName = "Verliehen";
+            this.colExemplarVerliehen.Name = "colExemplarVerliehen";
+            this.colExemplarVerliehen.Visible = true;
+            this.colExemplarVerliehen.VisibleIndex = 2;
+            this.colExemplarVerliehen.Width = 60;
+            // 
+            // repositoryItemCheckEdit1
+            // 
+            this.repositoryItemCheckEdit1.AutoHeight = false;
+            this.repositoryItemCheckEdit1.Name = "repositoryItemCheckEdit1";
+            // 
+            // colExemplarVorgemerkt
+            // 
+            this.colExemplarVorgemerkt.ColumnEdit = this.repositoryItemCheckEdit1;
+            this.colExemplarVorgemerkt.FieldName = "Vorgemerkt";
+            this.colExemplarVorgemerkt.Name = "colExemplarVorgemerkt";
+            this.colExemplarVorgemerkt.Visible = true;
+            this.colExemplarVorgemerkt.VisibleIndex = 3;
+            this.colExemplarVorgemerkt.Width = 60;
+            // 
+            // colExemplarISBN
+            // 
+            this.colExemplarISBN.FieldName = "ISBN";
+            this.colExemplarISBN.Name = "colExemplarISBN";
+            this.colExemplarISBN.Visible = true;
+            this.colExemplarISBN.VisibleIndex = 4;
+            // 
+            // colExemplarISBN13
+            // 
+            this.colExemplarISBN13.FieldName = "ISBN13";
+            this.colExemplarISBN13.Name = "colExemplarISBN13";
+            this.colExemplarISBN13.Visible = true;
+            this.colExemplarISBN13.VisibleIndex = 5;
+            // 
+            // colExemplarStandort
+            // 
+            this.colExemplarStandort.Caption = "Standort";
+            this.colExemplarStandort.FieldName = "Standort.Name";
+            this.colExemplarStandort.Name = "colExemplarStandort";
+            this.colExemplarStandort.Visible = true;
+            this.colExemplarStandort.VisibleIndex = 6;
+            // 
+            // colExemplarSignatur
+            // 
+            this.colExemplarSignatur.FieldName = "Signatur";
+            this.colExemplarSignatur.Name = "colExemplarSignatur";
+            this.colExemplarSignatur.Visible = true;
+            this.colExemplarSignatur.VisibleIndex = 7;
+            // 
+            // colExemplarBenutzerbarcode
+            // 
+            this.colExemplarBenutzerbarcode.Caption = "Barcode";
+            this.colExemplarBenutzerbarcode.FieldName = "Benutzerbarcode";
+            this.colExemplarBenutzerbarcode.Name = "colExemplarBenutzerbarcode";
+            this.colExemplarBenutzerbarcode.Visible = true;
+            this.colExemplarBenutzerbarcode.VisibleIndex = 8;
+            // 
+            // colExemplarID
+            // 
+            this.colExemplarID.FieldName = "ID";
+            this.colExemplarID.Name = "colExemplarID";
+            this.colExemplarID.Visible = true;
+            this.colExemplarID.VisibleIndex = 9;
+            this.colExemplarID.Width = 50;
+            // 
+            // colVerfügbar
+            // 
+            this.colVerfügbar.FieldName = "Verfügbar";
+            this.colVerfügbar.GroupIndex = 0;
+            this.colVerfügbar.Name = "colVerfügbar";
+            // 
+            // tabReihe
+            // 
+            this.securityMenuExtender1.SetBaseControlRequiredLicenseRight(this.tabReihe, VeldaLin.BaseLib.Controls.SecurityRights.licenseTypes.full);
+            this.securityMenuExtender1.SetBaseControlSecurityRightsCategory(this.tabReihe, VeldaLin.Data.XPO.SecurityRightsCategory.book);
+            this.tabReihe.Controls.Add(this.gridControlBuchbaender);
+            this.tabReihe.ImageOptions.Image = Symbole.BooksBrown;
+            this.tabReihe.Name = "tabReihe";
+            this.realPosition1.SetRestoreLocation(this.tabReihe, false);
+            this.tabReihe.Size = new System.Drawing.Size(583, 371);
+            this.tabReihe.Tag = "Buchbände";
+            // 
+            // gridControlBuchbaender
+            // 
+            this.securityMenuExtender1.SetBaseControlRequiredLicenseRight(this.gridControlBuchbaender, VeldaLin.BaseLib.Controls.SecurityRights.licenseTypes.full);
+            this.securityMenuExtender1.SetBaseControlSecurityRightsCategory(this.gridControlBuchbaender, VeldaLin.Data.XPO.SecurityRightsCategory.book);
+            this.gridControlBuchbaender.Cursor = System.Windows.Forms.Cursors.Default;
+            this.gridControlBuchbaender.DataSource = this.buchbandCollection;
+            this.gridControlBuchbaender.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridControlBuchbaender.Location = new System.Drawing.Point(0, 0);
+            this.gridControlBuchbaender.MainView = this.gridBuchbaender;
+            this.gridControlBuchbaender.MenuManager = this.barManager1;
+            this.gridControlBuchbaender.Name = "gridControlBuchbaender";
+            this.gridControlBuchbaender.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.repositoryItemCheckEdit2});
+            this.realPosition1.SetRestoreLocation(this.gridControlBuchbaender, false);
+            this.gridControlBuchbaender.Size = new System.Drawing.Size(583, 371);
+            this.gridControlBuchbaender.TabIndex = 0;
+            this.gridControlBuchbaender.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gridBuchbaender});
+            // 
+            // buchbandCollection
+            // 
+            this.buchbandCollection.DefaultSorting = "Titel;Untertitel";
+            this.buchbandCollection.DisplayableProperties = "Titel;Untertitel;Verliehen;Vorgemerkt;ISBN;ISBN13;Standort.Name;Signatur;Benutzerbarcode;ID";
+            this.buchbandCollection.ObjectType = typeof(VeldaLin.Data.XPO.dboBook);
+            this.buchbandCollection.Session = this.sessionBuchband;
+            // 
+            // sessionBuchband
+            // 
+            this.sessionBuchband.IsObjectModifiedOnNonPersistentPropertyChange = null;
+            this.sessionBuchband.TrackPropertiesModifications = false;
+            // 
+            // gridBuchbaender
+            // 
+            this.gridBuchbaender.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.gridColumn6,
+            this.gridColumn7,
+            this.gridColumn8,
+            this.gridColumn9,
+            this.gridColumn10,
+            this.gridColumn11,
+            this.gridColumn12,
+            this.gridColumn13,
+            this.gridColumn14,
+            this.colBuchbandID});
+            this.gridBuchbaender.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFullFocus;
+            this.gridBuchbaender.GridControl = this.gridControlBuchbaender;
+            this.gridBuchbaender.Name = "gridBuchbaender";
+            this.gridBuchbaender.OptionsBehavior.Editable = false;
+            this.gridBuchbaender.OptionsDetail.EnableMasterViewMode = false;
+            this.gridBuchbaender.OptionsLayout.StoreAppearance = true;
+            this.gridBuchbaender.OptionsView.ShowIndicator = false;
+            this.gridBuchbaender.RowStyle += new DevExpress.XtraGrid.Views.Grid.RowStyleEventHandler(this.gridExemplare_RowStyle);
+            this.gridBuchbaender.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.GridView_PopupMenuShowing);
+            this.gridBuchbaender.CustomUnboundColumnData += new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler(this.gridHistory_CustomUnboundColumnData);
+            this.gridBuchbaender.DoubleClick += new System.EventHandler(this.GridView_DoubleClick);
+            // 
+            // gridColumn6
+            // 
+            this.gridColumn6.FieldName = "Titel";
+            this.gridColumn6.Name = "gridColumn6";
+            this.gridColumn6.Visible = true;
+            this.gridColumn6.VisibleIndex = 0;
+            this.gridColumn6.Width = 180;
+            // 
+            // gridColumn7
+            // 
+            this.gridColumn7.FieldName = "Untertitel";
+            this.gridColumn7.Name = "gridColumn7";
+            this.gridColumn7.Visible = true;
+            this.gridColumn7.VisibleIndex = 1;
+            this.gridColumn7.Width = 120;
+            // 
+            // gridColumn8
+            // 
+            this.gridColumn8.ColumnEdit = this.repositoryItemCheckEdit2;
+            this.gridColumn8.FieldName = "Verliehen";
+            this.gridColumn8.Name = "gridColumn8";
+            this.gridColumn8.Visible = true;
+            this.gridColumn8.VisibleIndex = 2;
+            this.gridColumn8.Width = 60;
+            // 
+            // repositoryItemCheckEdit2
+            // 
+            this.repositoryItemCheckEdit2.AutoHeight = false;
+            this.repositoryItemCheckEdit2.Name = "repositoryItemCheckEdit2";
+            // 
+            // gridColumn9
+            // 
+            this.gridColumn9.ColumnEdit = this.repositoryItemCheckEdit2;
+            this.gridColumn9.FieldName = "Vorgemerkt";
+            this.gridColumn9.Name = "gridColumn9";
+            this.gridColumn9.Visible = true;
+            this.gridColumn9.VisibleIndex = 3;
+            this.gridColumn9.Width = 60;
+            // 
+            // gridColumn10
+            // 
+            this.gridColumn10.FieldName = "ISBN";
+            this.gridColumn10.Name = "gridColumn10";
+            this.gridColumn10.Visible = true;
+            this.gridColumn10.VisibleIndex = 4;
+            // 
+            // gridColumn11
+            // 
+            this.gridColumn11.FieldName = "ISBN13";
+            this.gridColumn11.Name = "gridColumn11";
+            this.gridColumn11.Visible = true;
+            this.gridColumn11.VisibleIndex = 5;
+            // 
+            // gridColumn12
+            // 
+            this.gridColumn12.Caption = "Standort";
+            this.gridColumn12.FieldName = "Standort.Name";
+            this.gridColumn12.Name = "gridColumn12";
+            this.gridColumn12.Visible = true;
+            this.gridColumn12.VisibleIndex = 6;
+            // 
+            // gridColumn13
+            // 
+            this.gridColumn13.FieldName = "Signatur";
+            this.gridColumn13.Name = "gridColumn13";
+            this.gridColumn13.Visible = true;
+            this.gridColumn13.VisibleIndex = 7;
+            // 
+            // gridColumn14
+            // 
+            this.gridColumn14.Caption = "Barcode";
+            this.gridColumn14.FieldName = "Benutzerbarcode";
+            this.gridColumn14.Name = "gridColumn14";
+            this.gridColumn14.Visible = true;
+            this.gridColumn14.VisibleIndex = 8;
+            // 
+            // colBuchbandID
+            // 
+            this.colBuchbandID.FieldName = "ID";
+            this.colBuchbandID.Name = "colBuchbandID";
+            this.colBuchbandID.Visible = true;
+            this.colBuchbandID.VisibleIndex = 9;
+            this.colBuchbandID.Width = 50;
+            // 
+            // tabDateien
+            // 
+            this.securityMenuExtender1.SetBaseControlRequiredLicenseRight(this.tabDateien, VeldaLin.BaseLib.Controls.SecurityRights.licenseTypes.full);
+            this.securityMenuExtender1.SetBaseControlSecurityRightsCategory(this.tabDateien, VeldaLin.Data.XPO.SecurityRightsCategory.book);
+            this.tabDateien.Controls.Add(this.dateiControl1);
+            this.tabDateien.ImageOptions.Image = Symbole.Ordner;
+            this.tabDateien.Name = "tabDateien";
+            this.realPosition1.SetRestoreLocation(this.tabDateien, false);
+            this.tabDateien.Size = new System.Drawing.Size(583, 371);
+            this.tabDateien.Tag = "Dateiarchiv";
+            // 
+            // dateiControl1
+            // 
+            this.dateiControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.securityMenuExtender1.SetBaseControlRequiredLicenseRight(this.dateiControl1, VeldaLin.BaseLib.Controls.SecurityRights.licenseTypes.full);
+            this.securityMenuExtender1.SetBaseControlSecurityRightsCategory(this.dateiControl1, VeldaLin.Data.XPO.SecurityRightsCategory.book);
+            this.dateiControl1.GridCaption = "";
+            this.dateiControl1.Location = new System.Drawing.Point(0, 0);
+            this.dateiControl1.Name = "dateiControl1";
+            this.dateiControl1.PublishInWebOpacAvailable = false;
+            this.realPosition1.SetRestoreLocation(this.dateiControl1, false);
+            this.dateiControl1.Size = new System.Drawing.Size(583, 371);
+            this.dateiControl1.TabIndex = 0;
+            this.dateiControl1.EnsureSaved += new VeldaLin.Verwaltung.Controls.DateiControl.OnEnsureSaved(this.dateiControl1_EnsureSaved);
+            // 
+            // tabAusleihzahlen
+            // 
+            this.securityMenuExtender1.SetBaseControlRequiredLicenseRight(this.tabAusleihzahlen, VeldaLin.BaseLib.Controls.SecurityRights.licenseTypes.full);
+            this.securityMenuExtender1.SetBaseControlSecurityRightsCategory(this.tabAusleihzahlen, VeldaLin.Data.XPO.SecurityRightsCategory.book);
+            this.tabAusleihzahlen.Controls.Add(this.ctrlAusleihzahlen1);
+            this.tabAusleihzahlen.ImageOptions.Image = Symbole.Zaehler;
+            this.tabAusleihzahlen.Name = "tabAusleihzahlen";
+            this.realPosition1.SetRestoreLocation(this.tabAusleihzahlen, false);
+            this.tabAusleihzahlen.Size = new System.Drawing.Size(583, 371);
+            this.tabAusleihzahlen.Tag = "Ausleihzahlen";
+            // 
+            // ctrlAusleihzahlen1
+            // 
+            this.securityMenuExtender1.SetBaseControlRequiredLicenseRight(this.ctrlAusleihzahlen1, VeldaLin.BaseLib.Controls.SecurityRights.licenseTypes.full);
+            this.securityMenuExtender1.SetBaseControlSecurityRightsCategory(this.ctrlAusleihzahlen1, VeldaLin.Data.XPO.SecurityRightsCategory.book);
+            this.ctrlAusleihzahlen1.Location = new System.Drawing.Point(3, 3);
+            this.ctrlAusleihzahlen1.Name = "ctrlAusleihzahlen1";
+            this.realPosition1.SetRestoreLocation(this.ctrlAusleihzahlen1, false);
+            this.ctrlAusleihzahlen1.Size = new System.Drawing.Size(521, 165);
+            this.ctrlAusleihzahlen1.TabIndex = 0;
+            // 
+            // fileCollection
+            // 
+            this.fileCollection.ObjectType = typeof(VeldaLin.Data.XPO.dboDatei);
+            this.fileCollection.Session = this.sessionFiles;
+            // 
+            // sessionFiles
+            // 
+            this.sessionFiles.IsObjectModifiedOnNonPersistentPropertyChange = null;
+            this.sessionFiles.TrackPropertiesModifications = false;
+            // 
+            // cmdAddImage
+            // 
+            this.cmdAddImage.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.securityMenuExtender1.SetBaseControlRequiredLicenseRight(this.cmdAddImage, VeldaLin.BaseLib.Controls.SecurityRights.licenseTypes.full);
+            this.securityMenuExtender1.SetBaseControlSecurityRightsCategory(this.cmdAddImage, VeldaLin.Data.XPO.SecurityRightsCategory.book);
+            this.cmdAddImage.DropDownControl = this.popupImageButton;
+            this.cmdAddImage.ImageOptions.Image = Symbole.ImportImage;
+            this.cmdAddImage.Location = new System.Drawing.Point(10, 451);
+            this.cmdAddImage.Name = "cmdAddImage";
+            this.realPosition1.SetRestoreLocation(this.cmdAddImage, false);
+            this.cmdAddImage.Size = new System.Drawing.Size(42, 23);
+            this.cmdAddImage.TabIndex = 1;
+            this.cmdAddImage.ToolTip = "Bild hinzufügen";
+            this.cmdAddImage.Click += new System.EventHandler(this.cmdAddImage_Click);
+            // 
+            // popupImageButton
+            // 
+            this.popupImageButton.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.dropDownButtonImageFromFile),
+            new DevExpress.XtraBars.LinkPersistInfo(this.dropDownButtonImageFromClipboard),
+            new DevExpress.XtraBars.LinkPersistInfo(this.dropDownButtonImageFromWebcam),
+            new DevExpress.XtraBars.LinkPersistInfo(this.dropDownButtonImageFromTWAIN),
+            new DevExpress.XtraBars.LinkPersistInfo(this.dropDownButtonReloadImage, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.dropDownButtonDeleteImage, true)});
+            this.popupImageButton.Manager = this.barManager1;
+            this.popupImageButton.Name = "popupImageButton";
+            this.popupImageButton.Popup += new System.EventHandler(this.popupImageButton_Popup);
+            // 
+            // realPosition1
+            // 
+            this.realPosition1.DoNotLoadLayout = false;
+            this.realPosition1.DoNotSaveLayout = false;
+            this.realPosition1.Parent = this;
+            // 
+            // dialogHeader
+            // 
+            this.dialogHeader.BackColor = System.Drawing.Color.White;
+            this.securityMenuExtender1.SetBaseControlRequiredLicenseRight(this.dialogHeader, VeldaLin.BaseLib.Controls.SecurityRights.licenseTypes.full);
+            this.securityMenuExtender1.SetBaseControlSecurityRightsCategory(this.dialogHeader, VeldaLin.Data.XPO.SecurityRightsCategory.book);
+            this.dialogHeader.Dock = System.Windows.Forms.DockStyle.Top;
+            this.dialogHeader.HeaderImage = Symbole.MediumBearbeiten;
+            this.dialogHeader.HeaderText = "<b><size=12><i>Medium </i><color=#B02B2C>bearbeiten</color></size></b>";
+            this.dialogHeader.Location = new System.Drawing.Point(0, 0);
+            this.dialogHeader.Name = "dialogHeader";
+            this.realPosition1.SetRestoreLocation(this.dialogHeader, false);
+            this.dialogHeader.Size = new System.Drawing.Size(605, 37);
+            this.dialogHeader.TabIndex = 77;
+            // 
+            // securityMenuExtender1
+            // 
+            this.securityMenuExtender1.BarManager = this.barManager1;
+            this.securityMenuExtender1.Parent = this;
+            // 
+            // BookEditDialog
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
+            this.securityMenuExtender1.SetBaseControlRequiredLicenseRight(this, VeldaLin.BaseLib.Controls.SecurityRights.licenseTypes.full);
+            this.securityMenuExtender1.SetBaseControlSecurityRightsCategory(this, VeldaLin.Data.XPO.SecurityRightsCategory.book);
+            this.ClientSize = new System.Drawing.Size(605, 484);
+            this.CollectGarbageAfterDispose = true;
+            this.Controls.Add(this.txtID);
+            this.Controls.Add(this.cmdAddImage);
+            this.Controls.Add(this.cmdEtikett);
+            this.Controls.Add(this.cmdPrintPage);
+            this.Controls.Add(this.cmdTrackLastChange);
+            this.Controls.Add(this.btnKomplettierung);
+            this.Controls.Add(this.cmdOpenAntolin);
+            this.Controls.Add(this.cmdAddFavorite);
+            this.Controls.Add(this.cmdClose);
+            this.Controls.Add(this.cmdSave);
+            this.Controls.Add(this.mainTab);
+            this.Controls.Add(this.dialogHeader);
+            this.Controls.Add(this.barDockControlLeft);
+            this.Controls.Add(this.barDockControlRight);
+            this.Controls.Add(this.barDockControlBottom);
+            this.Controls.Add(this.barDockControlTop);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.Icon = Symbole.VeldaLin;
+            this.KeyPreview = true;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "BookEditDialog";
+            this.PreventClosingIfBusy = true;
+            this.PreventClosingWithUnsavedChanges = true;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Medium bearbeiten";
+            this.DataChangedChanged += new VeldaLin.BaseLib.Controls.Forms.VeldaLinBaseForm.dDataChangedChanged(this.frmEditBook_DataChangedChanged);
+            this.SaveChangesBeforeClose += new VeldaLin.BaseLib.Controls.Forms.VeldaLinBaseForm.dSaveChangedBeforeClose(this.frmEditBook_SaveChangesBeforeClose);
+            this.RefreshData += new VeldaLin.BaseLib.Controls.Forms.VeldaLinBaseForm.onRefreshData(this.BookEditDialog_RefreshData);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.BookEditDialog_FormClosing);
+            this.Shown += new System.EventHandler(this.frmEditBook_Shown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmEditBook_KeyDown);
+            ((System.ComponentModel.ISupportInitialize)(this.stichwortCollection)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.sessionStichworte)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DataSession)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.groupVorgemerkt)).EndInit();
+            this.groupVorgemerkt.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.txtVorgemerktAn.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.vorgemerktBis.Properties.CalendarTimeProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.vorgemerktBis.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.vorgemerktVon.Properties.CalendarTimeProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.vorgemerktVon.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chkVorgemerkt.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtVerliehenAn.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.groupVerliehen)).EndInit();
+            this.groupVerliehen.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.chkDauerleihgabe.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chkVerliehen.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picAusleihe)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.verliehenBis.Properties.CalendarTimeProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.verliehenBis.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.verliehenVon.Properties.CalendarTimeProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.verliehenVon.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.groupBox5)).EndInit();
+            this.groupBox5.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.chkMediumGesperrt.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dateZuletztInventarisiert.Properties.CalendarTimeProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dateZuletztInventarisiert.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.comInventStatus.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.groupBox8)).EndInit();
+            this.groupBox8.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.dateZugang.Properties.CalendarTimeProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dateZugang.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtDatenquelle.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtInventarNummer.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtDonatedBy.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtBezugsquelle.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.groupBox7)).EndInit();
+            this.groupBox7.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.chkAbgang.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtGrundAbgang.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dateAbgang.Properties.CalendarTimeProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dateAbgang.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.progressBarX1.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picCover)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtID.Properties)).EndInit();
+            this.tabGrunddaten.ResumeLayout(false);
+            this.tabBilder.ResumeLayout(false);
+            this.tabErweitert.ResumeLayout(false);
+            this.tabBestand.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.groupControl3)).EndInit();
+            this.groupControl3.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.groupControl2)).EndInit();
+            this.groupControl2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.txtAusleihhinweis.Properties)).EndInit();
+            this.tabFreifelder.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).EndInit();
+            this.groupControl1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit4.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit5.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.comboBoxEdit1.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit3.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit2.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit1.Properties)).EndInit();
+            this.tabStichworte.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.treeStichworte)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemGridLookUpEdit1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xpServerCollectionSource1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemGridLookUpEdit1View)).EndInit();
+            this.tabHistorie.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gridControlHistory)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.historyCollection)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.sessionHistory)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridHistory)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryHistoryAbgeschlossen)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.contextMenuHistorie)).EndInit();
+            this.tabNotiz.ResumeLayout(false);
+            this.tabVormerkungen.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gridControlVormerkungen)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.vormerkungsCollection)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.sessionVormerkungen)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridVormerkungen)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.mainTab)).EndInit();
+            this.mainTab.ResumeLayout(false);
+            this.tabExemplare.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gridControlExemplare)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.exemplareCollection)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.sessionExemplare)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridExemplare)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemCheckEdit1)).EndInit();
+            this.tabReihe.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gridControlBuchbaender)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.buchbandCollection)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.sessionBuchband)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridBuchbaender)).EndInit();
+            this.tabDateien.ResumeLayout(false);
+            this.tabAusleihzahlen.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.fileCollection)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.sessionFiles)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.popupImageButton)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemCheckEdit2)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
         private DevExpress.Xpo.XPServerCollectionSource stichwortCollection;
         private DevExpress.Xpo.Session sessionStichworte;
         private DevExpress.XtraBars.BarManager barManager1;

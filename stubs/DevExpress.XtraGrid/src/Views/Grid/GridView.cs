@@ -126,6 +126,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void Focus() => GridControl?.Focus();
         public void CloseEditor() => GridControl?.CommitEdit();
+        /// <summary>Whether the focused row holds an edit not yet validated: a cell edit is validated as soon
+        /// as its editor closes (EditCell), so only an open editor leaves the row modified.</summary>
+        public bool FocusedRowModified => IsEditing;
         public bool PostEditor()
         {
             GridControl?.CommitEdit();
