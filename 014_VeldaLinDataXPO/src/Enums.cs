@@ -127,9 +127,12 @@ namespace VeldaLin.Data.XPO.ISBN
         ASIN,
         DOI,
 
-        // The forms name some kinds in other words: each stands for the kind it means.
-        INVALID = Invalid, None = Invalid, NoIsbnNumber = Invalid, NotDefined = Invalid,
-        Isbn10 = ISBN10, Isbn13 = ISBN13
+        // The names the online search (010 Web/Suche) uses. An ISMN (979-0 and nine digits) is an
+        // EAN-13 as well, so CheckISBNType reports it as ISBN13.
+        Isbn10 = ISBN10, Isbn13 = ISBN13, ISBN = ISBN13, ISMN = ISBN13,
+        NoIsbnNumber = Invalid, None = Invalid,
+        // ... and the media dialogs (010 Verwaltung/Medien).
+        INVALID = Invalid, NotDefined = Invalid
     }
 
     /// <summary>
@@ -140,12 +143,14 @@ namespace VeldaLin.Data.XPO.ISBN
         Unchanged,
         IsbnWithoutMinus,
         IsbnWithMinus,
-        // ISBN-13 without hyphens: an ISBN-10 is converted to it.
+        // An ISBN-10 turned into its EAN-13, without hyphens; other codes without hyphens.
         Isbn13,
 
-        // The forms name the forms in other words: each stands for the form it means.
-        CompactIsbn = IsbnWithoutMinus, Isbn13Without = IsbnWithoutMinus,
-        GS1Isbn = IsbnWithMinus, Isbn13With = IsbnWithMinus
+        // The names the online search (010 Web/Suche) uses.
+        Isbn13With = IsbnWithMinus, Isbn13Without = IsbnWithoutMinus,
+        Gs1Code128 = IsbnWithoutMinus, ISBNPositive = IsbnWithoutMinus,
+        // ... and the media data layer (010 Modules/Globals).
+        CompactIsbn = IsbnWithoutMinus, GS1Isbn = IsbnWithMinus
     }
 }
 
