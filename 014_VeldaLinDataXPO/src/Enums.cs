@@ -41,7 +41,10 @@ namespace VeldaLin.Data.XPO
     public enum BenutzerKontoTyp
     {
         LocalUser,
-        LDAPUser
+        LDAPUser,
+
+        // The forms name the local account in German.
+        Lokal = LocalUser
     }
 
     /// <summary>
@@ -102,7 +105,10 @@ namespace VeldaLin.Data.XPO.Klassen
     {
         Brief,
         EMail,
-        SMS
+        SMS,
+
+        // The forms also write it Email.
+        Email = EMail
     }
 }
 
@@ -118,11 +124,15 @@ namespace VeldaLin.Data.XPO.ISBN
         ISBN13,
         ISSN,
         UPCA,
+        ASIN,
+        DOI,
 
         // The names the online search (010 Web/Suche) uses. An ISMN (979-0 and nine digits) is an
         // EAN-13 as well, so CheckISBNType reports it as ISBN13.
         Isbn10 = ISBN10, Isbn13 = ISBN13, ISBN = ISBN13, ISMN = ISBN13,
-        NoIsbnNumber = Invalid, None = Invalid
+        NoIsbnNumber = Invalid, None = Invalid,
+        // ... and the media dialogs (010 Verwaltung/Medien).
+        INVALID = Invalid, NotDefined = Invalid
     }
 
     /// <summary>
@@ -138,7 +148,9 @@ namespace VeldaLin.Data.XPO.ISBN
 
         // The names the online search (010 Web/Suche) uses.
         Isbn13With = IsbnWithMinus, Isbn13Without = IsbnWithoutMinus,
-        Gs1Code128 = IsbnWithoutMinus, ISBNPositive = IsbnWithoutMinus
+        Gs1Code128 = IsbnWithoutMinus, ISBNPositive = IsbnWithoutMinus,
+        // ... and the media data layer (010 Modules/Globals).
+        CompactIsbn = IsbnWithoutMinus, GS1Isbn = IsbnWithMinus
     }
 }
 
