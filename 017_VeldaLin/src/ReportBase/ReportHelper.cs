@@ -8,10 +8,60 @@ using DevExpress.XtraReports.UI;
 namespace VeldaLin.ReportBase
 {
     /// <summary>
-    /// Prints a report file with the data of the chosen records (ReportDataSource).
+    /// Prints a report file with the data of the chosen records (ReportDataSource). An instance
+    /// looks at one report: which records it lists and which of them it shows.
     /// </summary>
-    public static class ReportHelper
+    public class ReportHelper
     {
+        private readonly XtraReportBase _report;
+
+        public ReportHelper(XtraReportBase report)
+        {
+            _report = report;
+        }
+
+        /// <summary>
+        /// A media report lists the table books (as the label reports do, see Etiketten).
+        /// </summary>
+        public bool IsValidMedienReport()
+        {
+            return string.Equals(_report.DataMember, "books", StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
+        /// A borrower report lists the table leiher.
+        /// </summary>
+        public bool IsValidLeiherReport()
+        {
+            return string.Equals(_report.DataMember, "leiher", StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
+        /// Lets the report show only the media with the given IDs (books.bid); with keepFilter the
+        /// report's own filter stays and both must hold.
+        /// </summary>
+        public void AppendFilterMedien(List<int> ids, bool keepFilter = false)
+        {
+            AppendFilter("bid", ids, keepFilter);
+        }
+
+        /// <summary>
+        /// Lets the report show only the borrowers with the given IDs (leiher.lid); with keepFilter
+        /// the report's own filter stays and both must hold.
+        /// </summary>
+        public void AppendFilterLeiher(List<int> ids, bool keepFilter = false)
+        {
+            AppendFilter("lid", ids, keepFilter);
+        }
+
+        private void AppendFilter(string idColumn, List<int> ids, bool keepFilter)
+        {
+            string filter = string.Format("[{0}] In ({1})", idColumn, string.Join(", ", ids));
+            _report.FilterString = keepFilter && !string.IsNullOrEmpty(_report.FilterString)
+                ? string.Format("({0}) And {1}", _report.FilterString, filter)
+                : filter;
+        }
+
         public static bool IsPrinterInstalled(string printerName)
         {
             return PrinterSettings.InstalledPrinters.Cast<string>().Contains(printerName);

@@ -107,7 +107,7 @@ namespace VeldaLin.Verwaltung.Benutzer
                 try
                 {
                     BaseLib.Controls.gridViewDeletionHelper gv = new BaseLib.Controls.gridViewDeletionHelper(gridUsers, this, false);
-                    BaseLib.Controls.gridViewDeletionHelper.gridViewDeletionResult result = gv.DeleteSelectedGridItemsFromDatabase<Data.XPO.dboUser>(false);
+                    BaseLib.Controls.GridViewDeletionHelperResult result = gv.DeleteSelectedGridItemsFromDatabase<Data.XPO.dboUser>(false);
                     if (result.ReloadNeeded)
                         LoadUsers();
                 }

@@ -12,6 +12,7 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.Nodes.Operations;
+using VeldaLin.BaseLib.Controls;
 using VeldaLin.BaseLib.Controls.Dialogs;
 using VeldaLin.BaseLib.Helpers.Ausleihe;
 using VeldaLin.BaseLib.Helpers.Threading;
@@ -433,7 +434,7 @@ namespace VeldaLin.Verwaltung.Medien.Dialoge
         {
             if (!string.IsNullOrEmpty(Grunddaten.Isbn))
             {
-                if (ISBN.CheckISBNType(Grunddaten.Isbn) != IsbnCodeType.Ok)
+                if (ISBN.CheckISBNType(Grunddaten.Isbn) == IsbnCodeType.Invalid)
                 {
                     if (VeldaLinMessageBox.Show(this, "Es wurde eine ungültige ISBN-Nummer eingegeben. Onlinesuche fortfahren?", "ISBN-Suche mit ungültiger Nummer?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                         return;
