@@ -95,7 +95,7 @@ namespace VeldaLin.Tests.SchildImport
                 var answer = new Timer { Interval = 100 };
                 answer.Tick += (s, e) =>
                 {
-                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form);
+                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Modal);
                     if (box == null) return;
                     message = box.Text;
                     box.Close();

@@ -90,7 +90,9 @@ namespace VeldaLin.Tests.LDAPImport
             timer.Tick += (s, e) =>
             {
                 // As the user does: refresh, tick Anna Albers as borrower and user and Clara Conrad
-                // as borrower, save; the dialog reloads and shows both linked.
+                // as borrower, save; the dialog reloads and shows both linked. A message over
+                // the dialog is answered with OK.
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != dialog && f.Modal).ToList()) box.Close();
                 if (step == 0) { click("barToolbarButtonRefresh_ItemClick"); step = 1; }
                 else if (step == 1 && accounts.Count == 4)
                 {
