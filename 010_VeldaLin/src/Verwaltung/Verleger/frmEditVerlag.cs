@@ -1,3 +1,4 @@
+using DevExpress.XtraGrid.Views.Base;
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;
@@ -9,6 +10,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.Xpo;
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraBars;
