@@ -22,6 +22,13 @@ namespace VeldaLin.Tests.BarcodeScanner
                 picture.Save(file, System.Drawing.Imaging.ImageFormat.Png);
             Environment.SetEnvironmentVariable("VELDALIN_WEBCAM_IMAGE", file);
 
+            // The scanner types each code it reads into the focused window (keyboard mode): this
+            // window takes those keys, so that no other window gets them.
+            var typedInto = new Form { Text = "Eingabe" };
+            typedInto.Controls.Add(new TextBox());
+            typedInto.Show();
+            typedInto.Activate();
+
             string barcode = null;
             var scanner = new WebCamBarcodeScanner();
             scanner.BarcodeReceived += (sender, e) => barcode = barcode ?? e.Barcode;
@@ -39,6 +46,8 @@ namespace VeldaLin.Tests.BarcodeScanner
             finally
             {
                 scanner.StopMonitoring();
+                for (var end = DateTime.Now.AddSeconds(1); DateTime.Now < end; Thread.Sleep(20)) Application.DoEvents();
+                typedInto.Close();
             }
             Assert.Equal("4006381333931", barcode);
             Assert.False(scanner.IsMonitoringActive());

@@ -71,10 +71,9 @@ namespace VeldaLin.Tests.ReportBase
             answer.Tick += (s, e) =>
             {
                 var dialog = Application.OpenForms.OfType<frmBeforePrintLabels>().FirstOrDefault();
-                if (dialog == null || !dialog.Visible) return;
-                // First the number, at the next tick OK, as a user would.
-                if (dialog.LabelsOffset != 4) { dialog.LabelsOffset = 4; return; }
+                if (dialog == null) return;
                 answer.Stop();
+                dialog.LabelsOffset = 4;
                 dialog.DialogResult = DialogResult.OK;
             };
             answer.Start();
