@@ -1,7 +1,7 @@
 // Stand-ins for DevExpress.XtraPrinting.PrintingSystem (its StartPrint event hands the
 // PrintDocument to the caller before a job is sent, e.g. to choose copies and paper tray) and
 // DevExpress.XtraReports.UI.ReportPrintTool (print, print dialog and preview of a report, done
-// with System.Drawing.Printing and Windows Forms' PrintPreviewDialog).
+// with System.Drawing.Printing; the preview is a window of page pictures).
 using System;
 using System.Drawing.Printing;
 using System.Windows.Forms;
@@ -42,9 +42,8 @@ namespace DevExpress.XtraReports.UI
 
         public void ShowPreviewDialog(IWin32Window owner, UserLookAndFeel lookAndFeel)
         {
-            using (var doc = report.CreateReportDocument())
-            using (var dlg = new PrintPreviewDialog { Document = doc, Width = 900, Height = 700 })
-                dlg.ShowDialog(owner);
+            using (var form = new ReportPreviewForm(report, report.CreateReportDocument()))
+                form.ShowDialog(owner);
         }
 
         /// <summary>Prints to the named printer (the default printer when empty).</summary>

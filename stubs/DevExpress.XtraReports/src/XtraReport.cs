@@ -1,7 +1,7 @@
 // Stand-in for DevExpress.XtraReports.UI.XtraReport: a report made of bands, bound to a data
 // source (a DataSet with a DataMember table, a DataTable or a list), with parameters,
 // calculated fields and formatting rules. It lays out its real rows page by page and prints,
-// previews (PrintPreviewDialog) and exports them through System.Drawing.Printing. Layout files
+// previews and exports them through System.Drawing.Printing. Layout files
 // (FromFile/LoadLayout) are read in this stand-in's own XML form, see Native/ReportLayoutFile.cs.
 using System;
 using System.Collections.ObjectModel;
@@ -86,10 +86,9 @@ namespace DevExpress.XtraReports.UI
 
         public void ShowPreview()
         {
-            var doc = CreateReportDocument();
-            var dlg = new PrintPreviewDialog { Document = doc, Width = 900, Height = 700 };
-            dlg.FormClosed += (s, e) => doc.Dispose();
-            dlg.Show();
+            var form = new ReportPreviewForm(this, CreateReportDocument());
+            form.FormClosed += (s, e) => form.Dispose();
+            form.Show();
         }
 
         public void ShowPreviewDialog() { new ReportPrintTool(this).ShowPreviewDialog(); }

@@ -1,5 +1,6 @@
 // Part of the DevExpress XtraReports stand-in (not a DevExpress type): the laid-out pages of a
-// report as a System.Drawing.Printing.PrintDocument (for printing and PrintPreviewDialog),
+// report as a System.Drawing.Printing.PrintDocument (for printing; it renders pages as pictures
+// for the preview),
 // the drawing helpers the controls share, and the PDF export that writes each page as an image.
 using System;
 using System.Collections.Generic;
@@ -49,6 +50,23 @@ namespace DevExpress.XtraReports.UI.Native
                 e.Graphics.TranslateTransform(-e.PageSettings.HardMarginX, -e.PageSettings.HardMarginY);
             DrawPage(e.Graphics, next++);
             e.HasMorePages = next < pages.Count;
+        }
+
+        /// <summary>The page as a picture of the given resolution (for the preview and the PDF export).</summary>
+        public Bitmap RenderPage(int index, int dpi)
+        {
+            var bmp = new Bitmap(Math.Max(1, WidthHundredths * dpi / 100), Math.Max(1, HeightHundredths * dpi / 100), PixelFormat.Format24bppRgb);
+            // One pixel stands for a hundredth of an inch (fonts in points follow the 100 dpi),
+            // then the whole page is scaled up to the output resolution.
+            bmp.SetResolution(100, 100);
+            using (var g = Graphics.FromImage(bmp))
+            {
+                g.Clear(Color.White);
+                g.PageUnit = GraphicsUnit.Pixel;
+                g.ScaleTransform(dpi / 100f, dpi / 100f);
+                DrawPage(g, index);
+            }
+            return bmp;
         }
 
         /// <summary>Draws a page on a Graphics whose unit is a hundredth of an inch.</summary>
@@ -173,25 +191,13 @@ namespace DevExpress.XtraReports.UI.Native
 
         private static byte[] RenderPage(ReportDocument doc, int index, out int w, out int h)
         {
-            w = Math.Max(1, doc.WidthHundredths * Dpi / 100);
-            h = Math.Max(1, doc.HeightHundredths * Dpi / 100);
-            using (var bmp = new Bitmap(w, h, PixelFormat.Format24bppRgb))
+            using (var bmp = doc.RenderPage(index, Dpi))
+            using (var ms = new MemoryStream())
             {
-                // One pixel stands for a hundredth of an inch (fonts in points follow the 100 dpi),
-                // then the whole page is scaled up to the output resolution.
-                bmp.SetResolution(100, 100);
-                using (var g = Graphics.FromImage(bmp))
-                {
-                    g.Clear(Color.White);
-                    g.PageUnit = GraphicsUnit.Pixel;
-                    g.ScaleTransform(Dpi / 100f, Dpi / 100f);
-                    doc.DrawPage(g, index);
-                }
-                using (var ms = new MemoryStream())
-                {
-                    bmp.Save(ms, ImageFormat.Jpeg);
-                    return ms.ToArray();
-                }
+                w = bmp.Width;
+                h = bmp.Height;
+                bmp.Save(ms, ImageFormat.Jpeg);
+                return ms.ToArray();
             }
         }
     }

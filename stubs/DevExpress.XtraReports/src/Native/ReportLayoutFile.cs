@@ -37,6 +37,8 @@ namespace DevExpress.XtraReports.UI.Native
             {
                 throw new InvalidDataException("Die Berichtsdatei " + fileName + " ist keine Berichtsvorlage dieses Programms (XML-Form des Berichts-Ersatzes).", ex);
             }
+            if (root.Name.LocalName != "XtraReport")
+                throw new InvalidDataException("Die Berichtsdatei " + fileName + " ist keine Berichtsvorlage dieses Programms (XML-Form des Berichts-Ersatzes).");
             report.Bands.Clear();
             Read(report, root, report);
         }
