@@ -31,6 +31,7 @@ using VeldaLin.Properties;
 using VeldaLin.ReportBase;
 using VeldaLin.Verwaltung.Historie.Ausleihe;
 using VeldaLin.Verwaltung.Leiher;
+using VeldaLin.Dialoge.Eingaben;
 
 #endregion
 

@@ -15,6 +15,7 @@ using VeldaLin.Data.XPO;
 using VeldaLin.Data.XPO.Checks;
 using VeldaLin.Formats.Currency;
 using VeldaLin.Modules.Globals;
+using VeldaLin.BaseLib.TimeControl;
 
 namespace VeldaLin.Database.Settings
 {

@@ -16,6 +16,7 @@ using DevExpress.XtraEditors.Controls;
 using VeldaLin.BaseLib.Controls.Dialogs;
 using System.Windows.Forms;
 using System.Threading;
+using VeldaLin.BaseLib.TimeControl;
 using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Web.Suche
