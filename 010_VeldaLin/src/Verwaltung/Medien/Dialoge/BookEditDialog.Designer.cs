@@ -902,6 +902,12 @@ namespace VeldaLin.Verwaltung.Medien.Dialoge
         /// </summary>
         private void InitializeComponentPart5()
         {
+            DevExpress.Utils.SuperToolTip superToolTip6 = new DevExpress.Utils.SuperToolTip();
+            DevExpress.Utils.ToolTipTitleItem toolTipTitleItem6 = new DevExpress.Utils.ToolTipTitleItem();
+            DevExpress.Utils.SuperToolTip superToolTip7 = new DevExpress.Utils.SuperToolTip();
+            DevExpress.Utils.ToolTipTitleItem toolTipTitleItem7 = new DevExpress.Utils.ToolTipTitleItem();
+            DevExpress.Utils.SuperToolTip superToolTip8 = new DevExpress.Utils.SuperToolTip();
+            DevExpress.Utils.ToolTipTitleItem toolTipTitleItem8 = new DevExpress.Utils.ToolTipTitleItem();
             this.colExemplarTitel.Visible = true;
             this.colExemplarTitel.VisibleIndex = 0;
             this.colExemplarTitel.Width = 180;
@@ -997,6 +1003,12 @@ namespace VeldaLin.Verwaltung.Medien.Dialoge
             this.tabReihe.Name = "tabReihe";
             this.realPosition1.SetRestoreLocation(this.tabReihe, false);
             this.tabReihe.Size = new System.Drawing.Size(583, 371);
+            toolTipTitleItem6.Appearance.Image = Symbole.BooksBrown;
+            toolTipTitleItem6.Appearance.Options.UseImage = true;
+            toolTipTitleItem6.ImageOptions.Image = Symbole.BooksBrown;
+            toolTipTitleItem6.Text = "Buchbände der Reihe";
+            superToolTip6.Items.Add(toolTipTitleItem6);
+            this.tabReihe.SuperTip = superToolTip6;
             this.tabReihe.Tag = "Buchbände";
             // 
             // gridControlBuchbaender
@@ -1148,6 +1160,12 @@ namespace VeldaLin.Verwaltung.Medien.Dialoge
             this.tabDateien.Name = "tabDateien";
             this.realPosition1.SetRestoreLocation(this.tabDateien, false);
             this.tabDateien.Size = new System.Drawing.Size(583, 371);
+            toolTipTitleItem7.Appearance.Image = Symbole.Ordner;
+            toolTipTitleItem7.Appearance.Options.UseImage = true;
+            toolTipTitleItem7.ImageOptions.Image = Symbole.Ordner;
+            toolTipTitleItem7.Text = "Dateiarchiv";
+            superToolTip7.Items.Add(toolTipTitleItem7);
+            this.tabDateien.SuperTip = superToolTip7;
             this.tabDateien.Tag = "Dateiarchiv";
             // 
             // dateiControl1
@@ -1173,6 +1191,12 @@ namespace VeldaLin.Verwaltung.Medien.Dialoge
             this.tabAusleihzahlen.Name = "tabAusleihzahlen";
             this.realPosition1.SetRestoreLocation(this.tabAusleihzahlen, false);
             this.tabAusleihzahlen.Size = new System.Drawing.Size(583, 371);
+            toolTipTitleItem8.Appearance.Image = Symbole.Zaehler;
+            toolTipTitleItem8.Appearance.Options.UseImage = true;
+            toolTipTitleItem8.ImageOptions.Image = Symbole.Zaehler;
+            toolTipTitleItem8.Text = "Ausleihzahlen";
+            superToolTip8.Items.Add(toolTipTitleItem8);
+            this.tabAusleihzahlen.SuperTip = superToolTip8;
             this.tabAusleihzahlen.Tag = "Ausleihzahlen";
             // 
             // ctrlAusleihzahlen1
