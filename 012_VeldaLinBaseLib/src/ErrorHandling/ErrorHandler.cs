@@ -20,7 +20,7 @@ namespace VeldaLin.BaseLib.ErrorHandling
         /// die Möglichkeit bereitgestellt, via canReload-Parameter einen Button aus der
         /// Box heraus anzuzeigen, der das Neu-Laden des Objekts verfügbar macht.
         ///</summary>
-        public static ErrorHandlingResult HandleCatchedException(Exception exception, bool canReload = false,
+        public static ErrorHandlingResult HandleCatchedException(this Exception exception, bool canReload = false,
             string Title = "", bool ShowHint = true, string CancelButtonText = "&OK", string AdditionalHint = "")
         {
             StackTrace stackTrace = new StackTrace();

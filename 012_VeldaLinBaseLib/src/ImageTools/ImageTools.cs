@@ -74,7 +74,7 @@ namespace VeldaLin.BaseLib.ImageTools {
         /// enlarged. With copyToBackImageWithExactHeight the result is centred on a canvas of
         /// exactly iNewWidth by iNewHeight.
         /// </summary>
-        public static Image ImageResizing(System.Drawing.Image source, Int32 iNewWidth, Int32 iNewHeight, Boolean copyToBackImageWithExactHeight, Boolean onlyResizeIfWider, Boolean cropWhiteSpaces) {
+        public static Image ImageResizing(this System.Drawing.Image source, Int32 iNewWidth, Int32 iNewHeight, Boolean copyToBackImageWithExactHeight = false, Boolean onlyResizeIfWider = false, Boolean cropWhiteSpaces = false) {
             Image imageToReutrn = new Bitmap(source);
             if (cropWhiteSpaces) DoCropWhiteSpaces(ref imageToReutrn);
             try {

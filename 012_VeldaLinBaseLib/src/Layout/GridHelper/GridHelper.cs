@@ -45,7 +45,7 @@ namespace VeldaLin.BaseLib.Layout.GridHelper
         /// <param name="grid"></param>
         /// <param name="statusLabel"></param>
         /// <param name="filterButton"></param>
-        public static void UpdateStatusBar(ColumnView grid, BarItem statusLabel, BarItem filterButton, string AppendText = "")
+        public static void UpdateStatusBar(this ColumnView grid, BarItem statusLabel, BarItem filterButton = null, string AppendText = "")
         {
             // Chooses singular or plural, e.g. "1 Datensatz geladen" against "3 Datensätze
             // geladen".
@@ -378,7 +378,7 @@ namespace VeldaLin.BaseLib.Layout.GridHelper
         /// <param name="Tooltip"></param>
         /// <param name="VisibleIndex"></param>
         /// <param name="Width"></param>
-        public static void AddImageColumn(GridView gridView, GridControl gridControl, string name = "", string Tooltip = "Symbol", int VisibleIndex = 0, int Width = 25, string Caption = " ")
+        public static void AddImageColumn(this GridView gridView, GridControl gridControl, string name = "", string Tooltip = "Symbol", int VisibleIndex = 0, int Width = 25, string Caption = " ")
         {
             // An empty name falls back to the shared StatusImage column name.
             if (string.IsNullOrEmpty(name))
