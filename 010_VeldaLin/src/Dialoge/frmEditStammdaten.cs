@@ -27,7 +27,9 @@ namespace VeldaLin.Dialoge
             Controls.AddRange(new Control[] { cmdOk, cmdCancel });
             AcceptButton = cmdOk;
             CancelButton = cmdCancel;
-            cmdOk.Click += delegate { _writeBack.ForEach(write => write()); };
+            // On closing rather than on the button's click: Mono closes a modal form as soon as the
+            // button sets its DialogResult, before the click handlers run.
+            FormClosing += delegate { if (DialogResult == DialogResult.OK) _writeBack.ForEach(write => write()); };
             Arrange();
         }
 
