@@ -284,6 +284,28 @@ namespace VeldaLin.BaseLib.Controls.Forms {
         }
 
         /// <summary>
+        /// Lets the user move a window without title bar: called from MouseDown of a control,
+        /// the window follows the mouse until the button is released.
+        /// </summary>
+        public void DraggingEvent(object sender, MouseEventArgs e) {
+            if (e.Button != MouseButtons.Left) {
+                return;
+            }
+            Control control = sender as Control ?? this;
+            System.Drawing.Point start = Cursor.Position;
+            System.Drawing.Point origin = Location;
+            MouseEventHandler move = null;
+            MouseEventHandler up = null;
+            move = (s, a) => Location = new System.Drawing.Point(origin.X + Cursor.Position.X - start.X, origin.Y + Cursor.Position.Y - start.Y);
+            up = (s, a) => {
+                control.MouseMove -= move;
+                control.MouseUp -= up;
+            };
+            control.MouseMove += move;
+            control.MouseUp += up;
+        }
+
+        /// <summary>
         /// Loads the list of a list window anew; list windows override it.
         /// </summary>
         public virtual void LoadListe() {
