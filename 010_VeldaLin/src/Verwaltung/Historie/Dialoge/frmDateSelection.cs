@@ -13,7 +13,7 @@ namespace VeldaLin.Verwaltung.Historie.Dialoge
         public event EventHandler<DateTimeEventArgs> OnDateSelected;
 
         private readonly MonthCalendar calendar = new MonthCalendar { MaxSelectionCount = 1, Dock = DockStyle.Fill };
-        private readonly Button cmdOk = new Button { Text = "Übernehmen", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+        private readonly Button cmdOk = new Button { Text = "Übernehmen", Dock = DockStyle.Bottom };
 
         public frmDateSelection()
         {
@@ -23,7 +23,11 @@ namespace VeldaLin.Verwaltung.Historie.Dialoge
             Controls.Add(calendar);
             Controls.Add(cmdOk);
             AcceptButton = cmdOk;
-            cmdOk.Click += (sender, e) => OnDateSelected?.Invoke(this, new DateTimeEventArgs { SelectedDate = calendar.SelectionStart.Date });
+            cmdOk.Click += (sender, e) =>
+            {
+                OnDateSelected?.Invoke(this, new DateTimeEventArgs { SelectedDate = calendar.SelectionStart.Date });
+                DialogResult = DialogResult.OK;
+            };
         }
 
         public void SetSelectedDate(DateTime date)
