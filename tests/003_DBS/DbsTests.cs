@@ -80,10 +80,11 @@ namespace VeldaLin.Tests.Dbs
             {
                 foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (open is PrintPreviewDialog preview && values == null)
+                    if (open.GetType().Name == "ReportPreviewForm" && values == null)
                     {
                         values = new Dictionary<string, string>();
-                        var pages = (IEnumerable)preview.Document.GetType().GetField("pages", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(preview.Document);
+                        var document = open.GetType().GetField("document", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open);
+                        var pages = (IEnumerable)document.GetType().GetField("pages", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(document);
                         foreach (object page in pages)
                             foreach (object item in (IEnumerable)page.GetType().GetField("Items").GetValue(page))
                             {
@@ -91,8 +92,8 @@ namespace VeldaLin.Tests.Dbs
                                 if (control.Name != null) values[control.Name] = (string)item.GetType().GetField("Text").GetValue(item);
                             }
                     }
-                    // The preview, and the message of Mono's preview where no printer is set up.
-                    if (open is PrintPreviewDialog || open.GetType().Name == "MessageBoxForm") open.Close();
+                    // The preview, and any message over it.
+                    if (open.GetType().Name == "ReportPreviewForm" || open.GetType().Name == "MessageBoxForm") open.Close();
                 }
             };
             timer.Start();
