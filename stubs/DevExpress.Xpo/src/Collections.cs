@@ -208,8 +208,12 @@ namespace DevExpress.Xpo {
         public XPServerCollectionSource(IContainer container) { container?.Add(this); }
         public XPServerCollectionSource(Session session, Type objectType) { Session = session; ObjectType = objectType; }
         public XPServerCollectionSource(Session session, Type objectType, CriteriaOperator fixedCriteria) : this(session, objectType) { FixedFilterCriteria = fixedCriteria; }
-        public Session Session { get; set; }
-        public Type ObjectType { get; set; }
+        // A list read before the session or the object type was set (a designer binds the grid
+        // first) is dropped, so the next read gets the objects of the type and session set.
+        public Session Session { get { return session; } set { session = value; list = null; } }
+        Session session;
+        public Type ObjectType { get { return objectType; } set { objectType = value; list = null; } }
+        Type objectType;
         public CriteriaOperator FixedFilterCriteria { get { return fixedFilter; } set { fixedFilter = value; if (list != null) { list.Criteria = value; list.Reload(); } } }
         CriteriaOperator fixedFilter;
         public string FixedFilterString { get { return fixedFilter?.ToString() ?? ""; } set { FixedFilterCriteria = CriteriaOperator.Parse(value); } }
