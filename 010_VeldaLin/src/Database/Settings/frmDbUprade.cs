@@ -153,8 +153,8 @@ namespace VeldaLin.Database.Settings
                                 }
                             }
                         }
-                        var v = new dboDatabaseVersion(session) {Version = 5.1};
-                        v.Save();
+                        var version = new dboDatabaseVersion(session) {Version = 5.1};
+                        version.Save();
                     }
                     catch (Exception ex)
                     {
