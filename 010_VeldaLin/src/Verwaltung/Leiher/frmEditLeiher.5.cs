@@ -224,7 +224,7 @@ namespace VeldaLin.Verwaltung.Leiher
       this.ctrlAusleihzahlen1 = new VeldaLin.Verwaltung.Controls.ctrlAusleihzahlen();
       this.tabBild = new XtraTabPage();
       this.dialogHeader = new VeldaLin.BaseLib.Controls.Forms.DialogHeaderControl();
-      this.securityMenuExtender1 = new VeldaLin.BaseLib.Controls.SecurityRights.SecurityRightExtender(this.components);
+      this.securityMenuExtender1 = new VeldaLin.BaseLib.Controls.SecurityRights.SecurityRightExtender();
       this.popupListViews = new PopupMenu(this.components);
       this.chkWeiblich.Properties.BeginInit();
       this.chkMännlich.Properties.BeginInit();

@@ -533,7 +533,7 @@ namespace VeldaLin.Verwaltung.Historie.Ausleihe
                     // scanned or searched media.
                     if (leiherId == -1 || dataSession.GetObjectByKey<dboLeiher>(leiherId) == null)
                     {
-                        AusleihHelper.ThrowAusleihError(AusleihHelperErrorResults.NoLeiherSelected, parentFormForErrors ?? this, medium: b);
+                        AusleihHelper.ThrowAusleihError(AusleihHelperErrorResults.NoLeiherSelected, parentFormForErrors ?? this, null, b);
                         return false;
                     }
 
