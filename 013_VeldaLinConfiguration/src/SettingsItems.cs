@@ -9,8 +9,13 @@ namespace VeldaLin.Configuration
     {
     }
 
+    /// <summary>
+    /// Shelf-mark code of one media type (the old shelf-mark method's settings page).
+    /// </summary>
     public class EinstellungenSignatur
     {
+        public int MedientypID { get; set; }
+        public string Code { get; set; }
     }
 
     public class FesteZuweisungKlassenwechsel

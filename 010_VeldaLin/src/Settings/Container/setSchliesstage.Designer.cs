@@ -1,6 +1,5 @@
 namespace VeldaLin.Settings.Container
 {
-	using global::Settings;
 
 	internal partial class setSchliesstage
 	{
