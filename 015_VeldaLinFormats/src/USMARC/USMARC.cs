@@ -63,6 +63,11 @@ namespace VeldaLin.Formats.USMARC
             return records;
         }
 
+        /// <summary>
+        /// The title proper (245 $a) as a field, as a MAB2 record gives it.
+        /// </summary>
+        public MAB2.MAB2DataField Hauptsachtitel => new MAB2.MAB2DataField { FieldNumber = 245, FieldData = _record.Hauptsachtitel, Kommentar = "Hauptsachtitel" };
+
         public TransferData ToExchangeData()
         {
             return _record.ToTransferData();

@@ -26,5 +26,7 @@ namespace VeldaLin.ReportBase {
     TextEingrenzen = Medien,
     // Blank forms, tied to no record.
     Allgemein = Unbound,
+    // The name the settings' template designer (010 setVorlagen) uses for sample data of one borrower.
+    Mitgliedsnummer = Leiher,
   }
 }

@@ -58,7 +58,7 @@ namespace VeldaLin.Database.Import
             // (e.g. title bar, border area)
             if (m.Msg == 0x0020 && !this.RectangleToScreen(this.ClientRectangle).Contains(Cursor.Position)) // WM_SETCURSOR
             {
-                Modules.NativeMethods.SetCursor(Cursors.Default.Handle);
+                NativeMethods.SetCursor(Cursors.Default.Handle);
             }
             else
                 base.WndProc(ref m);

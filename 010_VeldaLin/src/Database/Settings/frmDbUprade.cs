@@ -75,7 +75,7 @@ namespace VeldaLin.Database.Settings
                             cnt = 0;
                             total = vorgaenge.Count;
 
-                            foreach (dboHistory v in vorgaenge)
+                            foreach (dboHistory vorgang in vorgaenge)
                             {
                                 try
                                 {                               
@@ -84,8 +84,8 @@ namespace VeldaLin.Database.Settings
                                         return DialogResult.Cancel;
                                     try
                                     {
-                                        v.Medium.Verliehen = true;
-                                        v.Medium.Save();
+                                        vorgang.Medium.Verliehen = true;
+                                        vorgang.Medium.Save();
                                     }
                                     catch (Exception ex)
                                     {

@@ -376,7 +376,7 @@ namespace VeldaLin.Settings.Controls
 
         private void InitializeComponent()
         {
-            this.components = new Container();
+            this.components = new System.ComponentModel.Container();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(ctrlAusleihdauer));
             this.groupBox1 = new GroupControl();
             this.chkAusleihgebuehrProzent = new CheckEdit();
