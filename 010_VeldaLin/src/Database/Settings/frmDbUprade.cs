@@ -75,7 +75,7 @@ namespace VeldaLin.Database.Settings
                             cnt = 0;
                             total = vorgaenge.Count;
 
-                            foreach (dboHistory vorgang in vorgaenge)
+                            foreach (dboHistory v in vorgaenge)
                             {
                                 try
                                 {                               
@@ -84,8 +84,8 @@ namespace VeldaLin.Database.Settings
                                         return DialogResult.Cancel;
                                     try
                                     {
-                                        vorgang.Medium.Verliehen = true;
-                                        vorgang.Medium.Save();
+                                        v.Medium.Verliehen = true;
+                                        v.Medium.Save();
                                     }
                                     catch (Exception ex)
                                     {
