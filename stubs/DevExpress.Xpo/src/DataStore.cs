@@ -521,7 +521,7 @@ namespace DevExpress.Xpo {
             for (int i = 0; i < names.Length; i++) {
                 if (names[i] == "This") { if (i == names.Length - 1) return alias + "." + provider.QuoteName(ci.KeyProperty.MappingField); continue; }
                 var m = ci.FindMember(names[i]);
-                if (m == null || !m.IsPersistent) throw new InvalidOperationException("Property '" + names[i] + "' is not persistent in " + ci.ClassType.Name);
+                if (m == null || !m.IsPersistent) throw new DevExpress.Data.Filtering.Exceptions.InvalidPropertyPathException("Property '" + names[i] + "' is not persistent in " + ci.ClassType.Name);
                 if (i == names.Length - 1) return alias + "." + provider.QuoteName(m.MappingField);
                 var target = m.ReferenceType ?? throw new InvalidOperationException("'" + names[i] + "' is no reference in " + ci.ClassType.Name);
                 prefix += names[i] + ".";

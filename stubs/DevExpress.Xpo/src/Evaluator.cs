@@ -70,7 +70,7 @@ namespace DevExpress.Xpo {
                 var prop = current.GetType().GetProperty(name);
                 if (prop == null) {
                     var member = (current as PersistentBase)?.ClassInfo.FindMember(name);
-                    if (member == null) throw new InvalidOperationException("Property '" + name + "' not found in " + current.GetType().Name);
+                    if (member == null) throw new DevExpress.Data.Filtering.Exceptions.InvalidPropertyPathException("Property '" + name + "' not found in " + current.GetType().Name);
                     current = member.GetValue(current);
                 }
                 else current = prop.GetValue(current);

@@ -12,6 +12,11 @@ namespace DevExpress.Data.Filtering.Exceptions {
     public class CriteriaParserException : Exception {
         public CriteriaParserException(string message) : base(message) { }
     }
+
+    /// <summary>A criterion names a property path that the class does not have.</summary>
+    public class InvalidPropertyPathException : Exception {
+        public InvalidPropertyPathException(string message) : base(message) { }
+    }
 }
 
 namespace DevExpress.Data.Filtering {
