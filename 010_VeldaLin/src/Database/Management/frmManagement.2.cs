@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Linq;
+using VeldaLin.Dialoge.Eingaben;
 using VeldaLin.Data.XPO;
 using VeldaLin.BaseLib.ErrorHandling;
 using VeldaLin.BaseLib;

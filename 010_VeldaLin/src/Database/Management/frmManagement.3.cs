@@ -24,6 +24,7 @@ using VeldaLin.BaseLib.ErrorHandling;
 using VeldaLin.BaseLib.Helpers.PrintHelper;
 using VeldaLin.BaseLib.Layout.GridHelper;
 using VeldaLin.Data.XPO;
+using VeldaLin.Dialoge.Eingaben;
 
 namespace VeldaLin.Database.Management
 {

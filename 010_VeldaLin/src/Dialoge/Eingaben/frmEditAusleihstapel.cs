@@ -1,6 +1,6 @@
 using VeldaLin.Data.XPO;
 
-namespace VeldaLin.Dialoge
+namespace VeldaLin.Dialoge.Eingaben
 {
     /// <summary>
     /// Edit dialog of a dboAusleihstapel record; OK writes the fields back, the caller checks for duplicates and saves.

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-namespace VeldaLin.Dialoge
+namespace VeldaLin.Dialoge.Eingaben
 {
     /// <summary>
     /// Base of the small edit dialogs for master data (languages, groups, areas, ...): one row

@@ -1,6 +1,6 @@
 using VeldaLin.Data.XPO;
 
-namespace VeldaLin.Dialoge
+namespace VeldaLin.Dialoge.Eingaben
 {
     /// <summary>
     /// Edit dialog of an age level (dboAltersstufe) with its age range; OK writes the fields back,

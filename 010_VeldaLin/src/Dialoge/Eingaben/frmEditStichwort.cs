@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using DevExpress.Xpo;
 using VeldaLin.Data.XPO;
 
-namespace VeldaLin.Dialoge
+namespace VeldaLin.Dialoge.Eingaben
 {
     /// <summary>
     /// Edit dialog of a keyword (dboStichwort): name, short code, classification and the parent

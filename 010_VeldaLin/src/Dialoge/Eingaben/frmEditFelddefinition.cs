@@ -1,6 +1,6 @@
 using VeldaLin.Data.XPO;
 
-namespace VeldaLin.Dialoge
+namespace VeldaLin.Dialoge.Eingaben
 {
     /// <summary>
     /// Edit dialog of a user field (dboFieldDefinition): its display text; the caller saves.
