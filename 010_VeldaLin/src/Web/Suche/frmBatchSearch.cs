@@ -857,7 +857,7 @@ namespace VeldaLin.Web.Suche
                 return;
             }
             Singleton.Manager.LogDebug("frmBatchSearch", "CheckNextSaveWorkerThread", "Starting Save Worker");
-            _saveWorkers[0].Start();
+            _saveWorkers.First().Start();
         }
 
         public int GetUnfinishedThreads()

@@ -205,7 +205,7 @@ namespace VeldaLin.Web.Suche
       // StopWorkingProgress in RunWorkerCompleted.
       if (!backgroundWorker1.IsBusy)
       {
-        StartWorkingProgress("Cover werden geladen", false);
+        StartWorkingProgress("Cover werden geladen", false, true);
         cmdStartSearch.Enabled = false;
         backgroundWorker1.RunWorkerAsync();
       }
