@@ -54,6 +54,14 @@ namespace VeldaLin.Configuration
         }
 
         /// <summary>
+        /// The names the main window's database change reads (frmMain): provider and plain connection string.
+        /// </summary>
+        [XmlIgnore()]
+        public string DbDatabaseProvider => this.DatabaseProvider;
+        [XmlIgnore()]
+        public string DbConnectionString => this.UnencryptedConnectionString;
+
+        /// <summary>
         /// Column "Datenbanktyp" of the selection dialog.
         /// </summary>
         [XmlIgnore()]

@@ -22,7 +22,7 @@ namespace VeldaLin.Data.XPO
         Schreiben = Vollzugriff, Schreibzugriff = Vollzugriff, ReadWrite = Vollzugriff,
         Change = Vollzugriff, Modify = Vollzugriff, Updatable = Vollzugriff, update = Vollzugriff,
         Edit = Vollzugriff, edit = Vollzugriff, Editieren = Vollzugriff, Create = Vollzugriff,
-        CanCreate = Vollzugriff, Darf_inserieren = Vollzugriff, all = Vollzugriff
+        CanCreate = Vollzugriff, Darf_inserieren = Vollzugriff, all = Vollzugriff, Ändern = Vollzugriff
     }
 
     /// <summary>

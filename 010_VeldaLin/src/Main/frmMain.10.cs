@@ -159,7 +159,7 @@ namespace VeldaLin.Main
                     foreach (ToDoListItem tdItem in GridHelper.GetSelectedItems<ToDoListItem>(gridToDo))
                     {
                         ToDoListTagItem tli = tdItem.Tag;
-                        if (tli.ItemType == ToDoListEnum.Ueberfaellig123 || tli.ItemType == ToDoListEnum.UeberfaelligStufe1 || tli.ItemType == ToDoListEnum.UeberfaelligStufe2 || tli.ItemType == ToDoListEnum.UeberfaelligStufe3)
+                        if (tli.ItemType == ToDoListEnum.UeberfaelligStufe0 || tli.ItemType == ToDoListEnum.UeberfaelligStufe1 || tli.ItemType == ToDoListEnum.UeberfaelligStufe2 || tli.ItemType == ToDoListEnum.UeberfaelligStufe3)
                         {
                             BinaryOperator bo = new BinaryOperator("Mahnstufe", (int)tli.ItemType);
                             Verwaltung.Historie.Listen.frmUeberfaellig ufig = new VeldaLin.Verwaltung.Historie.Listen.frmUeberfaellig(bo.ToString());

@@ -15,7 +15,6 @@ using VeldaLin.BaseLib;
 using VeldaLin.BaseLib.Controls.Forms;
 using VeldaLin.BaseLib.Controls.SecurityRights;
 using VeldaLin.Data.XPO;
-using static VeldaLin.Main.Functions;
 
 namespace VeldaLin.Main
 {

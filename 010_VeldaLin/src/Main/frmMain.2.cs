@@ -18,6 +18,7 @@ using VeldaLin.BaseLib.Controls.SecurityRights;
 using VeldaLin.BaseLib.ErrorHandling;
 using VeldaLin.BaseLib.Layout.Docking;
 using VeldaLin.BaseLib.Layout.Forms;
+using LayoutSettings = VeldaLin.BaseLib.Layout.Forms.LayoutSettings;
 using VeldaLin.BaseLib.Modules;
 using VeldaLin.BaseLib.Singleton;
 using VeldaLin.BaseLib.Update;

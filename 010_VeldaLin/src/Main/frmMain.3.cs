@@ -17,6 +17,7 @@ using VeldaLin.BaseLib.ErrorHandling;
 using VeldaLin.BaseLib.Helpers.Ausleihe;
 using VeldaLin.BaseLib.Helpers.Query;
 using VeldaLin.BaseLib.Helpers.Threading;
+using GridHelper = VeldaLin.BaseLib.Helpers.GridHelper;
 using VeldaLin.BaseLib.Singleton;
 using VeldaLin.BaseLib.Vorlagen;
 using VeldaLin.Configuration;
@@ -172,7 +173,7 @@ namespace VeldaLin.Main
                         if (s.InTransaction)
                             s.RollbackTransaction();
 
-                        ErrorHandling.ErrorHandler.HandleCatchedException(ex);
+                        ErrorHandler.HandleCatchedException(ex);
                     }
                 }
                 else if(b.Historie == null || b.Historie.All(h => h.Abgeschlossen))

@@ -268,7 +268,7 @@ namespace VeldaLin.Main
                         {
                             // An error in one loan is logged and skipped; the remaining loans are
                             // still processed.
-                            Manager.LogError(nameof(frmMain), nameof(CheckMahnungsStatus), ex);
+                            Manager.LogError(nameof(frmMain), nameof(CheckMahnstufen), ex);
                         }
 
                     }
@@ -456,7 +456,7 @@ namespace VeldaLin.Main
             };
             if (Manager.CurrentUser != null && Manager.CurrentUser.Standort != null && Manager.CurrentUser.StandorteAusblenden)
             {
-                filter.Add(new BinaryOperator($"{nameof(dboHistory.Medium)}.{nameof(dboMedium.Standort)}.ID",Manager.CurrentUser.Standort.ID));
+                filter.Add(new BinaryOperator($"{nameof(dboHistory.Medium)}.{nameof(dboBook.Standort)}.ID",Manager.CurrentUser.Standort.ID));
             }
             var countVorgaenge = DataLayer.GetObjectCount<dboHistory>(sessionObject, CriteriaOperator.And(filter));
             SafeInvokeContext.ExecuteThreadSafe(() => SafeInvokeContext.ExecuteThreadSafe(() =>

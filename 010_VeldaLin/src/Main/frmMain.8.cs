@@ -501,7 +501,7 @@ namespace VeldaLin.Main
                                     // If the new database is not valid, a connector is built on
                                     // the old provider and connection string and disposed at once.
                                     // Building it is meant to bring the previous connection back.
-                                    using (new DatabaseConnector(connectionProvider: oldConnectionProvider, connectionString: oldConnectionString))
+                                    using (new DatabaseConnector(databaseProvider: oldConnectionProvider, connectionString: oldConnectionString))
                                     {
                                         // Do nothing but to restore old connection if needed
                                     }

@@ -44,6 +44,7 @@ using VeldaLin.BaseLib.Controls.Dialogs;
 using VeldaLin.BaseLib.Controls.Forms;
 using VeldaLin.BaseLib.Layout;
 using VeldaLin.BaseLib.Layout.Forms;
+using LayoutSettings = VeldaLin.BaseLib.Layout.Forms.LayoutSettings;
 using VeldaLin.BaseLib.Layout.Docking;
 using VeldaLin.BaseLib.Layout.GridHelper;
 using VeldaLin.BaseLib.Controls;

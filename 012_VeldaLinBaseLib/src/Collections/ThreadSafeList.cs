@@ -25,6 +25,11 @@ namespace VeldaLin.BaseLib.Collections
             get { lock (_lock) return _items.Count; }
         }
 
+        public T this[int index]
+        {
+            get { lock (_lock) return _items[index]; }
+        }
+
         public void Add(T item)
         {
             lock (_lock) _items.Add(item);

@@ -28,5 +28,7 @@ namespace VeldaLin.ReportBase {
     Allgemein = Unbound,
     // The name the settings' template designer (010 setVorlagen) uses for sample data of one borrower.
     Mitgliedsnummer = Leiher,
+    // The main program's barcode table: no record filter.
+    keinFilter = Unbound,
   }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using VeldaLin.Data.XPO;
+using VeldaLin.Logger;
 using Session = DevExpress.Xpo.Session;
 using System.Linq;
 using DevExpress.Xpo;

@@ -215,7 +215,7 @@ namespace VeldaLin.BaseLib.Controls.Forms {
         /// Marks the form as working: locks the WorkState controls when lockControls is set,
         /// shows the wait cursor when showWaitCursor is set and raises WorkingStatusChanged.
         /// </summary>
-        public void StartWorkingProgress(string message, bool lockControls, bool showWaitCursor) {
+        public void StartWorkingProgress(string message, bool lockControls, bool showWaitCursor = true) {
             IsWorkInProgress = true;
             CancelLongRunningTask = false;
             SafeInvokeContext.ExecuteThreadSafe(() => {

@@ -60,6 +60,12 @@ namespace VeldaLin.BaseLib.Controls.SecurityRights
             SecurityRightsManager.AddSecurityHandler(this);
         }
 
+        // The designer's form: the extender is disposed with the form's components.
+        public SecurityRightExtender(IContainer container) : this()
+        {
+            container.Add(this);
+        }
+
         // Lets SecurityRightsManager or callers notify subscribers of a user switch. If there are
         // no subscribers, nothing happens.
         public void ThrowUserChanged()
