@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.Xpo;
+using DevExpress.Xpo.DB;
+using VeldaLin.BaseLib.Singleton;
+using VeldaLin.Data.XPO;
+using VeldaLin.Modules.Barcode;
+using VeldaLin.Verwaltung.Historie.Erinnerungen.Helper;
+using Xunit;
+
+namespace VeldaLin.Tests.Main
+{
+    public class LendingAndFeesTests
+    {
+        private static void NewDatabase()
+        {
+            if (Environment.GetEnvironmentVariable("TEMP") == null) Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
+            string file = Path.Combine(Path.GetTempPath(), "h010b-" + Guid.NewGuid().ToString("N") + ".veldalin");
+            using (var connector = new DatabaseConnector("Provider.SQLite", new System.Data.SQLite.SQLiteConnectionStringBuilder { DataSource = file }.ToString(), AutoCreateOption.DatabaseAndSchema))
+                Assert.True(connector.ValidDatabase, connector.ErrorMessage);
+            Manager.Settings = new VeldaLin.Configuration.Configuration();
+        }
+
+        [Fact]
+        public void ScannerKeysMakeOneBorrowerCodeEndedByReturn()
+        {
+            Manager.Settings = new VeldaLin.Configuration.Configuration();
+            var handler = new BarcodeHandler();
+            string data = "";
+            foreach (var key in new[] { Keys.L, Keys.D1, Keys.NumPad2 })
+                Assert.False(handler.BuildBarcodeString(ref data, new KeyEventArgs(key)));
+            Assert.True(handler.BuildBarcodeString(ref data, new KeyEventArgs(Keys.Return)));
+            Assert.Equal("L12", data);
+            Assert.Equal(12, BarcodeHandler.ValidateVeldaLinBarcode(data, BarcodeType.LeiherBarcode));
+        }
+
+        [Fact]
+        public void PaymentForAReturnSettlesItsFees()
+        {
+            NewDatabase();
+            int leiherId, historieId;
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var leiher = new dboLeiher(session) { Name = "Anna", Vorname = "A" };
+                var book = new dboBook(session) { Titel = "Buch" };
+                var loan = new dboHistory(session) { Leiher = leiher, Medium = book, Ausleihgebühr = 1.5, Mahngebühr = 2, AusleiheVon = DateTime.Today, AusleiheBis = DateTime.Today };
+                foreach (var o in new PersistentBase[] { leiher, book, loan }) session.Save(o);
+                new dboGebuehren(session) { Leiher = leiher, Betrag = -3.5, Datum = DateTime.Now, Notiz = "Abzug" }.Save();
+                leiherId = leiher.ID;
+                historieId = loan.ID;
+            }
+
+            // The amount is preset to the loan's open fees; OK books it.
+            using (var dialog = new frmKontobewegung(leiherId, "Einzahlung", 0, new List<int> { historieId }))
+                typeof(frmKontobewegung).GetMethod("cmdOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var loan = session.GetObjectByKey<dboHistory>(historieId);
+                Assert.True(loan.AusleihgebuehrBezahlt && loan.MahngebuehrBezahlt);
+                Assert.Equal(0, session.GetObjectByKey<dboLeiher>(leiherId).Kontostand);
+            }
+        }
+
+        [Fact]
+        public void OverdueLoansAreRemindedOrDunnedByLevel()
+        {
+            NewDatabase();
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var leiher = new dboLeiher(session) { Name = "Ben", Vorname = "B" };
+                session.Save(leiher);
+                foreach (var stufe in new[] { 0, 1 })
+                {
+                    var book = new dboBook(session) { Titel = "Stufe " + stufe };
+                    session.Save(book);
+                    session.Save(new dboHistory(session) { Leiher = leiher, Medium = book, AusleiheVon = DateTime.Today.AddDays(-30), AusleiheBis = DateTime.Today.AddDays(-5), Ueberfaelligkeit = 5, Mahnstufe = stufe });
+                }
+
+                var mahnungen = DataStoreErinnerungen.GetMahnungen(session);
+                var erinnerungen = DataStoreErinnerungen.GetErinnerungen(session);
+                Assert.Equal("Stufe 1", Assert.Single(mahnungen).Medium.Titel);
+                Assert.True(mahnungen[0].Ausgabe);
+                Assert.Equal("Mahnung", mahnungen[0].TypString);
+                Assert.Equal("Stufe 0", Assert.Single(erinnerungen).Medium.Titel);
+            }
+        }
+    }
+}
