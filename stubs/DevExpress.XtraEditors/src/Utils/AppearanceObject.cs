@@ -42,7 +42,8 @@ namespace DevExpress.Utils
 
         public Font Font
         {
-            get => _font;
+            // Unset, the appearance shows the default font.
+            get => _font ?? Control.DefaultFont;
             set
             {
                 _font = value;
