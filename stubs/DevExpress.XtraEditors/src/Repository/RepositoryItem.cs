@@ -49,13 +49,23 @@ namespace DevExpress.XtraEditors.Repository
 
         internal void RaiseEditValueChanging(object sender, ChangingEventArgs e) => EditValueChanging?.Invoke(sender, e);
 
-        protected void OnChanged() => Changed?.Invoke(this, EventArgs.Empty);
+        // Between BeginInit and EndInit (the designer's set-up) the editor is told of the changes once, at EndInit.
+        private int _initCount;
 
-        public void BeginInit()
+        protected void OnChanged()
         {
+            if (_initCount == 0)
+                Changed?.Invoke(this, EventArgs.Empty);
         }
 
-        public void EndInit() => OnChanged();
+        public void BeginInit() => _initCount++;
+
+        public void EndInit()
+        {
+            if (_initCount > 0)
+                _initCount--;
+            OnChanged();
+        }
     }
 
     /// <summary>Stand-in for DevExpress.XtraEditors.Repository.RepositoryItemTextEdit.</summary>
