@@ -111,8 +111,12 @@ namespace DevExpress.XtraWizard
         IEnumerator IEnumerable.GetEnumerator() { return _pages.GetEnumerator(); }
     }
 
-    public class WizardControl : Panel
+    public class WizardControl : Panel, System.ComponentModel.ISupportInitialize
     {
+        // The designer brackets its settings with these; the wizard needs no deferred work.
+        public void BeginInit() { }
+        public void EndInit() { }
+
         readonly Panel _buttons, _header;
         readonly Label _title, _description, _proceed;
         readonly PictureBox _headerImage, _sideImage;
