@@ -1,0 +1,101 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.Xpo;
+using DevExpress.Xpo.DB;
+using VeldaLin.BaseLib.Singleton;
+using VeldaLin.Data.XPO;
+using VeldaLin.Modules.Signaturen;
+using VeldaLin.Verwaltung.Historie.Termine;
+using VeldaLin.Verwaltung.Inventarisierung;
+using Xunit;
+
+namespace VeldaLin.Tests.Main
+{
+    public class ModulesTests
+    {
+        private const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        private static void NewDatabase()
+        {
+            if (Environment.GetEnvironmentVariable("TEMP") == null) Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
+            string file = Path.Combine(Path.GetTempPath(), "ht3-" + Guid.NewGuid().ToString("N") + ".veldalin");
+            using (var connector = new DatabaseConnector("Provider.SQLite", new System.Data.SQLite.SQLiteConnectionStringBuilder { DataSource = file }.ToString(), AutoCreateOption.DatabaseAndSchema))
+                Assert.True(connector.ValidDatabase, connector.ErrorMessage);
+            Manager.Settings = new VeldaLin.Configuration.Configuration();
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, Flags).GetValue(form);
+        }
+
+        [Fact]
+        public void ShelfMarkIsMadeFromAuthorTitleAndIdWhenThatSchemeIsSet()
+        {
+            NewDatabase();
+            Manager.Settings.SignaturModus = (int)SignaturMethodik.AutorKuerzel3TitelKuerzel3MedienId;
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var autor = new dboAutor(session) { Name = "Goethe" };
+                session.Save(autor);
+                var book = new dboBook(session) { Titel = "Faust", Autor = autor };
+                session.Save(book);
+
+                var handler = new AutoSignaturHandler(book);
+                Assert.True(handler.GenerateSignature(true));
+                Assert.Equal("GOE-FAU-" + book.ID, handler.Signatur);
+            }
+        }
+
+        [Fact]
+        public void ScannedCodeMarksTheMediumInventoriedWithTheChosenCondition()
+        {
+            NewDatabase();
+            int bookId;
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var book = new dboBook(session) { Titel = "Atlas", Benutzerbarcode = "INV-7" };
+                session.Save(book);
+                bookId = book.ID;
+            }
+
+            using (var form = new frmInventarisierung())
+            {
+                Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "cboZustand").SelectedItem = InventarisierungMedienZustand.Beschädigt;
+                Field<DevExpress.XtraEditors.TextEdit>(form, "txtBarcode").Text = "INV-7";
+                typeof(frmInventarisierung).GetMethod("txtBarcode_KeyDown", Flags).Invoke(form, new object[] { null, new KeyEventArgs(Keys.Enter) });
+            }
+
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var book = session.GetObjectByKey<dboBook>(bookId);
+                Assert.True(book.Inventarisiert);
+                Assert.True(book.Beschädigt);
+                Assert.Equal(DateTime.Today, book.InventarisiertAm.Date);
+            }
+        }
+
+        [Fact]
+        public void AppointmentEnteredInTheDialogIsSavedOnOk()
+        {
+            NewDatabase();
+            var beginn = DateTime.Today.AddDays(2).AddHours(18);
+            using (var form = new frmTermin(-1, beginn, beginn.AddHours(2), 0, 0))
+            {
+                typeof(frmTermin).GetMethod("frmTermin_Shown", Flags).Invoke(form, new object[] { form, EventArgs.Empty });
+                Field<DevExpress.XtraEditors.TextEdit>(form, "txtBetreff").Text = "Elternabend";
+                typeof(frmTermin).GetMethod("cmdOK_Click", Flags).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var termin = Assert.Single(new XPCollection<dboTermin>(session));
+                Assert.Equal("Elternabend", termin.Betreff);
+                Assert.Equal(beginn, termin.Beginn);
+                Assert.Equal(beginn.AddHours(2), termin.Ende);
+            }
+        }
+    }
+}
