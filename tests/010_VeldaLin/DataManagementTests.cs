@@ -1,0 +1,65 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using DevExpress.Xpo;
+using DevExpress.Xpo.DB;
+using DevExpress.XtraWizard;
+using VeldaLin.BaseLib.Controls.SecurityRights;
+using VeldaLin.BaseLib.Singleton;
+using VeldaLin.Data.XPO;
+using VeldaLin.Database.Import;
+using Xunit;
+
+namespace VeldaLin.Tests.Main
+{
+    public class DataManagementTests
+    {
+        private const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        private static void NewDatabase()
+        {
+            if (Environment.GetEnvironmentVariable("TEMP") == null) Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
+            string file = Path.Combine(Path.GetTempPath(), "ht2-" + Guid.NewGuid().ToString("N") + ".veldalin");
+            using (var connector = new DatabaseConnector("Provider.SQLite", new System.Data.SQLite.SQLiteConnectionStringBuilder { DataSource = file }.ToString(), AutoCreateOption.DatabaseAndSchema))
+                Assert.True(connector.ValidDatabase, connector.ErrorMessage);
+            Manager.Settings = new VeldaLin.Configuration.Configuration();
+        }
+
+        private static object Field(object o, string name) => o.GetType().GetField(name, Flags).GetValue(o);
+
+        [Fact]
+        public void CsvOfTwoBooksBecomesTwoMedia()
+        {
+            NewDatabase();
+            using (var session = new Session(XpoDefault.DataLayer))
+                Manager.CurrentUser = new UserCache(new dboUser(session));
+            string csv = Path.Combine(Path.GetTempPath(), "ht2-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(csv, "Titel;Untertitel\nErstes Buch;Eins\nZweites Buch;Zwei\n");
+
+            using (var form = new frmImport())
+            {
+                var changing = typeof(frmImport).GetMethod("mainWizard_SelectedPageChanging", Flags);
+                ((DevExpress.XtraEditors.CheckEdit)Field(form, "chkImportCSV")).Checked = true;
+                changing.Invoke(form, new object[] { null, new WizardPageChangingEventArgs((BaseWizardPage)Field(form, "wpSelectFormat"), (BaseWizardPage)Field(form, "wpImportFileSettings"), Direction.Forward) });
+                var table = (tableCSV)Field(form, "tableSettings");
+                ((System.Windows.Forms.TextBox)typeof(tableBase).GetField("txtFile", Flags).GetValue(table)).Text = csv;
+                typeof(tableBase).GetMethod("LoadFile", Flags).Invoke(table, null);
+                // The mapping as the column page makes it: CSV column n feeds the property of the same name.
+                ((DevExpress.XtraEditors.CheckEdit)Field(form, "chkImportMediendaten")).Checked = true;
+                var spalten = ((ImportColumnSettings)Field(form, "columnSettings")).Spalten;
+                foreach (var (name, index) in new[] { ("Titel", 0), ("Untertitel", 1) })
+                    spalten.Add(new ImportSpalte((VeldaLin.Data.XPO.Import.ImportAttribute)Attribute.GetCustomAttribute(typeof(dboBook).GetProperty(name), typeof(VeldaLin.Data.XPO.Import.ImportAttribute)), new SourceDataColumn { ColumnIndex = index, ColumnName = name }, name));
+                typeof(frmImport).GetMethod("bgRunImport_DoWork", Flags).Invoke(form, new object[] { null, new DoWorkEventArgs(null) });
+            }
+
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var books = new XPCollection<dboBook>(session).OrderBy(b => b.Titel).ToList();
+                Assert.Equal(new[] { "Erstes Buch", "Zweites Buch" }, books.Select(b => b.Titel));
+                Assert.Equal(new[] { "Eins", "Zwei" }, books.Select(b => b.Untertitel));
+            }
+        }
+    }
+}
