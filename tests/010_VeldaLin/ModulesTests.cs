@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -9,6 +12,8 @@ using VeldaLin.Data.XPO;
 using VeldaLin.Modules.Signaturen;
 using VeldaLin.Verwaltung.Historie.Termine;
 using VeldaLin.Verwaltung.Inventarisierung;
+using DevExpress.XtraReports.UI;
+using VeldaLin.ReportBase;
 using Xunit;
 
 namespace VeldaLin.Tests.Main
@@ -96,6 +101,47 @@ namespace VeldaLin.Tests.Main
                 Assert.Equal(beginn, termin.Beginn);
                 Assert.Equal(beginn.AddHours(2), termin.Ende);
             }
+        }
+            [Fact]
+        public void MediaReportIsFilledWithTheChosenMedia()
+        {
+            // The report data source reads the database named in the saved settings.
+            var folder = Path.Combine(Path.GetTempPath(), "ht3-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            VeldaLin.Configuration.Configuration.AppDataPath = folder;
+            var settings = new VeldaLin.Configuration.Configuration { DatabaseProvider = "Provider.SQLite", UnencryptedConnectionString = "Data Source=" + Path.Combine(folder, "r.veldalin") };
+            Assert.True(settings.Save());
+            using (var connector = new DatabaseConnector(settings.DatabaseProvider, settings.UnencryptedConnectionString, AutoCreateOption.DatabaseAndSchema))
+                Assert.True(connector.ValidDatabase, connector.ErrorMessage);
+            Manager.Settings = settings;
+            var ids = new List<int>();
+            using (var session = new Session(XpoDefault.DataLayer))
+                foreach (var titel in new[] { "Alpha", "Beta", "Gamma" })
+                {
+                    var book = new dboBook(session) { Titel = titel };
+                    session.Save(book);
+                    if (titel != "Beta") ids.Add(book.ID);
+                }
+            string file = Path.Combine(folder, "medien.repx");
+            File.WriteAllText(file, "<XtraReport DataMember=\"books\" />");
+
+            // The test answers the preview: it reads the rows the report got, then closes it.
+            List<string> titles = null;
+            using (var answer = new Timer { Interval = 100 })
+            {
+                answer.Tick += (s, e) =>
+                {
+                    var preview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().FullName == "DevExpress.XtraReports.UI.Native.ReportPreviewForm");
+                    if (preview == null) return;
+                    answer.Stop();
+                    var report = (XtraReport)preview.GetType().GetField("report", Flags).GetValue(preview);
+                    titles = ((DataSet)report.DataSource).Tables["books"].Rows.Cast<DataRow>().Select(r => (string)r["btitel"]).OrderBy(t => t).ToList();
+                    preview.Close();
+                };
+                answer.Start();
+                Assert.Equal(PrintHelperError.None, VeldaLin.Modules.Reports.PrintHelper.PrintReport(file, "", reportFilterType.Medien, ids, true));
+            }
+            Assert.Equal(new[] { "Alpha", "Gamma" }, titles);
         }
     }
 }
