@@ -143,5 +143,26 @@ namespace VeldaLin.Tests.Main
             }
             Assert.Equal(new[] { "Alpha", "Gamma" }, titles);
         }
+            [Fact]
+        public void MacroThatFailsToBuildIsReportedAndWrittenToTheProgramLog()
+        {
+            if (Environment.GetEnvironmentVariable("TEMP") == null) Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
+            var logger = Manager.BaseLibLogger;
+            logger.EnsureFlushed(0);
+            long before = File.Exists(logger.FileName) ? new FileInfo(logger.FileName).Length : 0;
+            var messages = new List<string>();
+            var compiler = new VeldaLin.Database.Macros.MacroCompiler();
+            compiler.OnLogMessage += (s, e) => messages.Add(e.Message);
+
+            compiler.CompileScript(new VeldaLin.Database.Macros.MacroItem("namespace VeldaLin { public class Script : Macro { kaputt } }"), true);
+
+            Assert.Contains(messages, m => m.StartsWith("CS"));
+            logger.EnsureFlushed(0);
+            using (var log = new FileStream(logger.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            {
+                log.Seek(before, SeekOrigin.Begin);
+                Assert.Contains("MacroCompiler", new StreamReader(log).ReadToEnd());
+            }
+        }
     }
 }
