@@ -10,6 +10,7 @@ using VeldaLin.BaseLib.Controls.SecurityRights;
 using VeldaLin.BaseLib.Singleton;
 using VeldaLin.Data.XPO;
 using VeldaLin.Database.Import;
+using VeldaLin.Verwaltung.Medien.Dialoge;
 using Xunit;
 
 namespace VeldaLin.Tests.Main
@@ -60,6 +61,38 @@ namespace VeldaLin.Tests.Main
                 Assert.Equal(new[] { "Erstes Buch", "Zweites Buch" }, books.Select(b => b.Titel));
                 Assert.Equal(new[] { "Eins", "Zwei" }, books.Select(b => b.Untertitel));
             }
+        }
+        [Fact]
+        public void TitleTemplateChangesEveryChosenMedium()
+        {
+            NewDatabase();
+            var ids = new System.Collections.Generic.List<int>();
+            using (var session = new Session(XpoDefault.DataLayer))
+                foreach (var titel in new[] { "Faust", "Emil", "Heidi" })
+                {
+                    var book = new dboBook(session) { Titel = titel };
+                    book.Save();
+                    if (titel != "Heidi") ids.Add(book.ID);
+                }
+
+            using (var form = new frmMehrfachaenderungMedien(ids))
+            {
+                ((DevExpress.XtraEditors.TextEdit)Field(form, "txtTitel")).Text = "{0} (2. Aufl.)";
+                typeof(frmMehrfachaenderungMedien).GetMethod("cmdSave_Click", Flags).Invoke(form, new object[] { null, EventArgs.Empty });
+                // The worker ends with its message box; the test answers it once it stands.
+                System.Windows.Forms.Form box = null;
+                for (int i = 0; i < 600 && box == null; i++)
+                {
+                    System.Threading.Thread.Sleep(50);
+                    box = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                }
+                Assert.NotNull(box);
+                box.Invoke(new System.Windows.Forms.MethodInvoker(box.Close));
+                Assert.Equal("Information", box.Text);
+            }
+
+            using (var session = new Session(XpoDefault.DataLayer))
+                Assert.Equal(new[] { "Emil (2. Aufl.)", "Faust (2. Aufl.)", "Heidi" }, new XPCollection<dboBook>(session).Select(b => b.Titel).OrderBy(t => t));
         }
     }
 }
