@@ -1,0 +1,74 @@
+using System;
+using System.IO;
+using DevExpress.Xpo;
+using DevExpress.Xpo.DB;
+using VeldaLin.BaseLib.Controls.SecurityRights;
+using VeldaLin.BaseLib.Singleton;
+using VeldaLin.Data.XPO;
+using VeldaLin.Verwaltung.Funktionen.Leiher;
+using Xunit;
+
+namespace VeldaLin.Tests.Main
+{
+    public class AdministrationTests
+    {
+        private static void NewDatabase()
+        {
+            if (Environment.GetEnvironmentVariable("TEMP") == null) Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
+            string file = Path.Combine(Path.GetTempPath(), "ht1-" + Guid.NewGuid().ToString("N") + ".veldalin");
+            using (var connector = new DatabaseConnector("Provider.SQLite", new System.Data.SQLite.SQLiteConnectionStringBuilder { DataSource = file }.ToString(), AutoCreateOption.DatabaseAndSchema))
+                Assert.True(connector.ValidDatabase, connector.ErrorMessage);
+            Manager.Settings = new VeldaLin.Configuration.Configuration();
+        }
+
+        [Fact]
+        public void OpacPasswordsAreGeneratedOnlyForBorrowersWithoutOne()
+        {
+            NewDatabase();
+            int neuId, altId;
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var neu = new dboLeiher(session) { Name = "Mül ler", Vorname = "Eva" };
+                var alt = new dboLeiher(session) { Name = "Alt", Vorname = "Bo", OPACPasswort = "vorher" };
+                session.Save(neu);
+                session.Save(alt);
+                neuId = neu.ID;
+                altId = alt.ID;
+            }
+
+            var result = frmInitOpacPasswords.GeneratePasswords(PasswordGenerationMode.NameVorname, false);
+
+            Assert.Equal("müllereva", Assert.Single(result).LeiherPassword);
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                Assert.Equal(VeldaLin.Configuration.Encryption.getMD5("müllereva"), session.GetObjectByKey<dboLeiher>(neuId).OPACPasswort);
+                Assert.Equal("vorher", session.GetObjectByKey<dboLeiher>(altId).OPACPasswort);
+            }
+        }
+
+        [Fact]
+        public void UserRightsAllowTheirLevelAndBelowOnly()
+        {
+            NewDatabase();
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var user = new dboUser(session) { Name = "leser" };
+                user.SetAdministrator();
+                user.BerechtigungenLeiherverwaltung = SecurityUserRight.Betrachten;
+                session.Save(user);
+                try
+                {
+                    SecurityRightsManager.ChangedUser(new UserCache(user));
+                    Assert.True(SecurityRightsManager.DoRightsMatch(SecurityRightsCategory.Leiherverwaltung, SecurityUserRight.Betrachten));
+                    Assert.False(SecurityRightsManager.DoRightsMatch(SecurityRightsCategory.Leiherverwaltung, SecurityUserRight.Vollzugriff));
+                    Assert.True(SecurityRightsManager.DoRightsMatch(SecurityRightsCategory.Ausleihe, SecurityUserRight.Vollzugriff));
+                }
+                finally
+                {
+                    SecurityRightsManager.ChangedUser(null);
+                }
+                Assert.False(SecurityRightsManager.DoRightsMatch(SecurityRightsCategory.Ausleihe, SecurityUserRight.Betrachten));
+            }
+        }
+    }
+}
