@@ -1,11 +1,13 @@
 using System;
 using System.IO;
+using System.Reflection;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using VeldaLin.BaseLib.Controls.SecurityRights;
 using VeldaLin.BaseLib.Singleton;
 using VeldaLin.Data.XPO;
 using VeldaLin.Verwaltung.Funktionen.Leiher;
+using VeldaLin.Verwaltung.Verleger;
 using Xunit;
 
 namespace VeldaLin.Tests.Main
@@ -69,6 +71,22 @@ namespace VeldaLin.Tests.Main
                 }
                 Assert.False(SecurityRightsManager.DoRightsMatch(SecurityRightsCategory.Ausleihe, SecurityUserRight.Betrachten));
             }
+        }
+
+        [Fact]
+        public void NewPublisherIsSavedFromItsEditDialog()
+        {
+            NewDatabase();
+            using (var dialog = new frmEditVerlag(0))
+            {
+                const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                ((System.Windows.Forms.Control)typeof(frmEditVerlag).GetField("txtName", flags).GetValue(dialog)).Text = "Kinderbuch Verlag";
+                ((System.Windows.Forms.Control)typeof(frmEditVerlag).GetField("txtOrt", flags).GetValue(dialog)).Text = "Hamburg";
+                typeof(frmEditVerlag).GetMethod("cmdOK_Click", flags).Invoke(dialog, new object[] { null, EventArgs.Empty });
+            }
+
+            using (var session = new Session(XpoDefault.DataLayer))
+                Assert.Equal("Hamburg", Assert.Single(new XPCollection<dboVerlag>(session), v => v.Name == "Kinderbuch Verlag").Ort);
         }
     }
 }
