@@ -8,6 +8,7 @@ using VeldaLin.BaseLib.Singleton;
 using VeldaLin.Data.XPO;
 using VeldaLin.Verwaltung.Funktionen.Leiher;
 using VeldaLin.Verwaltung.Verleger;
+using VeldaLin.Database.Settings;
 using Xunit;
 
 namespace VeldaLin.Tests.Main
@@ -87,6 +88,32 @@ namespace VeldaLin.Tests.Main
 
             using (var session = new Session(XpoDefault.DataLayer))
                 Assert.Equal("Hamburg", Assert.Single(new XPCollection<dboVerlag>(session), v => v.Name == "Kinderbuch Verlag").Ort);
+        }
+
+        [Fact]
+        public void DatabaseWizardStoresTheMariaDbConnectionItOffers()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "ht1-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            VeldaLin.Configuration.Configuration.AppDataPath = folder;
+            // A user switching from an SQL Server connection to MariaDB (Mono has no OleDb, the default page).
+            Manager.Settings = new VeldaLin.Configuration.Configuration { DatabaseProvider = "Provider.SQLServer" };
+            const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            using (var wizard = new frmDatabaseWizard())
+            {
+                ((DevExpress.XtraEditors.CheckEdit)typeof(frmDatabaseWizard).GetField("rdMySQL", flags).GetValue(wizard)).Checked = true;
+                var builder = (System.Data.Common.DbConnectionStringBuilder)typeof(frmDatabaseWizard).GetProperty("ConnectionStringBuilder", flags).GetValue(wizard);
+                builder.ConnectionString = "server=localhost;database=veldalin_test;uid=veldalin;pwd=veldalin";
+                typeof(frmDatabaseWizard).GetMethod("mainWizard_FinishClick", flags).Invoke(wizard, new object[] { null, new System.ComponentModel.CancelEventArgs() });
+            }
+
+            // The program's start reads the saved choice and opens that database.
+            var saved = new VeldaLin.Configuration.Configuration();
+            saved.Load(false);
+            Assert.Equal("Provider.MySQL", saved.DatabaseProvider);
+            Assert.Contains(saved.LetzteDatenbanken, d => d.DatabaseProvider == "Provider.MySQL");
+            using (var connector = new DatabaseConnector(saved.DatabaseProvider, saved.UnencryptedConnectionString, AutoCreateOption.DatabaseAndSchema))
+                Assert.True(connector.ValidDatabase, connector.ErrorMessage);
         }
     }
 }
