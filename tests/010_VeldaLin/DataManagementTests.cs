@@ -10,6 +10,7 @@ using VeldaLin.BaseLib.Controls.SecurityRights;
 using VeldaLin.BaseLib.Singleton;
 using VeldaLin.Data.XPO;
 using VeldaLin.Database.Import;
+using VeldaLin.Database.Management;
 using VeldaLin.Verwaltung.Medien.Dialoge;
 using Xunit;
 
@@ -113,6 +114,37 @@ namespace VeldaLin.Tests.Main
             var loaded = new VeldaLin.Configuration.Configuration();
             Assert.True(loaded.Load(true));
             Assert.Equal("Schulbibliothek Nord", loaded.BiblioName);
+        }
+        [Fact]
+        public void CleanUpDeletesOldClosedLoansAndIdleAccountsOnly()
+        {
+            NewDatabase();
+            VeldaLin.Configuration.Configuration.AppDataPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ht2-" + Guid.NewGuid().ToString("N"))).FullName;
+            Manager.Settings = new VeldaLin.Configuration.Configuration();
+            DateTime old = DateTime.Today.AddYears(-3);
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var idle = new dboLeiher(session) { Name = "Alt", Vorname = "A" };
+                var active = new dboLeiher(session) { Name = "Aktiv", Vorname = "B" };
+                var book = new dboBook(session) { Titel = "Buch" };
+                var closed = new dboHistory(session) { Leiher = idle, Medium = book, AusleiheVon = old, AusleiheBis = old, Abgeschlossen = true };
+                var open = new dboHistory(session) { Leiher = active, Medium = book, AusleiheVon = old, AusleiheBis = old };
+                foreach (var o in new PersistentBase[] { idle, active, book, closed, open }) session.Save(o);
+            }
+
+            // The scan and the clean-up are the bodies of the two buttons' worker threads.
+            using (var form = new frmManagement())
+            {
+                typeof(frmManagement).GetMethod("StartDatabaseScan", Flags).Invoke(form, null);
+                Assert.Equal(2, ((System.Collections.Generic.List<DatabaseCleanWorkerEntry>)Field(form, "_cleanWorkerEntrys")).Count);
+                typeof(frmManagement).GetMethod("StartDatabaseCleanup", Flags).Invoke(form, null);
+            }
+
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                Assert.Equal("Aktiv", Assert.Single(new XPCollection<dboLeiher>(session)).Name);
+                Assert.False(Assert.Single(new XPCollection<dboHistory>(session)).Abgeschlossen);
+            }
         }
     }
 }
