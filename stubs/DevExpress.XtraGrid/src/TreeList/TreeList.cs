@@ -347,7 +347,7 @@ namespace DevExpress.XtraTreeList
 
 namespace DevExpress.XtraTreeList.Data
 {
-    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
+    public enum UnboundColumnType { Bound }
 }
 
 namespace DevExpress.XtraTreeList.Nodes
