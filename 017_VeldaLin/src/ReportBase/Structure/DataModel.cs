@@ -5,7 +5,10 @@ namespace VeldaLin.ReportBase.Structure
     /// <summary>
     /// The data set behind the reports (ReportData): one table per database table that
     /// ReportDataSource reads, their columns as its queries return them, and the three statistics
-    /// tables (Verwendung with Medientyp, Standort or Bereich).
+    /// tables (Verwendung with Medientyp, Standort or Bereich). The relations that ReportData's field
+    /// names give (fk_history_bid, fk_history_lid, fk_vormerkungen_bid, fk_vormerkungen_lid,
+    /// fk_gebuehren_lid) lead from a loan, reservation or fee to its medium and borrower; they
+    /// check nothing, as a table may be filled with fewer media or borrowers than it refers to.
     /// </summary>
     public class DataModel : DataSet
     {
@@ -19,6 +22,18 @@ namespace VeldaLin.ReportBase.Structure
                      })
             {
                 Tables.Add(name);
+            }
+            books.Columns.Add("bid", typeof(int));
+            leiher.Columns.Add("lid", typeof(int));
+            foreach (var child in new[] { history, vormerkungen, gebuehren })
+            {
+                if (child != gebuehren)
+                {
+                    child.Columns.Add("bid", typeof(int));
+                    Relations.Add(new DataRelation("fk_" + child.TableName + "_bid", books.Columns["bid"], child.Columns["bid"], false));
+                }
+                child.Columns.Add("lid", typeof(int));
+                Relations.Add(new DataRelation("fk_" + child.TableName + "_lid", leiher.Columns["lid"], child.Columns["lid"], false));
             }
         }
 

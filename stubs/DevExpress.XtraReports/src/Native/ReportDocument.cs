@@ -1,6 +1,6 @@
 // Part of the DevExpress XtraReports stand-in (not a DevExpress type): the laid-out pages of a
-// report as a System.Drawing.Printing.PrintDocument (for printing; it renders pages as pictures
-// for the preview),
+// report as a System.Drawing.Printing.PrintDocument (it prints each page as a picture, and renders
+// pages as pictures for the preview),
 // the drawing helpers the controls share, and the PDF export that writes each page as an image.
 using System;
 using System.Collections.Generic;
@@ -17,6 +17,7 @@ namespace DevExpress.XtraReports.UI.Native
 {
     internal class ReportDocument : PrintDocument
     {
+        private const int PrintDpi = 200;
         private readonly List<ReportPage> pages;
         private int next;
 
@@ -48,7 +49,11 @@ namespace DevExpress.XtraReports.UI.Native
             base.OnPrintPage(e);
             if (!(PrintController is PreviewPrintController))
                 e.Graphics.TranslateTransform(-e.PageSettings.HardMarginX, -e.PageSettings.HardMarginY);
-            DrawPage(e.Graphics, next++);
+            // The page goes to the printer as a picture: Mono's printer graphics (libgdiplus on
+            // CUPS) draws no text into a layout rectangle.
+            e.Graphics.PageUnit = GraphicsUnit.Display;
+            using (var image = RenderPage(next++, PrintDpi))
+                e.Graphics.DrawImage(image, new RectangleF(0, 0, WidthHundredths, HeightHundredths));
             e.HasMorePages = next < pages.Count;
         }
 

@@ -4,12 +4,14 @@ using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
 using VeldaLin.BaseLib.Controls.Forms;
 using VeldaLin.BaseLib.Singleton;
+using VeldaLin.ReportBase;
 
 namespace VeldaLin.Verwaltung.Berichte.Berichtszentrale
 {
     /// <summary>
     /// Report centre (Berichtszentrale): lists the report templates (*.repx) in the reports folder;
-    /// a double-click opens the chosen report in the print preview.
+    /// a double-click opens the chosen report, with the data of the whole database, in the print
+    /// preview.
     /// </summary>
     internal class frmReporte : VeldaLinBaseForm
     {
@@ -31,8 +33,13 @@ namespace VeldaLin.Verwaltung.Berichte.Berichtszentrale
         private void lstBerichte_DoubleClick(object sender, EventArgs e)
         {
             FileInfo bericht = lstBerichte.SelectedItem as FileInfo;
-            if (bericht != null)
-                XtraReport.FromFile(bericht.FullName, true).ShowPreview();
+            if (bericht == null) return;
+            using (XtraReport report = XtraReport.FromFile(bericht.FullName, true))
+            using (var dataSource = new ReportDataSource())
+            {
+                dataSource.PublishDataToXtraReport(report);
+                report.ShowPreviewDialog();
+            }
         }
     }
 }
