@@ -5147,6 +5147,7 @@ namespace VeldaLin.Configuration
                 BasePathMahnungen = checkAndCreateDirectory(BasePathMahnungen);
                 BasePathQuittungen = checkAndCreateDirectory(BasePathQuittungen);
                 BasePathRechnungen = checkAndCreateDirectory(BasePathRechnungen);
+                BasePathFormulare = checkAndCreateDirectory(BasePathFormulare);
                 BasePathRueckgabeErinnerungen = checkAndCreateDirectory(BasePathRueckgabeErinnerungen);
                 BasePathVormerkungsErinnerungen = checkAndCreateDirectory(BasePathVormerkungsErinnerungen);
                 // Only a missing list gets the defaults. An empty list read from the file is kept,

@@ -157,6 +157,7 @@ namespace VeldaLin.Tests.Main
             {
                 wizard.AddBookToFilterList(momo);
                 wizard.AddBookToFilterList(krabat);
+                ((ListBox)typeof(LabelWizard).GetField("lstVorlagen", Flags).GetValue(wizard)).SelectedItem = "Medienetikett.repx";
                 pages = PreviewPages(() => typeof(LabelWizard).GetMethod("cmdVorschau_Click", Flags).Invoke(wizard, new object[] { null, EventArgs.Empty }));
             }
 

@@ -1,7 +1,7 @@
 // Part of the DevExpress XtraReports stand-in (not a DevExpress type): the print preview window
 // of a report. It shows the laid-out pages as pictures (Windows Forms' own PrintPreviewDialog
-// needs an installed printer under Mono), pages through them, prints (print dialog) and saves
-// them as PDF.
+// needs an installed printer under Mono), pages through them, prints (print dialog), saves
+// them as PDF and closes.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -32,6 +32,8 @@ namespace DevExpress.XtraReports.UI.Native
             tools.Items.Add(new ToolStripButton("◀", null, (s, e) => ShowPage(page - 1)));
             tools.Items.Add(pageLabel);
             tools.Items.Add(new ToolStripButton("▶", null, (s, e) => ShowPage(page + 1)));
+            tools.Items.Add(new ToolStripSeparator());
+            tools.Items.Add(new ToolStripButton("Schließen", null, (s, e) => Close()));
             scroll.Paint += (s, e) =>
             {
                 if (image != null)
