@@ -20,7 +20,7 @@ namespace VeldaLin.Tests.AdsSyncService
         const string Settings = "[AdsSettings]\nAdsConnectionString=LDAP://127.0.0.1:3890/dc=veldalin,dc=test\n" +
             "AdsConnectionUser=cn=veldalin-sync,dc=veldalin,dc=test\nAdsConnectionPassword=sync\n";
 
-        readonly string folder = Path.Combine(Path.GetTempPath(), "h001-" + Guid.NewGuid().ToString("N"));
+        readonly string folder = Path.Combine(Path.GetTempPath(), "ads-sync-" + Guid.NewGuid().ToString("N"));
 
         public AdsSyncServiceTests()
         {

@@ -20,7 +20,7 @@ namespace VeldaLin.Tests.DataBackup
 
         private static string NewAppDataPath()
         {
-            string path = Path.Combine(Path.GetTempPath(), "h002-" + Guid.NewGuid().ToString("N"));
+            string path = Path.Combine(Path.GetTempPath(), "databackup-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(path);
             VeldaLin.Configuration.Configuration.AppDataPath = path;
             return path;
@@ -56,7 +56,7 @@ namespace VeldaLin.Tests.DataBackup
             settings.UnencryptedConnectionString = cs;
             Assert.True(settings.Save());
 
-            string archive = Path.Combine(root, "..", "h002-" + Guid.NewGuid().ToString("N") + ".zip");
+            string archive = Path.Combine(root, "..", "databackup-" + Guid.NewGuid().ToString("N") + ".zip");
             using (var service = new DataBackupService())
                 Assert.True(service.CreateBackup(new BackupOptions { TargetZipFilePath = archive }));
 
@@ -88,7 +88,7 @@ namespace VeldaLin.Tests.DataBackup
             {
                 // The name transform of SharpZipLib would drop the "..", as a foreign tool does not.
                 zip.NameTransform = null;
-                zip.PutNextEntry(new ZipEntry("Layout/../../h002-ausserhalb.xml"));
+                zip.PutNextEntry(new ZipEntry("Layout/../../databackup-ausserhalb.xml"));
                 zip.Write(new byte[] { 1, 2, 3 }, 0, 3);
                 zip.PutNextEntry(new ZipEntry("Layout/innen.xml"));
                 zip.Write(new byte[] { 1, 2, 3 }, 0, 3);
@@ -97,7 +97,7 @@ namespace VeldaLin.Tests.DataBackup
             using (var service = new DataBackupService())
                 service.Restore(new BackupOptions { TargetZipFilePath = archive });
 
-            Assert.False(File.Exists(Path.Combine(root, "..", "h002-ausserhalb.xml")));
+            Assert.False(File.Exists(Path.Combine(root, "..", "databackup-ausserhalb.xml")));
             Assert.True(File.Exists(Path.Combine(root, "Layout", "innen.xml")));
         }
 

@@ -29,7 +29,7 @@ namespace VeldaLin.Tests.Dbs
         static void LibraryDatabase()
         {
             if (Environment.GetEnvironmentVariable("TEMP") == null) Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
-            string folder = Path.Combine(Path.GetTempPath(), "h003-" + Guid.NewGuid().ToString("N"));
+            string folder = Path.Combine(Path.GetTempPath(), "dbs-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             VeldaLin.Configuration.Configuration.AppDataPath = folder;
             var settings = new VeldaLin.Configuration.Configuration
@@ -152,7 +152,7 @@ namespace VeldaLin.Tests.Dbs
         [Fact]
         public void SavedAssignmentLoadsBackByName()
         {
-            string file = Path.Combine(Path.GetTempPath(), "h003-" + Guid.NewGuid().ToString("N") + ".xml");
+            string file = Path.Combine(Path.GetTempPath(), "dbs-" + Guid.NewGuid().ToString("N") + ".xml");
             new DBSSaveData
             {
                 auswahlSchöneLiteratur = new List<string> { "Roman", "Märchen" },

@@ -28,7 +28,7 @@ namespace VeldaLin.Tests.SchildImport
         static string Databases()
         {
             if (Environment.GetEnvironmentVariable("TEMP") == null) Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
-            string folder = Path.Combine(Path.GetTempPath(), "h003-" + Guid.NewGuid().ToString("N"));
+            string folder = Path.Combine(Path.GetTempPath(), "schild-import-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             VeldaLin.Configuration.Configuration.AppDataPath = folder;
             var settings = new VeldaLin.Configuration.Configuration

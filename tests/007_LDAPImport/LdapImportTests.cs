@@ -70,7 +70,7 @@ namespace VeldaLin.Tests.LDAPImport
         public void DialogListsTheDirectoryUsersAndSavesTheChosenOnes()
         {
             if (Environment.GetEnvironmentVariable("TEMP") == null) Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
-            string folder = Path.Combine(Path.GetTempPath(), "h001-" + Guid.NewGuid().ToString("N"));
+            string folder = Path.Combine(Path.GetTempPath(), "ldap-import-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             VeldaLin.Configuration.Configuration.AppDataPath = folder;
             var configuration = new VeldaLin.Configuration.Configuration { UseCryptedConnectionStrings = false, DatabaseProvider = "Provider.SQLite" };

@@ -11,7 +11,7 @@ namespace VeldaLin.Tests.NetBook
         [Fact]
         public void DatabaseCheckRefusesAnEmptyConfiguration()
         {
-            string path = Path.Combine(Path.GetTempPath(), "h002-" + Guid.NewGuid().ToString("N"));
+            string path = Path.Combine(Path.GetTempPath(), "netbook-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(path);
             VeldaLin.Configuration.Configuration.AppDataPath = path;
             Manager.Settings = new VeldaLin.Configuration.Configuration();

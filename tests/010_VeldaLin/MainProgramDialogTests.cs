@@ -22,7 +22,7 @@ namespace VeldaLin.Tests.MainProgram
         public MainProgramDialogTests()
         {
             if (Environment.GetEnvironmentVariable("TEMP") == null) Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
-            string file = Path.Combine(Path.GetTempPath(), "h010c-" + Guid.NewGuid().ToString("N") + ".veldalin");
+            string file = Path.Combine(Path.GetTempPath(), "main-dialogs-" + Guid.NewGuid().ToString("N") + ".veldalin");
             var cs = new System.Data.SQLite.SQLiteConnectionStringBuilder { DataSource = file }.ToString();
             using (var connector = new DatabaseConnector("Provider.SQLite", cs, AutoCreateOption.DatabaseAndSchema))
                 Assert.True(connector.ValidDatabase, connector.ErrorMessage);

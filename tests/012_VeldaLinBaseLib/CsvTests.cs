@@ -11,7 +11,7 @@ namespace VeldaLin.Tests.BaseLib
         public void CsvFileReadAndWrittenBackKeepsItsFields()
         {
             var config = new CsvConfiguration { Delimiter = ";", HasHeaderRecord = true };
-            string path = Path.Combine(Path.GetTempPath(), "h012-" + Path.GetRandomFileName() + ".csv");
+            string path = Path.Combine(Path.GetTempPath(), "csv-" + Path.GetRandomFileName() + ".csv");
             File.WriteAllText(path, "ISBN;Titel;Notiz\r\n3-12-345678-9;\"Kinder; Haus\";\"sagt \"\"hallo\"\"\r\nzweite Zeile\"\r\n\r\n978-3-16;Ohne;\r\n");
 
             string[] header;

@@ -14,7 +14,7 @@ namespace VeldaLin.Tests.BaseLib
         [Fact]
         public void ErrorReportIsStoredByTheTrackerWithItsAttachment()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "h012-mantis-" + Guid.NewGuid().ToString("N"));
+            string folder = Path.Combine(Path.GetTempPath(), "error-report-mantis-" + Guid.NewGuid().ToString("N"));
             string tracker = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "bin", "MantisTracker.exe"));
             var server = Process.Start(new ProcessStartInfo("mono", $"\"{tracker}\" http://localhost:8991/ \"{folder}\"") { UseShellExecute = false });
             try
@@ -23,7 +23,7 @@ namespace VeldaLin.Tests.BaseLib
                 MantisGlobals.ProjektName = "VeldaLin";
                 MantisGlobals.MantisUser = "reporter";
                 MantisGlobals.MantisPassword = "secret";
-                string log = Path.Combine(Path.GetTempPath(), "h012-log-" + Guid.NewGuid().ToString("N") + ".txt");
+                string log = Path.Combine(Path.GetTempPath(), "error-report-log-" + Guid.NewGuid().ToString("N") + ".txt");
                 File.WriteAllText(log, "Fehler im Log");
 
                 string id = null;

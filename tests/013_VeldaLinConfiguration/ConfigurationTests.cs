@@ -10,7 +10,7 @@ namespace VeldaLin.Tests.Configuration
     {
         private static string NewAppDataPath()
         {
-            string path = Path.Combine(Path.GetTempPath(), "h013-" + Guid.NewGuid().ToString("N"));
+            string path = Path.Combine(Path.GetTempPath(), "configuration-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(path);
             VeldaLin.Configuration.Configuration.AppDataPath = path;
             return path;

@@ -92,7 +92,7 @@ namespace VeldaLin.Tests.Formats
         [InlineData("9783423700153", ImageLoaderFinishState.NoImageFound, 200)]
         public void ImageLoaderStoresTheShopsCoverOrADummy(string isbn, ImageLoaderFinishState state, int width)
         {
-            var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "h015-" + Guid.NewGuid().ToString("N"));
+            var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "online-search-" + Guid.NewGuid().ToString("N"));
             var book = new VeldaLin.Data.XPO.dboBook(new DevExpress.Xpo.Session()) { Titel = "Rechnen mit Brüchen", ISBN13 = isbn, GUID = "b1" };
             using (var loader = new ImageLoader(book, 90, true, folder))
             {

@@ -20,7 +20,7 @@ namespace VeldaLin.Tests.ReportBase
         static XtraReport LabelSheet()
         {
             // The report data source reads the database named in the settings.
-            var folder = Path.Combine(Path.GetTempPath(), "h015-" + Guid.NewGuid().ToString("N"));
+            var folder = Path.Combine(Path.GetTempPath(), "labels-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             VeldaLin.Configuration.Configuration.AppDataPath = folder;
             var settings = new VeldaLin.Configuration.Configuration
