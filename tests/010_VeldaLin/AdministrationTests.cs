@@ -18,7 +18,7 @@ namespace VeldaLin.Tests.Main
         private static void NewDatabase()
         {
             if (Environment.GetEnvironmentVariable("TEMP") == null) Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
-            string file = Path.Combine(Path.GetTempPath(), "ht1-" + Guid.NewGuid().ToString("N") + ".veldalin");
+            string file = Path.Combine(Path.GetTempPath(), "administration-" + Guid.NewGuid().ToString("N") + ".veldalin");
             using (var connector = new DatabaseConnector("Provider.SQLite", new System.Data.SQLite.SQLiteConnectionStringBuilder { DataSource = file }.ToString(), AutoCreateOption.DatabaseAndSchema))
                 Assert.True(connector.ValidDatabase, connector.ErrorMessage);
             Manager.Settings = new VeldaLin.Configuration.Configuration();
@@ -93,7 +93,7 @@ namespace VeldaLin.Tests.Main
         [Fact]
         public void DatabaseWizardStoresTheMariaDbConnectionItOffers()
         {
-            var folder = Path.Combine(Path.GetTempPath(), "ht1-" + Guid.NewGuid().ToString("N"));
+            var folder = Path.Combine(Path.GetTempPath(), "administration-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             VeldaLin.Configuration.Configuration.AppDataPath = folder;
             // A user switching from an SQL Server connection to MariaDB (Mono has no OleDb, the default page).

@@ -23,7 +23,7 @@ namespace VeldaLin.Tests.Main
         private static void NewDatabase()
         {
             if (Environment.GetEnvironmentVariable("TEMP") == null) Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
-            string file = Path.Combine(Path.GetTempPath(), "ht2-" + Guid.NewGuid().ToString("N") + ".veldalin");
+            string file = Path.Combine(Path.GetTempPath(), "data-management-" + Guid.NewGuid().ToString("N") + ".veldalin");
             using (var connector = new DatabaseConnector("Provider.SQLite", new System.Data.SQLite.SQLiteConnectionStringBuilder { DataSource = file }.ToString(), AutoCreateOption.DatabaseAndSchema))
                 Assert.True(connector.ValidDatabase, connector.ErrorMessage);
             Manager.Settings = new VeldaLin.Configuration.Configuration();
@@ -37,7 +37,7 @@ namespace VeldaLin.Tests.Main
             NewDatabase();
             using (var session = new Session(XpoDefault.DataLayer))
                 Manager.CurrentUser = new UserCache(new dboUser(session));
-            string csv = Path.Combine(Path.GetTempPath(), "ht2-" + Guid.NewGuid().ToString("N") + ".csv");
+            string csv = Path.Combine(Path.GetTempPath(), "data-management-" + Guid.NewGuid().ToString("N") + ".csv");
             File.WriteAllText(csv, "Titel;Untertitel\nErstes Buch;Eins\nZweites Buch;Zwei\n");
 
             using (var form = new frmImport())
@@ -99,7 +99,7 @@ namespace VeldaLin.Tests.Main
         public void LibraryPageSavesIntoTheConfigurationFile()
         {
             NewDatabase();
-            VeldaLin.Configuration.Configuration.AppDataPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ht2-" + Guid.NewGuid().ToString("N"))).FullName;
+            VeldaLin.Configuration.Configuration.AppDataPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "data-management-" + Guid.NewGuid().ToString("N"))).FullName;
             Manager.Settings = new VeldaLin.Configuration.Configuration();
 
             // frmSettings itself stops in ctrlAusleihdauer's InitializeComponent (its image list has no
@@ -119,7 +119,7 @@ namespace VeldaLin.Tests.Main
         public void CleanUpDeletesOldClosedLoansAndIdleAccountsOnly()
         {
             NewDatabase();
-            VeldaLin.Configuration.Configuration.AppDataPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ht2-" + Guid.NewGuid().ToString("N"))).FullName;
+            VeldaLin.Configuration.Configuration.AppDataPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "data-management-" + Guid.NewGuid().ToString("N"))).FullName;
             Manager.Settings = new VeldaLin.Configuration.Configuration();
             DateTime old = DateTime.Today.AddYears(-3);
             using (var session = new Session(XpoDefault.DataLayer))
