@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
@@ -47,6 +48,55 @@ namespace VeldaLin.Tests.Main
                 Assert.Equal(VeldaLin.Configuration.Encryption.getMD5("müllereva"), session.GetObjectByKey<dboLeiher>(neuId).OPACPasswort);
                 Assert.Equal("vorher", session.GetObjectByKey<dboLeiher>(altId).OPACPasswort);
             }
+        }
+
+        [Fact]
+        public void BorrowersChosenInTheListAreChangedTogether()
+        {
+            NewDatabase();
+            using (var session = new Session(XpoDefault.DataLayer))
+                foreach (var name in new[] { "Adler", "Bauer", "Clausen" })
+                    session.Save(new dboLeiher(session) { Name = name, Ort = "Köln" });
+
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            using (var list = new VeldaLin.Verwaltung.Leiher.frmLeiher())
+            {
+                list.Show();
+                var grid = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(VeldaLin.Verwaltung.Leiher.frmLeiher).GetField("gridLeiher", flags).GetValue(list);
+                for (int handle = 0; handle < grid.RowCount; handle++)
+                    if (((dboLeiher)grid.GetRow(handle)).Name != "Bauer") grid.SelectRow(handle);
+                typeof(VeldaLin.Verwaltung.Leiher.frmLeiher).GetMethod("mehrfachÄnderung", flags).Invoke(list, new object[] { null, null });
+
+                var dialog = System.Windows.Forms.Application.OpenForms.OfType<VeldaLin.Verwaltung.Leiher.frmMehrfachaenderungLeiher>().Single();
+                Assert.Equal("Mehrfachänderung an 2 Leihern", dialog.Text);
+                ((System.Windows.Forms.Control)dialog.GetType().GetField("txtOrt", flags).GetValue(dialog)).Text = "Aachen";
+                dialog.GetType().GetMethod("cmdSave_Click", flags).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                // The worker ends with its message box on this (the dialog's) thread: a timer
+                // answers it while the test lets the thread's messages run.
+                string answered = null;
+                using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    timer.Tick += (sender, e) =>
+                    {
+                        var box = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                        if (box == null) return;
+                        answered = box.Text;
+                        box.Close();
+                    };
+                    timer.Start();
+                    for (int i = 0; i < 600 && answered == null; i++)
+                    {
+                        System.Threading.Thread.Sleep(50);
+                        System.Windows.Forms.Application.DoEvents();
+                    }
+                }
+                Assert.Equal("Information", answered);
+                dialog.Close();
+            }
+
+            using (var session = new Session(XpoDefault.DataLayer))
+                Assert.Equal(new[] { "Adler Aachen", "Bauer Köln", "Clausen Aachen" },
+                    new XPCollection<dboLeiher>(session).Select(l => l.Name + " " + l.Ort).OrderBy(t => t));
         }
 
         [Fact]

@@ -341,9 +341,10 @@ namespace DevExpress.XtraGrid
         {
             var view = View;
             if (_syncing || view == null) return;
-            if (!_table.ContainsFocus)
+            if (!_table.ContainsFocus || Control.MouseButtons == MouseButtons.Right)
             {
-                // Not a user's doing (the table resets its rows): the view's selection stays and is shown again.
+                // Not a user's doing (the table resets its rows), or the right button, which opens the
+                // row menu for the selection as it is: the view's selection stays and is shown again.
                 if (IsHandleCreated) BeginInvoke(new Action(() => ShowView(MainView)));
                 return;
             }
