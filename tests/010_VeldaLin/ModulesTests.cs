@@ -143,6 +143,26 @@ namespace VeldaLin.Tests.Main
             }
             Assert.Equal(new[] { "Alpha", "Gamma" }, titles);
         }
+        [Fact]
+        public void MacroStartedFromTheEditorBuildsAndRuns()
+        {
+            if (Environment.GetEnvironmentVariable("TEMP") == null) Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
+            // A new macro names its assemblies in the program's folder, bin/ (here the runner's folder stands first).
+            string bin = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(VeldaLin.Database.Macros.MacroItem).Assembly.Location), "..", "..", "..", "bin"));
+            using (var editor = new VeldaLin.Database.Macros.frmMacroEditor())
+            {
+                editor.Show();
+                var macro = Field<VeldaLin.Database.Macros.MacroItem>(editor, "_macro");
+                macro.ReferencedAssembyls = macro.ReferencedAssembyls.Select(r => r.Replace(Application.StartupPath, bin)).ToList();
+                Field<TextBox>(editor, "txtSource").Text = "namespace VeldaLin { public class Script : VeldaLin.Database.Macros.Macro {\n" +
+                    "public event System.EventHandler MacroStarted; public event System.EventHandler MacroFinished;\n" +
+                    "public void Execute() { System.AppDomain.CurrentDomain.SetData(\"macro\", DevExpress.Data.Filtering.CriteriaOperator.Parse(\"Ort = ?\", \"Aachen\").ToString()); } } }";
+                Field<DevExpress.XtraEditors.SimpleButton>(editor, "cmdRun").PerformClick();
+
+                Assert.Equal("Makro beendet", Field<ListBox>(editor, "lstLog").Items.Cast<string>().Last());
+                Assert.Equal("[Ort] = 'Aachen'", AppDomain.CurrentDomain.GetData("macro"));
+            }
+        }
             [Fact]
         public void MacroThatFailsToBuildIsReportedAndWrittenToTheProgramLog()
         {
