@@ -127,6 +127,10 @@ namespace CatalogueServer
                 catch (IOException)
                 {
                 }
+                catch (System.Security.Authentication.AuthenticationException)
+                {
+                    // The client refused the certificate: this connection ends, the server goes on.
+                }
             }
         }
 

@@ -24,14 +24,12 @@ namespace VeldaLin.Tests.Formats
             Manager.Settings.ProxyMode = eProxyMode.UserProxy;
             Manager.Settings.ProxyServer = "127.0.0.1";
             Manager.Settings.ProxyPort = Server.Port;
-            // The https catalogues answer through the server's tunnel with its own certificate.
-            ServicePointManager.ServerCertificateValidationCallback = (s, certificate, chain, errors) =>
-                certificate.GetCertHashString() == Server.Certificate.GetCertHashString();
+            // The https catalogues answer through the server's tunnel with its own certificate,
+            // which this machine trusts as a CA (.ci/servers).
         }
 
         public void Dispose()
         {
-            ServicePointManager.ServerCertificateValidationCallback = null;
             Manager.Settings.ProxyMode = eProxyMode.NoProxy;
             Server.Dispose();
         }
@@ -121,6 +119,17 @@ namespace VeldaLin.Tests.Formats
             provider.StartSearchProcess();
 
             Assert.Equal("Der kleine Leuchtturm", Assert.Single(provider.Mediendaten).Titel);
+        }
+
+        [Fact]
+        public void InventoryWizardCatalogueFindsTheIsbnOverHttps()
+        {
+            // Each of the wizard's catalogues falls through to the DNB portal, over https.
+            var found = LocalServerSearchService.RetrieveBaseBookData(iISBN: "9783446000018", iTitle: "", iAuthor: "", iPublisher: "",
+                iMaxNumberOfResults: 10, iFactoryType: SearchProviderFactoryType.StaBiBa, iMediaType: SearchProviderMediaType.Buch,
+                iSearchOperation: SearchProviderSearchOperation.BarcodeSuche, searchIssn: false);
+
+            Assert.Equal("Rechnen mit Brüchen", Assert.Single(found).Titel);
         }
 
         [Fact]
