@@ -147,7 +147,8 @@ namespace VeldaLin.Tests.Main
         public void MacroStartedFromTheEditorBuildsAndRuns()
         {
             if (Environment.GetEnvironmentVariable("TEMP") == null) Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
-            // A new macro names its assemblies in the program's folder, bin/ (here the runner's folder stands first).
+            // A new macro names its assemblies in the program's folder (Application.StartupPath); under
+            // the test runner that is the runner's folder, so they are pointed at bin/.
             string bin = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(VeldaLin.Database.Macros.MacroItem).Assembly.Location), "..", "..", "..", "bin"));
             using (var editor = new VeldaLin.Database.Macros.frmMacroEditor())
             {
