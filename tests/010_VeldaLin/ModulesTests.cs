@@ -25,7 +25,7 @@ namespace VeldaLin.Tests.Main
         private static void NewDatabase()
         {
             if (Environment.GetEnvironmentVariable("TEMP") == null) Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
-            string file = Path.Combine(Path.GetTempPath(), "ht3-" + Guid.NewGuid().ToString("N") + ".veldalin");
+            string file = Path.Combine(Path.GetTempPath(), "modules-" + Guid.NewGuid().ToString("N") + ".veldalin");
             using (var connector = new DatabaseConnector("Provider.SQLite", new System.Data.SQLite.SQLiteConnectionStringBuilder { DataSource = file }.ToString(), AutoCreateOption.DatabaseAndSchema))
                 Assert.True(connector.ValidDatabase, connector.ErrorMessage);
             Manager.Settings = new VeldaLin.Configuration.Configuration();
@@ -106,7 +106,7 @@ namespace VeldaLin.Tests.Main
         public void MediaReportIsFilledWithTheChosenMedia()
         {
             // The report data source reads the database named in the saved settings.
-            var folder = Path.Combine(Path.GetTempPath(), "ht3-" + Guid.NewGuid().ToString("N"));
+            var folder = Path.Combine(Path.GetTempPath(), "modules-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             VeldaLin.Configuration.Configuration.AppDataPath = folder;
             var settings = new VeldaLin.Configuration.Configuration { DatabaseProvider = "Provider.SQLite", UnencryptedConnectionString = "Data Source=" + Path.Combine(folder, "r.veldalin") };
@@ -142,6 +142,27 @@ namespace VeldaLin.Tests.Main
                 Assert.Equal(PrintHelperError.None, VeldaLin.Modules.Reports.PrintHelper.PrintReport(file, "", reportFilterType.Medien, ids, true));
             }
             Assert.Equal(new[] { "Alpha", "Gamma" }, titles);
+        }
+        [Fact]
+        public void MacroStartedFromTheEditorBuildsAndRuns()
+        {
+            if (Environment.GetEnvironmentVariable("TEMP") == null) Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
+            // A new macro names its assemblies in the program's folder (Application.StartupPath); under
+            // the test runner that is the runner's folder, so they are pointed at bin/.
+            string bin = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(VeldaLin.Database.Macros.MacroItem).Assembly.Location), "..", "..", "..", "bin"));
+            using (var editor = new VeldaLin.Database.Macros.frmMacroEditor())
+            {
+                editor.Show();
+                var macro = Field<VeldaLin.Database.Macros.MacroItem>(editor, "_macro");
+                macro.ReferencedAssembyls = macro.ReferencedAssembyls.Select(r => r.Replace(Application.StartupPath, bin)).ToList();
+                Field<TextBox>(editor, "txtSource").Text = "namespace VeldaLin { public class Script : VeldaLin.Database.Macros.Macro {\n" +
+                    "public event System.EventHandler MacroStarted; public event System.EventHandler MacroFinished;\n" +
+                    "public void Execute() { System.AppDomain.CurrentDomain.SetData(\"macro\", DevExpress.Data.Filtering.CriteriaOperator.Parse(\"Ort = ?\", \"Aachen\").ToString()); } } }";
+                Field<DevExpress.XtraEditors.SimpleButton>(editor, "cmdRun").PerformClick();
+
+                Assert.Equal("Makro beendet", Field<ListBox>(editor, "lstLog").Items.Cast<string>().Last());
+                Assert.Equal("[Ort] = 'Aachen'", AppDomain.CurrentDomain.GetData("macro"));
+            }
         }
             [Fact]
         public void MacroThatFailsToBuildIsReportedAndWrittenToTheProgramLog()
