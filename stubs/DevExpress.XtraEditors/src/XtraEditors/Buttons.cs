@@ -3,6 +3,7 @@
 // a DropDownButton opens its drop-down control when clicked.
 using System;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;
@@ -40,6 +41,43 @@ namespace DevExpress.XtraEditors
         }
 
         private void ShowText() => base.Text = _allowHtmlDraw == DefaultBoolean.True ? HtmlText.Strip(_text) : _text;
+
+        private static readonly FieldInfo FormDialogResult = typeof(Form).GetField("dialog_result", BindingFlags.NonPublic | BindingFlags.Instance);
+
+        /// <summary>
+        /// Mono closes a modal form as soon as a button sets its DialogResult, before the button's
+        /// Click handlers run; Windows Forms closes it after them, and not when a handler set the
+        /// result back to None to keep the form open, as the callers' OK buttons do after a failed
+        /// check. The result is stored without closing, and the form closed after the handlers.
+        /// </summary>
+        protected override void OnClick(EventArgs e)
+        {
+            Form form = FindForm();
+            DialogResult result = DialogResult;
+            if (result == DialogResult.None || form == null || !form.Modal || FormDialogResult == null)
+            {
+                base.OnClick(e);
+                return;
+            }
+
+            bool closing = false;
+            FormClosingEventHandler onClosing = (s, a) => closing = !a.Cancel;
+            form.FormClosing += onClosing;
+            FormDialogResult.SetValue(form, result);
+            DialogResult = DialogResult.None;
+            try
+            {
+                base.OnClick(e);
+            }
+            finally
+            {
+                DialogResult = result;
+                form.FormClosing -= onClosing;
+            }
+
+            if (!closing && !form.IsDisposed && form.DialogResult != DialogResult.None)
+                form.DialogResult = form.DialogResult;
+        }
     }
 
     public class SimpleButton : BaseButton
