@@ -79,6 +79,8 @@ namespace DevExpress.Xpo {
         public void Load() { if (items == null) LoadItems(); }
         /// <summary>Loads the objects again; bound lists are told that the list changed.</summary>
         public void Reload() { LoadItems(); Changed(); }
+        /// <summary>Drops the loaded objects: the next read loads them again; bound lists are told.</summary>
+        internal void Unload() { items = null; Changed(); }
         void LoadItems() {
             if (!LoadingEnabled) { items = new List<object>(); return; }
             if (owner == null) { items = Session.LoadObjects(ClassInfo, Criteria, Sorting, SkipReturnedObjects, TopReturnedObjects); return; }
@@ -208,18 +210,27 @@ namespace DevExpress.Xpo {
         public XPServerCollectionSource(IContainer container) { container?.Add(this); }
         public XPServerCollectionSource(Session session, Type objectType) { Session = session; ObjectType = objectType; }
         public XPServerCollectionSource(Session session, Type objectType, CriteriaOperator fixedCriteria) : this(session, objectType) { FixedFilterCriteria = fixedCriteria; }
-        // A list read before the session or the object type was set (a designer binds the grid
-        // first) is dropped, so the next read gets the objects of the type and session set.
-        public Session Session { get { return session; } set { session = value; list = null; } }
+        // A designer binds the grid before it sets the session, the type and the filter: the list the
+        // grid holds is kept, takes each of them and is read again when next asked for its objects.
+        public Session Session { get { return session; } set { session = value; Reset(); } }
         Session session;
-        public Type ObjectType { get { return objectType; } set { objectType = value; list = null; } }
+        public Type ObjectType { get { return objectType; } set { objectType = value; Reset(); } }
         Type objectType;
-        public CriteriaOperator FixedFilterCriteria { get { return fixedFilter; } set { fixedFilter = value; if (list != null) { list.Criteria = value; list.Reload(); } } }
+        public CriteriaOperator FixedFilterCriteria { get { return fixedFilter; } set { fixedFilter = value; Reset(); } }
         CriteriaOperator fixedFilter;
+        void Reset() {
+            if (list == null) return;
+            list.Session = Session ?? Session.DefaultSession;
+            list.ObjectType = ObjectType;
+            list.Criteria = FixedFilterCriteria;
+            list.Sorting = SortingCollection.Parse(DefaultSorting);
+            list.Unload();
+        }
         public string FixedFilterString { get { return fixedFilter?.ToString() ?? ""; } set { FixedFilterCriteria = CriteriaOperator.Parse(value); } }
         public void BeginInit() { }
         public void EndInit() { }
-        public string DefaultSorting { get; set; }
+        public string DefaultSorting { get { return defaultSorting; } set { defaultSorting = value; Reset(); } }
+        string defaultSorting;
         public string DisplayableProperties { get; set; }
         public bool AllowEdit { get; set; }
         public bool AllowNew { get; set; }

@@ -74,7 +74,8 @@ namespace DevExpress.XtraGrid
             _table.MouseMove += (s, e) => OnMouseMove(Translate(e));
             _table.MouseHover += (s, e) => OnMouseHover(e);
             _table.Paint += Table_Paint;
-            _table.VisibleChanged += (s, e) => { if (_table.Visible && MainView != null) ShowView(MainView); };
+            // As the grid does, the rows of the data source are read when it is shown (a list filled after binding).
+            _table.VisibleChanged += (s, e) => { if (_table.Visible && MainView != null && !_initializing) RefreshDataSource(); };
             _table.DataError += (s, e) => e.ThrowException = false;
             _table.CellBeginEdit += Table_CellBeginEdit;
             // As in the grid it stands for, a click on the focused cell opens its editor.
@@ -150,9 +151,12 @@ namespace DevExpress.XtraGrid
         public void BeginUpdate() { _initializing = true; }
         public void EndUpdate() { EndInit(); }
 
-        /// <summary>Reads the rows of the data source again into every view.</summary>
+        /// <summary>Reads the rows of the data source again into every view. As in the grid, a control given
+        /// no view shows a grid view, and a view with no columns gets one for each field of the rows.</summary>
         public void RefreshDataSource()
         {
+            if (_mainView == null && _dataSource != null) MainView = new GridView();
+            if (Grid != null && Grid.Columns.Count == 0 && _dataSource != null) Grid.PopulateColumns();
             foreach (var view in ViewCollection) view.RefreshData();
             if (_mainView != null && !ViewCollection.Contains(_mainView)) _mainView.RefreshData();
         }
@@ -174,7 +178,7 @@ namespace DevExpress.XtraGrid
                 if (!columns.SequenceEqual(_shown) || _table.Columns.Count != columns.Count)
                 {
                     _table.Columns.Clear();
-                    foreach (var c in columns) _table.Columns.Add(CreateTableColumn(c));
+                    foreach (var c in columns) _table.Columns.Add(CreateTableColumn(c, columnView.GetColumnType(c)));
                     _shown = columns;
                 }
                 for (int i = 0; i < columns.Count; i++)
@@ -194,14 +198,16 @@ namespace DevExpress.XtraGrid
                     _table.MultiSelect = grid.OptionsSelection.MultiSelect;
                     _table.RowHeadersVisible = grid.OptionsView.ShowIndicator;
                 }
-                _display = columnView.DisplayRows.ToList();
+                // With no column to show, no row is shown (the table can't hold rows without columns).
+                _display = columns.Count == 0 ? new List<int>() : columnView.DisplayRows.ToList();
                 if (_table.RowCount != _display.Count)
                 {
                     _table.RowCount = 0;
                     _table.RowCount = _display.Count;
                 }
                 int focused = _display.IndexOf(columnView.FocusedRowHandle);
-                if (columns.Count > 0 && focused >= 0)
+                // While a cell's value is written the table keeps its current cell (moving it would end that edit again).
+                if (columns.Count > 0 && focused >= 0 && !_pushing)
                 {
                     var current = _table.CurrentCell;
                     if (current == null || current.RowIndex != focused)
@@ -238,12 +244,13 @@ namespace DevExpress.XtraGrid
             return (grid == null || grid.OptionsBehavior.Editable) && column.OptionsColumn.AllowEdit && !column.OptionsColumn.ReadOnly;
         }
 
-        static DataGridViewColumn CreateTableColumn(GridColumn column)
+        /// <summary>The table's column for a view's column: as the grid does, a check box for its editor or a field of true/false.</summary>
+        static DataGridViewColumn CreateTableColumn(GridColumn column, Type type)
         {
             DataGridViewColumn tc;
             if (column.ColumnEdit is RepositoryItemPictureEdit || column.UnboundType == DevExpress.Data.UnboundColumnType.Object)
                 tc = new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom, DefaultCellStyle = { NullValue = null } };
-            else if (column.ColumnEdit is RepositoryItemCheckEdit || column.UnboundType == DevExpress.Data.UnboundColumnType.Boolean)
+            else if (column.ColumnEdit is RepositoryItemCheckEdit || (column.ColumnEdit == null && (type == typeof(bool) || type == typeof(bool?))))
                 tc = new DataGridViewCheckBoxColumn();
             else
                 tc = new DataGridViewTextBoxColumn();
@@ -273,12 +280,22 @@ namespace DevExpress.XtraGrid
             else e.Value = view.GetRowCellDisplayText(handle, column);
         }
 
+        bool _pushing;
+
+        /// <summary>A value a user entered in a cell: as in the grid, the cell's row is focused first, then the value is written.</summary>
         void Table_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
         {
             var view = View;
             var column = ColumnAt(e.ColumnIndex);
-            if (view == null || column == null) return;
-            if (HandleAt(e.RowIndex) >= 0) view.EditCell(HandleAt(e.RowIndex), column, e.Value);
+            int handle = HandleAt(e.RowIndex);
+            if (view == null || column == null || handle < 0 || _pushing) return;
+            _pushing = true;
+            try
+            {
+                view.FocusedRowHandle = handle;
+                view.EditCell(handle, column, e.Value);
+            }
+            finally { _pushing = false; }
         }
 
         void Table_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
@@ -341,7 +358,7 @@ namespace DevExpress.XtraGrid
         {
             var view = View;
             if (_syncing || view == null) return;
-            if (!_table.ContainsFocus)
+            if (!_table.ContainsFocus && Control.MouseButtons == MouseButtons.None)
             {
                 // Not a user's doing (the table resets its rows): the view's selection stays and is shown again.
                 if (IsHandleCreated) BeginInvoke(new Action(() => ShowView(MainView)));

@@ -169,7 +169,6 @@ namespace VeldaLin.Verwaltung.Medien.Listen
 		private BarButtonItem ctxButtonZusatzfunktionenInZwischenablage;
 		private BarButtonItem ctxButtonZusatzfunktionenKomplettieren;
 		private BarButtonItem ctxButtonZusatzfunktionenMehrfachänderung;
-		private Session DataSession;
 		private BarEditItem editSchnellsuche;
 		private GridView gridBooks;
 		private LayoutCache realPosition1;

@@ -219,8 +219,44 @@ namespace DevExpress.XtraGrid.Views.Base
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
             LayoutChanged();
         }
-        /// <summary>A value a user entered in a cell of the hosting control.</summary>
-        internal virtual void EditCell(int rowHandle, GridColumn column, object value) => SetRowCellValue(rowHandle, column, value);
+        /// <summary>A value a user entered in a cell of the hosting control, as the column's type.</summary>
+        internal virtual void EditCell(int rowHandle, GridColumn column, object value) => SetRowCellValue(rowHandle, column, ToColumnType(column, value));
+
+        /// <summary>The type of a column's values: its unbound type, or the type of its field in the data source's rows.</summary>
+        internal Type GetColumnType(GridColumn column)
+        {
+            switch (column.UnboundType)
+            {
+                case UnboundColumnType.Boolean: return typeof(bool);
+                case UnboundColumnType.Integer: return typeof(int);
+                case UnboundColumnType.String: return typeof(string);
+                case UnboundColumnType.Object: return typeof(object);
+            }
+            if (string.IsNullOrEmpty(column.FieldName) || DataSource == null) return typeof(object);
+            PropertyDescriptorCollection properties;
+            try { properties = ListBindingHelper.GetListItemProperties(DataSource); }
+            catch (ArgumentException) { return typeof(object); }
+            Type type = null;
+            foreach (var name in column.FieldName.Split('.'))
+            {
+                var property = properties?[name];
+                if (property == null) return typeof(object);
+                type = property.PropertyType;
+                properties = TypeDescriptor.GetProperties(type);
+            }
+            return type;
+        }
+
+        /// <summary>An entered value (an editor's text) as a value of the column's type; text that is no such value is kept.</summary>
+        object ToColumnType(GridColumn column, object value)
+        {
+            var type = GetColumnType(column);
+            type = Nullable.GetUnderlyingType(type) ?? type;
+            if (value == null || value == DBNull.Value || type == typeof(object) || type.IsInstanceOfType(value)) return value;
+            if (value is string text && text.Length == 0) return type.IsValueType ? Activator.CreateInstance(type) : null;
+            try { return type.IsEnum ? Enum.Parse(type, value.ToString()) : Convert.ChangeType(value, type, System.Globalization.CultureInfo.CurrentCulture); }
+            catch (Exception e) when (e is FormatException || e is InvalidCastException || e is OverflowException || e is ArgumentException) { return value; }
+        }
 
         public void SetRowCellValue(int rowHandle, string fieldName, object value) => SetRowCellValue(rowHandle, Columns.ColumnByFieldName(fieldName), value);
         public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(_focusedRowHandle, fieldName, value);
@@ -241,8 +277,13 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             string text;
             if (value == null || value == DBNull.Value) text = "";
-            else if (!string.IsNullOrEmpty(column.DisplayFormat.FormatString) && value is IFormattable f)
-                text = f.ToString(column.DisplayFormat.FormatString.Replace("{0:", "").TrimEnd('}'), null);
+            else if (!string.IsNullOrEmpty(column.DisplayFormat.FormatString) && (value is IFormattable || column.DisplayFormat.FormatString.Contains("{")))
+            {
+                // A format is a composite ("{0:f}%", "{0} Tage") or the value's own ("c", "d").
+                var format = column.DisplayFormat.FormatString;
+                try { text = format.Contains("{") ? string.Format(format, value) : ((IFormattable)value).ToString(format, null); }
+                catch (FormatException) { text = value.ToString(); }
+            }
             else text = value.ToString();
             if (CustomColumnDisplayText != null)
             {

@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.Xpo;
+using DevExpress.Xpo.DB;
+using VeldaLin.BaseLib.Controls.SecurityRights;
+using VeldaLin.BaseLib.Singleton;
+using VeldaLin.Data.XPO;
+using Xunit;
+
+namespace VeldaLin.Tests.Main
+{
+    /// <summary>
+    /// Windows of the main program that show their data in a grid, each on a new SQLite database,
+    /// driven through the grid's cells as a user clicks them.
+    /// </summary>
+    public class GridWindowTests
+    {
+        public GridWindowTests()
+        {
+            if (Environment.GetEnvironmentVariable("TEMP") == null) Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
+            string file = Path.Combine(Path.GetTempPath(), "h15-" + Guid.NewGuid().ToString("N") + ".veldalin");
+            using (var connector = new DatabaseConnector("Provider.SQLite", new System.Data.SQLite.SQLiteConnectionStringBuilder { DataSource = file }.ToString(), AutoCreateOption.DatabaseAndSchema))
+                Assert.True(connector.ValidDatabase, connector.ErrorMessage);
+            Manager.Settings = new VeldaLin.Configuration.Configuration();
+        }
+
+        [Fact]
+        public void MediaListShowsTheMediaNotInTheBin()
+        {
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                new dboBook(session) { Titel = "Emil und die Detektive" }.Save();
+                new dboBook(session) { Titel = "Alt", Archiviert = true }.Save();
+            }
+
+            using (var form = new VeldaLin.Verwaltung.Medien.Listen.frmBooks())
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.Equal(new[] { "Emil und die Detektive" }, Texts(Table(form, "booksGridControl"), "Titel"));
+            }
+        }
+
+        [Fact]
+        public void NewUserIsSavedWithTheRightsTickedInItsGrid()
+        {
+            using (var session = new Session(XpoDefault.DataLayer))
+                Manager.CurrentUser = new UserCache(session.FindObject<dboUser>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Name = 'system'")));
+            using (var form = new VeldaLin.Verwaltung.Benutzer.frmEditSysUser())
+            {
+                form.Show();
+                Application.DoEvents();
+                Field<Control>(form, "txtUserName").Text = "bibliothek";
+                var table = Table(form, "gridControl1");
+                Assert.IsType<DataGridViewCheckBoxColumn>(table.Columns[1]);
+                // "Betrachten" of Leiherverwaltung, the third row, not the focused one.
+                ClickCell(table, 1, 2);
+                Assert.Equal(true, table[1, 2].FormattedValue);
+                Invoke(form, "cmdOK_Click");
+            }
+
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var user = session.FindObject<dboUser>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Name = 'bibliothek'"));
+                Assert.Equal(SecurityUserRight.Betrachten, user.BerechtigungenLeiherverwaltung);
+                Assert.Equal(SecurityUserRight.None, user.BerechtigungenMedienverwaltung);
+            }
+        }
+
+        [Fact]
+        public void StocktakingLogListsEachScannedMedium()
+        {
+            using (var session = new Session(XpoDefault.DataLayer))
+                new dboBook(session) { Titel = "Momo", Benutzerbarcode = "4711" }.Save();
+
+            using (var form = new VeldaLin.Verwaltung.Inventarisierung.frmInventarisierung())
+            {
+                form.Show();
+                var barcode = Field<DevExpress.XtraEditors.TextEdit>(form, "txtBarcode");
+                barcode.Text = "4711";
+                typeof(VeldaLin.Verwaltung.Inventarisierung.frmInventarisierung).GetMethod("txtBarcode_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { barcode, new KeyEventArgs(Keys.Enter) });
+                Application.DoEvents();
+                Assert.Equal(new[] { "Momo" }, Texts(Table(form, "gridLog"), "Titel"));
+            }
+        }
+
+        [Fact]
+        public void RenewalWindowListsTheChosenLoans()
+        {
+            var ids = new List<int>();
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var leiher = new dboLeiher(session) { Name = "Berger", Vorname = "Bernd" };
+                foreach (var titel in new[] { "Momo", "Krabat" })
+                {
+                    var loan = new dboHistory(session) { Leiher = leiher, Medium = new dboBook(session) { Titel = titel, Medientyp = DataLayer.SearchMedientypByName("Buch", session, true) }, AusleiheVon = DateTime.Today, AusleiheBis = DateTime.Today.AddDays(14) };
+                    loan.Save();
+                    ids.Add(loan.ID);
+                }
+            }
+
+            using (var form = new VeldaLin.Verwaltung.Historie.Verlaengerung.frmMedienVerlaengern(ids))
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.Equal(new[] { "Krabat", "Momo" }, Texts(Table(form, "mainGrid"), "Titel").OrderBy(t => t));
+            }
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            for (var type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                var field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
+                if (field != null) return (T)field.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        static void Invoke(object owner, string method)
+        {
+            owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>The table a grid shows its rows in.</summary>
+        static DataGridView Table(object form, string grid) => Field<Control>(form, grid).Controls.OfType<DataGridView>().Single();
+
+        /// <summary>The texts a column (by its caption or field) shows, top to bottom.</summary>
+        static IEnumerable<string> Texts(DataGridView table, string column)
+        {
+            int index = table.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == column || ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == column).Index;
+            return Enumerable.Range(0, table.RowCount).Select(r => Convert.ToString(table[index, r].FormattedValue)).ToList();
+        }
+
+        /// <summary>A left click in the middle of a cell.</summary>
+        static void ClickCell(DataGridView table, int column, int row)
+        {
+            var r = table.GetCellDisplayRectangle(column, row, false);
+            var args = new MouseEventArgs(MouseButtons.Left, 1, r.Left + r.Width / 2, r.Top + r.Height / 2, 0);
+            const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            foreach (var name in new[] { "OnMouseDown", "OnMouseUp", "OnClick", "OnMouseClick" })
+                typeof(Control).GetMethod(name, flags).Invoke(table, new object[] { args });
+            Application.DoEvents();
+        }
+    }
+}
