@@ -111,6 +111,72 @@ namespace VeldaLin.Tests.Main
             }
         }
 
+        [Fact]
+        public void ContributionsTickedInTheListAreBilledAndPaid()
+        {
+            Manager.Settings = new VeldaLin.Configuration.Configuration { BeitragsModus = VeldaLin.Configuration.BeitragsModus.Jährlich, Beitrag = 12 };
+            // The program's start sets the culture its worker threads take.
+            VeldaLin.Modules.Globals.Globals.GlobalCulture = System.Globalization.CultureInfo.CurrentCulture;
+            using (var session = new Session(XpoDefault.DataLayer))
+                foreach (var name in new[] { "Albers", "Berger" })
+                    new dboLeiher(session) { Name = name, Vorname = "A", LetzteBeitragszahlung = DateTime.Today.AddYears(-2) }.Save();
+
+            var form = new VeldaLin.Verwaltung.Gebühren.frmBeitraege();
+            var table = Table(form, "mainGrid");
+            int step = 0;
+            DateTime end = DateTime.Now.AddSeconds(60);
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                if (form.IsWorkInProgress || Field<System.Threading.Thread>(form, "_workerThread")?.IsAlive == true) return;
+                if (step == 0) { Invoke(form, "tlbrZahlungenPrüfen_ItemClick"); step = 1; }
+                else if (step == 1 && table.RowCount == 2)
+                {
+                    // Both are due and ticked for billing: Berger is unticked, Albers marked paid.
+                    int berger = Texts(table, "Leiher.CompleteName").ToList().FindIndex(t => t.Contains("Berger"));
+                    ClickCell(table, Column(table, "GebührenAbrechnen"), berger);
+                    ClickCell(table, Column(table, "BeitragBezahlt"), 1 - berger);
+                    Invoke(form, "tlbrZahlungDurchführen_ItemClick");
+                    step = 2;
+                }
+                else if (step == 2) form.Close();
+                if (DateTime.Now > end) form.Close();
+            };
+            form.Shown += (s, e) => timer.Start();
+            Application.Run(form);
+            timer.Dispose();
+
+            Assert.Equal(2, step);
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var albers = session.FindObject<dboLeiher>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Name = 'Albers'"));
+                Assert.Equal(DateTime.Today, albers.LetzteBeitragszahlung);
+                Assert.Equal(new[] { -12.0, 12.0 }, new XPCollection<dboGebuehren>(session).Where(g => g.Leiher == albers).Select(g => g.Betrag).OrderBy(b => b));
+                Assert.Empty(new XPCollection<dboGebuehren>(session).Where(g => g.Leiher.Name == "Berger"));
+            }
+        }
+
+        [Fact]
+        public void AuthorPickerListsTheAuthors()
+        {
+            using (var session = new Session(XpoDefault.DataLayer))
+                foreach (var name in new[] { "Ende, Michael", "Preußler, Otfried" })
+                    new dboAutor(session) { Name = name }.Save();
+
+            var shown = new List<string>();
+            using (var dialog = new VeldaLin.Dialoge.Filter.Dialoge.frmComboBoxFilter())
+            {
+                dialog.Shown += (s, e) => dialog.BeginInvoke(new Action(() =>
+                {
+                    shown.AddRange(Texts(Table(dialog, "mainGrid"), "Name"));
+                    dialog.Close();
+                }));
+                dialog.ShowDialog(VeldaLin.Dialoge.Filter.Klassen.ComboFilterDialogType.Autor, "", null);
+            }
+
+            Assert.Equal(new[] { "Ende, Michael", "Preußler, Otfried" }, shown.Where(n => n != "keine Angabe").OrderBy(n => n));
+        }
+
         static T Field<T>(object owner, string name)
         {
             for (var type = owner.GetType(); type != null; type = type.BaseType)
@@ -123,16 +189,20 @@ namespace VeldaLin.Tests.Main
 
         static void Invoke(object owner, string method)
         {
-            owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, EventArgs.Empty });
+            owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, null });
         }
 
         /// <summary>The table a grid shows its rows in.</summary>
         static DataGridView Table(object form, string grid) => Field<Control>(form, grid).Controls.OfType<DataGridView>().Single();
 
-        /// <summary>The texts a column (by its caption or field) shows, top to bottom.</summary>
+        /// <summary>The table's column of a field (or caption).</summary>
+        static int Column(DataGridView table, string column) =>
+            table.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == column || ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == column).Index;
+
+        /// <summary>The texts a column shows, top to bottom.</summary>
         static IEnumerable<string> Texts(DataGridView table, string column)
         {
-            int index = table.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == column || ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == column).Index;
+            int index = Column(table, column);
             return Enumerable.Range(0, table.RowCount).Select(r => Convert.ToString(table[index, r].FormattedValue)).ToList();
         }
 
