@@ -80,15 +80,22 @@ namespace VeldaLin.Tests.LDAPImport
             Assert.True(configuration.Save());
             Directory3890().Save();
 
+            // LDAPImport.exe's own start opens the dialog.
             Type dialogType = typeof(LdapConfiguration).Assembly.GetType("LDAPImport.LdapImportDialog");
-            var dialog = (Form)Activator.CreateInstance(dialogType, true);
-            var accounts = (List<AdUserObject>)dialogType.GetField("_userAccounts", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+            Form dialog = null;
+            List<AdUserObject> accounts = null;
             Action<string> click = name => dialogType.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, null });
             int step = 0;
             DateTime end = DateTime.Now.AddSeconds(60);
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
+                if (dialog == null)
+                {
+                    dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType() == dialogType);
+                    if (dialog == null) return;
+                    accounts = (List<AdUserObject>)dialogType.GetField("_userAccounts", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                }
                 // As the user does: refresh, tick Anna Albers as borrower and user and Clara Conrad
                 // as borrower, save; the dialog reloads and shows both linked. A message over
                 // the dialog is answered with OK.
@@ -105,8 +112,8 @@ namespace VeldaLin.Tests.LDAPImport
                 else if (step == 2 && accounts.Count == 4 && accounts.Count(a => a.VeldaLinLeiher != null) == 2 && !((VeldaLin.BaseLib.Controls.Forms.VeldaLinBaseForm)dialog).IsWorkInProgress) dialog.Close();
                 if (DateTime.Now > end) dialog.Close();
             };
-            dialog.Shown += (s, e) => timer.Start();
-            Application.Run(dialog);
+            timer.Start();
+            typeof(LdapConfiguration).Assembly.EntryPoint.Invoke(null, null);
             timer.Dispose();
 
             Assert.Equal(2, step);

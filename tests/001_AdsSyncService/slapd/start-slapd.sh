@@ -13,6 +13,9 @@ fi
 rm -rf "$run"
 mkdir -p "$run/db"
 sed "s#SCHEMA_DIR#$here#" "$here/slapd.conf" > "$run/slapd.conf"
+# 001 and 007 read the street as Active Directory's streetAddress; OpenLDAP's core schema has that
+# as the second name of 'street' and answers under the first, so the copy names it first.
+sed "s/NAME ( 'street' 'streetAddress' )/NAME ( 'streetAddress' 'street' )/" /etc/ldap/schema/core.schema > "$run/core.schema"
 /usr/sbin/slapd -f "$run/slapd.conf" -h ldap://127.0.0.1:3890/
 for i in $(seq 1 30); do
   ldapsearch -x -H ldap://127.0.0.1:3890/ -b "" -s base >/dev/null 2>&1 && break
