@@ -19,13 +19,8 @@ namespace VeldaLin.Tests.SchildImport
 {
     public class SchildImportTests
     {
-        /// <summary>
-        /// The lending database named in the settings, with Müller (SchILD GUID G-101), Schmidt
-        /// (no GUID), Weg (G-105, a medium at home) and Fort (G-106); and a SchILD-NRW database
-        /// in SQLite with the pupils 101 to 106 (104 and 106 have left: status 8, 105: status 9).
-        /// Returns the SchILD database's XPO connection string.
-        /// </summary>
-        static string Databases()
+        /// <summary>An empty lending database named in the settings, in a new folder that is returned.</summary>
+        static string LendingDatabase()
         {
             if (Environment.GetEnvironmentVariable("TEMP") == null) Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
             string folder = Path.Combine(Path.GetTempPath(), "h003-" + Guid.NewGuid().ToString("N"));
@@ -39,6 +34,18 @@ namespace VeldaLin.Tests.SchildImport
             Assert.True(settings.Save());
             using (var connector = new DatabaseConnector(settings.DatabaseProvider, settings.UnencryptedConnectionString, AutoCreateOption.DatabaseAndSchema))
                 Assert.True(connector.ValidDatabase, connector.ErrorMessage);
+            return folder;
+        }
+
+        /// <summary>
+        /// The lending database named in the settings, with Müller (SchILD GUID G-101), Schmidt
+        /// (no GUID), Weg (G-105, a medium at home) and Fort (G-106); and a SchILD-NRW database
+        /// in SQLite with the pupils 101 to 106 (104 and 106 have left: status 8, 105: status 9).
+        /// Returns the SchILD database's XPO connection string.
+        /// </summary>
+        static string Databases()
+        {
+            string folder = LendingDatabase();
             using (var session = new Session(XpoDefault.DataLayer))
             {
                 new dboLeiher(session) { Name = "Müller", Vorname = "Max", Klasse = "4a", SchildNRWGuid = "G-101", ErstelltVon = "Admin" }.Save();
@@ -117,6 +124,62 @@ namespace VeldaLin.Tests.SchildImport
                 Assert.Equal(("G-103", "5a", true, "SchildImport", "A103"), (leiher["Neu"].SchildNRWGuid, leiher["Neu"].Klasse, leiher["Neu"].Weiblich, leiher["Neu"].ErstelltVon, leiher["Neu"].Benutzerbarcode));
                 // Wilma left with a medium at home: she stays, locked.
                 Assert.True(leiher["Weg"].Gesperrt);
+            }
+        }
+
+        [Fact]
+        public void AccessFileOpenedFromTheMenuIsListedAndImported()
+        {
+            // data/006/schild-test.mdb (see make-schild-mdb.py there): Lena Krüger (G-101, 5a, female),
+            // Emre Özdemir (G-102) and Jonas Schulte (G-103, left: status 8).
+            LendingDatabase();
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "006", "schild-test.mdb");
+            string listed = null, message = null;
+            int step = 0;
+            DateTime end = DateTime.Now.AddSeconds(60);
+            using (var form = new frmImportSchild())
+            using (var timer = new Timer { Interval = 100 })
+            {
+                var rows = Field<List<UpdateInfoClass>>(form, "_itemsToUpdate");
+                timer.Tick += (s, e) =>
+                {
+                    // As the user does: SchildNRW → SchildNRW Datenbank einlesen, the file typed into the
+                    // file dialog, then Import / Aktualisierung starten; the closing message is answered.
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Modal).ToList())
+                    {
+                        var controls = new List<Control>();
+                        for (var pending = new List<Control> { dialog }; pending.Count > 0; pending.RemoveAt(0)) { controls.Add(pending[0]); pending.AddRange(pending[0].Controls.Cast<Control>()); }
+                        var fileName = controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                        if (fileName != null)
+                        {
+                            fileName.Text = file;
+                            controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                        }
+                        else { message = dialog.Text; dialog.Close(); }
+                    }
+                    if (step == 0) { form.BeginInvoke((MethodInvoker)(() => Run(form, "menuOpenSchildNrwDb_ItemClick", null, null))); step = 1; }
+                    else if (step == 1 && rows.Count == 3 && !form.IsWorkInProgress)
+                    {
+                        listed = string.Join(" ", rows.OrderBy(r => r.ImportDaten.ID).Select(r => r.ImportDaten.Name + ":" + r.ImportStatus));
+                        form.BeginInvoke((MethodInvoker)(() => Run(form, "menuStartImport_ItemClick", null, null)));
+                        step = 2;
+                    }
+                    else if (step == 2 && message != null) step = 3;
+                    else if (step == 3) form.Close();
+                    if (DateTime.Now > end) form.Close();
+                };
+                timer.Start();
+                Application.Run(form);
+            }
+
+            Assert.Equal("Krüger:Insert Özdemir:Insert Schulte:Insert", listed);
+            Assert.Equal("Information", message);
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var leiher = new XPCollection<dboLeiher>(session).ToDictionary(l => l.SchildNRWGuid);
+                Assert.Equal(new[] { "G-101", "G-102", "G-103" }, leiher.Keys.OrderBy(k => k));
+                Assert.Equal(("Krüger", "Lena", "5a", true, new DateTime(2013, 4, 12), "Am Markt 3"),
+                    (leiher["G-101"].Name, leiher["G-101"].Vorname, leiher["G-101"].Klasse, leiher["G-101"].Weiblich, leiher["G-101"].Geburtsdatum, leiher["G-101"].Strasse));
             }
         }
     }

@@ -247,11 +247,18 @@ namespace DevExpress.Xpo.DB {
         protected override string Concat(string[] a) { return "(" + string.Join(" + ", a) + ")"; }
     }
 
-    /// <summary>Microsoft Access through OLE DB (Jet/ACE exist on Windows only: not run here).</summary>
+    /// <summary>Microsoft Access through OLE DB (Jet/ACE exist on Windows only); elsewhere the file is read,
+    /// read-only, through Debian's mdbtools (MdbToolsReader).</summary>
     public class AccessConnectionProvider : ConnectionProviderSql {
         public const string XpoProviderTypeString = "MSAccess";
         public AccessConnectionProvider(IDbConnection connection, AutoCreateOption autoCreateOption) : base(connection, autoCreateOption) { }
+        internal MdbToolsReader MdbTools { get; private set; }
         public static IDataStore CreateProviderFromString(string connectionString, AutoCreateOption autoCreateOption, out IDisposable[] objectsToDisposeOnDisconnect) {
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) {
+                objectsToDisposeOnDisconnect = new IDisposable[0];
+                var file = new DbConnectionStringBuilder { ConnectionString = connectionString }["Data Source"].ToString();
+                return new AccessConnectionProvider(null, autoCreateOption) { MdbTools = new MdbToolsReader(file) };
+            }
             var connection = new OleDbConnection(connectionString);
             objectsToDisposeOnDisconnect = new IDisposable[] { connection };
             return new AccessConnectionProvider(connection, autoCreateOption);
@@ -314,9 +321,11 @@ namespace DevExpress.Xpo {
         }
         public XPDictionary Dictionary { get; }
         public IDataStore ConnectionProvider { get; }
-        public void Dispose() { lock (this) provider.Connection.Dispose(); }
+        public void Dispose() { lock (this) provider.Connection?.Dispose(); }
+        MdbToolsReader MdbTools => (provider as AccessConnectionProvider)?.MdbTools;
 
         IDbConnection Open() {
+            if (MdbTools != null) throw new NotSupportedException("An Access file read through mdbtools is read-only");
             if (provider.Connection.State != ConnectionState.Open) provider.Connection.Open();
             return provider.Connection;
         }
@@ -363,6 +372,7 @@ namespace DevExpress.Xpo {
 
         internal List<object[]> Select(XPClassInfo ci, CriteriaOperator criteria, IList<SortProperty> sorting, int skip, int top) {
             lock (this) {
+                if (MdbTools != null) return MdbTools.Select(ci, criteria, sorting, skip, top);
                 EnsureSchema(ci);
                 var b = new SqlBuilder(provider, this);
                 var scope = b.Root(ci);
@@ -380,6 +390,7 @@ namespace DevExpress.Xpo {
         }
         internal object Aggregate(XPClassInfo ci, AggregateOperand aggregate, CriteriaOperator criteria) {
             lock (this) {
+                if (MdbTools != null) return MdbTools.Aggregate(ci, aggregate, criteria);
                 EnsureSchema(ci);
                 var b = new SqlBuilder(provider, this);
                 var scope = b.Root(ci);

@@ -1,5 +1,5 @@
 // Stand-in for DevExpress XPO's in-memory criteria evaluation: decides whether an object fits a
-// criteria tree (XPCollection.Filter). Written from the VeldaLin callers only.
+// criteria tree (XPCollection.Filter, and the rows of an Access file read through mdbtools). Written from the VeldaLin callers only.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -16,6 +16,8 @@ namespace DevExpress.Xpo {
             return ReferenceEquals(criteria, null) || IsTrue(Eval(criteria, new Context { Obj = obj }));
         }
         static bool IsTrue(object v) { return v is bool b && b; }
+        internal static object Value(object obj, CriteriaOperator expression) { return Eval(expression, new Context { Obj = obj }); }
+        internal static object Aggregate(IEnumerable<object> items, Aggregate type, CriteriaOperator expression) { return Aggregate(items, null, type, expression, null); }
 
         static object Eval(CriteriaOperator c, Context ctx) {
             switch (c) {
@@ -67,6 +69,11 @@ namespace DevExpress.Xpo {
             foreach (var name in path.Split('.')) {
                 if (current == null) return null;
                 if (name == "This") continue;
+                // A row read as values by member name (an Access file read through mdbtools).
+                if (current is IDictionary<string, object> row) {
+                    if (!row.TryGetValue(name, out current)) throw new DevExpress.Data.Filtering.Exceptions.InvalidPropertyPathException("Property '" + name + "' not found");
+                    continue;
+                }
                 var prop = current.GetType().GetProperty(name);
                 if (prop == null) {
                     var member = (current as PersistentBase)?.ClassInfo.FindMember(name);
