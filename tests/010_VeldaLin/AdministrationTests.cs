@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
@@ -18,7 +19,7 @@ namespace VeldaLin.Tests.Main
         private static void NewDatabase()
         {
             if (Environment.GetEnvironmentVariable("TEMP") == null) Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
-            string file = Path.Combine(Path.GetTempPath(), "ht1-" + Guid.NewGuid().ToString("N") + ".veldalin");
+            string file = Path.Combine(Path.GetTempPath(), "administration-" + Guid.NewGuid().ToString("N") + ".veldalin");
             using (var connector = new DatabaseConnector("Provider.SQLite", new System.Data.SQLite.SQLiteConnectionStringBuilder { DataSource = file }.ToString(), AutoCreateOption.DatabaseAndSchema))
                 Assert.True(connector.ValidDatabase, connector.ErrorMessage);
             Manager.Settings = new VeldaLin.Configuration.Configuration();
@@ -47,6 +48,55 @@ namespace VeldaLin.Tests.Main
                 Assert.Equal(VeldaLin.Configuration.Encryption.getMD5("müllereva"), session.GetObjectByKey<dboLeiher>(neuId).OPACPasswort);
                 Assert.Equal("vorher", session.GetObjectByKey<dboLeiher>(altId).OPACPasswort);
             }
+        }
+
+        [Fact]
+        public void BorrowersChosenInTheListAreChangedTogether()
+        {
+            NewDatabase();
+            using (var session = new Session(XpoDefault.DataLayer))
+                foreach (var name in new[] { "Adler", "Bauer", "Clausen" })
+                    session.Save(new dboLeiher(session) { Name = name, Ort = "Köln" });
+
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            using (var list = new VeldaLin.Verwaltung.Leiher.frmLeiher())
+            {
+                list.Show();
+                var grid = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(VeldaLin.Verwaltung.Leiher.frmLeiher).GetField("gridLeiher", flags).GetValue(list);
+                for (int handle = 0; handle < grid.RowCount; handle++)
+                    if (((dboLeiher)grid.GetRow(handle)).Name != "Bauer") grid.SelectRow(handle);
+                typeof(VeldaLin.Verwaltung.Leiher.frmLeiher).GetMethod("mehrfachÄnderung", flags).Invoke(list, new object[] { null, null });
+
+                var dialog = System.Windows.Forms.Application.OpenForms.OfType<VeldaLin.Verwaltung.Leiher.frmMehrfachaenderungLeiher>().Single();
+                Assert.Equal("Mehrfachänderung an 2 Leihern", dialog.Text);
+                ((System.Windows.Forms.Control)dialog.GetType().GetField("txtOrt", flags).GetValue(dialog)).Text = "Aachen";
+                dialog.GetType().GetMethod("cmdSave_Click", flags).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                // The worker ends with its message box on this (the dialog's) thread: a timer
+                // answers it while the test lets the thread's messages run.
+                string answered = null;
+                using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    timer.Tick += (sender, e) =>
+                    {
+                        var box = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                        if (box == null) return;
+                        answered = box.Text;
+                        box.Close();
+                    };
+                    timer.Start();
+                    for (int i = 0; i < 600 && answered == null; i++)
+                    {
+                        System.Threading.Thread.Sleep(50);
+                        System.Windows.Forms.Application.DoEvents();
+                    }
+                }
+                Assert.Equal("Information", answered);
+                dialog.Close();
+            }
+
+            using (var session = new Session(XpoDefault.DataLayer))
+                Assert.Equal(new[] { "Adler Aachen", "Bauer Köln", "Clausen Aachen" },
+                    new XPCollection<dboLeiher>(session).Select(l => l.Name + " " + l.Ort).OrderBy(t => t));
         }
 
         [Fact]
@@ -93,7 +143,7 @@ namespace VeldaLin.Tests.Main
         [Fact]
         public void DatabaseWizardStoresTheMariaDbConnectionItOffers()
         {
-            var folder = Path.Combine(Path.GetTempPath(), "ht1-" + Guid.NewGuid().ToString("N"));
+            var folder = Path.Combine(Path.GetTempPath(), "administration-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             VeldaLin.Configuration.Configuration.AppDataPath = folder;
             // A user switching from an SQL Server connection to MariaDB (Mono has no OleDb, the default page).

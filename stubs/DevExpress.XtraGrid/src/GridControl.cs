@@ -358,9 +358,10 @@ namespace DevExpress.XtraGrid
         {
             var view = View;
             if (_syncing || view == null) return;
-            if (!_table.ContainsFocus && Control.MouseButtons == MouseButtons.None)
+            if ((!_table.ContainsFocus && Control.MouseButtons == MouseButtons.None) || Control.MouseButtons == MouseButtons.Right)
             {
-                // Not a user's doing (the table resets its rows): the view's selection stays and is shown again.
+                // Not a user's doing (no focus, no button: the table resets its rows), or the right button, which opens the
+                // row menu for the selection as it is: the view's selection stays and is shown again.
                 if (IsHandleCreated) BeginInvoke(new Action(() => ShowView(MainView)));
                 return;
             }
