@@ -96,16 +96,21 @@ namespace VeldaLin.Tests.LDAPImport
                     if (dialog == null) return;
                     accounts = (List<AdUserObject>)dialogType.GetField("_userAccounts", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
                 }
-                // As the user does: refresh, tick Anna Albers as borrower and user and Clara Conrad
-                // as borrower, save; the dialog reloads and shows both linked. A message over
-                // the dialog is answered with OK.
+                // As the user does: refresh, tick Anna Albers as borrower and user in the grid, click
+                // Clara Conrad's row and make her a borrower by the toolbar, save; the dialog
+                // reloads and shows both linked. A message over the dialog is answered with OK.
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != dialog && f.Modal).ToList()) box.Close();
                 if (step == 0) { click("barToolbarButtonRefresh_ItemClick"); step = 1; }
                 else if (step == 1 && accounts.Count == 4)
                 {
-                    accounts.Single(a => a.AdId == "aalbers").VeldaLinLeiherLinked = true;
-                    accounts.Single(a => a.AdId == "aalbers").VeldaLinUserLinked = true;
-                    accounts.Single(a => a.AdId == "cconrad").VeldaLinLeiherLinked = true;
+                    var table = ((Control)dialogType.GetField("gridControl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Controls.OfType<DataGridView>().Single();
+                    Func<string, int> row = id => VeldaLin.Tests.Main.GridWindowTests.Texts(table, "AdId").ToList().IndexOf(id);
+                    VeldaLin.Tests.Main.GridWindowTests.ClickCell(table, VeldaLin.Tests.Main.GridWindowTests.Column(table, "Leiher aktiv"), row("aalbers"));
+                    VeldaLin.Tests.Main.GridWindowTests.ClickCell(table, VeldaLin.Tests.Main.GridWindowTests.Column(table, "Benutzer aktiv"), row("aalbers"));
+                    VeldaLin.Tests.Main.GridWindowTests.ClickCell(table, 2, row("cconrad"));
+                    click("barToolbarLeiherAccounts_ItemClick");
+                    Assert.Equal((true, true, true, false), (accounts.Single(a => a.AdId == "aalbers").VeldaLinLeiherLinked, accounts.Single(a => a.AdId == "aalbers").VeldaLinUserLinked,
+                        accounts.Single(a => a.AdId == "cconrad").VeldaLinLeiherLinked, accounts.Single(a => a.AdId == "cconrad").VeldaLinUserLinked));
                     click("barToolbarButtonSave_ItemClick");
                     step = 2;
                 }

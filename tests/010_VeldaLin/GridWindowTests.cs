@@ -177,6 +177,36 @@ namespace VeldaLin.Tests.Main
             Assert.Equal(new[] { "Ende, Michael", "Preußler, Otfried" }, shown.Where(n => n != "keine Angabe").OrderBy(n => n));
         }
 
+        [Fact]
+        public void ReminderListShowsTheOverdueDays()
+        {
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var leiher = new dboLeiher(session) { Name = "Ben", Vorname = "B" };
+                new dboHistory(session) { Leiher = leiher, Medium = new dboBook(session) { Titel = "Momo" }, AusleiheVon = DateTime.Today.AddDays(-30), AusleiheBis = DateTime.Today.AddDays(-5), Ueberfaelligkeit = 5, Mahnstufe = 1 }.Save();
+            }
+
+            var shown = new List<string>();
+            var form = new VeldaLin.Verwaltung.Historie.Erinnerungen.frmErinnerungen();
+            var table = Table(form, "gridMahnungen");
+            DateTime end = DateTime.Now.AddSeconds(30);
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                if (table.RowCount == 1 && !form.IsWorkInProgress || DateTime.Now > end)
+                {
+                    timer.Stop();
+                    if (table.RowCount == 1) shown.AddRange(Texts(table, "Historie.Ueberfaelligkeit"));
+                    form.Close();
+                }
+            };
+            form.Shown += (s, e) => timer.Start();
+            Application.Run(form);
+            timer.Dispose();
+
+            Assert.Equal(new[] { "5 Tage" }, shown);
+        }
+
         static T Field<T>(object owner, string name)
         {
             for (var type = owner.GetType(); type != null; type = type.BaseType)
@@ -196,18 +226,18 @@ namespace VeldaLin.Tests.Main
         static DataGridView Table(object form, string grid) => Field<Control>(form, grid).Controls.OfType<DataGridView>().Single();
 
         /// <summary>The table's column of a field (or caption).</summary>
-        static int Column(DataGridView table, string column) =>
+        internal static int Column(DataGridView table, string column) =>
             table.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == column || ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == column).Index;
 
         /// <summary>The texts a column shows, top to bottom.</summary>
-        static IEnumerable<string> Texts(DataGridView table, string column)
+        internal static IEnumerable<string> Texts(DataGridView table, string column)
         {
             int index = Column(table, column);
             return Enumerable.Range(0, table.RowCount).Select(r => Convert.ToString(table[index, r].FormattedValue)).ToList();
         }
 
         /// <summary>A left click in the middle of a cell.</summary>
-        static void ClickCell(DataGridView table, int column, int row)
+        internal static void ClickCell(DataGridView table, int column, int row)
         {
             var r = table.GetCellDisplayRectangle(column, row, false);
             var args = new MouseEventArgs(MouseButtons.Left, 1, r.Left + r.Width / 2, r.Top + r.Height / 2, 0);
