@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using VeldaLin.BaseLib.Controls.Forms;
+using VeldaLin.BaseLib.Singleton;
 using VeldaLin.Verwaltung.Benutzer;
 
 namespace VeldaLin.Main
@@ -11,9 +12,24 @@ namespace VeldaLin.Main
 
         /// <summary>
         /// The login window shown again after logging off. It closes itself once a user has signed
-        /// in (and is disposed then), so a closed one is replaced by a new one.
+        /// in (and is disposed then), so a closed one is replaced by a new one; the main window is
+        /// then shown for the user signed in.
         /// </summary>
-        private LoginDialog windowLogin => _windowLogin != null && !_windowLogin.IsDisposed ? _windowLogin : (_windowLogin = new LoginDialog());
+        private LoginDialog windowLogin
+        {
+            get
+            {
+                if (_windowLogin == null || _windowLogin.IsDisposed)
+                {
+                    _windowLogin = new LoginDialog();
+                    _windowLogin.FormClosed += (sender, e) =>
+                    {
+                        if (Manager.CurrentUser != null) ShowGui();
+                    };
+                }
+                return _windowLogin;
+            }
+        }
     }
 
     internal static class ControlExtensions

@@ -15,6 +15,7 @@ namespace VeldaLin.BaseLib.Singleton
         private static Configuration.Configuration _settings;
         private static VeldaLinLogger _baseLibLogger;
         private static List<StyleListItem> _styleList;
+        private static UserCache _currentUser;
 
         /// <summary>
         /// Created on first read and not loaded: the programs call Settings.Load themselves.
@@ -36,9 +37,18 @@ namespace VeldaLin.BaseLib.Singleton
         }
 
         /// <summary>
-        /// The user logged in, or null before the login and after the logout.
+        /// The user logged in, or null before the login and after the logout. Setting it hands the
+        /// user on to the rights of every registered control.
         /// </summary>
-        public static UserCache CurrentUser { get; set; }
+        public static UserCache CurrentUser
+        {
+            get { return _currentUser; }
+            set
+            {
+                _currentUser = value;
+                SecurityRightsManager.ChangedUser(value);
+            }
+        }
 
         /// <summary>
         /// ID of the logged-in user, 0 when nobody is logged in.
