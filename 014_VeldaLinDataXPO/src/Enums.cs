@@ -15,10 +15,9 @@ namespace VeldaLin.Data.XPO
         // The forms name the two levels in many words: each stands for the level it means.
         Lesen = Betrachten, lesen = Betrachten, Read = Betrachten, Reading = Betrachten,
         Readable = Betrachten, ReadOnly = Betrachten, CanRead = Betrachten, Lesezugriff = Betrachten,
-        Sieht_nur = Betrachten, Anzeigen = Betrachten, Einsehen = Betrachten,
-        lesen_lock_pruefen = Betrachten, Use = Betrachten, Visible_Enabled = Betrachten,
-        enabled = Betrachten,
+        Sieht_nur = Betrachten, Anzeigen = Betrachten, Einsehen = Betrachten, enabled = Betrachten,
         Write = Vollzugriff, WRITE = Vollzugriff, Writing = Vollzugriff, WriteData = Vollzugriff,
+        lesen_lock_pruefen = Vollzugriff, Use = Vollzugriff, Visible_Enabled = Vollzugriff,
         Schreiben = Vollzugriff, Schreibzugriff = Vollzugriff, ReadWrite = Vollzugriff,
         Change = Vollzugriff, Modify = Vollzugriff, Updatable = Vollzugriff, update = Vollzugriff,
         Edit = Vollzugriff, edit = Vollzugriff, Editieren = Vollzugriff, Create = Vollzugriff,

@@ -2,12 +2,12 @@ namespace VeldaLin.Data.XPO
 {
     /// <summary>
     /// The areas a system user holds rights for (UserCache.Rechte*, beside SecurityUserRight of
-    /// dboUser). None is no area. The forms name the areas in many words: each stands for the
-    /// area it means, and words for no area or for a level stand for None.
+    /// dboUser). 0 is no area, for which no user holds rights. The forms name the areas in many
+    /// words: each stands for the area of the controls it is set on (None and its likes are set on
+    /// the media forms and menus).
     /// </summary>
     public enum SecurityRightsCategory
     {
-        None = 0,
         Medienverwaltung = 1,
         Datenbanken = 2,
         Leiherverwaltung = 3,
@@ -18,26 +18,25 @@ namespace VeldaLin.Data.XPO
         Gebuehren = 8,
         Berichte = 9,
 
-        NONE = None, keine = None, Undefined = None, Undefiniert = None, Readonly = None, ReadWrite = None,
-        View = None, Misc = None, Miscellaneous = None, AllCategories = None, Dateimenu = None, Verwaltung = None,
+        None = Medienverwaltung, NONE = Medienverwaltung, keine = Medienverwaltung, Undefined = Medienverwaltung,
+        Undefiniert = Medienverwaltung, Readonly = Medienverwaltung, AllCategories = Medienverwaltung,
         Medien = Medienverwaltung, Medien_Verwaltung = Medienverwaltung, book = Medienverwaltung, Media = Medienverwaltung,
-        MediaList = Medienverwaltung, Medienexemplar_hart_loeschen = Medienverwaltung, Medienformulare = Medienverwaltung,
-        GanzeFelder = Medienverwaltung, Grunddaten = Medienverwaltung,
+        MediaList = Medienverwaltung, Medienexemplar_hart_loeschen = Medienverwaltung,
         Leiher = Leiherverwaltung, Leiher_Bearbeiten = Leiherverwaltung, Leiher_Editieren = Leiherverwaltung,
         Leiher_Verwaltung = Leiherverwaltung, LeiherVerwaltung = Leiherverwaltung, LeiherEinstellungen = Leiherverwaltung,
-        Klassen = Leiherverwaltung,
-        Benutzer = Benutzerverwaltung, UserList = Benutzerverwaltung, SecuritySettings = Benutzerverwaltung,
-        Supervisor = Benutzerverwaltung,
-        Ausleihen = Ausleihe, Ausleihe_Medien = Ausleihe, ausleihverbuchung = Ausleihe, Stapelausleihe = Ausleihe,
-        Circulation = Ausleihe, Vormerkung = Ausleihe, MediumInLeiherZuordnen_AenderungSpeichern = Ausleihe,
-        MediumInLeiherZuordnen_ReporteErstellen = Ausleihe,
+        Klassen = Leiherverwaltung, View = Leiherverwaltung, ReadWrite = Leiherverwaltung, Module = Leiherverwaltung,
+        Application = Leiherverwaltung, UserList = Leiherverwaltung, Customer = Leiherverwaltung,
+        Benutzer = Benutzerverwaltung, SecuritySettings = Benutzerverwaltung, SystemAdmin = Benutzerverwaltung,
+        Misc = Benutzerverwaltung,
+        Ausleihen = Vorgaenge, CalendarEntries = Vorgaenge, Circulation = Vorgaenge, Vormerkung = Vorgaenge,
+        GanzeFelder = Vorgaenge,
+        Ausleihe_Medien = Ausleihe, ausleihverbuchung = Ausleihe, Stapelausleihe = Ausleihe,
+        MediumInLeiherZuordnen_AenderungSpeichern = Ausleihe, MediumInLeiherZuordnen_ReporteErstellen = Ausleihe,
         Reports = Berichte, Bericht = Berichte, Reporte = Berichte, Berichte_Drucken = Berichte, Printing = Berichte,
-        Drucken = Berichte, Etiketten = Berichte,
-        Datenbank = Datenbanken, Tools = Datenbanken, SystemAdmin = Datenbanken, LeihsystemAdmin = Datenbanken,
-        Dienste = Datenbanken,
-        Einstellungen = Konfiguration, Einstellungsdialog = Konfiguration, SystemSettings = Konfiguration,
-        Config = Konfiguration, Application = Konfiguration, Module = Konfiguration,
-        Kasse = Gebuehren, Customer = Gebuehren,
-        CalendarEntries = Vorgaenge
+        Drucken = Berichte, Etiketten = Berichte, Tools = Berichte, Medienformulare = Berichte,
+        Datenbank = Datenbanken, Dateimenu = Datenbanken, Verwaltung = Datenbanken, SystemSettings = Datenbanken,
+        Supervisor = Datenbanken, LeihsystemAdmin = Datenbanken, Config = Datenbanken,
+        Einstellungen = Konfiguration, Grunddaten = Konfiguration, Dienste = Konfiguration, Miscellaneous = Konfiguration,
+        Kasse = Gebuehren, Einstellungsdialog = Gebuehren
     }
 }
