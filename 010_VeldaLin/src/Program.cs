@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraSplashScreen;
+using VeldaLin.BaseLib.ErrorHandling;
 using VeldaLin.BaseLib.Layout.Docking;
 using VeldaLin.BaseLib.Layout.Forms;
 using VeldaLin.BaseLib.Singleton;
@@ -31,6 +32,11 @@ namespace VeldaLin
             Application.SetCompatibleTextRenderingDefault(false);
 
             Manager.SetBaseLibLoggerBaseFileName("VeldaLin");
+
+            MantisGlobals.RegisterHandle();
+            MantisGlobals.ProjektName = "VeldaLin";
+            MantisGlobals.MantisUser = "VeldaLinReporter";
+            MantisGlobals.MantisPassword = "<MANTIS_PASSWORD>";
 
             // The database is chosen, opened or created in the selection dialog (and its wizard),
             // which saves the choice into the settings; cancelling it ends the program.
