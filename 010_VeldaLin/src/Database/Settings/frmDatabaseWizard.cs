@@ -47,10 +47,20 @@ namespace VeldaLin.Database.Settings
                     ConnectionStringBuilder = new System.Data.OleDb.OleDbConnectionStringBuilder(Manager.Settings.UnencryptedConnectionString);
                     InitialSelectionIndex = 0;
                     break;
-                // An unknown or empty provider name falls back to Access with an empty builder.
+                // An unknown or empty provider name (SQLite too) falls back to Access with an empty
+                // builder. Access needs OLE DB: where the runtime has none (Mono), Access can't be
+                // chosen and MySQL is the fallback.
                 default:
-                    rdAccessDatabase.Checked = true;
-                    ConnectionStringBuilder = new System.Data.OleDb.OleDbConnectionStringBuilder();
+                    if (OleDbAvailable())
+                    {
+                        rdAccessDatabase.Checked = true;
+                        ConnectionStringBuilder = new System.Data.OleDb.OleDbConnectionStringBuilder();
+                    }
+                    else
+                    {
+                        rdAccessDatabase.Enabled = false;
+                        rdMySQL.Checked = true;
+                    }
                     break;
             }
             propertyGridControl1.SelectedObject = ConnectionStringBuilder;
@@ -58,6 +68,19 @@ namespace VeldaLin.Database.Settings
             // saved connection counts as tested and unchanged.
             ValidData = true;
             DataChanged = false;
+        }
+
+        private static bool OleDbAvailable()
+        {
+            try
+            {
+                new System.Data.OleDb.OleDbConnectionStringBuilder();
+                return true;
+            }
+            catch (NotImplementedException)
+            {
+                return false;
+            }
         }
 
         private void BuildConnectionStringProvider()
