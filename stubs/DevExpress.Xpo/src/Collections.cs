@@ -142,8 +142,41 @@ namespace DevExpress.Xpo {
         void IBindingList.ApplySort(PropertyDescriptor property, ListSortDirection direction) { throw new NotSupportedException(); }
         void IBindingList.RemoveSort() { }
         int IBindingList.Find(PropertyDescriptor property, object key) { throw new NotSupportedException(); }
-        PropertyDescriptorCollection ITypedList.GetItemProperties(PropertyDescriptor[] listAccessors) { return TypeDescriptor.GetProperties(ObjectType); }
+        /// <summary>The fields a bound list shows: DisplayableProperties ("Name;Leiher.Klasse;Medium!") where set, else every property.</summary>
+        PropertyDescriptorCollection ITypedList.GetItemProperties(PropertyDescriptor[] listAccessors) {
+            var all = TypeDescriptor.GetProperties(ObjectType);
+            if (string.IsNullOrEmpty(DisplayableProperties)) return all;
+            return new PropertyDescriptorCollection(DisplayableProperties.Split(';').Select(p => p.Trim()).Where(p => p.Length > 0)
+                .Select(p => all[p] ?? PathDescriptor.Create(ObjectType, p)).Where(d => d != null).ToArray());
+        }
         string ITypedList.GetListName(PropertyDescriptor[] listAccessors) { return ObjectType?.Name; }
+    }
+
+    /// <summary>A displayable property path: "Leiher.Klasse" (a property of a referenced object), "Medium!" (the referenced object itself).</summary>
+    class PathDescriptor : PropertyDescriptor {
+        readonly PropertyDescriptor[] steps;
+        PathDescriptor(string path, PropertyDescriptor[] steps) : base(path, null) { this.steps = steps; }
+        internal static PathDescriptor Create(Type type, string path) {
+            var steps = new List<PropertyDescriptor>();
+            foreach (var name in path.Split('.')) {
+                var step = type == null ? null : TypeDescriptor.GetProperties(type)[name.Split('!')[0]];
+                if (step == null) return null;
+                steps.Add(step);
+                type = step.PropertyType;
+            }
+            return new PathDescriptor(path, steps.ToArray());
+        }
+        public override object GetValue(object component) {
+            foreach (var step in steps) { if (component == null) return null; component = step.GetValue(component); }
+            return component;
+        }
+        public override Type ComponentType => steps[0].ComponentType;
+        public override Type PropertyType => steps[steps.Length - 1].PropertyType;
+        public override bool IsReadOnly => true;
+        public override bool CanResetValue(object component) { return false; }
+        public override void ResetValue(object component) { }
+        public override void SetValue(object component, object value) { throw new NotSupportedException(); }
+        public override bool ShouldSerializeValue(object component) { return false; }
     }
 
     public class XPCollection : XPBaseCollection {
@@ -224,6 +257,7 @@ namespace DevExpress.Xpo {
             list.ObjectType = ObjectType;
             list.Criteria = FixedFilterCriteria;
             list.Sorting = SortingCollection.Parse(DefaultSorting);
+            list.DisplayableProperties = DisplayableProperties;
             list.Unload();
         }
         public string FixedFilterString { get { return fixedFilter?.ToString() ?? ""; } set { FixedFilterCriteria = CriteriaOperator.Parse(value); } }
@@ -231,7 +265,8 @@ namespace DevExpress.Xpo {
         public void EndInit() { }
         public string DefaultSorting { get { return defaultSorting; } set { defaultSorting = value; Reset(); } }
         string defaultSorting;
-        public string DisplayableProperties { get; set; }
+        public string DisplayableProperties { get { return displayableProperties; } set { displayableProperties = value; if (list != null) list.DisplayableProperties = value; } }
+        string displayableProperties;
         public bool AllowEdit { get; set; }
         public bool AllowNew { get; set; }
         public bool AllowRemove { get; set; }
@@ -240,7 +275,7 @@ namespace DevExpress.Xpo {
         public void Reload() { list?.Reload(); }
         public bool ContainsListCollection => false;
         public IList GetList() {
-            return list ?? (list = new XPCollection(Session ?? Session.DefaultSession, ObjectType, FixedFilterCriteria, SortingCollection.Parse(DefaultSorting).ToArray()) { DeleteObjectOnRemove = DeleteObjectOnRemove });
+            return list ?? (list = new XPCollection(Session ?? Session.DefaultSession, ObjectType, FixedFilterCriteria, SortingCollection.Parse(DefaultSorting).ToArray()) { DeleteObjectOnRemove = DeleteObjectOnRemove, DisplayableProperties = DisplayableProperties });
         }
     }
 }

@@ -175,12 +175,15 @@ namespace DevExpress.XtraGrid
             try
             {
                 var columns = columnView.VisibleColumns.ToList();
-                if (!columns.SequenceEqual(_shown) || _table.Columns.Count != columns.Count)
+                var tableColumns = columns.Select(c => CreateTableColumn(c, columnView.GetColumnType(c))).ToList();
+                if (!columns.SequenceEqual(_shown) || _table.Columns.Count != columns.Count
+                    || !tableColumns.Select(c => c.GetType()).SequenceEqual(_table.Columns.Cast<DataGridViewColumn>().Select(c => c.GetType())))
                 {
                     _table.Columns.Clear();
-                    foreach (var c in columns) _table.Columns.Add(CreateTableColumn(c, columnView.GetColumnType(c)));
+                    _table.Columns.AddRange(tableColumns.ToArray());
                     _shown = columns;
                 }
+                else tableColumns.ForEach(c => c.Dispose());
                 for (int i = 0; i < columns.Count; i++)
                 {
                     var tc = _table.Columns[i];

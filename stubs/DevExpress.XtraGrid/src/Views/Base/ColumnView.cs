@@ -236,6 +236,8 @@ namespace DevExpress.XtraGrid.Views.Base
             PropertyDescriptorCollection properties;
             try { properties = ListBindingHelper.GetListItemProperties(DataSource); }
             catch (ArgumentException) { return typeof(object); }
+            // A field the list does not name (not among its displayable properties) is read from its first row.
+            if (properties?[column.FieldName.Split('.')[0]] == null && _rows.Count > 0) properties = TypeDescriptor.GetProperties(_rows[0]);
             Type type = null;
             foreach (var name in column.FieldName.Split('.'))
             {
