@@ -17,7 +17,7 @@ namespace VeldaLin.Tests.Main
     /// Windows of the main program that show their data in a grid, each on a new SQLite database,
     /// driven through the grid's cells as a user clicks them.
     /// </summary>
-    public class GridWindowTests
+    public class GridWindowTests : IDisposable
     {
         public GridWindowTests()
         {
@@ -26,6 +26,16 @@ namespace VeldaLin.Tests.Main
             using (var connector = new DatabaseConnector("Provider.SQLite", new System.Data.SQLite.SQLiteConnectionStringBuilder { DataSource = file }.ToString(), AutoCreateOption.DatabaseAndSchema))
                 Assert.True(connector.ValidDatabase, connector.ErrorMessage);
             Manager.Settings = new VeldaLin.Configuration.Configuration();
+            // Logged in as the new database's "system", as the program's start does.
+            using (var session = new Session(XpoDefault.DataLayer))
+                Manager.CurrentUser = new UserCache(session.FindObject<dboUser>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Name = 'system'")));
+            SecurityRightsManager.ChangedUser(Manager.CurrentUser);
+        }
+
+        public void Dispose()
+        {
+            SecurityRightsManager.ChangedUser(null);
+            Manager.CurrentUser = null;
         }
 
         [Fact]
@@ -34,6 +44,7 @@ namespace VeldaLin.Tests.Main
             using (var session = new Session(XpoDefault.DataLayer))
             {
                 new dboBook(session) { Titel = "Emil und die Detektive" }.Save();
+                new dboBook(session) { Titel = "Momo" }.Save();
                 new dboBook(session) { Titel = "Alt", Archiviert = true }.Save();
             }
 
@@ -41,15 +52,17 @@ namespace VeldaLin.Tests.Main
             {
                 form.Show();
                 Application.DoEvents();
-                Assert.Equal(new[] { "Emil und die Detektive" }, Texts(Table(form, "booksGridControl"), "Titel"));
+                var table = Table(form, "booksGridControl");
+                Assert.Equal(new[] { "Emil und die Detektive", "Momo" }, Texts(table, "Titel").OrderBy(t => t));
+                // The clicked medium can be edited and copied.
+                ClickCell(table, Column(table, "Titel"), 1);
+                Assert.True(Field<DevExpress.XtraBars.BarButtonItem>(form, "ctxButtonKopieren").Enabled);
             }
         }
 
         [Fact]
         public void NewUserIsSavedWithTheRightsTickedInItsGrid()
         {
-            using (var session = new Session(XpoDefault.DataLayer))
-                Manager.CurrentUser = new UserCache(session.FindObject<dboUser>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Name = 'system'")));
             using (var form = new VeldaLin.Verwaltung.Benutzer.frmEditSysUser())
             {
                 form.Show();
@@ -139,8 +152,11 @@ namespace VeldaLin.Tests.Main
                     Invoke(form, "tlbrZahlungDurchführen_ItemClick");
                     step = 2;
                 }
-                else if (step == 2) form.Close();
-                if (DateTime.Now > end) form.Close();
+                else if (step == 2 || DateTime.Now > end)
+                {
+                    timer.Stop();
+                    form.Close();
+                }
             };
             form.Shown += (s, e) => timer.Start();
             Application.Run(form);
@@ -186,25 +202,15 @@ namespace VeldaLin.Tests.Main
                 new dboHistory(session) { Leiher = leiher, Medium = new dboBook(session) { Titel = "Momo" }, AusleiheVon = DateTime.Today.AddDays(-30), AusleiheBis = DateTime.Today.AddDays(-5), Ueberfaelligkeit = 5, Mahnstufe = 1 }.Save();
             }
 
-            var shown = new List<string>();
-            var form = new VeldaLin.Verwaltung.Historie.Erinnerungen.frmErinnerungen();
-            var table = Table(form, "gridMahnungen");
-            DateTime end = DateTime.Now.AddSeconds(30);
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
+            using (var form = new VeldaLin.Verwaltung.Historie.Erinnerungen.frmErinnerungen())
             {
-                if (table.RowCount == 1 && !form.IsWorkInProgress || DateTime.Now > end)
-                {
-                    timer.Stop();
-                    if (table.RowCount == 1) shown.AddRange(Texts(table, "Historie.Ueberfaelligkeit"));
-                    form.Close();
-                }
-            };
-            form.Shown += (s, e) => timer.Start();
-            Application.Run(form);
-            timer.Dispose();
-
-            Assert.Equal(new[] { "5 Tage" }, shown);
+                // Showing the window reads the tasks in the background.
+                form.Show();
+                var table = Table(form, "gridMahnungen");
+                for (DateTime end = DateTime.Now.AddSeconds(30); (table.RowCount == 0 || form.IsWorkInProgress) && DateTime.Now < end; System.Threading.Thread.Sleep(50))
+                    Application.DoEvents();
+                Assert.Equal(new[] { "5 Tage" }, Texts(table, "Historie.Ueberfaelligkeit"));
+            }
         }
 
         static T Field<T>(object owner, string name)

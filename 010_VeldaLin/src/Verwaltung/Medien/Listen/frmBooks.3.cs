@@ -74,7 +74,7 @@ namespace VeldaLin.Verwaltung.Medien.Listen
 		{
 			// The toolbar state is refreshed before the context menu opens, so its items match the
 			// current selection.
-			base.UpdateToolbarButtons();
+			UpdateToolbarButtons();
 		}
 
 		private void mediumInAntolinZeigen(object sender, ItemClickEventArgs e)
@@ -344,7 +344,7 @@ namespace VeldaLin.Verwaltung.Medien.Listen
 
 		private void gridBooks_SelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e)
 		{
-			base.UpdateToolbarButtons();
+			UpdateToolbarButtons();
 		}
 
 		private void gridBooks_ColumnFilterChanged(object sender, EventArgs e)
