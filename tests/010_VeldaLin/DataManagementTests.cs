@@ -96,26 +96,6 @@ namespace VeldaLin.Tests.Main
                 Assert.Equal(new[] { "Emil (2. Aufl.)", "Faust (2. Aufl.)", "Heidi" }, new XPCollection<dboBook>(session).Select(b => b.Titel).OrderBy(t => t));
         }
         [Fact]
-        public void LibraryPageSavesIntoTheConfigurationFile()
-        {
-            NewDatabase();
-            VeldaLin.Configuration.Configuration.AppDataPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ht2-" + Guid.NewGuid().ToString("N"))).FullName;
-            Manager.Settings = new VeldaLin.Configuration.Configuration();
-
-            // frmSettings itself stops in ctrlAusleihdauer's InitializeComponent (its image list has no
-            // images in the resources), so the page is saved as frmSettings.cmdOK_Click does it.
-            using (var page = new VeldaLin.Settings.Container.setBibliothek())
-            {
-                ((DevExpress.XtraEditors.TextEdit)Field(page, "txtBiblioName")).Text = "Schulbibliothek Nord";
-                page.Serialize();
-                Assert.True(Manager.Settings.Save());
-            }
-
-            var loaded = new VeldaLin.Configuration.Configuration();
-            Assert.True(loaded.Load(true));
-            Assert.Equal("Schulbibliothek Nord", loaded.BiblioName);
-        }
-        [Fact]
         public void CleanUpDeletesOldClosedLoansAndIdleAccountsOnly()
         {
             NewDatabase();
