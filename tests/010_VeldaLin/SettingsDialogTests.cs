@@ -50,10 +50,10 @@ namespace VeldaLin.Tests.Main
         public void OkSavesThePageAndUntouchedValuesCancelSavesNothing()
         {
             if (Environment.GetEnvironmentVariable("TEMP") == null) Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
-            string file = Path.Combine(Path.GetTempPath(), "h14a-" + Guid.NewGuid().ToString("N") + ".veldalin");
+            string file = Path.Combine(Path.GetTempPath(), "settings-dialog-" + Guid.NewGuid().ToString("N") + ".veldalin");
             using (var connector = new DatabaseConnector("Provider.SQLite", new System.Data.SQLite.SQLiteConnectionStringBuilder { DataSource = file }.ToString(), AutoCreateOption.DatabaseAndSchema))
                 Assert.True(connector.ValidDatabase, connector.ErrorMessage);
-            VeldaLin.Configuration.Configuration.AppDataPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "h14a-" + Guid.NewGuid().ToString("N"))).FullName;
+            VeldaLin.Configuration.Configuration.AppDataPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "settings-dialog-" + Guid.NewGuid().ToString("N"))).FullName;
             Manager.Settings = new VeldaLin.Configuration.Configuration { BiblioName = "Schulbibliothek" };
             Assert.True(Manager.Settings.Save());
             var before = Saved();
