@@ -103,7 +103,7 @@ namespace VeldaLin.Configuration
         private int inventarisierungStandort = -1;
         private DateTime inventarisierungVon = DateTime.Now;
         private SearchProviderFactoryType isbnSuchmodus = SearchProviderFactoryType.DNB;
-        private SearchProviderFactoryType isbnFallbackSuchmodus = SearchProviderFactoryType.Byb;
+        private SearchProviderFactoryType isbnFallbackSuchmodus = SearchProviderFactoryType.Z3950;
         private Language language = Language.de;
         private ArrayList lastEtiketten = new ArrayList();
         private string lastImportedBooks = "";

@@ -54,14 +54,14 @@ namespace VeldaLin.Tests.Main
             using (var connector = new DatabaseConnector("Provider.SQLite", new System.Data.SQLite.SQLiteConnectionStringBuilder { DataSource = file }.ToString(), AutoCreateOption.DatabaseAndSchema))
                 Assert.True(connector.ValidDatabase, connector.ErrorMessage);
             VeldaLin.Configuration.Configuration.AppDataPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "settings-dialog-" + Guid.NewGuid().ToString("N"))).FullName;
-            Manager.Settings = new VeldaLin.Configuration.Configuration { BiblioName = "Schulbibliothek" };
+            Manager.Settings = new VeldaLin.Configuration.Configuration { BiblioName = "Schulbibliothek", IsbnFallbackSuchmodus = VeldaLin.Configuration.SearchProviderFactoryType.Zdb };
             Assert.True(Manager.Settings.Save());
             var before = Saved();
 
             EditLibraryName("Schulbibliothek Nord", "cmdOK");
             var saved = Saved();
             Assert.Equal("Schulbibliothek Nord", saved.BiblioName);
-            // Every page is written on OK; the search pages were not touched.
+            // Every page is written on OK; the search page was not touched and shows values it lists.
             Assert.Equal(before.IsbnFallbackSuchmodus, saved.IsbnFallbackSuchmodus);
             Assert.Equal(before.IsbnSuchmodus, saved.IsbnSuchmodus);
 
