@@ -181,7 +181,7 @@ namespace DevExpress.XtraScheduler
         {
             if (storage == null) return;
             var a = storage.CreateAppointment(AppointmentType.Normal);
-            a.Start = ViewStart().Date.AddHours(allDay ? 0 : 8);
+            a.Start = start.Date.AddHours(allDay ? 0 : 8);
             a.End = allDay ? a.Start.AddDays(1) : a.Start.AddMinutes(30);
             ShowEditAppointmentForm(a);
         }
