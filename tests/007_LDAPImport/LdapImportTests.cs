@@ -80,33 +80,45 @@ namespace VeldaLin.Tests.LDAPImport
             Assert.True(configuration.Save());
             Directory3890().Save();
 
+            // LDAPImport.exe's own start opens the dialog.
             Type dialogType = typeof(LdapConfiguration).Assembly.GetType("LDAPImport.LdapImportDialog");
-            var dialog = (Form)Activator.CreateInstance(dialogType, true);
-            var accounts = (List<AdUserObject>)dialogType.GetField("_userAccounts", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+            Form dialog = null;
+            List<AdUserObject> accounts = null;
             Action<string> click = name => dialogType.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, null });
             int step = 0;
             DateTime end = DateTime.Now.AddSeconds(60);
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                // As the user does: refresh, tick Anna Albers as borrower and user and Clara Conrad
-                // as borrower, save; the dialog reloads and shows both linked. A message over
-                // the dialog is answered with OK.
+                if (dialog == null)
+                {
+                    dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType() == dialogType);
+                    if (dialog == null) return;
+                    accounts = (List<AdUserObject>)dialogType.GetField("_userAccounts", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                }
+                // As the user does: refresh, tick Anna Albers as borrower and user in the grid, click
+                // Clara Conrad's row and make her a borrower by the toolbar, save; the dialog
+                // reloads and shows both linked. A message over the dialog is answered with OK.
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != dialog && f.Modal).ToList()) box.Close();
                 if (step == 0) { click("barToolbarButtonRefresh_ItemClick"); step = 1; }
                 else if (step == 1 && accounts.Count == 4)
                 {
-                    accounts.Single(a => a.AdId == "aalbers").VeldaLinLeiherLinked = true;
-                    accounts.Single(a => a.AdId == "aalbers").VeldaLinUserLinked = true;
-                    accounts.Single(a => a.AdId == "cconrad").VeldaLinLeiherLinked = true;
+                    var table = ((Control)dialogType.GetField("gridControl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Controls.OfType<DataGridView>().Single();
+                    Func<string, int> row = id => VeldaLin.Tests.Main.GridWindowTests.Texts(table, "AdId").ToList().IndexOf(id);
+                    VeldaLin.Tests.Main.GridWindowTests.ClickCell(table, VeldaLin.Tests.Main.GridWindowTests.Column(table, "Leiher aktiv"), row("aalbers"));
+                    VeldaLin.Tests.Main.GridWindowTests.ClickCell(table, VeldaLin.Tests.Main.GridWindowTests.Column(table, "Benutzer aktiv"), row("aalbers"));
+                    VeldaLin.Tests.Main.GridWindowTests.ClickCell(table, 2, row("cconrad"));
+                    click("barToolbarLeiherAccounts_ItemClick");
+                    Assert.Equal((true, true, true, false), (accounts.Single(a => a.AdId == "aalbers").VeldaLinLeiherLinked, accounts.Single(a => a.AdId == "aalbers").VeldaLinUserLinked,
+                        accounts.Single(a => a.AdId == "cconrad").VeldaLinLeiherLinked, accounts.Single(a => a.AdId == "cconrad").VeldaLinUserLinked));
                     click("barToolbarButtonSave_ItemClick");
                     step = 2;
                 }
                 else if (step == 2 && accounts.Count == 4 && accounts.Count(a => a.VeldaLinLeiher != null) == 2 && !((VeldaLin.BaseLib.Controls.Forms.VeldaLinBaseForm)dialog).IsWorkInProgress) dialog.Close();
                 if (DateTime.Now > end) dialog.Close();
             };
-            dialog.Shown += (s, e) => timer.Start();
-            Application.Run(dialog);
+            timer.Start();
+            typeof(LdapConfiguration).Assembly.EntryPoint.Invoke(null, null);
             timer.Dispose();
 
             Assert.Equal(2, step);
