@@ -1,13 +1,14 @@
 // Stand-in for the DevExpress XtraBars PopupMenu: a context menu of bar item links, shown as a
-// Windows Forms ContextMenuStrip at a screen point.
+// Windows Forms ContextMenuStrip at a screen point, or below the DropDownButton that it drops down from.
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.Utils.Menu;
 
 namespace DevExpress.XtraBars
 {
-    public class PopupMenu : Component, ILinksOwner, ISupportInitialize
+    public class PopupMenu : Component, ILinksOwner, ISupportInitialize, IDXDropDownControl
     {
         ContextMenuStrip _strip;
 
@@ -47,6 +48,8 @@ namespace DevExpress.XtraBars
             Popup?.Invoke(this, EventArgs.Empty);
             _strip.Show(screenPoint);
         }
+
+        void IDXDropDownControl.Show(Control owner, Point location) { ShowPopup(owner.PointToScreen(location)); }
 
         protected override void Dispose(bool disposing)
         {

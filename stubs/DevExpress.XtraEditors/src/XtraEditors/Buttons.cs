@@ -1,6 +1,6 @@
 // Stand-in for DevExpress.XtraEditors.SimpleButton, DropDownButton and CheckButton (DevExpress
 // controls): Windows Forms buttons with the image options, appearance and tool tip of the callers;
-// a DropDownButton opens its drop-down control when clicked.
+// a DropDownButton opens its drop-down control when its arrow is clicked.
 using System;
 using System.Drawing;
 using System.Reflection;
@@ -191,9 +191,27 @@ namespace DevExpress.XtraEditors
                     TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }
 
+        private bool _arrowPressed;
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            _arrowPressed = DropDownControl != null && e.X >= Width - 16;
+            base.OnMouseDown(e);
+        }
+
+        /// <summary>
+        /// The arrow (with ActAsDropDown the whole button) opens the drop-down; the rest of the
+        /// button is clicked as a plain button.
+        /// </summary>
         protected override void OnClick(EventArgs e)
         {
-            base.OnClick(e);
+            bool opens = _arrowPressed || ActAsDropDown;
+            _arrowPressed = false;
+            if (!opens)
+            {
+                base.OnClick(e);
+                return;
+            }
             var location = new Point(0, Height);
             if (DropDownControl is IDXDropDownControl dropDown)
                 dropDown.Show(this, location);
