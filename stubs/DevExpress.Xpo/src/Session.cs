@@ -122,7 +122,14 @@ namespace DevExpress.Xpo {
                 return defaultSession ?? (defaultSession = new Session());
             }
         }
-        public IDataLayer DataLayer => dataLayer ?? XpoDefault.DataLayer ?? throw new InvalidOperationException("No data layer: XpoDefault.DataLayer is not set.");
+        /// <summary>The session's data layer; using it connects the session (as XPO connects on demand).</summary>
+        public IDataLayer DataLayer {
+            get {
+                var layer = dataLayer ?? XpoDefault.DataLayer ?? throw new InvalidOperationException("No data layer: XpoDefault.DataLayer is not set.");
+                IsConnected = true;
+                return layer;
+            }
+        }
         public XPDictionary Dictionary => dataLayer?.Dictionary ?? XpoDefault.DataLayer?.Dictionary ?? XpoDefault.Dictionary;
         internal DataLayerBase Layer => (DataLayerBase)DataLayer;
         public bool IsConnected { get; private set; }

@@ -389,6 +389,11 @@ namespace VeldaLin.BaseLib.Controls.TextBox
                 return;
             }
             this.timer.Stop();
+            // A box without a built-in check has only its handler: it is told that the box was left.
+            if (this.ValidationMethod == AutoCheckTextBoxValidationMethod.None && this.ValidationEvent(ValidationSource.TextBoxLeft))
+            {
+                return;
+            }
             this.DoValidation(false);
         }
 

@@ -753,7 +753,13 @@ namespace VeldaLin.Verwaltung.Medien.Controls
         private void SaveToIsbnContainer()
         {
             //switch the possible ISBN value:
-            if (IsbnTypeContainer.DisplayedISBNType == IsbnCodeType.ISBN13 || IsbnTypeContainer.DisplayedISBNType == IsbnCodeType.UPCA || ISBN.CheckISBNType(txtISBN.Text) == IsbnCodeType.ISBN13 || ISBN.CheckISBNType(txtISBN.Text) == IsbnCodeType.UPCA)
+            if (IsbnTypeContainer.DisplayedISBNType == IsbnCodeType.ISBN13 && ISBN.CheckISBNType(txtISBN.Text) == IsbnCodeType.ISBN10)
+            {
+                // An ISBN-10 typed where the ISBN-13 is shown is kept as ISBN-10 and converted.
+                IsbnTypeContainer.ISBN10 = txtISBN.Text;
+                IsbnTypeContainer.ISBN13 = ISBN.FormatIsbn(txtISBN.Text, IsbnFormatType.Isbn13);
+            }
+            else if (IsbnTypeContainer.DisplayedISBNType == IsbnCodeType.ISBN13 || IsbnTypeContainer.DisplayedISBNType == IsbnCodeType.UPCA || ISBN.CheckISBNType(txtISBN.Text) == IsbnCodeType.ISBN13 || ISBN.CheckISBNType(txtISBN.Text) == IsbnCodeType.UPCA)
             {
                 IsbnTypeContainer.ISBN13 = txtISBN.Text;
             }
@@ -1147,6 +1153,8 @@ namespace VeldaLin.Verwaltung.Medien.Controls
         {
             if (BookData != null)
             {
+                // The shelf mark is made from what the dialog shows, not only from what was loaded.
+                PersistDataToBook(BookData);
                 Modules.Signaturen.AutoSignaturHandler hdl = new Modules.Signaturen.AutoSignaturHandler(BookData);
                 // The current text is kept when generation fails. Without a loaded book, nothing
                 // happens.
