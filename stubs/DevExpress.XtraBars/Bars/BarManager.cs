@@ -1,7 +1,8 @@
 // Stand-in for the DevExpress XtraBars BarManager with its bars and dock controls. Once
 // initialised with a form, the manager builds a MenuStrip for its main menu, a StatusStrip for
 // its status bar and a ToolStrip for every other bar, each placed in the BarDockControl at the
-// bar's dock side (or in the bar's StandaloneBarDockControl).
+// bar's dock side (or in the bar's StandaloneBarDockControl). Disposing the manager disposes the
+// strips, while the images they show are still there.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -102,6 +103,19 @@ namespace DevExpress.XtraBars
             foreach (Bar bar in Bars) BuildBar(bar);
             foreach (var dc in DockControls.Concat(Bars.Select(b => b.StandaloneBarDockControl)).Where(d => d != null).Distinct())
                 dc.UpdateSize();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                foreach (Bar bar in Bars)
+                {
+                    bar.Strip?.Dispose();
+                    bar.Strip = null;
+                }
+            }
+            base.Dispose(disposing);
         }
 
         internal BarDockControl DockControlFor(Bar bar)
