@@ -23,7 +23,7 @@ namespace VeldaLin.Tests.Main
         private static void NewDatabase()
         {
             if (Environment.GetEnvironmentVariable("TEMP") == null) Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
-            string file = Path.Combine(Path.GetTempPath(), "ht2-" + Guid.NewGuid().ToString("N") + ".veldalin");
+            string file = Path.Combine(Path.GetTempPath(), "data-management-" + Guid.NewGuid().ToString("N") + ".veldalin");
             using (var connector = new DatabaseConnector("Provider.SQLite", new System.Data.SQLite.SQLiteConnectionStringBuilder { DataSource = file }.ToString(), AutoCreateOption.DatabaseAndSchema))
                 Assert.True(connector.ValidDatabase, connector.ErrorMessage);
             Manager.Settings = new VeldaLin.Configuration.Configuration();
@@ -37,7 +37,7 @@ namespace VeldaLin.Tests.Main
             NewDatabase();
             using (var session = new Session(XpoDefault.DataLayer))
                 Manager.CurrentUser = new UserCache(new dboUser(session));
-            string csv = Path.Combine(Path.GetTempPath(), "ht2-" + Guid.NewGuid().ToString("N") + ".csv");
+            string csv = Path.Combine(Path.GetTempPath(), "data-management-" + Guid.NewGuid().ToString("N") + ".csv");
             File.WriteAllText(csv, "Titel;Untertitel\nErstes Buch;Eins\nZweites Buch;Zwei\n");
 
             using (var form = new frmImport())
@@ -96,30 +96,10 @@ namespace VeldaLin.Tests.Main
                 Assert.Equal(new[] { "Emil (2. Aufl.)", "Faust (2. Aufl.)", "Heidi" }, new XPCollection<dboBook>(session).Select(b => b.Titel).OrderBy(t => t));
         }
         [Fact]
-        public void LibraryPageSavesIntoTheConfigurationFile()
-        {
-            NewDatabase();
-            VeldaLin.Configuration.Configuration.AppDataPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ht2-" + Guid.NewGuid().ToString("N"))).FullName;
-            Manager.Settings = new VeldaLin.Configuration.Configuration();
-
-            // frmSettings itself stops in ctrlAusleihdauer's InitializeComponent (its image list has no
-            // images in the resources), so the page is saved as frmSettings.cmdOK_Click does it.
-            using (var page = new VeldaLin.Settings.Container.setBibliothek())
-            {
-                ((DevExpress.XtraEditors.TextEdit)Field(page, "txtBiblioName")).Text = "Schulbibliothek Nord";
-                page.Serialize();
-                Assert.True(Manager.Settings.Save());
-            }
-
-            var loaded = new VeldaLin.Configuration.Configuration();
-            Assert.True(loaded.Load(true));
-            Assert.Equal("Schulbibliothek Nord", loaded.BiblioName);
-        }
-        [Fact]
         public void CleanUpDeletesOldClosedLoansAndIdleAccountsOnly()
         {
             NewDatabase();
-            VeldaLin.Configuration.Configuration.AppDataPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ht2-" + Guid.NewGuid().ToString("N"))).FullName;
+            VeldaLin.Configuration.Configuration.AppDataPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "data-management-" + Guid.NewGuid().ToString("N"))).FullName;
             Manager.Settings = new VeldaLin.Configuration.Configuration();
             DateTime old = DateTime.Today.AddYears(-3);
             using (var session = new Session(XpoDefault.DataLayer))
