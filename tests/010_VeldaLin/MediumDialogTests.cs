@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
+using VeldaLin.BaseLib.Controls.SecurityRights;
 using VeldaLin.BaseLib.Controls.TextBox;
 using VeldaLin.BaseLib.Singleton;
 using VeldaLin.Data.XPO;
@@ -19,9 +20,9 @@ namespace VeldaLin.Tests.Main
 {
     /// <summary>
     /// The medium dialog with what a user types, and batch lending opened and closed, on a new
-    /// SQLite database.
+    /// SQLite database with its user "system" logged in.
     /// </summary>
-    public class MediumDialogTests
+    public class MediumDialogTests : IDisposable
     {
         public MediumDialogTests()
         {
@@ -30,7 +31,11 @@ namespace VeldaLin.Tests.Main
             using (var connector = new DatabaseConnector("Provider.SQLite", new System.Data.SQLite.SQLiteConnectionStringBuilder { DataSource = file }.ToString(), AutoCreateOption.DatabaseAndSchema))
                 Assert.True(connector.ValidDatabase, connector.ErrorMessage);
             Manager.Settings = new VeldaLin.Configuration.Configuration();
+            using (var session = new Session(XpoDefault.DataLayer))
+                SecurityRightsManager.ChangedUser(new UserCache(new XPCollection<dboUser>(session).Single(u => u.Name == "system")));
         }
+
+        public void Dispose() => SecurityRightsManager.ChangedUser(null);
 
         private static T Field<T>(object owner, string name)
         {
