@@ -86,6 +86,8 @@ namespace DevExpress.XtraTab
         public XtraTabControl()
         {
             TabPages = new XtraTabPageCollection(this);
+            // A page's super tip shows over its tab header, as the tab control shows it.
+            ShowToolTips = true;
             ImageList = new ImageList { ColorDepth = ColorDepth.Depth32Bit, ImageSize = new Size(16, 16) };
         }
 
