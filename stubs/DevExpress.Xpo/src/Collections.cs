@@ -79,6 +79,8 @@ namespace DevExpress.Xpo {
         public void Load() { if (items == null) LoadItems(); }
         /// <summary>Loads the objects again; bound lists are told that the list changed.</summary>
         public void Reload() { LoadItems(); Changed(); }
+        /// <summary>Drops the loaded objects: the next read loads them again; bound lists are told.</summary>
+        internal void Unload() { items = null; Changed(); }
         void LoadItems() {
             if (!LoadingEnabled) { items = new List<object>(); return; }
             if (owner == null) { items = Session.LoadObjects(ClassInfo, Criteria, Sorting, SkipReturnedObjects, TopReturnedObjects); return; }
@@ -140,8 +142,41 @@ namespace DevExpress.Xpo {
         void IBindingList.ApplySort(PropertyDescriptor property, ListSortDirection direction) { throw new NotSupportedException(); }
         void IBindingList.RemoveSort() { }
         int IBindingList.Find(PropertyDescriptor property, object key) { throw new NotSupportedException(); }
-        PropertyDescriptorCollection ITypedList.GetItemProperties(PropertyDescriptor[] listAccessors) { return TypeDescriptor.GetProperties(ObjectType); }
+        /// <summary>The fields a bound list shows: DisplayableProperties ("Name;Leiher.Klasse;Medium!") where set, else every property.</summary>
+        PropertyDescriptorCollection ITypedList.GetItemProperties(PropertyDescriptor[] listAccessors) {
+            var all = TypeDescriptor.GetProperties(ObjectType);
+            if (string.IsNullOrEmpty(DisplayableProperties)) return all;
+            return new PropertyDescriptorCollection(DisplayableProperties.Split(';').Select(p => p.Trim()).Where(p => p.Length > 0)
+                .Select(p => all[p] ?? PathDescriptor.Create(ObjectType, p)).Where(d => d != null).ToArray());
+        }
         string ITypedList.GetListName(PropertyDescriptor[] listAccessors) { return ObjectType?.Name; }
+    }
+
+    /// <summary>A displayable property path: "Leiher.Klasse" (a property of a referenced object), "Medium!" (the referenced object itself).</summary>
+    class PathDescriptor : PropertyDescriptor {
+        readonly PropertyDescriptor[] steps;
+        PathDescriptor(string path, PropertyDescriptor[] steps) : base(path, null) { this.steps = steps; }
+        internal static PathDescriptor Create(Type type, string path) {
+            var steps = new List<PropertyDescriptor>();
+            foreach (var name in path.Split('.')) {
+                var step = type == null ? null : TypeDescriptor.GetProperties(type)[name.Split('!')[0]];
+                if (step == null) return null;
+                steps.Add(step);
+                type = step.PropertyType;
+            }
+            return new PathDescriptor(path, steps.ToArray());
+        }
+        public override object GetValue(object component) {
+            foreach (var step in steps) { if (component == null) return null; component = step.GetValue(component); }
+            return component;
+        }
+        public override Type ComponentType => steps[0].ComponentType;
+        public override Type PropertyType => steps[steps.Length - 1].PropertyType;
+        public override bool IsReadOnly => true;
+        public override bool CanResetValue(object component) { return false; }
+        public override void ResetValue(object component) { }
+        public override void SetValue(object component, object value) { throw new NotSupportedException(); }
+        public override bool ShouldSerializeValue(object component) { return false; }
     }
 
     public class XPCollection : XPBaseCollection {
@@ -208,19 +243,30 @@ namespace DevExpress.Xpo {
         public XPServerCollectionSource(IContainer container) { container?.Add(this); }
         public XPServerCollectionSource(Session session, Type objectType) { Session = session; ObjectType = objectType; }
         public XPServerCollectionSource(Session session, Type objectType, CriteriaOperator fixedCriteria) : this(session, objectType) { FixedFilterCriteria = fixedCriteria; }
-        // A list read before the session or the object type was set (a designer binds the grid
-        // first) is dropped, so the next read gets the objects of the type and session set.
-        public Session Session { get { return session; } set { session = value; list = null; } }
+        // A designer binds the grid before it sets the session, the type and the filter: the list the
+        // grid holds is kept, takes each of them and is read again when next asked for its objects.
+        public Session Session { get { return session; } set { session = value; Reset(); } }
         Session session;
-        public Type ObjectType { get { return objectType; } set { objectType = value; list = null; } }
+        public Type ObjectType { get { return objectType; } set { objectType = value; Reset(); } }
         Type objectType;
-        public CriteriaOperator FixedFilterCriteria { get { return fixedFilter; } set { fixedFilter = value; if (list != null) { list.Criteria = value; list.Reload(); } } }
+        public CriteriaOperator FixedFilterCriteria { get { return fixedFilter; } set { fixedFilter = value; Reset(); } }
         CriteriaOperator fixedFilter;
+        void Reset() {
+            if (list == null) return;
+            list.Session = Session ?? Session.DefaultSession;
+            list.ObjectType = ObjectType;
+            list.Criteria = FixedFilterCriteria;
+            list.Sorting = SortingCollection.Parse(DefaultSorting);
+            list.DisplayableProperties = DisplayableProperties;
+            list.Unload();
+        }
         public string FixedFilterString { get { return fixedFilter?.ToString() ?? ""; } set { FixedFilterCriteria = CriteriaOperator.Parse(value); } }
         public void BeginInit() { }
         public void EndInit() { }
-        public string DefaultSorting { get; set; }
-        public string DisplayableProperties { get; set; }
+        public string DefaultSorting { get { return defaultSorting; } set { defaultSorting = value; Reset(); } }
+        string defaultSorting;
+        public string DisplayableProperties { get { return displayableProperties; } set { displayableProperties = value; if (list != null) list.DisplayableProperties = value; } }
+        string displayableProperties;
         public bool AllowEdit { get; set; }
         public bool AllowNew { get; set; }
         public bool AllowRemove { get; set; }
@@ -229,7 +275,7 @@ namespace DevExpress.Xpo {
         public void Reload() { list?.Reload(); }
         public bool ContainsListCollection => false;
         public IList GetList() {
-            return list ?? (list = new XPCollection(Session ?? Session.DefaultSession, ObjectType, FixedFilterCriteria, SortingCollection.Parse(DefaultSorting).ToArray()) { DeleteObjectOnRemove = DeleteObjectOnRemove });
+            return list ?? (list = new XPCollection(Session ?? Session.DefaultSession, ObjectType, FixedFilterCriteria, SortingCollection.Parse(DefaultSorting).ToArray()) { DeleteObjectOnRemove = DeleteObjectOnRemove, DisplayableProperties = DisplayableProperties });
         }
     }
 }
