@@ -1,14 +1,13 @@
 // Stand-in for the DevExpress XtraBars PopupMenu: a context menu of bar item links, shown as a
-// Windows Forms ContextMenuStrip at a screen point, or below the DropDownButton that it drops down from.
+// Windows Forms ContextMenuStrip at a screen point, or below the DropDownButton it drops from.
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.Utils.Menu;
 
 namespace DevExpress.XtraBars
 {
-    public class PopupMenu : Component, ILinksOwner, ISupportInitialize, IDXDropDownControl
+    public class PopupMenu : Component, ILinksOwner, ISupportInitialize, DevExpress.Utils.Menu.IDXDropDownControl
     {
         ContextMenuStrip _strip;
 
@@ -49,7 +48,7 @@ namespace DevExpress.XtraBars
             _strip.Show(screenPoint);
         }
 
-        void IDXDropDownControl.Show(Control owner, Point location) { ShowPopup(owner.PointToScreen(location)); }
+        void DevExpress.Utils.Menu.IDXDropDownControl.Show(Control owner, Point location) { ShowPopup(owner.PointToScreen(location)); }
 
         protected override void Dispose(bool disposing)
         {
