@@ -127,6 +127,7 @@ namespace VeldaLin.Tests.LDAPImport
                 Assert.Equal(new[] { "Albers", "Conrad" }, new XPCollection<dboLeiher>(session).Select(l => l.Name).OrderBy(n => n));
                 dboUser anna = session.FindObject<dboUser>(DevExpress.Data.Filtering.CriteriaOperator.Parse("AdSyncGuid = 'aalbers'"));
                 Assert.Equal(("aalbers", "Anna", "Albers", "Testschule", "Mathematik"), (anna.Name, anna.Vorname, anna.Nachname, anna.Firma, anna.Funktion));
+                Assert.Equal("Schulweg 1", anna.Strasse);
                 // The group Lehrer's settings give the rights of a Verwalter.
                 Assert.Equal(SecurityUserRight.Betrachten, anna.BerechtigungenDatenbanken);
             }
