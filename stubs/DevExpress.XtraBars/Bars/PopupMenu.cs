@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress XtraBars PopupMenu: a context menu of bar item links, shown as a
-// Windows Forms ContextMenuStrip at a screen point.
+// Windows Forms ContextMenuStrip at a screen point, or below a DropDownButton that it drops down from.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraBars
 {
-    public class PopupMenu : Component, ILinksOwner, ISupportInitialize
+    public class PopupMenu : Component, ILinksOwner, ISupportInitialize, DevExpress.Utils.Menu.IDXDropDownControl
     {
         ContextMenuStrip _strip;
 
@@ -47,6 +47,8 @@ namespace DevExpress.XtraBars
             Popup?.Invoke(this, EventArgs.Empty);
             _strip.Show(screenPoint);
         }
+
+        void DevExpress.Utils.Menu.IDXDropDownControl.Show(Control owner, Point location) { ShowPopup(owner.PointToScreen(location)); }
 
         protected override void Dispose(bool disposing)
         {
