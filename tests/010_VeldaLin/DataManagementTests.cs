@@ -64,6 +64,91 @@ namespace VeldaLin.Tests.Main
             }
         }
         [Fact]
+        public void ImportWizardTakesACsvOfThreeBooksThroughItsPages()
+        {
+            NewDatabase();
+            using (var session = new Session(XpoDefault.DataLayer))
+                Manager.CurrentUser = new UserCache(new dboUser(session));
+            string csv = Path.Combine(Path.GetTempPath(), "h14b-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(csv, "Titel,Untertitel,ISBN\nDer kleine Drache,Eine Geschichte,9783161484100\nReise zum Mond,Ein Abenteuer,9780306406157\nGarten im Winter,Sachbuch,9781861972712\n");
+
+            using (var form = new frmImport())
+            {
+                form.Show();
+                var next = Mouse.Button(form, "Weiter >");
+                Mouse.Click(next);
+                Mouse.Click((System.Windows.Forms.Control)Field(form, "chkImportCSV"));
+                Mouse.Click(next);
+                // The file as the file dialog leaves it, read with the comma chosen in the page's list.
+                var table = (tableCSV)Field(form, "tableSettings");
+                ((System.Windows.Forms.TextBox)typeof(tableBase).GetField("txtFile", Flags).GetValue(table)).Text = csv;
+                table.Controls.OfType<System.Windows.Forms.ComboBox>().Single().SelectedItem = ",";
+                Mouse.Click(next);
+                // The target page guesses media from the column "Titel".
+                Assert.True(((DevExpress.XtraEditors.CheckEdit)Field(form, "chkImportMediendaten")).Checked);
+                Mouse.Click(next);
+                Mouse.Click((System.Windows.Forms.Control)Field(form, "cmdAuto"));
+                var isbn = ((ImportColumnSettings)Field(form, "columnSettings")).Spalten.Single(s => s.SourceColumn.DisplayName == "ISBN");
+                Assert.Equal(2, isbn.DestinationColumnName.ColumnIndex);
+                Mouse.Click(next);
+                var wizard = (WizardControl)Field(form, "mainWizard");
+                var end = DateTime.Now.AddSeconds(30);
+                while (wizard.SelectedPage != Field(form, "wpFinished") && DateTime.Now < end)
+                    System.Windows.Forms.Application.DoEvents();
+                Assert.Same(Field(form, "wpFinished"), wizard.SelectedPage);
+            }
+
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var books = new XPCollection<dboBook>(session).OrderBy(b => b.Titel).ToList();
+                Assert.Equal(new[] { "Der kleine Drache", "Garten im Winter", "Reise zum Mond" }, books.Select(b => b.Titel));
+                Assert.Equal(new[] { "9783161484100", "9781861972712", "9780306406157" }, books.Select(b => b.ISBN));
+            }
+        }
+
+        [Fact]
+        public void MabImportMenuMakesAMediumOfEachReadTitle()
+        {
+            NewDatabase();
+            using (var session = new Session(XpoDefault.DataLayer))
+                Manager.CurrentUser = new UserCache(new dboUser(session));
+            string mab = Path.Combine(Path.GetTempPath(), "h14b-" + Guid.NewGuid().ToString("N") + ".mab");
+            File.WriteAllText(mab, string.Join("\r\n", "### 0000001h", "100 Berger, Anna", "331 Der kleine Leuchtturm", "",
+                "### 0000002h", "100 Krause, Jonas", "331 Rechnen mit Brüchen", ""));
+
+            // The culture the program's start gives its worker threads.
+            VeldaLin.Modules.Globals.Globals.GlobalCulture = System.Globalization.CultureInfo.CurrentCulture;
+            bool done = false;
+            var answer = new System.Windows.Forms.Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    done |= box.Text == "Import abgeschlossen";
+                    box.Close();
+                }
+            };
+            using (var form = new frmMABImport())
+            {
+                form.Show();
+                // The file as the menu's Open reads it, then Import from the menu, which lies above the list.
+                typeof(frmMABImport).GetMethod("DoImport", Flags).Invoke(form, new object[] { mab });
+                var menu = form.Controls.Cast<System.Windows.Forms.Control>().SelectMany(c => c.Controls.OfType<System.Windows.Forms.MenuStrip>()).Single();
+                var file = (System.Windows.Forms.ToolStripMenuItem)menu.Items[0];
+                Mouse.Click(menu, file.Bounds);
+                answer.Start();
+                file.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Single(i => i.Text == "barMenuFileImport.Caption").PerformClick();
+                for (var end = DateTime.Now.AddSeconds(30); !done && DateTime.Now < end;)
+                    System.Windows.Forms.Application.DoEvents();
+                answer.Stop();
+            }
+
+            Assert.True(done);
+            using (var session = new Session(XpoDefault.DataLayer))
+                Assert.Equal(new[] { "Der kleine Leuchtturm", "Rechnen mit Brüchen" }, new XPCollection<dboBook>(session).Select(b => b.Titel).OrderBy(t => t));
+        }
+
+        [Fact]
         public void TitleTemplateChangesEveryChosenMedium()
         {
             NewDatabase();

@@ -44,9 +44,10 @@ namespace VeldaLin.Tests.MainProgram
             using (var form = new frmSchnellsuche())
             {
                 form.OnSearchInvoked += c => query = c;
-                Field<DevExpress.XtraEditors.MemoEdit>(form, "txtSchlagwörter").Text = " Jazz \\ Klassik";
-                Field<DevExpress.XtraEditors.TextEdit>(form, "txtMedientyp").Text = "CD";
-                typeof(frmSchnellsuche).GetMethod("cmdSearch_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                form.Show();
+                Main.Mouse.Type(Field<DevExpress.XtraEditors.MemoEdit>(form, "txtSchlagwörter"), " Jazz \\ Klassik");
+                Main.Mouse.Type(Field<DevExpress.XtraEditors.TextEdit>(form, "txtMedientyp"), "CD");
+                Main.Mouse.Click(Field<DevExpress.XtraEditors.SimpleButton>(form, "cmdSearch"));
             }
 
             using (var session = new Session(XpoDefault.DataLayer))

@@ -164,6 +164,24 @@ namespace VeldaLin.Tests.Main
                 Assert.Equal("[Ort] = 'Aachen'", AppDomain.CurrentDomain.GetData("macro"));
             }
         }
+
+        [Fact]
+        public void MacroPropertiesDialogKeepsWhatIsEnteredOnOk()
+        {
+            var macro = new VeldaLin.Database.Macros.MacroItem("");
+            using (var dialog = new VeldaLin.Database.Macros.frmMakroProperties(macro))
+            {
+                dialog.Show();
+                Mouse.Type(Field<DevExpress.XtraEditors.TextEdit>(dialog, "txtMakroName"), "Jahresabschluss");
+                Mouse.Type(Field<DevExpress.XtraEditors.TextEdit>(dialog, "txtMakroAutor"), "Anna Berger");
+                Mouse.Type(Field<DevExpress.XtraEditors.MemoEdit>(dialog, "txtReferenzen"), "System.dll" + Environment.NewLine + "System.Xml.dll");
+                Mouse.Click(Field<DevExpress.XtraEditors.CheckEdit>(dialog, "chkStartOnExit"));
+                Mouse.Click(Field<DevExpress.XtraEditors.SimpleButton>(dialog, "cmdOK"));
+            }
+            Assert.Equal(("Jahresabschluss", "Anna Berger", false, true), (macro.MakroName, macro.MakroAutor, macro.StartOnVeldaLinStart, macro.StartOnVeldaLinExit));
+            Assert.Equal(new[] { "System.dll", "System.Xml.dll" }, macro.ReferencedAssembyls);
+        }
+
             [Fact]
         public void MacroThatFailsToBuildIsReportedAndWrittenToTheProgramLog()
         {
