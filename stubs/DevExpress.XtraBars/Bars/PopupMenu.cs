@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress XtraBars PopupMenu: a context menu of bar item links, shown as a
-// Windows Forms ContextMenuStrip at a screen point, or below a DropDownButton that it drops down from.
+// Windows Forms ContextMenuStrip at a screen point, or below the DropDownButton it drops from.
 using System;
 using System.ComponentModel;
 using System.Drawing;
