@@ -10,6 +10,7 @@ using VeldaLin.Data.XPO;
 using VeldaLin.Verwaltung.Funktionen.Leiher;
 using VeldaLin.Verwaltung.Verleger;
 using VeldaLin.Database.Settings;
+using VeldaLin.Verwaltung.Benutzer;
 using Xunit;
 
 namespace VeldaLin.Tests.Main
@@ -138,6 +139,39 @@ namespace VeldaLin.Tests.Main
 
             using (var session = new Session(XpoDefault.DataLayer))
                 Assert.Equal("Hamburg", Assert.Single(new XPCollection<dboVerlag>(session), v => v.Name == "Kinderbuch Verlag").Ort);
+        }
+
+        [Fact]
+        public void UserMadeInTheUserDialogLogsInWithItsPassword()
+        {
+            NewDatabase();
+            const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            T Field<T>(object form, string name) => (T)form.GetType().GetField(name, flags).GetValue(form);
+            using (var session = new Session(XpoDefault.DataLayer))
+                Manager.CurrentUser = new UserCache(session.FindObject<dboUser>(new DevExpress.Data.Filtering.BinaryOperator("Name", "system")));
+            using (var dialog = new frmEditSysUser(null))
+            {
+                dialog.Show();
+                Mouse.Type(Field<DevExpress.XtraEditors.TextEdit>(dialog, "txtUserName"), "anna");
+                Mouse.Type(Field<DevExpress.XtraEditors.TextEdit>(dialog, "txtPassword"), "geheim");
+                // The name is checked a moment after typing; OK is enabled for a name not yet taken.
+                var ok = Field<DevExpress.XtraEditors.SimpleButton>(dialog, "cmdOK");
+                for (var end = DateTime.Now.AddSeconds(10); !ok.Enabled && DateTime.Now < end;)
+                    System.Windows.Forms.Application.DoEvents();
+                Mouse.Click(ok);
+            }
+
+            int id;
+            using (var session = new Session(XpoDefault.DataLayer))
+                id = session.FindObject<dboUser>(new DevExpress.Data.Filtering.BinaryOperator("Name", "anna")).ID;
+            using (var login = new LoginDialog())
+            {
+                login.Show();
+                Field<DevExpress.XtraEditors.LookUpEdit>(login, "comUserName").EditValue = id;
+                Mouse.Type(Field<DevExpress.XtraEditors.TextEdit>(login, "txtPasswort"), "geheim");
+                Mouse.Click(Field<DevExpress.XtraEditors.SimpleButton>(login, "cmdOK"));
+            }
+            Assert.Equal(id, Manager.CurrentUser.ID);
         }
 
         [Fact]

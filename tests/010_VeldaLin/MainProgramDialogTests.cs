@@ -55,6 +55,31 @@ namespace VeldaLin.Tests.MainProgram
         }
 
         [Fact]
+        public void FilterDialogFindsTheAuthorTypedIntoItsFirstRow()
+        {
+            using (var uow = new UnitOfWork(XpoDefault.DataLayer))
+            {
+                new dboAutor(uow) { Name = "Berger, Anna" };
+                new dboAutor(uow) { Name = "Krause, Jonas" };
+                uow.CommitChanges();
+            }
+
+            CriteriaOperator query = null;
+            using (var form = new frmFilter(typeof(dboAutor)))
+            {
+                form.onFilterChanged += e => query = e.CriteriaQuery;
+                form.Show();
+                // The first of the five rows searches the name.
+                var row = form.Controls.OfType<System.Windows.Forms.Panel>().Single().Controls.Cast<System.Windows.Forms.Control>().OrderBy(c => c.Top).First();
+                Main.Mouse.Type(Field<DevExpress.XtraEditors.TextEdit>(row, "textInput"), "Berger");
+                Main.Mouse.Click(Field<DevExpress.XtraEditors.SimpleButton>(form, "cmdSearch"));
+            }
+
+            using (var session = new Session(XpoDefault.DataLayer))
+                Assert.Equal(new[] { "Berger, Anna" }, new XPCollection<dboAutor>(session, query).Select(a => a.Name));
+        }
+
+        [Fact]
         public void ClassificationImportKeepsOneAreaPerCodeAndNestsKeywords()
         {
             using (var asb = new AsbMittel())
