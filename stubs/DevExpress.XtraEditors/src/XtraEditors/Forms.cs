@@ -1,6 +1,6 @@
 // Stand-in for the forms and containers of DevExpress.XtraEditors (DevExpress controls):
-// XtraForm is a Windows Forms Form (closed and disabled for modal forms as under Windows Forms),
-// XtraUserControl a UserControl, XtraScrollableControl a scrolling panel.
+// XtraForm is a Windows Forms Form (closed, disabled and enabled again for modal forms as under
+// Windows Forms), XtraUserControl a UserControl, XtraScrollableControl a scrolling panel.
 using System;
 using System.Diagnostics;
 using System.Windows.Forms;
@@ -40,16 +40,20 @@ namespace DevExpress.XtraEditors
 
         /// <summary>
         /// Mono disables the other forms while a modal form is shown by setting their Enabled (in
-        /// Form.ShowDialog), which every control of theirs hears of: a control that then sets its
-        /// own Enabled from what it reads stays disabled after the modal form has closed. Windows
-        /// Forms disables their windows alone and leaves Enabled as it is, so the controls are not
-        /// told of that disabling here either.
+        /// Form.ShowDialog) and enables them again the same way once it has closed (in its
+        /// OnFormClosed), which the form and every control of theirs hear of: one that then sets
+        /// its own Enabled from what it reads (from the rights of a user logged off meanwhile)
+        /// stays disabled. Windows Forms disables and enables their windows alone and leaves
+        /// Enabled as it is, so neither is told here either; the form is only drawn anew.
         /// </summary>
         protected override void OnEnabledChanged(EventArgs e)
         {
             var caller = new StackFrame(2).GetMethod();
-            if (caller != null && caller.DeclaringType == typeof(Form) && caller.Name == "ShowDialog")
+            if (caller != null && caller.DeclaringType == typeof(Form) && (caller.Name == "ShowDialog" || caller.Name == "OnFormClosed"))
+            {
+                Invalidate(true);
                 return;
+            }
             base.OnEnabledChanged(e);
         }
 
