@@ -44,17 +44,26 @@ namespace DevExpress.XtraEditors
         /// OnFormClosed), which the form and every control of theirs hear of: one that then sets
         /// its own Enabled from what it reads (from the rights of a user logged off meanwhile)
         /// stays disabled. Windows Forms disables and enables their windows alone and leaves
-        /// Enabled as it is, so neither is told here either; the form is only drawn anew.
+        /// Enabled as it is, so neither is told here either.
         /// </summary>
         protected override void OnEnabledChanged(EventArgs e)
         {
             var caller = new StackFrame(2).GetMethod();
             if (caller != null && caller.DeclaringType == typeof(Form) && (caller.Name == "ShowDialog" || caller.Name == "OnFormClosed"))
             {
-                Invalidate(true);
+                // What was drawn greyed meanwhile is drawn anew once the modal form has gone.
+                if (Enabled)
+                    Redraw(this);
                 return;
             }
             base.OnEnabledChanged(e);
+        }
+
+        private static void Redraw(Control control)
+        {
+            control.Invalidate();
+            foreach (Control child in control.Controls)
+                Redraw(child);
         }
 
         protected override void OnFormClosing(FormClosingEventArgs e)
