@@ -122,7 +122,8 @@ namespace VeldaLin.Verwaltung.Medien.Listen
             // user filter
             if (Manager.Settings.LetzteFilterMedien != null && Manager.Settings.LetzteFilterMedien.Count > 0)
             {
-                foreach (var filter in Manager.Settings.LetzteFilterMedien)
+                // A copy: this runs on the preload thread while the main window's full-text search adds to the list.
+                foreach (var filter in Manager.Settings.LetzteFilterMedien.ToList())
                 {
                     var newbar = new DevExpress.XtraBars.BarButtonItem();
                     newbar.Caption = filter.Bezeichner;
