@@ -76,7 +76,14 @@ namespace VeldaLin.BaseLib.Controls
         }
 
         [Browsable(false), DefaultValue(null)]
-        public CriteriaOperator CriteriaQuery { get; set; }
+        public CriteriaOperator CriteriaQuery
+        {
+            get { return _criteria; }
+            // A new query (the form's quick search) shows its first page at once.
+            set { _criteria = value; CurrentPage = 0; if (IsHandleCreated) Reload(); }
+        }
+
+        private CriteriaOperator _criteria;
 
         [DefaultValue(0)]
         public int CurrentPage { get; set; }
@@ -288,6 +295,16 @@ namespace VeldaLin.BaseLib.Controls
                 }
             }
             base.OnMouseClick(e);
+        }
+
+        /// <summary>The shelf fills itself when it is first shown; its form only calls Reload to refresh it.</summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (!DesignMode)
+            {
+                Reload();
+            }
         }
 
         protected override void OnResize(EventArgs e)
