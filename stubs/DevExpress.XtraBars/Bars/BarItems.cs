@@ -279,6 +279,38 @@ namespace DevExpress.XtraBars
                 label.AutoSize = false;
                 label.Width = Width;
             }
+            if (label.Spring)
+            {
+                // As in the bar, a spring item takes the room the others leave, its text cut if need be:
+                // Mono's status strip gives it its whole text's width and drops the items after it.
+                label.AutoSize = false;
+                label.OwnerChanged -= SpringOwnerChanged;
+                label.OwnerChanged += SpringOwnerChanged;
+                SpringOwnerChanged(label, EventArgs.Empty);
+            }
+        }
+
+        static void SpringOwnerChanged(object sender, EventArgs e)
+        {
+            var strip = ((ToolStripItem)sender).Owner;
+            if (strip == null) return;
+            strip.Layout -= FitSprings;
+            strip.Layout += FitSprings;
+            FitSprings(strip, null);
+        }
+
+        static void FitSprings(object sender, LayoutEventArgs e)
+        {
+            var strip = (ToolStrip)sender;
+            var items = strip.Items.Cast<ToolStripItem>().Where(i => i.Available).ToList();
+            var springs = items.OfType<ToolStripStatusLabel>().Where(l => l.Spring && !l.AutoSize).ToList();
+            if (springs.Count == 0) return;
+            int free = strip.DisplayRectangle.Width - items.Except(springs).Sum(i => Math.Max(i.Width, i.GetPreferredSize(Size.Empty).Width) + i.Margin.Horizontal);
+            foreach (var label in springs)
+            {
+                int width = Math.Max(0, free / springs.Count - label.Margin.Horizontal);
+                if (label.Width != width) label.Width = width;
+            }
         }
     }
 

@@ -148,7 +148,9 @@ namespace DevExpress.XtraBars
             {
                 ToolStrip strip;
                 if (bar == MainMenu) strip = new MenuStrip();
-                else if (bar == StatusBar) strip = new StatusStrip { SizingGrip = false };
+                // A status bar writes in the controls' font, as the bar's appearance does (Mono's strip font is larger);
+                // a status strip has no overflow, so what does not fit is not shown.
+                else if (bar == StatusBar) strip = new StatusStrip { SizingGrip = false, Font = Control.DefaultFont };
                 else strip = new ToolStrip();
                 strip.Text = bar.Text;
                 strip.Name = bar.BarName;
