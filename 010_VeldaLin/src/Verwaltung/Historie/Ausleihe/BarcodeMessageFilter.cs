@@ -5,7 +5,7 @@ namespace VeldaLin.Modules.Barcode
 {
     /// <summary>
     /// Application-wide message filter for keyboard-wedge barcode scanners: every key pressed in
-    /// any window of the program is passed to OnKeyReceived, so a form can collect a scan (see
+    /// the window of the listening form is passed to OnKeyReceived, so it can collect a scan (see
     /// BarcodeHandler.BuildBarcodeString) whichever control has the focus. A key the handler marks
     /// as handled does not reach the control.
     /// </summary>
@@ -25,6 +25,12 @@ namespace VeldaLin.Modules.Barcode
         public bool PreFilterMessage(ref Message m)
         {
             if (DisableMessageFilter || m.Msg != WM_KEYDOWN || OnKeyReceived == null)
+                return false;
+            // Only the keys typed in the window of the form that listens: with the batch and the
+            // class lending open at once, a scan belongs to the one in front.
+            var target = Control.FromChildHandle(m.HWnd);
+            var owner = OnKeyReceived.Target as Control;
+            if (owner != null && (target == null || target.FindForm() != owner.FindForm()))
                 return false;
 
             var e = new KeyEventArgs((Keys)(int)(long)m.WParam | Control.ModifierKeys);
