@@ -44,13 +44,39 @@ namespace VeldaLin.Tests.MainProgram
             using (var form = new frmSchnellsuche())
             {
                 form.OnSearchInvoked += c => query = c;
-                Field<DevExpress.XtraEditors.MemoEdit>(form, "txtSchlagwörter").Text = " Jazz \\ Klassik";
-                Field<DevExpress.XtraEditors.TextEdit>(form, "txtMedientyp").Text = "CD";
-                typeof(frmSchnellsuche).GetMethod("cmdSearch_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                form.Show();
+                Main.Mouse.Type(Field<DevExpress.XtraEditors.MemoEdit>(form, "txtSchlagwörter"), " Jazz \\ Klassik");
+                Main.Mouse.Type(Field<DevExpress.XtraEditors.TextEdit>(form, "txtMedientyp"), "CD");
+                Main.Mouse.Click(Field<DevExpress.XtraEditors.SimpleButton>(form, "cmdSearch"));
             }
 
             using (var session = new Session(XpoDefault.DataLayer))
                 Assert.Equal(new[] { "Jazz für Anfänger" }, new XPCollection<dboBook>(session, query).Select(b => b.Titel));
+        }
+
+        [Fact]
+        public void FilterDialogFindsTheAuthorTypedIntoItsFirstRow()
+        {
+            using (var uow = new UnitOfWork(XpoDefault.DataLayer))
+            {
+                new dboAutor(uow) { Name = "Berger, Anna" };
+                new dboAutor(uow) { Name = "Krause, Jonas" };
+                uow.CommitChanges();
+            }
+
+            CriteriaOperator query = null;
+            using (var form = new frmFilter(typeof(dboAutor)))
+            {
+                form.onFilterChanged += e => query = e.CriteriaQuery;
+                form.Show();
+                // The first of the five rows searches the name.
+                var row = form.Controls.OfType<System.Windows.Forms.Panel>().Single().Controls.Cast<System.Windows.Forms.Control>().OrderBy(c => c.Top).First();
+                Main.Mouse.Type(Field<DevExpress.XtraEditors.TextEdit>(row, "textInput"), "Berger");
+                Main.Mouse.Click(Field<DevExpress.XtraEditors.SimpleButton>(form, "cmdSearch"));
+            }
+
+            using (var session = new Session(XpoDefault.DataLayer))
+                Assert.Equal(new[] { "Berger, Anna" }, new XPCollection<dboAutor>(session, query).Select(a => a.Name));
         }
 
         [Fact]
