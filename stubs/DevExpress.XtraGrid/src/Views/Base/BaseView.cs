@@ -28,8 +28,11 @@ namespace DevExpress.XtraGrid.Views.Base
         public event KeyEventHandler KeyDown;
         public event EventHandler DoubleClick;
 
-        public virtual void BeginInit() { }
-        public virtual void EndInit() { RefreshData(); }
+        /// <summary>Between BeginInit and EndInit (a designer's InitializeComponent) the view reads no rows: they are
+        /// read once at EndInit, after the form has hooked its events (RowCountChanged).</summary>
+        internal bool Initializing { get; private set; }
+        public virtual void BeginInit() { Initializing = true; }
+        public virtual void EndInit() { Initializing = false; RefreshData(); }
 
         public void BeginUpdate() { _updateCount++; }
         public void EndUpdate()

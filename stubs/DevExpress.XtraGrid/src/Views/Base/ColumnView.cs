@@ -63,7 +63,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public override void RefreshData()
         {
-            if (_refreshing) return;
+            if (_refreshing || Initializing) return;
             _refreshing = true;
             try
             {
