@@ -212,7 +212,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (!IsValidRowHandle(rowHandle) || column == null) return;
             var row = _rows[rowHandle];
             CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
-            if (column.UnboundType != UnboundColumnType.Bound)
+            if (IsUnbound(row, column))
                 CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, rowHandle, row, value, false));
             else
                 SetPropertyValue(row, column.FieldName, value);
@@ -264,9 +264,13 @@ namespace DevExpress.XtraGrid.Views.Base
         public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(_focusedRowHandle, fieldName, value);
         public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(_focusedRowHandle, column, value);
 
+        /// <summary>An unbound column is filled by the view's event, unless the rows have a field of its name, which it then shows.</summary>
+        static bool IsUnbound(object row, GridColumn column) => column.UnboundType != UnboundColumnType.Bound
+            && (string.IsNullOrEmpty(column.FieldName) || row == null || TypeDescriptor.GetProperties(row)[column.FieldName.Split('.')[0]] == null);
+
         internal object GetValue(object row, GridColumn column)
         {
-            if (column.UnboundType != UnboundColumnType.Bound)
+            if (IsUnbound(row, column))
             {
                 var e = new CustomColumnDataEventArgs(column, -1, row, null, true);
                 CustomUnboundColumnData?.Invoke(this, e);
