@@ -864,9 +864,7 @@ namespace VeldaLin.Main
             {
                 if (VeldaLinMessageBox.Show(this, "Alle geöffneten Fenster werden geschlossen. Wollen Sie mit der Abmeldung fortfahren?", "Abmelden", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
                 var forms = new List<Form>();
-                // The cast assumes every open form is an XtraForm; any other form type makes it
-                // throw.
-                forms.AddRange((from Form frm in System.Windows.Forms.Application.OpenForms where !((DevExpress.XtraEditors.XtraForm)frm).IsMdiContainer select frm));
+                forms.AddRange((from Form frm in System.Windows.Forms.Application.OpenForms where !frm.IsMdiContainer select frm));
                 foreach (Form form in forms)
                 {
                     if (form != this)
