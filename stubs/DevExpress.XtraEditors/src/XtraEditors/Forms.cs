@@ -51,7 +51,9 @@ namespace DevExpress.XtraEditors
             var caller = new StackFrame(2).GetMethod();
             if (caller != null && caller.DeclaringType == typeof(Form) && (caller.Name == "ShowDialog" || caller.Name == "OnFormClosed"))
             {
-                // What was drawn greyed meanwhile is drawn anew once the modal form has gone.
+                // What was drawn greyed meanwhile is drawn anew once the modal form has gone, and
+                // each window takes its control's state (a control enabled meanwhile, like a
+                // dialog's OK button, is not told otherwise and would take no clicks).
                 if (Enabled)
                     Redraw(this);
                 return;
@@ -59,8 +61,13 @@ namespace DevExpress.XtraEditors
             base.OnEnabledChanged(e);
         }
 
+        private static readonly System.Reflection.MethodInfo EnableWindow = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI")?
+            .GetMethod("EnableWindow", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+
         private static void Redraw(Control control)
         {
+            if (control.IsHandleCreated && EnableWindow != null)
+                EnableWindow.Invoke(null, new object[] { control.Handle, control.Enabled });
             control.Invalidate();
             foreach (Control child in control.Controls)
                 Redraw(child);
