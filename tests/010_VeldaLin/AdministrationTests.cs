@@ -199,5 +199,27 @@ namespace VeldaLin.Tests.Main
             using (var connector = new DatabaseConnector(saved.DatabaseProvider, saved.UnencryptedConnectionString, AutoCreateOption.DatabaseAndSchema))
                 Assert.True(connector.ValidDatabase, connector.ErrorMessage);
         }
+
+        [Fact]
+        public void DatabaseWizardClosesOnCancel()
+        {
+            Manager.Settings = new VeldaLin.Configuration.Configuration();
+            using (var wizard = new frmDatabaseWizard())
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                var mainWizard = (System.Windows.Forms.Control)typeof(frmDatabaseWizard).GetField("mainWizard", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(wizard);
+                var cancel = mainWizard.Controls.Cast<System.Windows.Forms.Control>().SelectMany(c => c.Controls.Cast<System.Windows.Forms.Control>()).Single(c => c.Text == "Abbrechen");
+                // Abbrechen on the welcome page; a wizard still open at the next tick is closed otherwise.
+                bool pressed = false;
+                timer.Tick += (sender, e) =>
+                {
+                    if (pressed) wizard.DialogResult = System.Windows.Forms.DialogResult.Abort;
+                    else Mouse.Click(cancel);
+                    pressed = true;
+                };
+                timer.Start();
+                Assert.Equal(System.Windows.Forms.DialogResult.Cancel, wizard.ShowDialog());
+            }
+        }
     }
 }

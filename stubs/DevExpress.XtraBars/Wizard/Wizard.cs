@@ -144,7 +144,14 @@ namespace DevExpress.XtraWizard
             Controls.AddRange(new Control[] { _proceed, _header, _sideImage, _buttons });
             _back.Click += (s, e) => Move(-1);
             _next.Click += (s, e) => { if (_selected is CompletionWizardPage) Finish(); else Move(1); };
-            _cancel.Click += (s, e) => CancelClick?.Invoke(this, new CancelEventArgs());
+            _cancel.Click += (s, e) =>
+            {
+                // Unless a handler cancels, the wizard closes the modal form it is on.
+                var args = new CancelEventArgs();
+                CancelClick?.Invoke(this, args);
+                var form = FindForm();
+                if (!args.Cancel && form != null && form.Modal) form.DialogResult = DialogResult.Cancel;
+            };
             _help.Click += (s, e) => HelpClick?.Invoke(this, new WizardButtonClickEventArgs(_selected));
             PlaceButtons();
         }
