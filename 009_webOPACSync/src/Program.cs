@@ -24,7 +24,7 @@ namespace webOPACSync
             DevExpress.Xpo.XpoDefault.DataLayer = DatabaseHelper.GetThreadSafeDataLayer(Manager.Settings.DatabaseProvider,
                 Manager.Settings.UnencryptedConnectionString, AutoCreateOption.SchemaOnly);
 
-            Application.Run(new frmSyncWebOPAC(false));
+            new frmSyncWebOPAC(false).ShowDialog();
         }
     }
 }

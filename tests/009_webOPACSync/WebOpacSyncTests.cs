@@ -69,5 +69,55 @@ namespace VeldaLin.Tests.WebOpacSync
                 Assert.Equal(new[] { "Krabat", "Momo" }, server.Tables["Book"].Select(b => b["Titel"]).OrderBy(t => t));
             }
         }
+
+        /// <summary>
+        /// The sync window, started as the program starts it, closes on Abbrechen and keeps the
+        /// address and key typed into it.
+        /// </summary>
+        [Fact]
+        public void CancelClosesTheWindowAndKeepsTheAddressAndKey()
+        {
+            if (Environment.GetEnvironmentVariable("TEMP") == null) Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
+            string file = Path.Combine(Path.GetTempPath(), "webopac-cancel-" + Guid.NewGuid().ToString("N") + ".veldalin");
+            var config = new VeldaLin.Configuration.Configuration();
+            config.Load(false);
+            config.DatabaseProvider = "Provider.SQLite";
+            config.UnencryptedConnectionString = new System.Data.SQLite.SQLiteConnectionStringBuilder { DataSource = file }.ToString();
+            config.Save();
+            using (var connector = new DatabaseConnector(config.DatabaseProvider, config.UnencryptedConnectionString, AutoCreateOption.DatabaseAndSchema))
+                Assert.True(connector.ValidDatabase, connector.ErrorMessage);
+
+            bool stillOpen = false;
+            using (var press = new Timer { Interval = 200 })
+            {
+                bool pressed = false;
+                press.Tick += (s, e) =>
+                {
+                    var form = Application.OpenForms.OfType<webOPACSync.frmSyncWebOPAC>().FirstOrDefault(f => f.Visible);
+                    if (form == null) return;
+                    // A window still open at the next tick is closed otherwise, so that the start returns.
+                    if (stillOpen = pressed)
+                    {
+                        form.Close();
+                        return;
+                    }
+                    Main.Mouse.Type(Field<Control>(form, "txtUrl"), "http://127.0.0.1:8091/connector/webopac.php");
+                    Main.Mouse.Type(Field<Control>(form, "txtKey"), "abgebrochen");
+                    Main.Mouse.Click(Field<Control>(form, "cmdCancel"));
+                    pressed = true;
+                };
+                press.Start();
+                typeof(webOPACSync.frmSyncWebOPAC).Assembly.GetType("webOPACSync.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            }
+            Assert.False(stillOpen);
+            config.Load(false);
+            Assert.Equal("http://127.0.0.1:8091/connector/webopac.php", config.webOpacSyncUrl);
+            Assert.Equal("abgebrochen", config.webOpacSyncKey);
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
     }
 }
