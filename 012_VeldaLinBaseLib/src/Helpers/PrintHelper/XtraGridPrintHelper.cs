@@ -37,13 +37,25 @@ namespace VeldaLin.BaseLib.Helpers.PrintHelper
             using (PrintDocument document = new PrintDocument { DocumentName = string.IsNullOrEmpty(_parent?.Text) ? _layoutName : _parent.Text })
             using (PrintPreviewDialog preview = new PrintPreviewDialog { Document = document, Width = 900, Height = 700 })
             {
-                document.DefaultPageSettings.Landscape = true;
+                // Landscape as the turned paper: Mono's preview draws a landscape page portrait, and
+                // its printer turns the pages after the first.
+                PaperSize paper = document.DefaultPageSettings.PaperSize;
+                document.DefaultPageSettings.PaperSize = new PaperSize(paper.PaperName, paper.Height, paper.Width);
                 document.BeginPrint += (s, e) =>
                 {
                     _columns = _view.Columns.Cast<GridColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
                     _nextRow = 0;
                 };
                 document.PrintPage += PrintPage;
+                // Mono's preview has a ToolBar whose print button (its first) prints nothing: it
+                // prints the document here, no longer through the preview's controller.
+                foreach (ToolBar bar in preview.Controls.OfType<ToolBar>())
+                    bar.ButtonClick += (s, e) =>
+                    {
+                        if (bar.Buttons.IndexOf(e.Button) != 0) return;
+                        document.PrintController = new StandardPrintController();
+                        document.Print();
+                    };
                 preview.ShowDialog(owner);
             }
         }
@@ -51,23 +63,30 @@ namespace VeldaLin.BaseLib.Helpers.PrintHelper
         private void PrintPage(object sender, PrintPageEventArgs e)
         {
             Rectangle bounds = e.MarginBounds;
+            // The page is drawn as a picture (200 dpi): Mono's printer graphics (libgdiplus on CUPS)
+            // draws no text into a layout rectangle and none beyond the page's size in points.
+            using (Bitmap picture = new Bitmap(bounds.Right * 2, bounds.Bottom * 2))
+            using (Graphics graphics = Graphics.FromImage(picture))
             using (Font font = new Font(FontFamily.GenericSansSerif, 8F))
             using (Font bold = new Font(font, FontStyle.Bold))
             {
-                float lineHeight = font.GetHeight(e.Graphics) + 2;
+                graphics.Clear(Color.White);
+                graphics.ScaleTransform(2F, 2F);
+                float lineHeight = font.GetHeight(graphics) + 2;
                 float columnWidth = _columns.Count == 0 ? bounds.Width : (float)bounds.Width / _columns.Count;
                 float y = bounds.Top;
-                e.Graphics.DrawString(((PrintDocument)sender).DocumentName, bold, Brushes.Black, bounds.Left, y);
+                graphics.DrawString(((PrintDocument)sender).DocumentName, bold, Brushes.Black, bounds.Left, y);
                 y += lineHeight * 2;
-                DrawRow(e.Graphics, bold, _columns.Select(c => c.Caption ?? c.FieldName), bounds.Left, y, columnWidth);
+                DrawRow(graphics, bold, _columns.Select(c => c.Caption ?? c.FieldName), bounds.Left, y, columnWidth);
                 y += lineHeight;
                 while (_nextRow < _view.RowCount && y + lineHeight <= bounds.Bottom)
                 {
                     int row = _nextRow++;
-                    DrawRow(e.Graphics, font, _columns.Select(c => _view.GetRowCellDisplayText(row, c)), bounds.Left, y, columnWidth);
+                    DrawRow(graphics, font, _columns.Select(c => _view.GetRowCellDisplayText(row, c)), bounds.Left, y, columnWidth);
                     y += lineHeight;
                 }
                 e.HasMorePages = _nextRow < _view.RowCount;
+                e.Graphics.DrawImage(picture, 0, 0, bounds.Right, bounds.Bottom);
             }
         }
 
