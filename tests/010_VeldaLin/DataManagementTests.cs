@@ -20,13 +20,14 @@ namespace VeldaLin.Tests.Main
     {
         private const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        private static void NewDatabase()
+        private static string NewDatabase()
         {
             if (Environment.GetEnvironmentVariable("TEMP") == null) Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
             string file = Path.Combine(Path.GetTempPath(), "data-management-" + Guid.NewGuid().ToString("N") + ".veldalin");
             using (var connector = new DatabaseConnector("Provider.SQLite", new System.Data.SQLite.SQLiteConnectionStringBuilder { DataSource = file }.ToString(), AutoCreateOption.DatabaseAndSchema))
                 Assert.True(connector.ValidDatabase, connector.ErrorMessage);
             Manager.Settings = new VeldaLin.Configuration.Configuration();
+            return new System.Data.SQLite.SQLiteConnectionStringBuilder { DataSource = file }.ToString();
         }
 
         private static object Field(object o, string name) => o.GetType().GetField(name, Flags).GetValue(o);
@@ -180,6 +181,39 @@ namespace VeldaLin.Tests.Main
             using (var session = new Session(XpoDefault.DataLayer))
                 Assert.Equal(new[] { "Emil (2. Aufl.)", "Faust (2. Aufl.)", "Heidi" }, new XPCollection<dboBook>(session).Select(b => b.Titel).OrderBy(t => t));
         }
+        [Fact]
+        public void DatabaseCheckPutsAMediumsMissingAreaAndLocationToKeineAngabe()
+        {
+            string cs = NewDatabase();
+            Manager.Settings = new VeldaLin.Configuration.Configuration { DatabaseProvider = "Provider.SQLite", UnencryptedConnectionString = cs };
+            int id;
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var book = new dboBook(session) { Titel = "Ohne Standort" };
+                book.Save();
+                id = book.ID;
+            }
+            // Area and location point at no row, as after an unclean end.
+            using (var connection = new System.Data.SQLite.SQLiteConnection(cs).OpenAndReturn())
+            using (var command = new System.Data.SQLite.SQLiteCommand("update books set bbereich = 99, bstandort = 98 where bid = @id", connection))
+            {
+                command.Parameters.AddWithValue("@id", id);
+                command.ExecuteNonQuery();
+            }
+
+            // The check as Extras -> Datenbankeinstellungen -> Datenbankprüfung starten runs it.
+            using (var main = new VeldaLin.Main.frmMain())
+            using (var session = new Session())
+                typeof(VeldaLin.Main.frmMain).GetMethod("DoDatabaseCheck", Flags).Invoke(main, new object[] { session });
+
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var book = session.GetObjectByKey<dboBook>(id);
+                Assert.Equal("keine Angabe", book.BereichsName);
+                Assert.Equal("keine Angabe", book.StandortsName);
+            }
+        }
+
         [Fact]
         public void CleanUpDeletesOldClosedLoansAndIdleAccountsOnly()
         {

@@ -49,15 +49,20 @@ namespace VeldaLin.BaseLib.ORM
 
         /// <summary>
         /// Runs the query; its rows are then read with hasMoreRecords and getFieldFromReader.
+        /// They are fetched at once, so no open statement keeps another connection from writing
+        /// (SQLite lets none write while a reader is open).
         /// </summary>
         public void openDataReader(string sql)
         {
             _reader?.Dispose();
+            var rows = new DataTable();
             using (DbCommand command = Connection.CreateCommand())
             {
                 command.CommandText = sql;
-                _reader = command.ExecuteReader();
+                using (DbDataReader reader = command.ExecuteReader())
+                    rows.Load(reader);
             }
+            _reader = rows.CreateDataReader();
         }
 
         /// <summary>
