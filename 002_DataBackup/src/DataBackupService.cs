@@ -676,22 +676,26 @@ namespace DataBackup
                 TempPathToDeleteAfterBackup = Path.Combine(Environment.GetEnvironmentVariable("TEMP"), "VeldaLinSQLBackup");
 
                 var dirInfo = Directory.CreateDirectory(TempPathToDeleteAfterBackup);
-                var dSecurity = dirInfo.GetAccessControl();
-                var everyone =
-                    new SecurityIdentifier(
-                        WellKnownSidType.WorldSid, null);
-                // The grant is inherited by files inside the folder. BACKUP DATABASE writes
-                // through the SQL Server service account rather than this process, so that account
-                // needs write access here.
-                dSecurity.AddAccessRule(
-                    new FileSystemAccessRule(
-                        everyone, FileSystemRights.Modify
-                                  | FileSystemRights.Synchronize,
-                        InheritanceFlags.ContainerInherit
-                        | InheritanceFlags.ObjectInherit,
-                        PropagationFlags.None,
-                        AccessControlType.Allow));
-                Directory.SetAccessControl(TempPathToDeleteAfterBackup, dSecurity);
+                // Only Windows has ACLs (Mono throws PlatformNotSupportedException here).
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                {
+                    var dSecurity = dirInfo.GetAccessControl();
+                    var everyone =
+                        new SecurityIdentifier(
+                            WellKnownSidType.WorldSid, null);
+                    // The grant is inherited by files inside the folder. BACKUP DATABASE writes
+                    // through the SQL Server service account rather than this process, so that account
+                    // needs write access here.
+                    dSecurity.AddAccessRule(
+                        new FileSystemAccessRule(
+                            everyone, FileSystemRights.Modify
+                                      | FileSystemRights.Synchronize,
+                            InheritanceFlags.ContainerInherit
+                            | InheritanceFlags.ObjectInherit,
+                            PropagationFlags.None,
+                            AccessControlType.Allow));
+                    Directory.SetAccessControl(TempPathToDeleteAfterBackup, dSecurity);
+                }
 
                 foreach (var db in configuration.LetzteDatenbanken.Where(db => db.DatabaseProvider == "Provider.SQLServer"))
                 {
