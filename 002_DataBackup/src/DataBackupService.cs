@@ -369,9 +369,11 @@ namespace DataBackup
         private static string CreateOutPathForZipStream(string name)
         {
             var s = name;
-            //Der gesamte Pfad inkl. Dateinamen wird auf den Teil hinter den ersten \ gekürzt
-            var r = s.Substring(s.IndexOf("\\", StringComparison.Ordinal) + 1);
-            return r;
+            //Der gesamte Pfad inkl. Dateinamen wird auf den Teil hinter den ersten \ (oder /) gekürzt
+            var r = s.Substring(s.IndexOfAny(new[] { '\\', '/' }) + 1);
+            // The backup names the template folders in lower case ("berichte"); the configured
+            // folders, which LoadAndAdjustConfig sets, begin with a capital ("Vorlagen\Berichte").
+            return r.Length == 0 ? r : char.ToUpperInvariant(r[0]) + r.Substring(1);
         }
 
         /// <summary>

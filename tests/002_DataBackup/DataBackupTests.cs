@@ -102,6 +102,28 @@ namespace VeldaLin.Tests.DataBackup
         }
 
         [Fact]
+        public void RestoredTemplatesLandInTheConfiguredTemplateFolders()
+        {
+            string root = NewAppDataPath();
+            Directory.CreateDirectory(Path.Combine(root, "Layout"));
+            Directory.CreateDirectory(Path.Combine(root, "Datenbank"));
+            Directory.CreateDirectory(Path.Combine(root, "Vorlagen", "Berichte"));
+            File.WriteAllText(Path.Combine(root, "Vorlagen", "Berichte", "Inventarliste.repx"), "<Inventarliste/>");
+
+            string archive = Path.Combine(root, "..", "databackup-" + Guid.NewGuid().ToString("N") + ".zip");
+            using (var service = new DataBackupService())
+                Assert.True(service.CreateBackup(new BackupOptions { TargetZipFilePath = archive, SaveReportTemplates = true }));
+            Directory.Delete(Path.Combine(root, "Vorlagen"), true);
+
+            using (var service = new DataBackupService())
+                Assert.True(service.Restore(new BackupOptions { TargetZipFilePath = archive }));
+
+            var reloaded = new VeldaLin.Configuration.Configuration();
+            reloaded.Load(true);
+            Assert.Equal("<Inventarliste/>", File.ReadAllText(Path.Combine(reloaded.BasePathBerichte, "Inventarliste.repx")));
+        }
+
+        [Fact]
         public void CommandLineGivesItsThreeArguments()
         {
             var args = new Arguments(new[] { "/opt/veldalin/DataBackup.exe", "-auto", "-action=restore", "--commandline", "\"/opt/veldalin/VeldaLin.exe\"" });
