@@ -1,10 +1,15 @@
 using System;
+using System.CodeDom.Compiler;
 using System.Data.SQLite;
+using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using DataBackup;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using ICSharpCode.SharpZipLib.Zip;
+using Microsoft.CSharp;
+using VeldaLin.BaseLib.OSInformation;
 using VeldaLin.Data.XPO;
 using Xunit;
 
@@ -121,6 +126,35 @@ namespace VeldaLin.Tests.DataBackup
             var reloaded = new VeldaLin.Configuration.Configuration();
             reloaded.Load(true);
             Assert.Equal("<Inventarliste/>", File.ReadAllText(Path.Combine(reloaded.BasePathBerichte, "Inventarliste.repx")));
+        }
+
+        [Fact]
+        public void RunningVeldaLinIsFoundUnderMono()
+        {
+            // A program named VeldaLin.exe that waits, started as Mono starts it: "mono VeldaLin.exe".
+            string program = Path.Combine(Path.GetTempPath(), "databackup-" + Guid.NewGuid().ToString("N"), "VeldaLin.exe");
+            Directory.CreateDirectory(Path.GetDirectoryName(program));
+            var compiled = new CSharpCodeProvider().CompileAssemblyFromSource(new CompilerParameters { GenerateExecutable = true, OutputAssembly = program },
+                "class P { static void Main() { System.Threading.Thread.Sleep(60000); } }");
+            Assert.False(compiled.Errors.HasErrors);
+
+            using (var veldaLin = Process.Start(new ProcessStartInfo("mono", "\"" + program + "\"") { UseShellExecute = false }))
+            {
+                try
+                {
+                    bool running = false;
+                    for (int i = 0; i < 50 && !running; i++)
+                    {
+                        Thread.Sleep(100);
+                        running = new RunningProcessInfo("veldalin").IsRunning;
+                    }
+                    Assert.True(running);
+                }
+                finally
+                {
+                    veldaLin.Kill();
+                }
+            }
         }
 
         [Fact]
