@@ -369,9 +369,11 @@ namespace DataBackup
         private static string CreateOutPathForZipStream(string name)
         {
             var s = name;
-            //Der gesamte Pfad inkl. Dateinamen wird auf den Teil hinter den ersten \ gekürzt
-            var r = s.Substring(s.IndexOf("\\", StringComparison.Ordinal) + 1);
-            return r;
+            //Der gesamte Pfad inkl. Dateinamen wird auf den Teil hinter den ersten \ (oder /) gekürzt
+            var r = s.Substring(s.IndexOfAny(new[] { '\\', '/' }) + 1);
+            // The backup names the template folders in lower case ("berichte"); the configured
+            // folders, which LoadAndAdjustConfig sets, begin with a capital ("Vorlagen\Berichte").
+            return r.Length == 0 ? r : char.ToUpperInvariant(r[0]) + r.Substring(1);
         }
 
         /// <summary>
@@ -676,22 +678,26 @@ namespace DataBackup
                 TempPathToDeleteAfterBackup = Path.Combine(Environment.GetEnvironmentVariable("TEMP"), "VeldaLinSQLBackup");
 
                 var dirInfo = Directory.CreateDirectory(TempPathToDeleteAfterBackup);
-                var dSecurity = dirInfo.GetAccessControl();
-                var everyone =
-                    new SecurityIdentifier(
-                        WellKnownSidType.WorldSid, null);
-                // The grant is inherited by files inside the folder. BACKUP DATABASE writes
-                // through the SQL Server service account rather than this process, so that account
-                // needs write access here.
-                dSecurity.AddAccessRule(
-                    new FileSystemAccessRule(
-                        everyone, FileSystemRights.Modify
-                                  | FileSystemRights.Synchronize,
-                        InheritanceFlags.ContainerInherit
-                        | InheritanceFlags.ObjectInherit,
-                        PropagationFlags.None,
-                        AccessControlType.Allow));
-                Directory.SetAccessControl(TempPathToDeleteAfterBackup, dSecurity);
+                // Only Windows has ACLs (Mono throws PlatformNotSupportedException here).
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                {
+                    var dSecurity = dirInfo.GetAccessControl();
+                    var everyone =
+                        new SecurityIdentifier(
+                            WellKnownSidType.WorldSid, null);
+                    // The grant is inherited by files inside the folder. BACKUP DATABASE writes
+                    // through the SQL Server service account rather than this process, so that account
+                    // needs write access here.
+                    dSecurity.AddAccessRule(
+                        new FileSystemAccessRule(
+                            everyone, FileSystemRights.Modify
+                                      | FileSystemRights.Synchronize,
+                            InheritanceFlags.ContainerInherit
+                            | InheritanceFlags.ObjectInherit,
+                            PropagationFlags.None,
+                            AccessControlType.Allow));
+                    Directory.SetAccessControl(TempPathToDeleteAfterBackup, dSecurity);
+                }
 
                 foreach (var db in configuration.LetzteDatenbanken.Where(db => db.DatabaseProvider == "Provider.SQLServer"))
                 {
