@@ -61,6 +61,28 @@ namespace VeldaLin.Tests.Main
         }
 
         [Fact]
+        public void DoubleClickedBorrowerIsOpened()
+        {
+            using (var session = new Session(XpoDefault.DataLayer))
+                foreach (var name in new[] { "Albers", "Berger", "Claassen" })
+                    new dboLeiher(session) { Name = name, Vorname = "A" }.Save();
+
+            using (var form = new VeldaLin.Verwaltung.Leiher.frmLeiher())
+            {
+                form.Show();
+                Application.DoEvents();
+                var table = Table(form, "leiherGridControl");
+                int row = Texts(table, "Name").ToList().IndexOf("Berger");
+                // A double click on the row's indicator (its header), not on the focused row.
+                ClickCell(table, -1, row);
+                ClickCell(table, -1, row);
+                var dialog = Application.OpenForms.OfType<VeldaLin.Verwaltung.Leiher.frmEditLeiher>().Single();
+                dialog.Close();
+                Assert.Equal("Berger", Field<dboLeiher>(dialog, "_dataSource").Name);
+            }
+        }
+
+        [Fact]
         public void NewUserIsSavedWithTheRightsTickedInItsGrid()
         {
             using (var form = new VeldaLin.Verwaltung.Benutzer.frmEditSysUser())

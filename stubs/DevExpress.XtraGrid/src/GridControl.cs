@@ -56,6 +56,10 @@ namespace DevExpress.XtraGrid
             _table.MouseDown += (s, e) =>
             {
                 OnMouseDown(Translate(e));
+                // As under Windows Forms, a press on a row's header makes that row the focused one (Mono's table only selects it).
+                var hit = _table.HitTest(e.X, e.Y);
+                if (e.Button == MouseButtons.Left && hit.Type == DataGridViewHitTestType.RowHeader && HandleAt(hit.RowIndex) >= 0 && View != null)
+                    View.FocusedRowHandle = HandleAt(hit.RowIndex);
                 // A second press soon at the same place is a double click (the table does not report one).
                 bool second = e.Clicks >= 2 || (Environment.TickCount - _lastDownTime <= SystemInformation.DoubleClickTime
                     && Math.Abs(e.X - _lastDown.X) <= SystemInformation.DoubleClickSize.Width && Math.Abs(e.Y - _lastDown.Y) <= SystemInformation.DoubleClickSize.Height);
