@@ -94,7 +94,8 @@ namespace VeldaLin.Configuration
     public enum SchliesstageVerhalten
     {
         KeineRückgabeanSchließstag,
-        Stichtage
+        Stichtage,
+        NurÖffnungstage
     }
 
     /// <summary>

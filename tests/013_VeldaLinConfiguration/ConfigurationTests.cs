@@ -46,6 +46,24 @@ namespace VeldaLin.Tests.Configuration
         }
 
         [Fact]
+        public void EachClosingDayChoiceOfTheSettingsPageIsSavedAndLoaded()
+        {
+            // The settings page stores the index of its three choices.
+            for (int choice = 0; choice < 3; choice++)
+            {
+                NewAppDataPath();
+                var saved = new VeldaLin.Configuration.Configuration { BiblioName = "Schulbibliothek Test" };
+                saved.SchliesstageKonfiguration.VerhaltenSchliesstage = (SchliesstageVerhalten)choice;
+                Assert.True(saved.Save());
+
+                var loaded = new VeldaLin.Configuration.Configuration();
+                Assert.True(loaded.Load(true));
+                Assert.Equal((SchliesstageVerhalten)choice, loaded.SchliesstageKonfiguration.VerhaltenSchliesstage);
+                Assert.Equal("Schulbibliothek Test", loaded.BiblioName);
+            }
+        }
+
+        [Fact]
         public void ConfigurationFileIsWrittenAndReadUnderAppDataPath()
         {
             string appDataPath = NewAppDataPath();

@@ -4,8 +4,7 @@ using VeldaLin.Configuration;
 namespace VeldaLin.Settings.Container
 {
     /// <summary>
-    /// How due dates treat closing days (012 BaseCalculator.CalculatorFactory reads the choice;
-    /// values beyond the named ones count open days only).
+    /// How due dates treat closing days (012 BaseCalculator.CalculatorFactory reads the choice).
     /// </summary>
     internal class setSchliesstage2 : setFields
     {

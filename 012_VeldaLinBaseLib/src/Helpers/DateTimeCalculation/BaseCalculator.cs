@@ -21,7 +21,7 @@ namespace VeldaLin.BaseLib.Helpers.DateTimeCalculation
             get
             {
                 // KeineRückgabeanSchließstag selects the plain calendar calculator. Stichtage
-                // selects the due-date shifting calculator. Any other value falls through to
+                // selects the due-date shifting calculator. NurÖffnungstage falls through to
                 // counting open days only.
                 if(Manager.Settings.SchliesstageKonfiguration.VerhaltenSchliesstage == SchliesstageVerhalten.KeineRückgabeanSchließstag)
                 {
