@@ -61,6 +61,39 @@ namespace VeldaLin.Tests.Main
         }
 
         [Fact]
+        public void MediaListShowsAChangedMediumAfterRefreshAndF5()
+        {
+            using (var session = new Session(XpoDefault.DataLayer))
+                new dboBook(session) { Titel = "Momo" }.Save();
+
+            using (var form = new VeldaLin.Verwaltung.Medien.Listen.frmBooks())
+            {
+                form.Show();
+                Application.DoEvents();
+                var table = Table(form, "booksGridControl");
+                Rename("Momo", "Krabat");
+                Invoke(form, "listeAktualisieren");
+                Application.DoEvents();
+                Assert.Equal(new[] { "Krabat" }, Texts(table, "Titel"));
+                Rename("Krabat", "Emil");
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(table, new object[] { new KeyEventArgs(Keys.F5) });
+                Application.DoEvents();
+                Assert.Equal(new[] { "Emil" }, Texts(table, "Titel"));
+            }
+        }
+
+        /// <summary>Changes a medium's title in a session of its own, as its dialog does.</summary>
+        static void Rename(string titel, string neu)
+        {
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var book = session.FindObject<dboBook>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Titel = ?", titel));
+                book.Titel = neu;
+                book.Save();
+            }
+        }
+
+        [Fact]
         public void NewUserIsSavedWithTheRightsTickedInItsGrid()
         {
             using (var form = new VeldaLin.Verwaltung.Benutzer.frmEditSysUser())

@@ -46,7 +46,7 @@ namespace VeldaLin.Verwaltung.Medien.Listen
 
 		private void listeAktualisieren(object sender, ItemClickEventArgs e)
 		{
-			base.LoadListe();
+			LoadListe();
 		}
 
 		private void filterDeaktivieren(object sender, ItemClickEventArgs e)
@@ -134,7 +134,7 @@ namespace VeldaLin.Verwaltung.Medien.Listen
 
 		private void anzahlAusleihenAnzeigen(object sender, ItemClickEventArgs e)
 		{
-			base.LoadListe();
+			LoadListe();
 		}
 
 		private void changeFilterMenu(object sender, ItemClickEventArgs e)
@@ -481,7 +481,7 @@ namespace VeldaLin.Verwaltung.Medien.Listen
 		{
 			if (e.KeyCode == Keys.F5)
 			{
-				base.LoadListe();
+				LoadListe();
 				e.Handled = true;
 			}
 		}
