@@ -102,6 +102,55 @@ namespace VeldaLin.Tests.Main
             }
         }
 
+        /// <summary>Lets the windows work until the condition holds (at most a minute).</summary>
+        private static void WaitFor(Func<bool> condition)
+        {
+            for (DateTime end = DateTime.Now.AddSeconds(60); !condition() && DateTime.Now < end; System.Threading.Thread.Sleep(50))
+                Application.DoEvents();
+            Assert.True(condition());
+        }
+
+        [Fact]
+        public void OnlineMergeKeepsItsValuesWhenTheDialogSaves()
+        {
+            int id;
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var book = new dboBook(session) { Titel = "Der kleine Leuchtturm", ISBN13 = "9783161484100" };
+                book.Save();
+                id = book.ID;
+            }
+            using (var server = new CatalogueServer.CatalogueServer())
+            using (var dialog = new BookEditDialog(id))
+            {
+                server.Start();
+                Manager.Settings.ProxyMode = VeldaLin.Configuration.eProxyMode.UserProxy;
+                Manager.Settings.ProxyServer = "127.0.0.1";
+                Manager.Settings.ProxyPort = server.Port;
+                dialog.Show();
+                WaitFor(() => Field<MemoEdit>(Field<EditControlGrunddaten>(dialog, "Grunddaten"), "txtTitel").Text == "Der kleine Leuchtturm");
+                Field<SimpleButton>(dialog, "btnKomplettierung").PerformClick();
+                var merge = Application.OpenForms.OfType<VeldaLin.Web.Suche.frmDiffMerge>().Single();
+                WaitFor(() => Field<Control>(merge, "mainGrid").Controls.OfType<DataGridView>().Single().RowCount > 0 && !merge.IsWorkInProgress);
+                Field<SimpleButton>(merge, "cmdSaveNext").PerformClick();
+                using (var session = new Session(XpoDefault.DataLayer))
+                    WaitFor(() => { session.DropIdentityMap(); return session.GetObjectByKey<dboBook>(id).Erscheinungsjahr == "2019" && !merge.IsWorkInProgress; });
+                merge.Close();
+                Application.DoEvents();
+                // Closing the merge window detaches the dialog from it.
+                Assert.Null(typeof(VeldaLin.BaseLib.Controls.Forms.VeldaLinBaseForm).GetField("RecordSaved", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(merge));
+                Assert.True(dialog.SaveData());
+                Manager.Settings.ProxyMode = VeldaLin.Configuration.eProxyMode.NoProxy;
+            }
+
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var book = session.GetObjectByKey<dboBook>(id);
+                Assert.Equal("2019", book.Erscheinungsjahr);
+                Assert.Equal("Hamburg", book.Publikationsort);
+            }
+        }
+
         [Fact]
         public void BatchLendingClosesAfterShowingABarcodeState()
         {

@@ -219,6 +219,7 @@ namespace VeldaLin.Web.Suche
                                 objectMainRecord.SourceBook = savedObject;
                                 objectMainRecord.RefreshDataFields();
                                 mainGrid.RefreshDataSource();
+                                ThrowRecordSaved();
                             });
                         }
                     }

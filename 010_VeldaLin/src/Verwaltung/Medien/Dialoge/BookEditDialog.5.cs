@@ -355,9 +355,8 @@ namespace VeldaLin.Verwaltung.Medien.Dialoge
         {
             try
             {
-                // The handlers are detached by casting to frmMergeOnline, while the form opened is
-                // frmDiffMerge. Any exception from this step is only logged.
-                var merge = sender as frmMergeOnline;
+                // Any exception from detaching the handlers is only logged.
+                var merge = sender as frmDiffMerge;
                 merge.FormClosed -= onlineMerge_FormClosed;
                 merge.RecordSaved -= OnlineMerge_RecordSaved;
             }
