@@ -12,7 +12,7 @@ namespace VeldaLin.BaseLib.Helpers.PrintHelper
 {
     /// <summary>
     /// Prints the rows of a grid view as a table of its visible columns, in the order and with
-    /// the texts the grid shows, after a print preview.
+    /// the texts and pictures the grid shows, after a print preview.
     /// </summary>
     public class XtraGridPrintHelper
     {
@@ -82,7 +82,7 @@ namespace VeldaLin.BaseLib.Helpers.PrintHelper
                 while (_nextRow < _view.RowCount && y + lineHeight <= bounds.Bottom)
                 {
                     int row = _nextRow++;
-                    DrawRow(graphics, font, _columns.Select(c => _view.GetRowCellDisplayText(row, c)), bounds.Left, y, columnWidth);
+                    DrawRow(graphics, font, _columns.Select(c => _view.GetRowCellValue(row, c) as Image ?? (object)_view.GetRowCellDisplayText(row, c)), bounds.Left, y, columnWidth);
                     y += lineHeight;
                 }
                 e.HasMorePages = _nextRow < _view.RowCount;
@@ -90,12 +90,20 @@ namespace VeldaLin.BaseLib.Helpers.PrintHelper
             }
         }
 
-        private static void DrawRow(Graphics graphics, Font font, IEnumerable<string> texts, float left, float top, float columnWidth)
+        private static void DrawRow(Graphics graphics, Font font, IEnumerable<object> cells, float left, float top, float columnWidth)
         {
             float x = left;
-            foreach (string text in texts)
+            foreach (object cell in cells)
             {
-                graphics.DrawString(text ?? string.Empty, font, Brushes.Black, new RectangleF(x, top, columnWidth - 4, font.GetHeight(graphics)));
+                RectangleF box = new RectangleF(x, top, columnWidth - 4, font.GetHeight(graphics));
+                // A picture cell (an image column) prints its picture, scaled into the cell as the grid shows it.
+                if (cell is Image image)
+                {
+                    float scale = Math.Min(box.Width / image.Width, box.Height / image.Height);
+                    graphics.DrawImage(image, box.X, box.Y, image.Width * scale, image.Height * scale);
+                }
+                else
+                    graphics.DrawString((string)cell ?? string.Empty, font, Brushes.Black, box);
                 x += columnWidth;
             }
         }
