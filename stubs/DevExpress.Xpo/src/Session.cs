@@ -212,6 +212,12 @@ namespace DevExpress.Xpo {
                     Register(ci, key, obj);
                     fresh.Add(new KeyValuePair<PersistentBase, object[]>(obj, row));
                 }
+                // An object with optimistic locking (not an XPLiteObject) that holds no unsaved change is
+                // read again from its row, so a change saved through another session is seen.
+                else if (!(obj is XPLiteObject) && !obj.modified && !obj.IsDeleted && !obj.IsLoading) {
+                    obj.IsLoading = true;
+                    fresh.Add(new KeyValuePair<PersistentBase, object[]>(obj, row));
+                }
                 if (!obj.IsDeleted) result.Add(obj);
             }
             if (fresh.Count == 0) return result;
