@@ -1,4 +1,5 @@
 using System;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -67,6 +68,69 @@ namespace VeldaLin.Tests.Main
 
             EditLibraryName("Verworfen", "cmdCancel");
             Assert.Equal("Schulbibliothek Nord", Saved().BiblioName);
+        }
+
+        private static readonly string[] PrinterLists = { "lookUpPrinterDinA4", "lookUpPrinterLeiherEtiketten", "lookUpPrinterMedienEtiketten", "lookUpPrinterQuittungen" };
+
+        /// <summary>Opens the dialog on the page Vorlagen & Berichte → Drucker & Vorlagen.</summary>
+        private static Control OpenPrinterPage(frmSettings form)
+        {
+            form.Show();
+            var tree = Field<TreeView>(form, "treeView1");
+            var group = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "Vorlagen & Berichte");
+            tree.SelectedNode = group.Nodes.Cast<TreeNode>().Single(n => n.Text == "Drucker & Vorlagen");
+            Application.DoEvents();
+            return Field<PanelControl>(form, "panel1").Controls[0];
+        }
+
+        [Fact]
+        public void APrinterPickedFromEachPrinterListIsSavedAndShownAgain()
+        {
+            // CUPS's PDF printer (.ci/servers adds it).
+            Assert.Contains("PDF", PrinterSettings.InstalledPrinters.Cast<string>());
+            if (Environment.GetEnvironmentVariable("TEMP") == null) Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
+            string file = Path.Combine(Path.GetTempPath(), "settings-printer-" + Guid.NewGuid().ToString("N") + ".veldalin");
+            using (var connector = new DatabaseConnector("Provider.SQLite", new System.Data.SQLite.SQLiteConnectionStringBuilder { DataSource = file }.ToString(), AutoCreateOption.DatabaseAndSchema))
+                Assert.True(connector.ValidDatabase, connector.ErrorMessage);
+            VeldaLin.Configuration.Configuration.AppDataPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "settings-printer-" + Guid.NewGuid().ToString("N"))).FullName;
+            Manager.Settings = new VeldaLin.Configuration.Configuration { BiblioName = "Schulbibliothek" };
+            Assert.True(Manager.Settings.Save());
+
+            using (var form = new frmSettings())
+            {
+                var page = OpenPrinterPage(form);
+                foreach (var name in PrinterLists)
+                {
+                    // The drop-down lists the installed printers by name; Enter picks the one selected.
+                    var edit = Field<LookUpEdit>(page, name);
+                    edit.ShowPopup();
+                    var list = (ListBox)((ToolStripControlHost)((ToolStripDropDown)edit.PopupWindow).Items[0]).Control;
+                    list.SelectedIndex = list.Items.IndexOf("PDF");
+                    Assert.True(list.SelectedIndex >= 0, name + " lists " + string.Join(", ", list.Items.Cast<object>().Select(i => "'" + i + "'")));
+                    typeof(Control).GetMethod("OnKeyDown", Flags).Invoke(list, new object[] { new KeyEventArgs(Keys.Enter) });
+                    Application.DoEvents();
+                    Assert.Equal("PDF", edit.EditValue);
+                    Assert.Equal("PDF", edit.Text);
+                }
+                Field<SimpleButton>(form, "cmdOK").PerformClick();
+                Application.DoEvents();
+            }
+            var saved = Saved();
+            Assert.Equal("PDF", saved.PrinterSettingsBerichte);
+            Assert.Equal("PDF", saved.PrinterSettingsEtikettenLeiher);
+            Assert.Equal("PDF", saved.PrinterSettingsEtiketten);
+            Assert.Equal("PDF", saved.PrinterSettingsQuittungen);
+
+            // As after a restart: the saved settings loaded, the page shows the printers chosen.
+            Manager.Settings = saved;
+            using (var form = new frmSettings())
+            {
+                var page = OpenPrinterPage(form);
+                foreach (var name in PrinterLists)
+                    Assert.Equal("PDF", Field<LookUpEdit>(page, name).Text);
+                Field<SimpleButton>(form, "cmdCancel").PerformClick();
+                Application.DoEvents();
+            }
         }
     }
 }
