@@ -56,7 +56,7 @@ namespace DevExpress.XtraGrid.Columns
                 if (_visible == value) return;
                 _visible = value;
                 if (!value) _visibleIndex = -1;
-                else if (_visibleIndex < 0) _visibleIndex = View == null ? 0 : View.Columns.Count(c => c != this && c.Visible);
+                else if (_visibleIndex < 0) _visibleIndex = View == null ? 0 : View.Columns.Max(c => c.VisibleIndex) + 1;
                 View?.LayoutChanged();
             }
         }
