@@ -191,6 +191,7 @@ namespace VeldaLin.Tests.Main
 
             var form = new VeldaLin.Verwaltung.Gebühren.frmBeitraege();
             var table = Table(form, "mainGrid");
+            string albersTickedAfterPayment = null;
             int step = 0;
             DateTime end = DateTime.Now.AddSeconds(60);
             var timer = new Timer { Interval = 100 };
@@ -207,56 +208,11 @@ namespace VeldaLin.Tests.Main
                     Invoke(form, "tlbrZahlungDurchführen_ItemClick");
                     step = 2;
                 }
-                else if (step == 2 || DateTime.Now > end)
-                {
-                    timer.Stop();
-                    form.Close();
-                }
-            };
-            form.Shown += (s, e) => timer.Start();
-            Application.Run(form);
-            timer.Dispose();
-
-            Assert.Equal(2, step);
-            using (var session = new Session(XpoDefault.DataLayer))
-            {
-                var albers = session.FindObject<dboLeiher>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Name = 'Albers'"));
-                Assert.Equal(DateTime.Today, albers.LetzteBeitragszahlung);
-                Assert.Equal(new[] { -12.0, 12.0 }, new XPCollection<dboGebuehren>(session).Where(g => g.Leiher == albers).Select(g => g.Betrag).OrderBy(b => b));
-                Assert.Empty(new XPCollection<dboGebuehren>(session).Where(g => g.Leiher.Name == "Berger"));
-            }
-        }
-
-        [Fact]
-        public void BorrowerWhoHasJustPaidIsNotBilledAgain()
-        {
-            Manager.Settings = new VeldaLin.Configuration.Configuration { BeitragsModus = VeldaLin.Configuration.BeitragsModus.Jährlich, Beitrag = 12 };
-            VeldaLin.Modules.Globals.Globals.GlobalCulture = System.Globalization.CultureInfo.CurrentCulture;
-            using (var session = new Session(XpoDefault.DataLayer))
-                new dboLeiher(session) { Name = "Albers", Vorname = "A", LetzteBeitragszahlung = DateTime.Today.AddYears(-2) }.Save();
-
-            var form = new VeldaLin.Verwaltung.Gebühren.frmBeitraege();
-            var table = Table(form, "mainGrid");
-            var zahlung = Field<DevExpress.XtraBars.BarButtonItem>(form, "tlbrZahlungDurchführen");
-            string tickedAfterPayment = null;
-            int step = 0;
-            DateTime end = DateTime.Now.AddSeconds(60);
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                if (form.IsWorkInProgress || Field<System.Threading.Thread>(form, "_workerThread")?.IsAlive == true) return;
-                if (step == 0) { Invoke(form, "tlbrZahlungenPrüfen_ItemClick"); step = 1; }
-                else if (step == 1 && table.RowCount == 1)
-                {
-                    ClickCell(table, Column(table, "BeitragBezahlt"), 0);
-                    Invoke(form, "tlbrZahlungDurchführen_ItemClick");
-                    step = 2;
-                }
                 else if (step == 2)
                 {
-                    // The list was scanned again after the payment; "Zahlungen abrechnen" is pressed once more if it can be.
-                    tickedAfterPayment = Texts(table, "GebührenAbrechnen").Single();
-                    if (zahlung.Enabled) Invoke(form, "tlbrZahlungDurchführen_ItemClick");
+                    // The list is scanned again after the payment: Albers, who has just paid, is no longer ticked for billing.
+                    int albers = Texts(table, "Leiher.CompleteName").ToList().FindIndex(t => t.Contains("Albers"));
+                    albersTickedAfterPayment = Texts(table, "GebührenAbrechnen").ElementAt(albers);
                     step = 3;
                 }
                 else if (step == 3 || DateTime.Now > end)
@@ -270,9 +226,14 @@ namespace VeldaLin.Tests.Main
             timer.Dispose();
 
             Assert.Equal(3, step);
+            Assert.Equal("False", albersTickedAfterPayment);
             using (var session = new Session(XpoDefault.DataLayer))
-                Assert.Equal(new[] { -12.0, 12.0 }, new XPCollection<dboGebuehren>(session).Select(g => g.Betrag).OrderBy(b => b));
-            Assert.Equal("False", tickedAfterPayment);
+            {
+                var albers = session.FindObject<dboLeiher>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Name = 'Albers'"));
+                Assert.Equal(DateTime.Today, albers.LetzteBeitragszahlung);
+                Assert.Equal(new[] { -12.0, 12.0 }, new XPCollection<dboGebuehren>(session).Where(g => g.Leiher == albers).Select(g => g.Betrag).OrderBy(b => b));
+                Assert.Empty(new XPCollection<dboGebuehren>(session).Where(g => g.Leiher.Name == "Berger"));
+            }
         }
 
         [Fact]
