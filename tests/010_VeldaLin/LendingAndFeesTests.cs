@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.Xpo;
@@ -62,6 +63,67 @@ namespace VeldaLin.Tests.Main
                 var loan = session.GetObjectByKey<dboHistory>(historieId);
                 Assert.True(loan.AusleihgebuehrBezahlt && loan.MahngebuehrBezahlt);
                 Assert.Equal(0, session.GetObjectByKey<dboLeiher>(leiherId).Kontostand);
+            }
+        }
+
+        [Fact]
+        public void APaymentBookedWhileTheBorrowerEditorIsOpenIsKeptAndReloadedIntoIt()
+        {
+            NewDatabase();
+            Manager.Settings.BeitragsModus = VeldaLin.Configuration.BeitragsModus.Jährlich;
+            Manager.Settings.Beitrag = 12;
+            int leiherId;
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var leiher = new dboLeiher(session) { Name = "Becker", Vorname = "B" };
+                leiher.Save();
+                leiherId = leiher.ID;
+            }
+
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            string answered = null;
+            using (var timer = new Timer { Interval = 100 })
+            using (var editor = new VeldaLin.Verwaltung.Leiher.frmEditLeiher(leiherId))
+            {
+                // The due contribution offered on opening is declined; the conflict is answered with reload.
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && (f.Text == "Beitragszahlung" || f.Text == "Datensatz geändert")).ToList())
+                    {
+                        if (box.Text == "Beitragszahlung") box.Close();
+                        else { answered = box.Text; box.DialogResult = DialogResult.Retry; }
+                    }
+                };
+                timer.Start();
+                editor.Show();
+                Application.DoEvents();
+                var klasse = editor.txtKlasse;
+                klasse.Text = "6c";
+                // Meanwhile the contribution is booked as paid, as Beitragszahlungen does it.
+                using (var session = new Session(XpoDefault.DataLayer))
+                    VeldaLin.BaseLib.Beiträge.BeitragBase.GetFactory(session.GetObjectByKey<dboLeiher>(leiherId)).DoPayment(true);
+
+                var save = typeof(VeldaLin.Verwaltung.Leiher.frmEditLeiher).GetMethod("SaveData", flags);
+                Assert.True((bool)save.Invoke(editor, null));
+                Assert.Equal("Datensatz geändert", answered);
+                using (var session = new Session(XpoDefault.DataLayer))
+                {
+                    var leiher = session.GetObjectByKey<dboLeiher>(leiherId);
+                    Assert.Equal(DateTime.Today, leiher.LetzteBeitragszahlung);
+                    Assert.Equal("", leiher.Klasse ?? "");
+                }
+
+                // The editor shows the record reloaded; saved again, the change is kept with the payment.
+                Assert.Equal("", klasse.Text);
+                klasse.Text = "6c";
+                Assert.True((bool)save.Invoke(editor, null));
+                using (var session = new Session(XpoDefault.DataLayer))
+                {
+                    var leiher = session.GetObjectByKey<dboLeiher>(leiherId);
+                    Assert.Equal(DateTime.Today, leiher.LetzteBeitragszahlung);
+                    Assert.Equal("6c", leiher.Klasse);
+                }
+                editor.Close();
             }
         }
 

@@ -359,14 +359,18 @@ namespace DevExpress.Xpo {
                 int size = m.ReferenceType?.KeyProperty.Size ?? m.Size;
                 return q(m.MappingField) + " " + provider.GetSqlType(type, size);
             }
+            var lockColumn = ci.OptimisticLockField == null ? null : q(ci.OptimisticLockField) + " " + provider.GetSqlType(typeof(int), 0);
             if (existing == null) {
                 var cols = ci.PersistentMembers.Select(m => m.IsKey ? (m.IsAutoGenerate && m.MemberType != typeof(Guid) ? provider.AutoIncrementKey(m.MappingField) : ColumnDef(m) + " NOT NULL PRIMARY KEY") : ColumnDef(m));
-                Execute("CREATE TABLE " + q(ci.TableName) + " (" + string.Join(", ", cols) + ")");
+                Execute("CREATE TABLE " + q(ci.TableName) + " (" + string.Join(", ", lockColumn == null ? cols : cols.Concat(new[] { lockColumn })) + ")");
                 foreach (var m in ci.PersistentMembers.Where(m => (m.IsIndexed || m.ReferenceType != null) && !m.IsKey))
                     Execute("CREATE INDEX " + q("i" + m.MappingField + "_" + ci.TableName) + " ON " + q(ci.TableName) + " (" + q(m.MappingField) + ")");
             }
-            else foreach (var m in ci.PersistentMembers.Where(m => !existing.Contains(m.MappingField)))
-                Execute("ALTER TABLE " + q(ci.TableName) + " ADD " + ColumnDef(m));
+            else {
+                foreach (var m in ci.PersistentMembers.Where(m => !existing.Contains(m.MappingField)))
+                    Execute("ALTER TABLE " + q(ci.TableName) + " ADD " + ColumnDef(m));
+                if (lockColumn != null && !existing.Contains(ci.OptimisticLockField)) Execute("ALTER TABLE " + q(ci.TableName) + " ADD " + lockColumn);
+            }
         }
         void Execute(string sql) { using (var cmd = Command(sql, new object[0])) cmd.ExecuteNonQuery(); }
 
@@ -379,7 +383,7 @@ namespace DevExpress.Xpo {
                 var where = b.Where(criteria, scope);
                 var order = sorting == null || sorting.Count == 0 ? null
                     : string.Join(", ", sorting.Select(s => b.Translate(s.Property, scope) + (s.Direction == DB.SortingDirection.Descending ? " DESC" : "")));
-                var columns = string.Join(", ", ci.PersistentMembers.Select(m => scope.Alias + "." + provider.QuoteName(m.MappingField)));
+                var columns = string.Join(", ", ci.PersistentMembers.Select(m => m.MappingField).Concat(new[] { ci.OptimisticLockField }).Where(f => f != null).Select(f => scope.Alias + "." + provider.QuoteName(f)));
                 var rows = new List<object[]>();
                 using (var cmd = Command(provider.SelectSql(columns, scope.From(), where, order, skip, top), b.Parameters))
                 using (var r = cmd.ExecuteReader()) {
@@ -408,19 +412,31 @@ namespace DevExpress.Xpo {
             lock (this) {
                 EnsureSchema(ci);
                 var sql = "INSERT INTO " + provider.QuoteName(ci.TableName) + " (" + string.Join(", ", members.Select(m => provider.QuoteName(m.MappingField)))
-                    + ") VALUES (" + string.Join(", ", members.Select((m, i) => provider.ParameterName(i))) + ")";
+                    + (ci.OptimisticLockField == null ? "" : ", " + provider.QuoteName(ci.OptimisticLockField))
+                    + ") VALUES (" + string.Join(", ", members.Select((m, i) => provider.ParameterName(i))) + (ci.OptimisticLockField == null ? "" : ", 0") + ")";
                 using (var cmd = Command(sql, values)) cmd.ExecuteNonQuery();
                 if (!ci.KeyProperty.IsAutoGenerate || ci.KeyProperty.MemberType == typeof(Guid)) return null;
                 using (var cmd = Command(provider.IdentitySql, new object[0])) return cmd.ExecuteScalar();
             }
         }
-        internal void Update(XPClassInfo ci, object key, IList<XPMemberInfo> members, IList<object> values) {
+        /// <summary>Writes the row; with optimistic locking only where it still holds lockValue (or none), and
+        /// gives the next lock value, else raises LockingException.</summary>
+        internal int? Update(XPClassInfo ci, object key, IList<XPMemberInfo> members, IList<object> values, int? lockValue) {
             lock (this) {
                 EnsureSchema(ci);
-                var sets = members.Where(m => !m.IsKey).Select(m => provider.QuoteName(m.MappingField) + " = " + provider.ParameterName(members.IndexOf(m)));
-                var sql = "UPDATE " + provider.QuoteName(ci.TableName) + " SET " + string.Join(", ", sets)
-                    + " WHERE " + provider.QuoteName(ci.KeyProperty.MappingField) + " = " + provider.ParameterName(members.Count);
-                using (var cmd = Command(sql, values.Concat(new[] { key }).ToList())) cmd.ExecuteNonQuery();
+                var sets = members.Where(m => !m.IsKey).Select(m => provider.QuoteName(m.MappingField) + " = " + provider.ParameterName(members.IndexOf(m))).ToList();
+                var where = " WHERE " + provider.QuoteName(ci.KeyProperty.MappingField) + " = " + provider.ParameterName(members.Count);
+                var parameters = values.Concat(new[] { key }).ToList();
+                int next = (lockValue ?? 0) + 1;
+                if (ci.OptimisticLockField != null) {
+                    var lockColumn = provider.QuoteName(ci.OptimisticLockField);
+                    sets.Add(lockColumn + " = " + provider.ParameterName(members.Count + 1));
+                    where += " AND (" + lockColumn + " = " + provider.ParameterName(members.Count + 2) + " OR " + lockColumn + " IS NULL)";
+                    parameters.Add(next); parameters.Add(lockValue);
+                }
+                using (var cmd = Command("UPDATE " + provider.QuoteName(ci.TableName) + " SET " + string.Join(", ", sets) + where, parameters))
+                    if (cmd.ExecuteNonQuery() == 0 && ci.OptimisticLockField != null) throw new DevExpress.Xpo.DB.Exceptions.LockingException();
+                return ci.OptimisticLockField == null ? null : (int?)next;
             }
         }
         internal void Delete(XPClassInfo ci, object key) {

@@ -107,6 +107,7 @@ namespace DevExpress.Xpo.Metadata {
             foreach (var m in Members) byName[m.Name] = m;
             foreach (var m in PersistentMembers) if (!byName.ContainsKey(m.MappingField)) byName[m.MappingField] = m;
             KeyProperty = PersistentMembers.FirstOrDefault(m => m.IsKey);
+            if (typeof(XPBaseObject).IsAssignableFrom(type) && !typeof(XPLiteObject).IsAssignableFrom(type)) OptimisticLockField = "OptimisticLockField";
         }
         static int Depth(Type t) { int d = 0; while (t != null) { d++; t = t.BaseType; } return d; }
         public XPDictionary Dictionary { get; }
@@ -114,6 +115,8 @@ namespace DevExpress.Xpo.Metadata {
         public string TableName { get; }
         public string FullName => ClassType.FullName;
         public XPMemberInfo KeyProperty { get; }
+        /// <summary>The int column of the optimistic lock value (classes that are not XPLiteObjects), or null.</summary>
+        public string OptimisticLockField { get; }
         public IList<XPMemberInfo> Members { get; }
         public IList<XPMemberInfo> PersistentMembers { get; }
         /// <summary>Finds a member by property name or by column name.</summary>

@@ -19,6 +19,8 @@ namespace DevExpress.Xpo {
     public abstract class PersistentBase : INotifyPropertyChanged {
         [ThreadStatic] internal static bool ConstructingForLoad;
         internal bool isNew, modified;
+        // The optimistic lock value of the row as this object was loaded, read again or saved.
+        internal int? lockValue;
         readonly Dictionary<string, XPBaseCollection> collections = new Dictionary<string, XPBaseCollection>();
 
         protected PersistentBase(Session session) {
@@ -239,6 +241,7 @@ namespace DevExpress.Xpo {
                     }
                     else m.SetValue(f.Key, Store.FromDb(v, m.MemberType));
                 }
+                f.Key.lockValue = f.Value.Length > members.Count ? (int?)Store.FromDb(f.Value[members.Count], typeof(int?)) : null;
             }
             foreach (var f in fresh) { f.Key.IsLoading = false; f.Key.RaiseLoaded(); }
             return result;
@@ -251,9 +254,10 @@ namespace DevExpress.Xpo {
             var row = Layer.Select(ci, new BinaryOperator(new OperandProperty(ci.KeyProperty.Name), new OperandValue(key)), null, 0, 1).FirstOrDefault();
             if (row == null) return;
             Unregister(ci, key);
-            var fresh = LoadObjects(ci, new BinaryOperator(new OperandProperty(ci.KeyProperty.Name), new OperandValue(key)), null, 0, 1).FirstOrDefault();
+            var fresh = (PersistentBase)LoadObjects(ci, new BinaryOperator(new OperandProperty(ci.KeyProperty.Name), new OperandValue(key)), null, 0, 1).FirstOrDefault();
             obj.IsLoading = true;
             foreach (var m in ci.PersistentMembers) m.SetValue(obj, m.GetValue(fresh));
+            obj.lockValue = fresh.lockValue;
             obj.IsLoading = false; obj.modified = false;
             obj.ClearCollections();
             Register(ci, key, obj);
@@ -321,9 +325,10 @@ namespace DevExpress.Xpo {
                     obj.IsLoading = true; ci.KeyProperty.SetValue(obj, Store.FromDb(id, ci.KeyProperty.MemberType)); obj.IsLoading = false;
                 }
                 obj.isNew = false;
+                obj.lockValue = ci.OptimisticLockField == null ? null : (int?)0;
                 Register(ci, ci.GetId(obj), obj);
             }
-            else Layer.Update(ci, Store.ToDb(ci.GetId(obj)), members, values);
+            else obj.lockValue = Layer.Update(ci, Store.ToDb(ci.GetId(obj)), members, values, obj.lockValue);
             obj.modified = false;
         }
         void DeleteCore(PersistentBase obj) {
