@@ -200,6 +200,10 @@ namespace DevExpress.Xpo {
         }
         void Unregister(XPClassInfo ci, object key) { lock (identityMap) if (identityMap.TryGetValue(ci, out var map)) map.Remove(key); }
 
+        // An object with optimistic locking (not an XPLiteObject) that holds no unsaved change is read again
+        // from its row, and from a row that a loaded row references, so a change saved through another session is seen.
+        static bool ReadAgain(PersistentBase obj) { return !(obj is XPLiteObject) && !obj.modified && !obj.IsDeleted && !obj.IsLoading; }
+
         internal List<object> LoadObjects(XPClassInfo ci, CriteriaOperator criteria, IList<SortProperty> sorting, int skip, int top) {
             var members = ci.PersistentMembers;
             int keyIndex = members.IndexOf(ci.KeyProperty);
@@ -214,9 +218,7 @@ namespace DevExpress.Xpo {
                     Register(ci, key, obj);
                     fresh.Add(new KeyValuePair<PersistentBase, object[]>(obj, row));
                 }
-                // An object with optimistic locking (not an XPLiteObject) that holds no unsaved change is
-                // read again from its row, so a change saved through another session is seen.
-                else if (!(obj is XPLiteObject) && !obj.modified && !obj.IsDeleted && !obj.IsLoading) {
+                else if (ReadAgain(obj)) {
                     obj.IsLoading = true;
                     fresh.Add(new KeyValuePair<PersistentBase, object[]>(obj, row));
                 }
@@ -228,7 +230,7 @@ namespace DevExpress.Xpo {
                 var refCi = members[i].ReferenceType;
                 if (refCi == null) continue;
                 var missing = fresh.Select(f => f.Value[i]).Where(v => v != null && v != DBNull.Value)
-                    .Select(v => Store.FromDb(v, refCi.KeyProperty.MemberType)).Distinct().Where(k => !TryGetCached(refCi, k, out _)).ToList();
+                    .Select(v => Store.FromDb(v, refCi.KeyProperty.MemberType)).Distinct().Where(k => !TryGetCached(refCi, k, out var cached) || ReadAgain(cached)).ToList();
                 for (int start = 0; start < missing.Count; start += 500)
                     LoadObjects(refCi, new InOperator(refCi.KeyProperty.Name, missing.Skip(start).Take(500).ToList()), null, 0, 0);
             }
