@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
+using VeldaLin.BaseLib.Controls.SecurityRights;
 using VeldaLin.BaseLib.Singleton;
 using VeldaLin.Data.XPO;
 using VeldaLin.Modules.Barcode;
@@ -16,13 +17,14 @@ namespace VeldaLin.Tests.Main
 {
     public class LendingAndFeesTests
     {
-        private static void NewDatabase()
+        private static string NewDatabase()
         {
             if (Environment.GetEnvironmentVariable("TEMP") == null) Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
             string file = Path.Combine(Path.GetTempPath(), "lending-" + Guid.NewGuid().ToString("N") + ".veldalin");
             using (var connector = new DatabaseConnector("Provider.SQLite", new System.Data.SQLite.SQLiteConnectionStringBuilder { DataSource = file }.ToString(), AutoCreateOption.DatabaseAndSchema))
                 Assert.True(connector.ValidDatabase, connector.ErrorMessage);
             Manager.Settings = new VeldaLin.Configuration.Configuration();
+            return file;
         }
 
         [Fact]
@@ -125,6 +127,57 @@ namespace VeldaLin.Tests.Main
                 }
                 editor.Close();
             }
+        }
+
+        [Fact]
+        public void AReturnWithFeesFromTheBarcodeBarIsBookedAndItsFeePaid()
+        {
+            string file = NewDatabase();
+            // The receipt reads the database of the saved settings.
+            VeldaLin.Configuration.Configuration.AppDataPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Manager.Settings = new VeldaLin.Configuration.Configuration { DatabaseProvider = "Provider.SQLite", UnencryptedConnectionString = "Data Source=" + file };
+            Assert.True(Manager.Settings.Save());
+            int bookId, historieId;
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                Manager.CurrentUser = new UserCache(session.FindObject<dboUser>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Name = 'system'")));
+                var leiher = new dboLeiher(session) { Name = "Anna", Vorname = "A" };
+                var book = new dboBook(session) { Titel = "Buch", Verliehen = true };
+                var loan = new dboHistory(session) { Leiher = leiher, Medium = book, Ausleihgebühr = 1, AusleiheVon = DateTime.Today, AusleiheBis = DateTime.Today };
+                foreach (var o in new PersistentBase[] { leiher, book, loan }) session.Save(o);
+                bookId = book.ID;
+                historieId = loan.ID;
+            }
+            SecurityRightsManager.ChangedUser(Manager.CurrentUser);
+
+            // "Rückgabe + Gebühren", then OK in fee entry; any other box is closed.
+            var answered = new List<string>();
+            using (var timer = new Timer { Interval = 100 })
+            using (var main = new VeldaLin.Main.frmMain())
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != main).ToList())
+                    {
+                        if (box is VeldaLin.Main.frmRückgabeHinweis) box.DialogResult = DialogResult.OK;
+                        else if (box is frmKontobewegung) typeof(frmKontobewegung).GetMethod("cmdOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { null, EventArgs.Empty });
+                        else { answered.Add(box.Text); box.Close(); }
+                    }
+                };
+                timer.Start();
+                using (var session = new Session(XpoDefault.DataLayer))
+                    typeof(VeldaLin.Main.frmMain).GetMethod("BarcodeScannedMedia", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { session.GetObjectByKey<dboBook>(bookId) });
+            }
+
+            Assert.Empty(answered);
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var loan = session.GetObjectByKey<dboHistory>(historieId);
+                Assert.True(loan.Abgeschlossen && loan.AusleihgebuehrBezahlt);
+                Assert.False(loan.Medium.Verliehen);
+            }
+            SecurityRightsManager.ChangedUser(null);
+            Manager.CurrentUser = null;
         }
 
         [Fact]

@@ -74,7 +74,8 @@ namespace VeldaLin.Main
                 if (hasOpenVorgang)
                 {
                     // Everything from the return dialog to the receipt runs in one transaction. An
-                    // exception anywhere in it rolls back the return booking.
+                    // exception anywhere in it rolls back the return booking, unless fee entry has
+                    // opened: the return is committed before it.
                     s.BeginTransaction();
 
                     try
@@ -112,10 +113,14 @@ namespace VeldaLin.Main
                                     // one history entry through its ID.
                                     if (OpenVorgang != null && ((OpenVorgang.Ausleihgebühr > 0 && !OpenVorgang.AusleihgebuehrBezahlt) || OpenVorgang.Mahngebühr > 0 && !OpenVorgang.MahngebuehrBezahlt))
                                     {
+                                        // Fee entry marks the loan paid in a session of its own, so
+                                        // the return is written first.
+                                        s.CommitTransaction();
                                         using (var diag = new frmKontobewegung(LeiherId, title, 0, new List<int>() { OpenVorgang.ID }))
                                         {
                                             diag.ShowDialog(this);
                                         } // using
+                                        s.BeginTransaction();
                                     }
                                 }
 
@@ -125,7 +130,7 @@ namespace VeldaLin.Main
                                     {
                                         // Only a missing template file is caught here. Any other
                                         // exception from the receipt reaches the outer catch and
-                                        // rolls back the whole return.
+                                        // rolls back the return, where it is not yet committed.
                                         var quittungsDokument = new Quittung(LeiherId, "Standardquittung.repx");
                                         // Printing is marshalled to the UI thread. The number of
                                         // copies and the printer come from the settings.
