@@ -313,6 +313,7 @@ namespace DevExpress.Xpo {
     public abstract class DataLayerBase : IDataLayer {
         readonly ConnectionProviderSql provider;
         readonly HashSet<XPClassInfo> checkedClasses = new HashSet<XPClassInfo>();
+        IDbTransaction transaction;
         protected DataLayerBase(XPDictionary dictionary, IDataStore provider) {
             Dictionary = dictionary ?? new ReflectionDictionary();
             ConnectionProvider = provider;
@@ -332,6 +333,7 @@ namespace DevExpress.Xpo {
         IDbCommand Command(string sql, IList<object> parameters) {
             var cmd = Open().CreateCommand();
             cmd.CommandText = sql;
+            cmd.Transaction = transaction;
             for (int i = 0; i < parameters.Count; i++) {
                 var p = cmd.CreateParameter();
                 p.ParameterName = provider.ParameterName(i);
@@ -344,6 +346,18 @@ namespace DevExpress.Xpo {
             if (checkedClasses.Contains(ci)) return;
             if (provider.AutoCreateOption == AutoCreateOption.DatabaseAndSchema || provider.AutoCreateOption == AutoCreateOption.SchemaOnly) UpdateSchemaCore(ci);
             checkedClasses.Add(ci);
+        }
+
+        /// <summary>Runs the work in one database transaction, holding the layer's lock: where it fails
+        /// (a LockingException among others), nothing that it wrote stays.</summary>
+        internal void InTransaction(Action work) {
+            lock (this) {
+                if (transaction != null || MdbTools != null) { work(); return; }
+                transaction = Open().BeginTransaction();
+                try { work(); transaction.Commit(); }
+                catch { transaction.Rollback(); throw; }
+                finally { transaction.Dispose(); transaction = null; }
+            }
         }
 
         internal void UpdateSchema(IEnumerable<XPClassInfo> classes) {

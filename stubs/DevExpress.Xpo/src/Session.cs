@@ -294,9 +294,12 @@ namespace DevExpress.Xpo {
         protected void Flush() {
             List<PersistentBase> saves, deletes;
             lock (pendingSave) { saves = pendingSave.ToList(); deletes = pendingDelete.ToList(); pendingSave.Clear(); pendingDelete.Clear(); }
+            if (saves.Count + deletes.Count == 0) return;
             var visiting = new HashSet<PersistentBase>();
-            foreach (var o in saves) if (!deletes.Contains(o) && (o.isNew || o.modified)) SaveCore(o, visiting);
-            foreach (var o in deletes) DeleteCore(o);
+            Layer.InTransaction(() => {
+                foreach (var o in saves) if (!deletes.Contains(o) && (o.isNew || o.modified)) SaveCore(o, visiting);
+                foreach (var o in deletes) DeleteCore(o);
+            });
         }
         void SaveCore(PersistentBase obj, HashSet<PersistentBase> visiting) {
             if (!visiting.Add(obj) || obj.IsDeleted) return;
