@@ -355,7 +355,8 @@ namespace DevExpress.Xpo {
                 if (transaction != null || MdbTools != null) { work(); return; }
                 transaction = Open().BeginTransaction();
                 try { work(); transaction.Commit(); }
-                catch { transaction.Rollback(); throw; }
+                // The schema checks made in it may be undone with it.
+                catch { transaction.Rollback(); checkedClasses.Clear(); throw; }
                 finally { transaction.Dispose(); transaction = null; }
             }
         }
