@@ -130,6 +130,34 @@ namespace VeldaLin.Tests.Main
         }
 
         [Fact]
+        public void AContributionBilledButNotPaidIsChargedOnceAndNotDueAgain()
+        {
+            NewDatabase();
+            Manager.Settings.BeitragsModus = VeldaLin.Configuration.BeitragsModus.Jährlich;
+            Manager.Settings.Beitrag = 12;
+            int leiherId;
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var leiher = new dboLeiher(session) { Name = "Schmidt", Vorname = "S" };
+                leiher.Save();
+                leiherId = leiher.ID;
+            }
+            // "Zahlungen abrechnen" twice, the contribution not ticked as paid.
+            for (int i = 0; i < 2; i++)
+                using (var session = new Session(XpoDefault.DataLayer))
+                {
+                    var beitrag = VeldaLin.BaseLib.Beiträge.BeitragBase.GetFactory(session.GetObjectByKey<dboLeiher>(leiherId));
+                    if (beitrag.BeitragFällig) beitrag.DoPayment(false);
+                }
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var leiher = session.GetObjectByKey<dboLeiher>(leiherId);
+                Assert.False(VeldaLin.BaseLib.Beiträge.BeitragBase.GetFactory(leiher).BeitragFällig);
+                Assert.Equal(-12, leiher.Kontostand);
+            }
+        }
+
+        [Fact]
         public void AReturnWithFeesFromTheBarcodeBarIsBookedAndItsFeePaid()
         {
             string file = NewDatabase();

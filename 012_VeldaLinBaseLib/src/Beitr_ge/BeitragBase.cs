@@ -65,8 +65,9 @@ namespace VeldaLin.BaseLib.Beiträge
         }
 
         /// <summary>
-        /// Books the due amount as a charge on the borrower's fee account. When paid is true the
-        /// payment is booked against it and the borrower's last payment becomes today.
+        /// Books the due amount as a charge on the borrower's fee account and makes today the
+        /// borrower's last payment, so the period is not due again; an unpaid charge stays in the
+        /// account balance. When paid is true the payment is booked against it.
         /// </summary>
         public void DoPayment(bool paid)
         {
@@ -90,9 +91,9 @@ namespace VeldaLin.BaseLib.Beiträge
                         Notiz = "Zahlung " + BeitragName,
                         Leiher = leiher
                     }.Save();
-                    leiher.LetzteBeitragszahlung = DateTime.Today;
-                    leiher.Save();
                 }
+                leiher.LetzteBeitragszahlung = DateTime.Today;
+                leiher.Save();
             }
         }
 
