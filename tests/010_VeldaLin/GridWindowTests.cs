@@ -157,6 +157,29 @@ namespace VeldaLin.Tests.Main
         }
 
         [Fact]
+        public void StocktakingFindsAMediumByItsProgramBarcode()
+        {
+            var book = new dboBook(new Session(XpoDefault.DataLayer)) { Titel = "Momo" };
+            book.Save();
+
+            using (var form = new VeldaLin.Verwaltung.Inventarisierung.frmInventarisierung())
+            {
+                form.Show();
+                var barcode = Field<DevExpress.XtraEditors.TextEdit>(form, "txtBarcode");
+                barcode.Text = "B" + book.ID;
+                // A miss's message box is answered, so that a miss fails instead of waiting.
+                using (var answer = new Timer { Interval = 100 })
+                {
+                    answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(box => box.Close());
+                    answer.Start();
+                    typeof(VeldaLin.Verwaltung.Inventarisierung.frmInventarisierung).GetMethod("txtBarcode_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { barcode, new KeyEventArgs(Keys.Enter) });
+                }
+            }
+            using (var session = new Session(XpoDefault.DataLayer))
+                Assert.True(session.GetObjectByKey<dboBook>(book.ID).Inventarisiert);
+        }
+
+        [Fact]
         public void RenewalWindowListsTheChosenLoans()
         {
             var ids = new List<int>();

@@ -48,7 +48,8 @@ namespace VeldaLin.Verwaltung.Inventarisierung
         {
             if (e.KeyCode != Keys.Enter || string.IsNullOrEmpty(txtBarcode.Text))
                 return;
-            dboBook medium = DataSession.FindObject<dboBook>(new DevExpress.Data.Filtering.BinaryOperator("Benutzerbarcode", txtBarcode.Text));
+            var found = new VeldaLin.Modules.Barcode.BarcodeHandler().SearchBookForBarcode(txtBarcode.Text);
+            dboBook medium = found.Count == 0 ? null : DataSession.GetObjectByKey<dboBook>(found[0].ID);
             if (medium == null)
             {
                 VeldaLin.BaseLib.Controls.Dialogs.VeldaLinMessageBox.Show(this, "Kein Medium mit diesem Barcode gefunden.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
