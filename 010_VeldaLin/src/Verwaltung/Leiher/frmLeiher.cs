@@ -55,11 +55,7 @@ namespace VeldaLin.Verwaltung.Leiher
             contextMenu.AddItem(ctxButtonZusatzfunktionenMehrfachänderung);
             barButtonLeiherBearbeiten.ItemClick += leiherBearbeiten;
             ctxButtonZusatzfunktionenMehrfachänderung.ItemClick += mehrfachÄnderung;
-            gridLeiher.DoubleClick += (sender, e) =>
-            {
-                if (gridLeiher.GetFocusedRow() is dboLeiher leiher)
-                    new frmEditLeiher(leiher.ID) { MdiParent = MdiParent }.Show();
-            };
+            gridLeiher.DoubleClick += (sender, e) => leiherBearbeiten(sender, null);
             gridLeiher.PopupMenuShowing += gridLeiher_PopupMenuShowing;
             // The dialogs save in their own sessions on their own threads: the list is read anew.
             RefreshData += (sender, e) => { if (IsHandleCreated) BeginInvoke(new MethodInvoker(LoadListe)); };
