@@ -2,8 +2,10 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
+using VeldaLin.BaseLib.Helpers.Ausleihe;
 using VeldaLin.BaseLib.Singleton;
 using VeldaLin.Data.XPO;
 using VeldaLin.Verwaltung.Historie.Ausleihe;
@@ -13,14 +15,19 @@ namespace VeldaLin.Tests.Main
 {
     public class ReservationTests
     {
-        [Fact]
-        public void ScannedMediumIsReservedForTheChosenBorrowerOnSaving()
+        private static void NewDatabase()
         {
             if (Environment.GetEnvironmentVariable("TEMP") == null) Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
             string file = Path.Combine(Path.GetTempPath(), "reservations-" + Guid.NewGuid().ToString("N") + ".veldalin");
             using (var connector = new DatabaseConnector("Provider.SQLite", new System.Data.SQLite.SQLiteConnectionStringBuilder { DataSource = file }.ToString(), AutoCreateOption.DatabaseAndSchema))
                 Assert.True(connector.ValidDatabase, connector.ErrorMessage);
             Manager.Settings = new VeldaLin.Configuration.Configuration();
+        }
+
+        [Fact]
+        public void ScannedMediumIsReservedForTheChosenBorrowerOnSaving()
+        {
+            NewDatabase();
             int leiherId, bookId;
             using (var session = new Session(XpoDefault.DataLayer))
             {
@@ -45,6 +52,35 @@ namespace VeldaLin.Tests.Main
                 Assert.Equal(leiherId, vormerkung.Leiher.ID);
                 Assert.Equal(bookId, vormerkung.Medium.ID);
                 Assert.Equal(DateTime.Today, vormerkung.VormerkungVon.Date);
+            }
+        }
+
+        [Fact]
+        public void WindowKeepsTheKeysForTheNextScanAfterTheNoBorrowerHint()
+        {
+            NewDatabase();
+            int bookId;
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var book = new dboBook(session) { Titel = "Buch", Medientyp = DataLayer.SearchMedientypByName("Buch", session, true) };
+                session.Save(book);
+                bookId = book.ID;
+            }
+
+            using (var form = new frmStapelReservierung())
+            using (var timer = new Timer { Interval = 200 })
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.True(form.ContainsFocus);
+                // The hint on a medium scanned with no borrower chosen is confirmed with OK.
+                timer.Tick += (s, e) => { foreach (var hint in Application.OpenForms.OfType<AusleihInformationDialog>().ToList()) hint.DialogResult = DialogResult.OK; };
+                timer.Start();
+                Assert.False((bool)typeof(frmStapelReservierung).GetMethod("CheckBarcode", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { "B" + bookId }));
+                timer.Stop();
+                // The barcode filter takes only keys typed in the window of its own form.
+                Assert.True(form.ContainsFocus);
+                form.Close();
             }
         }
     }

@@ -10,6 +10,7 @@ namespace DevExpress.XtraEditors
     public class XtraForm : Form
     {
         private bool _closingByDialogResult;
+        private Control _focusedBeforeModal;
 
         /// <summary>
         /// Windows Forms closes a modal form whose DialogResult is set in the form's own message
@@ -54,8 +55,16 @@ namespace DevExpress.XtraEditors
                 // What was drawn greyed meanwhile is drawn anew once the modal form has gone, and
                 // each window takes its control's state (a control enabled meanwhile, like a
                 // dialog's OK button, is not told otherwise and would take no clicks).
+                // Windows activates the form again once the modal form has gone, and its control
+                // that had the focus before takes it back; Mono leaves that to a window manager,
+                // and without one the next keys reach no window.
                 if (Enabled)
+                {
                     Redraw(this);
+                    _focusedBeforeModal?.Focus();
+                }
+                else
+                    _focusedBeforeModal = FocusedControl(this);
                 return;
             }
             base.OnEnabledChanged(e);
@@ -63,6 +72,14 @@ namespace DevExpress.XtraEditors
 
         private static readonly System.Reflection.MethodInfo EnableWindow = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI")?
             .GetMethod("EnableWindow", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+
+        private static Control FocusedControl(ContainerControl container)
+        {
+            var control = container.ActiveControl;
+            if (control is ContainerControl inner && inner.ActiveControl != null)
+                return FocusedControl(inner);
+            return control != null && control.Focused ? control : null;
+        }
 
         private static void Redraw(Control control)
         {
