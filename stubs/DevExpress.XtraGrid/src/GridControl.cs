@@ -245,6 +245,10 @@ namespace DevExpress.XtraGrid
             FitColumns();
         }
 
+        /// <summary>Mono's UserControl offers each key to the menus' shortcuts, which take the top-level
+        /// control for a Form and fail in a drop-down: there the key goes on to the table.</summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData) => TopLevelControl is Form && base.ProcessCmdKey(ref msg, keyData);
+
         bool IsEditable(GridColumn column)
         {
             var grid = Grid;

@@ -161,6 +161,10 @@ namespace DevExpress.XtraGrid.Editors
 
         internal event Action<object> RowPicked;
 
+        /// <summary>Mono's UserControl offers each key to the menus' shortcuts, which take the top-level
+        /// control for a Form and fail in a drop-down: there the key goes on to the focused control.</summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData) => TopLevelControl is Form && base.ProcessCmdKey(ref msg, keyData);
+
         void OnPick(object sender, EventArgs e)
         {
             var row = _properties.View?.GetFocusedRow();

@@ -47,6 +47,10 @@ namespace DevExpress.XtraTreeList
             Controls.Add(_tree);
         }
 
+        /// <summary>Mono's UserControl offers each key to the menus' shortcuts, which take the top-level
+        /// control for a Form and fail in a drop-down: there the key goes on to the tree.</summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData) => TopLevelControl is Form && base.ProcessCmdKey(ref msg, keyData);
+
         public TreeListColumnCollection Columns { get; }
         public TreeListNodes Nodes { get; }
         public TreeListMultiSelection Selection { get; }
