@@ -142,13 +142,13 @@ namespace DevExpress.XtraGrid.Editors
         {
             _properties = properties;
             var view = properties.View ?? new GridView();
-            _grid = new GridControl { Dock = DockStyle.Fill };
+            _grid = new GridControl { Dock = DockStyle.Fill, TabIndex = 1 };
             view.LookUpDataSource = null;
             _grid.MainView = view;
             view.GridControl = _grid;
             _grid.DataSource = properties.DataSource;
             Controls.Add(_grid);
-            FindTextBox = new TextBox { Dock = DockStyle.Top, Visible = withFindBox };
+            FindTextBox = new TextBox { Dock = DockStyle.Top, Visible = withFindBox, TabIndex = 0 };
             FindTextBox.TextChanged += (s, e) => Find(FindTextBox.Text);
             FindTextBox.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter && view.RowCount > 0) RowPicked?.Invoke(view.GetFocusedRow() ?? view.GetRow(0)); };
             Controls.Add(FindTextBox);
@@ -176,7 +176,7 @@ namespace DevExpress.XtraGrid.Editors
         {
             var view = _properties.View;
             var columns = (view.OptionsFind.FindFilterColumns ?? "*") == "*"
-                ? view.Columns.Where(c => c.Visible).Select(c => c.FieldName).ToList()
+                ? view.Columns.Where(c => c.Visible && c.OptionsFilter.AllowFilter).Select(c => c.FieldName).ToList()
                 : view.OptionsFind.FindFilterColumns.Split(';').Where(c => c != "").ToList();
             var words = (text ?? "").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
             CriteriaOperator filter = null;
