@@ -142,6 +142,7 @@ namespace DevExpress.XtraGrid.Editors
         {
             _properties = properties;
             var view = properties.View ?? new GridView();
+            view.OptionsBehavior.Editable = false; // a drop-down's rows are picked, not edited
             _grid = new GridControl { Dock = DockStyle.Fill, TabIndex = 1 };
             view.LookUpDataSource = null;
             _grid.MainView = view;
