@@ -2,8 +2,11 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Editors;
 using VeldaLin.BaseLib.Singleton;
 using VeldaLin.Data.XPO;
 using VeldaLin.Verwaltung.Historie.Ausleihe;
@@ -45,6 +48,33 @@ namespace VeldaLin.Tests.Main
                 Assert.Equal(leiherId, vormerkung.Leiher.ID);
                 Assert.Equal(bookId, vormerkung.Medium.ID);
                 Assert.Equal(DateTime.Today, vormerkung.VormerkungVon.Date);
+            }
+        }
+
+        [Fact]
+        public void ANameTypedIntoTheBorrowerListsFindBoxKeepsTheBorrowersWithIt()
+        {
+            if (Environment.GetEnvironmentVariable("TEMP") == null) Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
+            string file = Path.Combine(Path.GetTempPath(), "reservations-" + Guid.NewGuid().ToString("N") + ".veldalin");
+            using (var connector = new DatabaseConnector("Provider.SQLite", new System.Data.SQLite.SQLiteConnectionStringBuilder { DataSource = file }.ToString(), AutoCreateOption.DatabaseAndSchema))
+                Assert.True(connector.ValidDatabase, connector.ErrorMessage);
+            Manager.Settings = new VeldaLin.Configuration.Configuration();
+            using (var session = new Session(XpoDefault.DataLayer))
+                foreach (var name in new[] { "Meier", "Schmidt", "Schneider" })
+                    session.Save(new dboLeiher(session) { Name = name, Vorname = "A" });
+
+            using (var form = new frmStapelReservierung())
+            {
+                form.Show();
+                var edit = (SearchLookUpEdit)typeof(frmStapelReservierung).GetField("lookUpEditLeiherName", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                edit.ShowPopup();
+                var popup = (SearchEditLookUpPopup)((ToolStripControlHost)((ToolStripDropDown)edit.PopupWindow).Items[0]).Control;
+                popup.FindTextBox.Text = "Schn";
+                Application.DoEvents();
+                var view = edit.Properties.View;
+                Assert.Equal(new[] { "Schneider" }, Enumerable.Range(0, view.RowCount).Select(i => ((dboLeiher)view.GetRow(i)).Name));
+                edit.ClosePopup();
+                popup.Dispose();
             }
         }
     }
