@@ -5,6 +5,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Editors;
 using VeldaLin.BaseLib.Helpers.Ausleihe;
 using VeldaLin.BaseLib.Singleton;
 using VeldaLin.Data.XPO;
@@ -81,6 +83,29 @@ namespace VeldaLin.Tests.Main
                 // The barcode filter takes only keys typed in the window of its own form.
                 Assert.True(form.ContainsFocus);
                 form.Close();
+            }
+        }
+
+        [Fact]
+        public void ANameTypedIntoTheBorrowerListsFindBoxKeepsTheBorrowersWithIt()
+        {
+            NewDatabase();
+            using (var session = new Session(XpoDefault.DataLayer))
+                foreach (var name in new[] { "Meier", "Schmidt", "Schneider" })
+                    session.Save(new dboLeiher(session) { Name = name, Vorname = "A" });
+
+            using (var form = new frmStapelReservierung())
+            {
+                form.Show();
+                var edit = (SearchLookUpEdit)typeof(frmStapelReservierung).GetField("lookUpEditLeiherName", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                edit.ShowPopup();
+                var popup = (SearchEditLookUpPopup)((ToolStripControlHost)((ToolStripDropDown)edit.PopupWindow).Items[0]).Control;
+                popup.FindTextBox.Text = "Schn";
+                Application.DoEvents();
+                var view = edit.Properties.View;
+                Assert.Equal(new[] { "Schneider" }, Enumerable.Range(0, view.RowCount).Select(i => ((dboLeiher)view.GetRow(i)).Name));
+                edit.ClosePopup();
+                popup.Dispose();
             }
         }
     }

@@ -142,13 +142,14 @@ namespace DevExpress.XtraGrid.Editors
         {
             _properties = properties;
             var view = properties.View ?? new GridView();
-            _grid = new GridControl { Dock = DockStyle.Fill };
+            view.OptionsBehavior.Editable = false; // a drop-down's rows are picked, not edited
+            _grid = new GridControl { Dock = DockStyle.Fill, TabIndex = 1 };
             view.LookUpDataSource = null;
             _grid.MainView = view;
             view.GridControl = _grid;
             _grid.DataSource = properties.DataSource;
             Controls.Add(_grid);
-            FindTextBox = new TextBox { Dock = DockStyle.Top, Visible = withFindBox };
+            FindTextBox = new TextBox { Dock = DockStyle.Top, Visible = withFindBox, TabIndex = 0 };
             FindTextBox.TextChanged += (s, e) => Find(FindTextBox.Text);
             FindTextBox.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter && view.RowCount > 0) RowPicked?.Invoke(view.GetFocusedRow() ?? view.GetRow(0)); };
             Controls.Add(FindTextBox);
@@ -161,6 +162,10 @@ namespace DevExpress.XtraGrid.Editors
 
         internal event Action<object> RowPicked;
 
+        /// <summary>Mono's UserControl offers each key to the menus' shortcuts, which take the top-level
+        /// control for a Form and fail in a drop-down: there the key goes on to the focused control.</summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData) => TopLevelControl is Form && base.ProcessCmdKey(ref msg, keyData);
+
         void OnPick(object sender, EventArgs e)
         {
             var row = _properties.View?.GetFocusedRow();
@@ -172,7 +177,7 @@ namespace DevExpress.XtraGrid.Editors
         {
             var view = _properties.View;
             var columns = (view.OptionsFind.FindFilterColumns ?? "*") == "*"
-                ? view.Columns.Where(c => c.Visible).Select(c => c.FieldName).ToList()
+                ? view.Columns.Where(c => c.Visible && c.OptionsFilter.AllowFilter).Select(c => c.FieldName).ToList()
                 : view.OptionsFind.FindFilterColumns.Split(';').Where(c => c != "").ToList();
             var words = (text ?? "").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
             CriteriaOperator filter = null;
