@@ -41,6 +41,23 @@ namespace VeldaLin.Tests.Main
         }
 
         [Fact]
+        public void ScannerPlusKeyOfEachLayoutStartsACommandCode()
+        {
+            Manager.Settings = new VeldaLin.Configuration.Configuration();
+            var handler = new BarcodeHandler();
+            // "+" on the German layout (Keys.OemCloseBrackets under Mono), Shift+"=" on the US
+            // layout and the number pad's plus.
+            foreach (var plus in new[] { Keys.OemCloseBrackets, Keys.Oemplus | Keys.Shift, Keys.Add })
+            {
+                string data = "";
+                foreach (var key in new[] { plus, Keys.D0, Keys.D1, Keys.NumPad0, Keys.D0 })
+                    Assert.False(handler.BuildBarcodeString(ref data, new KeyEventArgs(key)));
+                Assert.True(handler.BuildBarcodeString(ref data, new KeyEventArgs(Keys.Return)));
+                Assert.Equal("+0100", data);
+            }
+        }
+
+        [Fact]
         public void PaymentForAReturnSettlesItsFees()
         {
             NewDatabase();

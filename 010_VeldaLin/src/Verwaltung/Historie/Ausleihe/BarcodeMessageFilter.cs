@@ -42,7 +42,9 @@ namespace VeldaLin.Modules.Barcode
         /// <summary>
         /// The character a scanner key stands for: digits (also from the number pad) and letters
         /// as themselves, letters in upper case, Y and Z exchanged when the scanner sends on a
-        /// different keyboard layout (setting BarcodeSwapYZ); any other key as its key code.
+        /// different keyboard layout (setting BarcodeSwapYZ); the "+" key of the German and of the
+        /// US layout (with or without shift) and the number pad's plus as "+", which starts the
+        /// command codes; any other key as its key code.
         /// </summary>
         public static string KeycodeToChar(int keyValue, bool shift)
         {
@@ -56,6 +58,11 @@ namespace VeldaLin.Modules.Barcode
                 case Keys.OemPeriod:
                 case Keys.Decimal:
                     return ".";
+                case Keys.Oemplus:
+                case Keys.Oemplus | Keys.Shift:
+                case Keys.OemCloseBrackets:
+                case Keys.Add:
+                    return "+";
                 case Keys.Y:
                 case Keys.Z:
                     if (Manager.Settings.BarcodeSwapYZ)
