@@ -158,6 +158,23 @@ namespace VeldaLin.Tests.Main
         }
 
         [Fact]
+        public void AContributionBilledShowsTheNewBalanceInTheSessionOfTheBorrowerList()
+        {
+            NewDatabase();
+            Manager.Settings.BeitragsModus = VeldaLin.Configuration.BeitragsModus.Jährlich;
+            Manager.Settings.Beitrag = 12;
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                new dboLeiher(session) { Name = "Weber", Vorname = "W" }.Save();
+                // Beitragszahlungen lists the borrowers with their balance, books unpaid and scans again.
+                var leiher = new XPCollection<dboLeiher>(session).Single();
+                Assert.Equal(0, leiher.Kontostand);
+                VeldaLin.BaseLib.Beiträge.BeitragBase.GetFactory(leiher).DoPayment(false);
+                Assert.Equal(-12, new XPCollection<dboLeiher>(session).Single().Kontostand);
+            }
+        }
+
+        [Fact]
         public void AReturnWithFeesFromTheBarcodeBarIsBookedAndItsFeePaid()
         {
             string file = NewDatabase();

@@ -67,7 +67,9 @@ namespace VeldaLin.BaseLib.Beiträge
         /// <summary>
         /// Books the due amount as a charge on the borrower's fee account and makes today the
         /// borrower's last payment, so the period is not due again; an unpaid charge stays in the
-        /// account balance. When paid is true the payment is booked against it.
+        /// account balance. When paid is true the payment is booked against it. The booking runs in
+        /// a session of its own; the borrower and its fees are then read again in the caller's
+        /// session, so the caller sees the new balance (unsaved changes to the borrower are lost).
         /// </summary>
         public void DoPayment(bool paid)
         {
@@ -95,6 +97,7 @@ namespace VeldaLin.BaseLib.Beiträge
                 leiher.LetzteBeitragszahlung = DateTime.Today;
                 leiher.Save();
             }
+            Leiher.Session.Reload(Leiher, true);
         }
 
         /// <summary>
