@@ -209,6 +209,51 @@ namespace VeldaLin.Tests.Main
         }
 
         [Fact]
+        public void TheMainWindowTakesInputAgainAfterTheBatchLendingIsSavedOnClosing()
+        {
+            NewDatabase();
+            int leiherId, bookId;
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var leiher = new dboLeiher(session) { Name = "Anna", Vorname = "A" };
+                var book = new dboBook(session) { Titel = "Buch", Medientyp = DataLayer.SearchMedientypByName("Buch", session, true) };
+                foreach (var o in new PersistentBase[] { leiher, book }) session.Save(o);
+                leiherId = leiher.ID;
+                bookId = book.ID;
+            }
+
+            // As for a borrower scanned in the main window, the batch lending is shown modal over
+            // it; a medium is scanned, the window closed and "Vor dem Schließen speichern?"
+            // answered with Yes.
+            var closing = false;
+            using (var timer = new Timer { Interval = 100 })
+            using (var main = new Form())
+            using (var batch = new VeldaLin.Verwaltung.Historie.Ausleihe.frmMehrfachleihe(leiherId))
+            {
+                main.Show();
+                timer.Tick += (s, e) =>
+                {
+                    if (closing)
+                        Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList().ForEach(box => box.DialogResult = DialogResult.Yes);
+                    else if (batch.Visible)
+                    {
+                        closing = true;
+                        Assert.True((bool)batch.GetType().GetMethod("CheckBarcode", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(batch, new object[] { "B" + bookId }));
+                        batch.BeginInvoke(new MethodInvoker(batch.Close));
+                    }
+                };
+                timer.Start();
+                batch.ShowDialog(main);
+                timer.Stop();
+                Assert.True(closing);
+                Assert.True(main.Enabled);
+            }
+
+            using (var session = new Session(XpoDefault.DataLayer))
+                Assert.Equal(leiherId, Assert.Single(new XPCollection<dboHistory>(session)).Leiher.ID);
+        }
+
+        [Fact]
         public void OverdueLoansAreRemindedOrDunnedByLevel()
         {
             NewDatabase();

@@ -11,6 +11,7 @@ namespace DevExpress.XtraEditors
     {
         private bool _closingByDialogResult;
         private Control _focusedBeforeModal;
+        private bool _inClose, _closeAgain;
 
         /// <summary>
         /// Windows Forms closes a modal form whose DialogResult is set in the form's own message
@@ -88,6 +89,39 @@ namespace DevExpress.XtraEditors
             control.Invalidate();
             foreach (Control child in control.Controls)
                 Redraw(child);
+        }
+
+        /// <summary>
+        /// Windows Forms raises the closing events anew for a Close() called from a FormClosing
+        /// handler (one that cancels, saves and then closes the form itself) and closes the form.
+        /// Mono ends the form there without them, and a modal form leaves the forms it disabled
+        /// disabled; so that Close() is made here once the first close has been cancelled.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg != 0x10 /* WM_CLOSE */)
+            {
+                base.WndProc(ref m);
+                return;
+            }
+            if (_inClose)
+            {
+                _closeAgain = Enabled;
+                return;
+            }
+            _inClose = true;
+            try
+            {
+                base.WndProc(ref m);
+            }
+            finally
+            {
+                _inClose = false;
+            }
+            var closeAgain = _closeAgain;
+            _closeAgain = false;
+            if (closeAgain && !IsDisposed && Visible)
+                Close();
         }
 
         protected override void OnFormClosing(FormClosingEventArgs e)
