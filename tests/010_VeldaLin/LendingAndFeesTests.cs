@@ -159,35 +159,23 @@ namespace VeldaLin.Tests.Main
                 leiher.Save();
                 leiherId = leiher.ID;
             }
-            // "Zahlungen abrechnen" twice, the contribution not ticked as paid.
-            for (int i = 0; i < 2; i++)
-                using (var session = new Session(XpoDefault.DataLayer))
+            // "Zahlungen abrechnen" twice in Beitragszahlungen, the contribution not ticked as paid;
+            // the window's own session, which read the balance before, shows the new one.
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                Assert.Equal(0, session.GetObjectByKey<dboLeiher>(leiherId).Kontostand);
+                for (int i = 0; i < 2; i++)
                 {
-                    var beitrag = VeldaLin.BaseLib.Beiträge.BeitragBase.GetFactory(session.GetObjectByKey<dboLeiher>(leiherId));
+                    var beitrag = VeldaLin.BaseLib.Beiträge.BeitragBase.GetFactory(new XPCollection<dboLeiher>(session).Single());
                     if (beitrag.BeitragFällig) beitrag.DoPayment(false);
                 }
+                Assert.Equal(-12, new XPCollection<dboLeiher>(session).Single().Kontostand);
+            }
             using (var session = new Session(XpoDefault.DataLayer))
             {
                 var leiher = session.GetObjectByKey<dboLeiher>(leiherId);
                 Assert.False(VeldaLin.BaseLib.Beiträge.BeitragBase.GetFactory(leiher).BeitragFällig);
                 Assert.Equal(-12, leiher.Kontostand);
-            }
-        }
-
-        [Fact]
-        public void AContributionBilledShowsTheNewBalanceInTheSessionOfTheBorrowerList()
-        {
-            NewDatabase();
-            Manager.Settings.BeitragsModus = VeldaLin.Configuration.BeitragsModus.Jährlich;
-            Manager.Settings.Beitrag = 12;
-            using (var session = new Session(XpoDefault.DataLayer))
-            {
-                new dboLeiher(session) { Name = "Weber", Vorname = "W" }.Save();
-                // Beitragszahlungen lists the borrowers with their balance, books unpaid and scans again.
-                var leiher = new XPCollection<dboLeiher>(session).Single();
-                Assert.Equal(0, leiher.Kontostand);
-                VeldaLin.BaseLib.Beiträge.BeitragBase.GetFactory(leiher).DoPayment(false);
-                Assert.Equal(-12, new XPCollection<dboLeiher>(session).Single().Kontostand);
             }
         }
 
