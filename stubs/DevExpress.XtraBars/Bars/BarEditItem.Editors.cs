@@ -91,6 +91,9 @@ namespace DevExpress.XtraBars
                 editor.EditValueChanged += (s, e) => EditValue = editor.EditValue;
                 ts = new ToolStripControlHost(editor);
             }
+            // Mono's host disposes its control when it is finalized, on the finalizer thread, at the latest when the
+            // program ends; Windows Forms' host leaves it. The bar's strip disposes the item with its control.
+            GC.SuppressFinalize(ts);
             ShowValue(ts);
             return ts;
         }
