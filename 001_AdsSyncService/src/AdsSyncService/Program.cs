@@ -53,10 +53,14 @@ namespace AdsSyncService
 
                 foreach (var syncGroupToImport in syncSettings.AdsSyncGroups)
                 {
+                    if (!syncGroupToImport.AdsSyncEnabled)
+                        continue;
+
                     DirectorySearcher directorySearcher = new DirectorySearcher(new DirectoryEntry(syncSettings.AdsConnectionString, syncSettings.AdsConnectionUser, syncSettings.AdsConnectionPassword, AuthenticationTypes.Secure));
 
                     string query = "(&(objectCategory=person)(objectClass=user)(memberOf=*))";
                     directorySearcher.Filter = query;
+                    directorySearcher.PageSize = 1000;
                     
                     directorySearcher.PropertiesToLoad.Add("memberOf");
                     directorySearcher.PropertiesToLoad.Add("name");
@@ -83,10 +87,10 @@ namespace AdsSyncService
                     {
                         foreach (string group in result.Properties["memberOf"])
                         {
-                            if (!group.Contains(syncGroupToImport.AdsGroupName))
+                            if (!group.Equals(syncGroupToImport.AdsGroupName, StringComparison.OrdinalIgnoreCase) && !group.StartsWith($"CN={syncGroupToImport.AdsGroupName},", StringComparison.OrdinalIgnoreCase))
                                 continue;
 
-                            var displayName = result.Properties["displayname"][0].ToString();
+                            var displayName = result.Properties.Contains("displayname") && result.Properties["displayname"].Count > 0 ? result.Properties["displayname"][0].ToString() : string.Empty;
 
                             try
                             {
@@ -121,6 +125,7 @@ namespace AdsSyncService
                             {
                                 Console.WriteLine($" L: Benutzer \"{displayName}\" konnte nicht gespeichert werden.");
                             }
+                            break;
                         }
                     }
 
@@ -210,8 +215,11 @@ namespace AdsSyncService
             veldalinLeiher.EMail = user.EMailAdresse;
             veldalinLeiher.AdDomain = syncSettings.AdsConnectionString;
 
-            veldalinLeiher.Männlich = true;
-            veldalinLeiher.Weiblich = false;
+            if (user.VeldaLinLeiher == null)
+            {
+                veldalinLeiher.Männlich = true;
+                veldalinLeiher.Weiblich = false;
+            }
             veldalinLeiher.Save();
 
 
@@ -390,7 +398,7 @@ namespace AdsSyncService
                 {
                     AdsSyncGroup group = new AdsSyncGroup();
 
-                    group.AdsSyncEnabled = bool.Parse(Read("AdsSyncEnabled", $"AdsSyncGroup{i + 1}", "False"));
+                    group.AdsSyncEnabled = bool.Parse(Read("AdsSyncEnabled", $"AdsSyncGroup{i + 1}", "True"));
                     group.AdsGroupName = Read("AdsGroupName", $"AdsSyncGroup{i + 1}");
                     group.VeldaLinStandortName = Read("VeldaLinStandortName", $"AdsSyncGroup{i + 1}");
                     group.VeldaLinStandortKürzel = Read("VeldaLinStandortKuerzel", $"AdsSyncGroup{i + 1}");
