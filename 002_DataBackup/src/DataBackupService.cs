@@ -25,6 +25,7 @@ namespace DataBackup
         public event StatusChanged OnStatusChanged;
 
         private string TempPathToDeleteAfterBackup;
+        private bool _restoreWithErrors;
 
         /// <summary>
         ///     Erstellt eine VeldaLin Datensicherungsdatei
@@ -121,11 +122,11 @@ namespace DataBackup
                 backupWithErrors = true;
             }
 
-            // Upload happens only after the archive is closed. When it runs, its result alone
-            // becomes backupWithErrors, replacing any earlier value.
+            // Upload happens only after the archive is closed. A failed upload marks the backup
+            // as faulty, and earlier errors are kept.
             if (options.SaveBackupToSupport)
             {
-                backupWithErrors = !SendBackupArchiveViaFtp(options);
+                if (!SendBackupArchiveViaFtp(options)) backupWithErrors = true;
             }
 
             return !backupWithErrors;
@@ -275,6 +276,7 @@ namespace DataBackup
             // ACL is not touched otherwise.
             if (!Directory.Exists(rootPath)) CreateApplicationsPathFolder();
 
+            _restoreWithErrors = false;
             LogEntries.Info("DataBackupService", "Restore", $"Sicherungsdatei wird geöffnet ({options.TargetZipFilePath})");
             using (var inputStream = new ZipInputStream(new FileStream(options.TargetZipFilePath, FileMode.Open)))
             {
@@ -315,9 +317,9 @@ namespace DataBackup
 
                     if (zipEntryForlder == "images")
                     {
-                        // This relies on "/" separators. With backslash names GetLastFolderPart
-                        // falls back to the full name, giving "Images\Images\...".
-                        var targetFile = Path.Combine("Images", GetLastFolderPart(entry.Name));
+                        // Backslash names are cut after the first "\". Names with "/" separators
+                        // are handled by GetLastFolderPart.
+                        var targetFile = Path.Combine("Images", entry.Name.Contains("\\") ? CreateOutPathForZipStream(entry.Name) : GetLastFolderPart(entry.Name));
                         ReadFromZipStream(entry, inputStream, Path.Combine(rootPath, targetFile));
                     }
 
@@ -338,7 +340,7 @@ namespace DataBackup
             // itself may just have been overwritten by the restore.
             LoadAndAdjustConfig();
             LogEntries.Info("DataBackupService", "Restore", "Wiederherstellung abgeschlossen");
-            return true;
+            return !_restoreWithErrors;
         }
 
 
@@ -520,17 +522,20 @@ namespace DataBackup
                     // Otherwise a shorter restored file would keep the old tail.
                     if (File.Exists(targetPath)) File.Delete(targetPath);
                     var wStream = File.OpenWrite(targetPath);
-                    // The buffer is sized from the entry header's Size, and a single Read call
-                    // fills it. The restored length therefore depends on the header value and on
-                    // how many bytes that one call returns.
+                    // The buffer is sized from the entry header's Size, and Read is called until
+                    // it is full or the stream ends. Only the bytes actually read are written.
                     var data = new byte[zipEintrag.Size];
-                    inputStream.Read(data, 0, data.Length);
-                    wStream.Write(data, 0, data.Length);
+                    var total = 0;
+                    int count;
+                    while (total < data.Length && (count = inputStream.Read(data, total, data.Length - total)) > 0)
+                        total += count;
+                    wStream.Write(data, 0, total);
                     wStream.Close();
                     LogEntries.Info("DataBackupService", "ReadFromZipStream", $"Datei {zipEintrag.Name} nach {targetPath} kopiert");
                 }
                 catch (Exception ex)
                 {
+                    _restoreWithErrors = true;
                     LogEntries.Error("DataBackupService", "ReadFromZipStream", ex);
                 }
             }
@@ -547,10 +552,9 @@ namespace DataBackup
 
         private static ZipOutputStream CreateOutputStream(string outputPath)
         {
-            // FileMode.OpenOrCreate does not truncate, so an existing longer file at this path can
-            // keep trailing bytes after the new archive. The compression level is 5 on
-            // SharpZipLib's 0–9 scale.
-            var outputStream = new ZipOutputStream(new FileStream(outputPath, FileMode.OpenOrCreate));
+            // FileMode.Create truncates an existing file at this path, so no old bytes remain
+            // after the new archive. The compression level is 5 on SharpZipLib's 0–9 scale.
+            var outputStream = new ZipOutputStream(new FileStream(outputPath, FileMode.Create));
             outputStream.SetLevel(5);
             return outputStream;
         }
@@ -603,6 +607,7 @@ namespace DataBackup
 
             LogEntries.Info("DataBackupService", "GenerateBackupFileInfos", "Layout-Dateien werden durchsucht");
             //3) Infos und Layoutdateien
+            if (Directory.Exists(Path.Combine(rootPath, "Layout")))
             foreach (var layoutInfos in Directory.GetFiles(Path.Combine(rootPath, "Layout"), "*.xml"))
                 AddBackupFileInfoAndPreserveDoubles(
                     new BackupFileInfo(layoutInfos, true, $"Layout\\{new FileInfo(layoutInfos).Name}"));
@@ -753,6 +758,7 @@ namespace DataBackup
         private bool EnumerateRecursiveDirectory(string parentDir, string fileFilter, string basePathInArchive, List<string> filesToIgnore = null, bool keepMainFolder = false)
         {
             var parent = new DirectoryInfo(parentDir);
+            if (!parent.Exists) return true;
             var filesInDir = parent.GetFiles(fileFilter);
             // filesToIgnore entries must be lowercase, because the file name is lowercased before
             // Contains.
@@ -784,7 +790,7 @@ namespace DataBackup
                         // backups named differently are never deleted.
                         allBackupsInDir.AddRange(new DirectoryInfo(configuration.AutoBackupDir)
                             .GetFiles("VeldaLinBackup*.zip"));
-                        var allBackupsInDirFiltered = allBackupsInDir.OrderBy(backupFile => backupFile.LastWriteTime);
+                        var allBackupsInDirFiltered = allBackupsInDir.OrderBy(backupFile => backupFile.LastWriteTime).ToList();
 
                         // Example: with 7 files and MaxBackupFilesToKeep 5, the 5 newest by
                         // LastWriteTime are removed from the list, and the remaining 2 oldest are
