@@ -178,7 +178,7 @@ namespace DBS
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(238, 13);
             this.label3.TabIndex = 4;
-            this.label3.Text = "Tatschächliche Öffnungsstunden im Berichtsjahr:";
+            this.label3.Text = "Tatsächliche Öffnungstage im Berichtsjahr:";
             // 
             // label2
             // 
