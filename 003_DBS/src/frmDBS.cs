@@ -394,14 +394,13 @@ namespace DBS
                 var statistic = new DBSStatistik();
 
                 var currentYear = 0;
-                // The year is read on the UI thread through Invoke. int.Parse throws if the combo
-                // text is not a number.
-                Invoke(new MethodInvoker(() => { currentYear = int.Parse(comBerichtsJahr.Text); }));
+                // The year is read on the UI thread through Invoke; a text that is not a number
+                // leaves it 0.
+                Invoke(new MethodInvoker(() => { int.TryParse(comBerichtsJahr.Text, out currentYear); }));
 
-                // If the identification number is not an integer, only a message is shown and
-                // nothing is counted. The other numeric fields are later read with int.Parse,
-                // which throws on non-numeric text.
-                if (int.TryParse(txtIdentifikationsnummer.Text, out int identNummer))
+                // If the year, the identification number or one of the other numeric fields is
+                // not an integer, only a message is shown and nothing is counted.
+                if (currentYear > 0 && int.TryParse(txtIdentifikationsnummer.Text, out int identNummer) && int.TryParse(txtAnzahlBibliotheken.Text, out _) && int.TryParse(txtTatsächlicheÖffnungstage.Text, out _) && int.TryParse(txtWöchentlicheÖffnungsstunden.Text, out _))
                 {
                     var zeitraumFrom = new DateTime(currentYear, 01, 01);
 
@@ -451,17 +450,17 @@ namespace DBS
                         }
 
                         // The birth date goes through a round trip as an invariant-culture string
-                        // and is then parsed with the current culture. A borrower is only
+                        // and is then parsed with the invariant culture. A borrower is only
                         // age-grouped when that parse succeeds.
                         if (!string.IsNullOrEmpty(entlehner.Geburtsdatum.ToString(CultureInfo.InvariantCulture)))
                         {
 
-                            if (DateTime.TryParse(entlehner.Geburtsdatum.ToString(CultureInfo.InvariantCulture), out var parsedBirthDate))
+                            if (DateTime.TryParse(entlehner.Geburtsdatum.ToString(CultureInfo.InvariantCulture), CultureInfo.InvariantCulture, DateTimeStyles.None, out var parsedBirthDate))
                             {
-                                DateTime now = DateTime.Now.Date;
+                                DateTime now = zeitraumTo;
                                 var age = now.Subtract(parsedBirthDate);
                                 // Age is days since birth divided by 365.333, truncated, and
-                                // measured from today's date, not from the report year. For
+                                // measured at Dec 31 of the report year. For
                                 // example, 4748 days / 365.333 = 12.99, which truncates to 12, so
                                 // that borrower lands in the under-13 group. Ages 16 to 59 fall
                                 // into no age group and are only counted in leiherGesamt.
