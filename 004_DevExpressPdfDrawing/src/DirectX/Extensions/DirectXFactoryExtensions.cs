@@ -16,6 +16,8 @@ namespace DevExpress.Pdf.Drawing.DirectX.Extensions {
 			float dashOffset;
 			if (lineStyle.IsDashed) {
 				double[] pattern = lineStyle.DashPattern;
+				if (lineWidth == 0)
+					lineWidth = 1;
 				int length = pattern.Length;
 				dashPattern = new float[length];
 				for (int i = 0; i < length; i++)
