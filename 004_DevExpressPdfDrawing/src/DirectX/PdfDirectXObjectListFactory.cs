@@ -313,8 +313,10 @@ namespace DevExpress.Pdf.Drawing.DirectX {
 								PdfDirectXFillTextObject textObject = CreateTextObject(glyphRun, false);
 								// An off-clip fill text object is treated like invisible text, and
 								// nothing is added.
-								if(textObject == null)
+								if(textObject == null) {
+									glyphRun.Dispose();
 									goto case PdfTextRenderingMode.Invisible;
+								}
 								else
 									graphicsObjects.Add(textObject);
 								break;
