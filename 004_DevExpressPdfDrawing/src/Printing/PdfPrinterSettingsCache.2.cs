@@ -193,13 +193,15 @@ namespace DevExpress.Pdf.Drawing.Printing {
             int quality = mode.DmPrintQuality;
             int yResolution = mode.DmYResolution;
             foreach(PrinterResolution resolution in printerResolutions) {
-                // A match is only tried when the devmode carries both quality and y-resolution and
-                // the quality is non-negative, meaning explicit DPI rather than a negative quality
-                // level.
-                if((mode.DmFields & DM_PRINTQUALITY) != 0 && quality >= 0 && (mode.DmFields & DM_YRESOLUTION) != 0) {
-                    if(resolution.X == quality && resolution.Y == yResolution)
-                        return resolution;
-                    if((int)resolution.Kind == quality)
+                // A match is only tried when the devmode carries a quality. A non-negative quality
+                // with a y-resolution is explicit DPI and is matched by X and Y; otherwise the
+                // quality level is matched by kind.
+                if((mode.DmFields & DM_PRINTQUALITY) != 0) {
+                    if(quality >= 0 && (mode.DmFields & DM_YRESOLUTION) != 0) {
+                        if(resolution.X == quality && resolution.Y == yResolution)
+                            return resolution;
+                    }
+                    else if((int)resolution.Kind == quality)
                         return resolution;
                 }
             }
