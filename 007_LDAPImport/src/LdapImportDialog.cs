@@ -138,12 +138,15 @@ namespace LDAPImport
             // This method runs on a background thread (see ReloadView). The grid is bound to
             // _userAccounts, so it is only refreshed through Invoke in the finally block. If the
             // search fails, the grid shows an empty list.
-            _userAccounts.Clear();
+            var accounts = new List<AdUserObject>();
 
             //IdentityMap neu zusammensuchen!
-            session1.DropIdentityMap();
-            leiherCollection.Reload();
-            userCollection.Reload();
+            Invoke(new MethodInvoker(() =>
+            {
+                session1.DropIdentityMap();
+                leiherCollection.Reload();
+                userCollection.Reload();
+            }));
 
             try
             {
@@ -157,6 +160,7 @@ namespace LDAPImport
                 // Only person objects of class user are matched. Only the attributes listed below
                 // are loaded for each result.
                 adSearcher.Filter = ("(&(objectCategory=Person)(objectClass=user))");
+                adSearcher.PageSize = 1000;
 
 
                 adSearcher.PropertiesToLoad.Add("memberOf");
@@ -198,7 +202,7 @@ namespace LDAPImport
                             aduser.VeldaLinLeiher = leihercollection[0];
                         }
                     }
-                    _userAccounts.Add(aduser);
+                    accounts.Add(aduser);
                 }
             }
             catch (Exception ex)
@@ -209,7 +213,12 @@ namespace LDAPImport
             }
             finally
             {
-                Invoke(new MethodInvoker(() => gridView.RefreshData()));
+                Invoke(new MethodInvoker(() =>
+                {
+                    _userAccounts.Clear();
+                    _userAccounts.AddRange(accounts);
+                    gridView.RefreshData();
+                }));
                 StopWorkingProgress("LDAP wird durchsucht");
             }
         }
@@ -305,14 +314,18 @@ namespace LDAPImport
             // lookup still in edit mode is committed to its AdUserObject first.
             SafeInvokeContext.ExecuteThreadSafe(new MethodInvoker(() 
                 => gridView.CloseEditor()));
+            List<AdUserObject> accounts = null;
+            Invoke(new MethodInvoker(() => accounts = _userAccounts.ToList()));
 
             StartWorkingProgress("Daten werden gespeichert");
             // A separate Session is used for saving, so the objects bound to the grid through
             // session1 are never changed directly. The grid only sees the saved values after the
             // reload at the end.
+            try
+            {
             using (Session data = new Session())
             {
-                foreach (AdUserObject item in _userAccounts.Where(p=>p.VeldaLinUserLinked || p.VeldaLinLeiherLinked))
+                foreach (AdUserObject item in accounts.Where(p=>p.VeldaLinUserLinked || p.VeldaLinLeiherLinked))
                 {
                     //Datenobjekt besorgen!
                     if (item.VeldaLinUserLinked)
@@ -392,10 +405,12 @@ namespace LDAPImport
                         myleiher.Telefonnummer = item.Telefonnummer;
                         myleiher.EMail = item.EMailAdresse;
                         myleiher.AdDomain = Manager.Settings.LdapPath;
-                        // These two assignments overwrite any stored gender on every save of a
-                        // borrower.
-                        myleiher.Männlich = true;
-                        myleiher.Weiblich = false;
+                        // These two assignments set a default gender only for a new borrower.
+                        if (item.VeldaLinLeiher == null)
+                        {
+                            myleiher.Männlich = true;
+                            myleiher.Weiblich = false;
+                        }
 
                         myleiher.Save();
 
@@ -421,9 +436,17 @@ namespace LDAPImport
                     }
                 }
             }
+            }
+            catch (Exception ex)
+            {
+                Invoke(new MethodInvoker(() => MessageBox.Show(this, @"Die Daten konnten nicht gespeichert werden. Die Fehlermeldung lautet: " + ex.Message, @"Fehler beim Speichern", MessageBoxButtons.OK, MessageBoxIcon.Error)));
+            }
+            finally
+            {
+                StopWorkingProgress("Daten werden gespeichert");
+            }
             // The reload runs after the save Session has been disposed, so the grid reads the
             // committed records back into a refreshed identity map.
-            StopWorkingProgress("Daten werden gespeichert");
             //Reloaden!
             ReloadView();
         }
