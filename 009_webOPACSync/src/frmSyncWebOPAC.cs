@@ -114,6 +114,12 @@ namespace webOPACSync
             // The sync runs on a background thread so the window stays responsive. Every touch of
             // a control from here goes through Invoke or SafeInvokeContext. IsBackground lets the
             // process exit even while a sync is still running.
+            string key = this.txtKey.Text;
+            string url = this.txtUrl.Text;
+            bool ausleiheAlsVormerkung = this.chkAusleiheAlsVormerkung.Checked;
+            bool submitImages = this.chkSubmitImages.Checked;
+            bool anonymize = this.chkAnonymize.Checked;
+            int telegramSize = (int)this.integerInputTelegramSize.Value;
             Thread th = new Thread(new ThreadStart(() =>
                 {
                     this.Invoke(new MethodInvoker(() =>
@@ -126,12 +132,12 @@ namespace webOPACSync
                         // The instance is also stored in the field so that Cancel, the base form's
                         // cancel event and FormClosing can reach the running sync. The using block
                         // disposes it when StartSync returns or throws.
-                        using (SyncClass _sync = this.syncClass = new SyncClass(this.txtKey.Text,
-                            this.txtUrl.Text,
-                            this.chkAusleiheAlsVormerkung.Checked,
+                        using (SyncClass _sync = this.syncClass = new SyncClass(key,
+                            url,
+                            ausleiheAlsVormerkung,
                             false,
-                            this.chkSubmitImages.Checked,
-                            this.chkAnonymize.Checked))
+                            submitImages,
+                            anonymize))
                         {
                             // A missing licence does not stop the run. The message only informs
                             // the user, and the sync still starts afterwards.
@@ -144,7 +150,7 @@ namespace webOPACSync
                             }
                             // The spin editor holds a decimal. Its mask and IsFloatValue keep it
                             // integral within the range of 1 to 50 or 1 to 400.
-                            _sync.TelegramSize = (int)this.integerInputTelegramSize.Value;
+                            _sync.TelegramSize = telegramSize;
                             _sync.ProgressChanged += new SyncClass.OnProgressChanged(syncClass_ProgressChanged);
                             _sync.SyncError += new SyncClass.OnSyncError(SyncClass_SyncError);
                             _sync.StartSync();
@@ -300,14 +306,14 @@ namespace webOPACSync
         }
 
         /// <summary>
-        /// Disposes any sync instance still held, then writes the current inputs back to the
+        /// Asks any sync instance still held to stop, then writes the current inputs back to the
         /// configuration. Settings are saved on every close, including a cancelled one.
         /// </summary>
         private void frmSyncWebOPAC_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (this.syncClass != null)
             {
-                this.syncClass.Dispose();
+                this.syncClass.CancelWorkerProcess = true;
             }
             this.SaveSettings();
         }
