@@ -97,7 +97,7 @@ namespace VeldaLin.Database.Import
         /// <summary>
         /// Matches each target's DisplayName against source column names, exactly and
         /// case-sensitively. Targets without a match keep their current assignment. Name and index
-        /// are copied into the existing DestinationColumnName object.
+        /// are copied into a new DestinationColumnName object.
         /// </summary>
         private void cmdAuto_Click(object sender, EventArgs e)
         {
@@ -108,8 +108,7 @@ namespace VeldaLin.Database.Import
                 {
                     if (col.ColumnName.Equals(spalte.SourceColumn.DisplayName))
                     {
-                        spalte.DestinationColumnName.ColumnName = col.ColumnName;
-                        spalte.DestinationColumnName.ColumnIndex = col.ColumnIndex;
+                        spalte.DestinationColumnName = new SourceDataColumn() { ColumnName = col.ColumnName, ColumnIndex = col.ColumnIndex };
                         break;
                     }
                     i++;
