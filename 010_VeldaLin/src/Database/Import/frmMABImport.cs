@@ -75,12 +75,13 @@ namespace VeldaLin.Database.Import
 
         private void DoImport(string File)
         {
-            _items.Clear();
             // The extension match is case-sensitive and includes the dot: ".mab", ".ms5" and
             // ".dat" go to the MAB2 parser, and every other extension, ".MAB" included, goes to
             // the USMARC branch.
             if (!(!new FileInfo(File).Extension.Contains("mab") && !new FileInfo(File).Extension.Contains("ms5")) || new FileInfo(File).Extension.Contains("dat"))
             {
+                try
+                {
                 // Code page 850 is used only when that option is checked. Otherwise the parser's
                 // own default encoding applies.
                 var mabTeList = this.chkEncoding850.Checked ? MAB2.ParseTextFile(File, Encoding.GetEncoding(850)) : MAB2.ParseTextFile(File);
@@ -121,6 +122,11 @@ namespace VeldaLin.Database.Import
                             }
                         }
                     }
+                }
+                }
+                catch (Exception e)
+                {
+                    Singleton.Manager.LogError("frmMABImport", "DoImport", e);
                 }
                 // DoImport runs on a worker thread, so the grid refresh must be marshalled to the
                 // UI thread.
@@ -170,6 +176,7 @@ namespace VeldaLin.Database.Import
                     // of selected files.
                     var thr = new Thread(() =>
                     {
+                        _items.Clear();
                         this.SafeInvokeContext.ExecuteThreadSafe(() =>
                         {
                             this.progressBar.EditValue = 0;
