@@ -41,14 +41,13 @@ namespace VeldaLin.Database.Macros
 						_macroClass.MacroFinished += new EventHandler(_macroClass_MacroFinished);
 						_macroClass.MacroStarted += new EventHandler(_macroClass_MacroStarted);
 						
-						// These handlers are called without a null check. If no listener is
-						// attached, the call throws and is caught below as an execution error.
-						OnMacroStarted(this,new MacroStatusEventArgs());
+						// These handlers are only called when a listener is attached.
+						OnMacroStarted?.Invoke(this,new MacroStatusEventArgs());
                         _macroClass.Execute();
 						// Execute runs on the calling thread, so the stopped event fires only
 						// after the macro returns.
 						_macroClass = null;
-						OnMacroStopped(this,new MacroStatusEventArgs());
+						OnMacroStopped?.Invoke(this,new MacroStatusEventArgs());
 					}
 				}
                 else
@@ -62,9 +61,8 @@ namespace VeldaLin.Database.Macros
 			}
 			catch (Exception ex) {
 				Singleton.Manager.LogError("MacroCompiler","ExecuteAssembly",ex);
-				// This also has no null check. If nothing subscribed, the catch block itself
-				// throws a NullReferenceException out of ExecuteAssembly.
-				OnLogMessage(this,new MacroLoggingEventArgs(ex.ToString()));
+				// The log message is only sent when a listener is attached.
+				OnLogMessage?.Invoke(this,new MacroLoggingEventArgs(ex.ToString()));
             }
 		}
 		
