@@ -426,7 +426,7 @@ namespace VeldaLin.Database.Management
 
             // With nothing selected in the tree, no question is asked and the default result is
             // returned, with ReloadNeeded left false.
-            if (treeStichworte.Selection.Count > 0)
+            if (page == selectedManagementPage.Stichworte && treeStichworte.Selection.Count > 0)
             {
                 var MessageText = treeStichworte.Selection.Count == 1 ? "Es wurde ein Datensatz gewählt. Datensatz löschen?" : string.Format("Es sind {0} Datensätze ausgewählt. Datensätze löschen?", treeStichworte.Selection.Count);
                 var MessageTitle = treeStichworte.Selection.Count == 1 ? "Einen Datensatz löschen?" : string.Format("{0} Datensätze löschen?", treeStichworte.Selection.Count);
@@ -470,7 +470,7 @@ namespace VeldaLin.Database.Management
                                     // clearing ParentKeyword changes the collection that is being
                                     // enumerated.
                                     List<dboStichwort> childrenToDelete = new List<dboStichwort>();
-                                    foreach (dboStichwort o in b.ChildrenKeyword)
+                                    foreach (dboStichwort o in doa.ChildrenKeyword)
                                     {
                                         childrenToDelete.Add(o);
                                     }
