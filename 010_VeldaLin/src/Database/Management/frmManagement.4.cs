@@ -488,6 +488,9 @@ namespace VeldaLin.Database.Management
                     {
                         count++;
 
+                        if (!entry.Delete)
+                            continue;
+
                         switch (entry.RecodType)
                         {
                             case CleanWorkerEntryType.Leiher:
