@@ -515,7 +515,7 @@ namespace VeldaLin.Database.Management
             this.barMenuEditRemove.ImageOptions.Image = global::VeldaLin.Properties.Symbole.Minus;
             this.barMenuEditRemove.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.D));
             this.barMenuEditRemove.Name = "barMenuEditRemove";
-            this.barMenuEditRemove.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ctxButtonItemBearbeiten_ItemClick);            // 
+            this.barMenuEditRemove.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonRemoveEintrag_ItemClick);            // 
             // barMenuEditMerge
             // 
             this.barMenuEditMerge.Caption = "Zusammenführen";
