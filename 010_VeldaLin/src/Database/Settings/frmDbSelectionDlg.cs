@@ -500,14 +500,18 @@ namespace VeldaLin.Database.Settings
                         break;
                     }
 
-                    // The loop walks downward, so RemoveAt(x) only shifts entries already checked.
+                    // The loop walks downward, so removing entry x only shifts entries already checked.
                     // Index 0 is the entry held in the settings and is skipped by the loop bound.
                     bool toBeDeleted = DatabaseHelper.GetMedienzahlForMru(
                          BaseLib.Singleton.Manager.Settings.LetzteDatenbanken[x].DatabaseProvider,
                          BaseLib.Singleton.Manager.Settings.LetzteDatenbanken[x].UnencryptedConnectionString) == -99;
 
                     if (toBeDeleted)
-                        BaseLib.Singleton.Manager.Settings.LetzteDatenbanken.RemoveAt(x);
+                    {
+                        var entry = BaseLib.Singleton.Manager.Settings.LetzteDatenbanken[x];
+                        SafeInvokeContext.ExecuteThreadSafe(new MethodInvoker(() =>
+                            BaseLib.Singleton.Manager.Settings.LetzteDatenbanken.Remove(entry)));
+                    }
                 }
 
                 StopWorkingProgress("Datenbankeinträge werden geprüft");
