@@ -316,10 +316,15 @@ namespace VeldaLin.Dialoge.Filter.Controls {
         /// <param name="typeOfObject">Type</param>
         private void BuildSelComboValue(Type typeOfObject) {
             XPClassInfo classInfo = SessionObject.GetClassInfo(typeOfObject);
+            FilterMembers requestedMember = _currentFilterMember;
 
             // No criteria, no sorting and 0 as record limit, so every object of the type is
             // loaded.
-            SessionObject.GetObjectsAsync(classInfo, null, null, 0, false, true, LoadedComboData);
+            // Results that arrive after the field has changed again are dropped.
+            SessionObject.GetObjectsAsync(classInfo, null, null, 0, false, true, (results, error) => {
+                if (ReferenceEquals(requestedMember, _currentFilterMember))
+                    LoadedComboData(results, error);
+            });
         }
         #endregion
 
@@ -541,9 +546,9 @@ namespace VeldaLin.Dialoge.Filter.Controls {
 
                 if (integerInput.Visible) {
                     fps.IsIntegerValue = true;
-                    // SpinEdit stores a decimal, so it is unboxed as decimal first and then
-                    // converted; 12m becomes 12, and values outside Int32 throw.
-                    fps.IntegerValue = (Int32)(Decimal)integerInput.EditValue;
+                    // Value yields the SpinEdit content as decimal whatever EditValue holds, and it
+                    // is then converted; 12m becomes 12, and values outside Int32 throw.
+                    fps.IntegerValue = (Int32)integerInput.Value;
                 }
 
                 if (dateInput.Visible) {
