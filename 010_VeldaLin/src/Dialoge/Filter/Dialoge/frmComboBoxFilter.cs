@@ -432,6 +432,7 @@ namespace VeldaLin.Dialoge.Filter.Dialoge
         /// </summary>
         private void EintragHinzufügen()
         {
+            if (!NoIdenticalMatch(txtQuery.Text) || !HasRightsForAction()) return;
             try
             {
                 dboStichwort newRow;
