@@ -265,9 +265,9 @@ namespace VeldaLin.Dialoge.Filter.Dialoge
         private bool ValidateFilterControls()
         {
             // Both Search and Save are enabled as soon as at least one row holds a valid
-            // condition. This also re-enables Save for record types where it was switched off on
-            // load.
-            cmdSave.Enabled = cmdSearch.Enabled = filterControls.Count(t => t.IsFilterValid) > 0;
+            // condition. Save stays off for record types where it was switched off on load.
+            cmdSearch.Enabled = filterControls.Count(t => t.IsFilterValid) > 0;
+            cmdSave.Enabled = cmdSearch.Enabled && TypeOfFilter == typeof(dboBook);
             return filterControls.Count(t => t.IsFilterValid) > 0;
         }
 
