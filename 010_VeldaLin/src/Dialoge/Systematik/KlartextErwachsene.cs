@@ -17,7 +17,7 @@ namespace VeldaLin.Dialoge.Systematik
         {
             // The record count equals the number of ImportBereich calls in ImportSystematik, not
             // the number of ImportSchlagwort calls. The area pass makes 308 calls, one per
-            // distinct term, while the keyword pass makes 333 calls because many terms appear
+            // distinct term, while the keyword pass makes 339 calls because many terms appear
             // under more than one subject. If an area line is added to or removed from
             // ImportSystematik, this number has to be changed by hand to match, since nothing here
             // counts the calls.
@@ -152,6 +152,7 @@ namespace VeldaLin.Dialoge.Systematik
             this.ImportSchlagwort("Geschichte", "Altertum & Antike", "");
             this.ImportSchlagwort("Geschichte", "Archäologie", "");
             this.ImportSchlagwort("Geschichte", "Asien", "");
+            this.ImportSchlagwort("Geschichte", "Deutschland", "");
             // These rows leave the sub-subject empty and put the period into the detail term.
             // Because they have no sub-subject of their own, they belong to the rows that come
             // right before them in this listing. Keep them together, in this position, when
@@ -162,7 +163,6 @@ namespace VeldaLin.Dialoge.Systematik
             this.ImportSchlagwort("Geschichte", "", "21. Jh.");
             this.ImportSchlagwort("Geschichte", "", "Mittelalter");
             this.ImportSchlagwort("Geschichte", "", "Neuzeit");
-            this.ImportSchlagwort("Geschichte", "Deutschland", "");
             this.ImportSchlagwort("Geschichte", "Europa", "");
             this.ImportSchlagwort("Geschichte", "Kulturgeschichte", "");
             this.ImportSchlagwort("Geschichte", "Lateinamerika", "");
@@ -234,16 +234,22 @@ namespace VeldaLin.Dialoge.Systematik
             // The grade-range detail terms are passed with an empty sub-subject. In the area pass,
             // each of the two texts is imported once on its own, together with the school subject
             // names.
+            this.ImportSchlagwort("Lernhilfen", "Deutsch", "");
             this.ImportSchlagwort("Lernhilfen", "", "5. - 10. Klasse");
             this.ImportSchlagwort("Lernhilfen", "", "ab 11. Klasse");
+            this.ImportSchlagwort("Lernhilfen", "Englisch", "");
             this.ImportSchlagwort("Lernhilfen", "", "5. - 10. Klasse");
             this.ImportSchlagwort("Lernhilfen", "", "ab 11. Klasse");
+            this.ImportSchlagwort("Lernhilfen", "Französisch", "");
             this.ImportSchlagwort("Lernhilfen", "", "5. - 10. Klasse");
             this.ImportSchlagwort("Lernhilfen", "", "ab 11. Klasse");
+            this.ImportSchlagwort("Lernhilfen", "Latein", "");
             this.ImportSchlagwort("Lernhilfen", "", "5. - 10. Klasse");
             this.ImportSchlagwort("Lernhilfen", "", "ab 11. Klasse");
+            this.ImportSchlagwort("Lernhilfen", "Mathe", "");
             this.ImportSchlagwort("Lernhilfen", "", "5. - 10. Klasse");
             this.ImportSchlagwort("Lernhilfen", "", "ab 11. Klasse");
+            this.ImportSchlagwort("Lernhilfen", "Naturwissenschaften", "");
             this.ImportSchlagwort("Lernhilfen", "", "5. - 10. Klasse");
             this.ImportSchlagwort("Lernhilfen", "", "ab 11. Klasse");
             this.ImportSchlagwort("Literatur", "", "");
@@ -583,8 +589,8 @@ namespace VeldaLin.Dialoge.Systematik
             this.ImportBereich("Malerei");
             this.ImportBereich("Skulptur");
             this.ImportBereich("Stilkunde");
-            // These school subject names appear only in the area pass and do not occur in any
-            // keyword row. They are still counted in TotalRecords.
+            // These school subject names are the sub-subjects of "Lernhilfen" in the keyword pass.
+            // They are still counted in TotalRecords.
             this.ImportBereich("Lernhilfen");
             this.ImportBereich("Deutsch");
             this.ImportBereich("5. - 10. Klasse");
