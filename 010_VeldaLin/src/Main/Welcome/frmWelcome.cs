@@ -312,6 +312,8 @@ namespace VeldaLin.Main.Welcome
 					set = VeldaLin.Data.XPO.DatabaseHelper.ShowDatabaseOpenDialog(true);
 				}));
 
+				try
+				{
 				if (set != null)
 				{
 					using (var xpHelper = new VeldaLin.Data.XPO.DatabaseConnector(set.DbDatabaseProvider, set.DbConnectionString, DevExpress.Xpo.DB.AutoCreateOption.DatabaseAndSchema))
@@ -327,14 +329,15 @@ namespace VeldaLin.Main.Welcome
 
 							SafeInvokeContext.ExecuteThreadSafe(() =>
 							{
-								foreach (var form in this.MdiChildren)
-									form.Close();
+								foreach (var form in frmMain.MainForm.MdiChildren)
+									if (form != this)
+										form.Close();
 							});
 
-							// The connection is only switched when no MDI child is left open. A
+							// The connection is only switched when no other MDI child is left open. A
 							// child that cancels its closing keeps the old database in use, and
 							// the user is warned instead.
-							if (this.MdiChildren.Length == 0)
+							if (frmMain.MainForm.MdiChildren.Length == 1)
 							{
 								Manager.Settings.UnencryptedConnectionString = set.DbConnectionString;
 								Manager.Settings.DatabaseProvider = set.DbDatabaseProvider;
@@ -365,6 +368,12 @@ namespace VeldaLin.Main.Welcome
 							{ }
 						}
 					}
+				}
+				}
+				finally
+				{
+					DatabaseHelper.OnBeginAction -= DbConnectivity_OnBeginAction;
+					DatabaseHelper.OnEndAction -= DbConnectivity_OnEndAction;
 				}
 			});
 			// As a background thread it does not keep the process alive after the main window
