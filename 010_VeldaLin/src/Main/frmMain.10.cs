@@ -473,7 +473,9 @@ namespace VeldaLin.Main
         {
             // Settings reading and writing are locked, and the backup prompt is suppressed, before
             // the dialog opens. Otherwise, saving settings during the restart would overwrite the
-            // imported file. Both flags stay set even if the user cancels the dialog.
+            // imported file. Both flags are restored if the user cancels the dialog or the copy fails.
+            var previousLockWriteRead = Manager.Settings.LockWriteRead;
+            var previousShutdownBackupMessageShown = ShutdownBackupMessageShown;
             Manager.Settings.LockWriteRead = true;
             ShutdownBackupMessageShown = true;
             using (OpenFileDialog dlg = new OpenFileDialog())
@@ -487,6 +489,7 @@ namespace VeldaLin.Main
                         // The application restarts only after a successful copy, so the new
                         // configuration is loaded from the imported file.
                         Application.Restart();
+                        return;
                     }
                     catch (Exception ex)
                     {
@@ -495,6 +498,8 @@ namespace VeldaLin.Main
                     }
                 }
             }
+            Manager.Settings.LockWriteRead = previousLockWriteRead;
+            ShutdownBackupMessageShown = previousShutdownBackupMessageShown;
         }
         #endregion
 
