@@ -449,9 +449,8 @@ namespace VeldaLin.Main
                     }
                 }
 
-                // Assumes wMsgBox is not null; if OnEndAction has already closed the wait box,
-                // this call fails.
-                wMsgBox.Show();
+                // If OnEndAction has already closed the wait box, nothing is shown.
+                wMsgBox?.Show();
             });
         }
 
