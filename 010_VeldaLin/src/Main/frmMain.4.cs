@@ -34,10 +34,9 @@ namespace VeldaLin.Main
                 searchFilter = new FunctionOperator(FunctionOperatorType.Contains, new OperandProperty(nameof(dboAutor.Name)), searchParam);
             }
 
-            // Letters run from 65 ('A') up to but excluding 90 ('Z'), so no node is built for
-            // names starting with Z; only ASCII letters are grouped, so names starting with
-            // umlauts, digits or other characters get no node.
-            for (int u = 65; u < 90; u++)
+            // Letters run from 65 ('A') through 90 ('Z'); only ASCII letters are grouped, so
+            // names starting with umlauts, digits or other characters get no node.
+            for (int u = 65; u <= 90; u++)
             {
                 // CriteriaOperator.And skips a null operand, so without a search parameter the
                 // letter filter stands alone. The combined criteria is stored in the node tag and
@@ -48,7 +47,7 @@ namespace VeldaLin.Main
                     searchFilter,
                     CriteriaOperator.Parse($"Name LIKE '{(char)u}%' OR Name LIKE '{(char)(u+32)}%'"),
                 });
-                // One Count() query runs per letter, so a full build issues 25 database round
+                // One Count() query runs per letter, so a full build issues 26 database round
                 // trips.
                 var available = (Int32)sessionObject.Evaluate(typeof(dboAutor), CriteriaOperator.Parse("Count()"), filterCrieria);
                 // Letters with no matching names are left out, so the returned list can be empty.
@@ -85,8 +84,8 @@ namespace VeldaLin.Main
                 searchFilter = new FunctionOperator(FunctionOperatorType.Contains, new OperandProperty(nameof(dboVerlag.Name)), searchParam);
             }
 
-            // Same letter range and rules as for authors: 'A' through 'Y' only.
-            for (int u = 65; u < 90; u++)
+            // Same letter range and rules as for authors: 'A' through 'Z' only.
+            for (int u = 65; u <= 90; u++)
             {
                 var filterCrieria = DevExpress.Data.Filtering.CriteriaOperator.And(new List<CriteriaOperator>
                 {
