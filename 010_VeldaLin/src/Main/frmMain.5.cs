@@ -144,7 +144,7 @@ namespace VeldaLin.Main
                     //check if leiher can have a lock
                     if (daysOverdue > Manager.Settings.KontoSperrTageUeberfaellig &&
                         Manager.Settings.KontoSperrTageUeberfaellig != 0 && !history.Leiher.Gesperrt && 
-                        !history.Leiher.Historie.Any(h => h.Abgeschlossen == false))
+                        !history.Abgeschlossen)
                     {
                         //leiher available only for this media
                         dboLeiher leiher = history.Leiher;
