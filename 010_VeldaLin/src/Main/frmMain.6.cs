@@ -626,7 +626,7 @@ namespace VeldaLin.Main
                                     Medium.ISBN13 = isbn10;
                                     doUpdate = true;
                                 }
-                                else if (ISBN.CheckISBNType(isbn13) == IsbnCodeType.ISBN10)
+                                else if (ISBN.CheckISBNType(isbn13) == IsbnCodeType.ISBN10 && ISBN.CheckISBNType(isbn10) != IsbnCodeType.ISBN13)
                                 {
                                     Medium.ISBN = isbn13;
                                     Medium.ISBN13 = "";
