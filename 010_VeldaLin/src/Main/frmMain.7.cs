@@ -559,7 +559,7 @@ namespace VeldaLin.Main
         {
             using (var xpSession = new Session())
             {
-                using (var xpCollection = new XPCollection<dboAutor>(xpSession, itemContainerTag.FilterCrieria))
+                using (var xpCollection = new XPCollection<dboVerlag>(xpSession, itemContainerTag.FilterCrieria))
                 {
                     var originalNodeText = "";
 
