@@ -60,7 +60,7 @@ namespace VeldaLin.Modules.Barcode {
             if((e.KeyCode == Keys.ShiftKey || e.KeyValue == 16) && Singleton.Manager.Settings.BarcodeNoReturnAtShift) {
                 _isNextKeyShifting = true;
             }
-            else if(e.KeyCode != Keys.Return && e.KeyCode != Keys.Return && e.KeyCode != Keys.ShiftKey) {
+            else if(e.KeyCode != Keys.Return && e.KeyCode != Keys.Space && e.KeyCode != Keys.ShiftKey) {
                 if(!_isNextKeyShifting)
                     barcodeData += s;
                 else {
