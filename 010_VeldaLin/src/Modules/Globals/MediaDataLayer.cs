@@ -111,7 +111,8 @@ namespace VeldaLin.Modules.Globals
                 newObj.Buchband = DataLayer.SearchBuchbandByName(exchangeData.Reihe, dalSession);
                 newObj.Seitenzahl = CopyWithLengthCheck(exchangeData.Seitenanzahl);
                 newObj.ImWebOpacSichtbar = Singleton.Manager.Settings.webOPACAutoSyncNewBooks;
-                newObj.Signatur = CopyWithLengthCheck(exchangeData.Signatur);
+                if (!hasMedium || !string.IsNullOrEmpty(exchangeData.Signatur))
+                    newObj.Signatur = CopyWithLengthCheck(exchangeData.Signatur);
                 newObj.Zusatzfeld = CopyWithLengthCheck(exchangeData.Zusatz);
                 newObj.Zusatzfeld2 = CopyWithLengthCheck(exchangeData.Zusatzfeld2);
                 newObj.Benutzerbarcode = CopyWithLengthCheck(exchangeData.Barcode);
