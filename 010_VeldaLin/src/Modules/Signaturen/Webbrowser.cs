@@ -200,11 +200,11 @@ namespace VeldaLin.Modules.Signaturen
                             if (treatString == "Zugangsjahr")
                             {
                                 DateTime zugangAm;
-                                if (!DateTime.TryParse(bookData.ZugangAm.ToString(System.Globalization.CultureInfo.InvariantCulture), out zugangAm))
+                                if (!DateTime.TryParse(bookData.ZugangAm.ToString(System.Globalization.CultureInfo.InvariantCulture), System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out zugangAm))
                                     treatString = DateTime.Today.Year.ToString(System.Globalization.CultureInfo.InvariantCulture);
                                 else
                                 {
-                                    treatString = DateTime.Parse(bookData.ZugangAm.ToString(System.Globalization.CultureInfo.InvariantCulture)).Year.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                                    treatString = DateTime.Parse(bookData.ZugangAm.ToString(System.Globalization.CultureInfo.InvariantCulture), System.Globalization.CultureInfo.InvariantCulture).Year.ToString(System.Globalization.CultureInfo.InvariantCulture);
                                 }
                             }
                             else
