@@ -115,8 +115,11 @@ namespace VeldaLin.Settings.Container
         {
             // The helper is closed first, so the message box below does not appear behind the
             // progress window.
-            this._helper.Dispose();
-            this._helper = null;
+            if (this._helper != null)
+            {
+                this._helper.Dispose();
+                this._helper = null;
+            }
 
             this.progressDownloadStatus.EditValue = 0;
 
