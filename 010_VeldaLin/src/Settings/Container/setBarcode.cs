@@ -135,7 +135,7 @@ namespace VeldaLin.Settings.Container
             chkListExtendedFieldMedien.SetItemChecked(10, ((Singleton.Manager.Settings.SearchBarcodeFields & 16384) == 16384));
             chkListExtendedFieldMedien.SetItemChecked(11, ((Singleton.Manager.Settings.SearchBarcodeFields & 32768) == 32768));
             chkListExtendedFieldMedien.SetItemChecked(12, ((Singleton.Manager.Settings.SearchBarcodeFields & 65536) == 65536));
-            chkListExtendedFieldMedien.SetItemChecked(14, ((Singleton.Manager.Settings.SearchBarcodeFields & 65537) == 65537));
+            chkListExtendedFieldMedien.SetItemChecked(14, ((Singleton.Manager.Settings.SearchBarcodeFields & 131072) == 131072));
 
             // Row 13 is not a bit in SearchBarcodeFields; it comes from its own bool, matching
             // Serialize.
