@@ -46,6 +46,7 @@ namespace VeldaLin.Settings.Container
             Singleton.Manager.Settings.ProxyDomain = txtDomain.Text;
             Singleton.Manager.Settings.ProxyPassword = txtPassword.Text;
             Singleton.Manager.Settings.ProxyUser = txtUserName.Text;
+            Singleton.Manager.Settings.ProxyUseDefaultCredentials = string.IsNullOrEmpty(txtUserName.Text);
 
         }
 
