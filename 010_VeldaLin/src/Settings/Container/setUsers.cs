@@ -94,11 +94,7 @@ namespace VeldaLin.Settings.Container {
                         Manager.Settings.AutoLogonUser = ((dboUser)comUsers.SelectedItem).ID;
                         Manager.Settings.AutoLogonPassHash = EncryptMessage(((dboUser)comUsers.SelectedItem).Passwort, "<ENCRYPTION_PASSWORD_PLACEHOLDER>");
                     } else {
-                        Manager.Settings.UseAutoLogon = false;
-                        Manager.Settings.AutoLogonUser = -1;
-                        Manager.Settings.AutoLogonPassHash = "";
                         VeldaLinMessageBox.Show("Das von Ihnen eingegebene Passwort stimmt nicht mit den Benutzerdaten des ausgewählten Accounts überein! Bitte prüfen Sie die Eingabe!", "Falsche Eingabe", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        return;
                     }
                 }
             } else {
