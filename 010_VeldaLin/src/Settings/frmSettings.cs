@@ -121,8 +121,8 @@ namespace VeldaLin.Settings
             setSchliesstage oStages = iSettings.Where(p => p.GetType() == typeof(setSchliesstage)).First() as setSchliesstage;
             setSchliesstage2 oStage2 = iSettings.Where(p => p.GetType() == typeof(setSchliesstage2)).First() as setSchliesstage2;
 
-            // When closing days are enabled, only the opening/closing-day configuration is
-            // checked. The per-page loop below is skipped in that case.
+            // When closing days are enabled, the opening/closing-day configuration is
+            // checked first. The per-page loop below runs only if that check passes.
             if (!oStage2.KeineSchliesstage)
             {
                 if (!oStages.TageKonfiguriert)
@@ -132,7 +132,7 @@ namespace VeldaLin.Settings
                 }
                 result = oStages.TageKonfiguriert;
             }
-            else
+            if (result)
             {
                 // Stops at the first page that fails, so later pages are not validated in the same
                 // click.
