@@ -374,6 +374,8 @@ namespace VeldaLin.Verwaltung.Autoren
                             Ort = autor.Ort,
                             Notiz = autor.Notiz,
                             email = autor.email,
+                            Telefonnummer = autor.Telefonnummer,
+                            Handynummer = autor.Handynummer,
                             extprop1 = autor.extprop1,
                             extprop2 = autor.extprop2,
                             extprop3 = autor.extprop3,
