@@ -368,6 +368,7 @@ namespace VeldaLin.Verwaltung.Autoren
                         if (picUser.Image != null)
                         {
                             picUser.Image.Dispose();
+                            picUser.Image = null;
                         }
 
                         using (ImageCacheAutor image = new ImageCacheAutor(_dataSource.GUID))
@@ -524,8 +525,8 @@ namespace VeldaLin.Verwaltung.Autoren
                     {
                         BookEditDialog editForm = new BookEditDialog(book.ID, false, String.Empty);
                         editForm.MdiParent = MdiParent;
-                        // When a medium is saved, this author is reloaded, which also refreshes
-                        // the media grid.
+                        // When a medium is saved, the media grid is refreshed; this author is
+                        // reloaded as well unless it has unsaved edits.
                         editForm.RecordSaved += EditDialog_RecordSaved;
                         editForm.FormClosed += EditDialog_FormClosed;
                         editForm.Show();
@@ -546,7 +547,10 @@ namespace VeldaLin.Verwaltung.Autoren
 
         void EditDialog_RecordSaved(object sender, EventArgs e)
         {
-            ReloadAutor();
+            if (DataChanged)
+                StartLoadBooks();
+            else
+                ReloadAutor();
         }
 
         private void mainGrid_KeyDown(object sender, KeyEventArgs e)
