@@ -633,7 +633,7 @@ namespace VeldaLin.Verwaltung.Benutzer
             this.securityMenuExtender1.SetBaseControlSecurityRightsCategory(this.cmdVordefiniert, SecurityRightsCategory.Benutzer);
             this.securityMenuExtender1.SetBaseControlSecurityRightsEnabled(this.cmdVordefiniert, true);
             this.securityMenuExtender1.SetBaseControlSecurityUserRight(this.cmdVordefiniert, SecurityUserRight.Vollzugriff);
-            this.cmdVordefiniert.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.cmdVordefiniert.DialogResult = System.Windows.Forms.DialogResult.None;
             this.cmdVordefiniert.DropDownControl = this.popupMenu1;
             this.cmdVordefiniert.Image = Symbole.Schloss;
             this.cmdVordefiniert.Name = "cmdVordefiniert";
