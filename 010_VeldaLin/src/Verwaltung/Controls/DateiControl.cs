@@ -162,10 +162,11 @@ namespace VeldaLin.Verwaltung.Controls
                                 {
                                     if (VeldaLinMessageBox.Show(this, "Die gewählte Datei ist bereits vorhanden. Datei überschreiben?", "Datei bereits vorhanden", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                                     {
-                                        File.Copy(file, NewFile, true);
+                                        if (!String.Equals(Path.GetFullPath(file), Path.GetFullPath(NewFile), StringComparison.OrdinalIgnoreCase))
+                                            File.Copy(file, NewFile, true);
                                     }
                                     else
-                                        return;
+                                        continue;
                                 }
                                 // Archived entries store a path relative to the archive folder,
                                 // e.g. archive "D:\Archiv" and file "D:\Archiv\a.pdf" give
