@@ -47,7 +47,7 @@ namespace VeldaLin.Verwaltung.Gebühren {
                 using (var xc = new XPCollection<dboLeiher>(SessionObject, QueryHelper.QueryMediaTotalWithoutArchiv)) {
                     // The list is rebuilt from scratch on every scan, so earlier ticks and payment
                     // flags are lost.
-                    _toDoItems.Clear();
+                    var neueItems = new List<BeitragToDoItem>();
                     // Stops reading once a long-running-task cancel is requested, so the list then
                     // holds only the borrowers read so far.
                     foreach (var Leiher in xc.TakeWhile(_ => !CancelLongRunningTask)) {
@@ -55,7 +55,7 @@ namespace VeldaLin.Verwaltung.Gebühren {
                             Leiher = Leiher
                         };
                         toDo.BeitragBezahlt = false;
-                        _toDoItems.Add(toDo);
+                        neueItems.Add(toDo);
                         // Only rows with a due fee get BeitragsInfo and a preset tick. All others
                         // keep BeitragsInfo null, so they can never be booked and always show the
                         // OK image.
@@ -69,6 +69,8 @@ namespace VeldaLin.Verwaltung.Gebühren {
                     // Grid and toolbar may only be touched on the UI thread. The refresh runs
                     // once, after the whole list is built.
                     SafeInvokeContext.ExecuteThreadSafe(new MethodInvoker(() => {
+                        _toDoItems.Clear();
+                        _toDoItems.AddRange(neueItems);
                         mainGridView.RefreshData();
                         tlbrZahlungDurchführen.Enabled = zahlungErforderlich;
                         }
