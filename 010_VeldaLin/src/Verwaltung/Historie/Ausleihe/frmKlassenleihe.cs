@@ -54,6 +54,7 @@ namespace VeldaLin.Verwaltung.Historie.Ausleihe
         private readonly Image _leiherImage = Symbole.Leiher;
         private readonly List<DbLeiherBookStore> _leiherStore = new List<DbLeiherBookStore>();
         private string _barcodeData = "";
+        private int _saving;
         private DevExpress.XtraGrid.Columns.GridColumn colBookId;
         private DevExpress.XtraGrid.Columns.GridColumn colTitel;
         private DevExpress.XtraGrid.Columns.GridColumn colLeiherId;
@@ -126,13 +127,13 @@ namespace VeldaLin.Verwaltung.Historie.Ausleihe
                     var toDelete = new List<DbLeiherBookStore>();
                     // Only rows with AusleiheOk are written. Rows whose BuchAusleihen call fails
                     // are not collected and stay in the grid for another try.
-                    foreach (var store in from DbLeiherBookStore store in _leiherStore
+                    foreach (var store in from DbLeiherBookStore store in _leiherStore.ToArray()
                                           where store.AusleiheOk
                                           select store)
                     {
                         if (store.Leiher != null && store.Medium != null)
                         {
-                            if (ausleihe.BuchAusleihen(store.Medium, store.Leiher, DateTime.Now, dateTimeAusleihe.DateTime, false).Success)
+                            if (ausleihe.BuchAusleihen(store.Medium, store.Leiher, DateTime.Now, store.AusleiheBis, false).Success)
                             {
                                 toDelete.Add(store);
                             }
@@ -166,6 +167,10 @@ namespace VeldaLin.Verwaltung.Historie.Ausleihe
                     }
                     ErrorHandler.HandleCatchedException(ex);
                 }
+                finally
+                {
+                    Interlocked.Exchange(ref _saving, 0);
+                }
             }
         }
 
@@ -186,14 +191,13 @@ namespace VeldaLin.Verwaltung.Historie.Ausleihe
         {
             try
             {
-                // Control codes are matched before any lookup. Because && binds tighter than ||,
-                // the first test matches any code containing "OK" but not "OKQUIT", and also any
-                // code ending in "K". A scan such as "4711K" therefore returns here and is never
-                // looked up as a medium or borrower.
+                // Control codes are matched before any lookup. The first test matches any code
+                // containing "OK", unless it contains "OKQUIT" and does not end in "K". Other
+                // codes are looked up as a medium or borrower.
                 string bd = barcodeData;
                 // quit mit barcode
                 if (bd.ToUpper().IndexOf("OK", StringComparison.Ordinal) != -1 &&
-                    bd.ToUpper().IndexOf("OKQUIT", StringComparison.Ordinal) == -1 || bd.ToUpper().EndsWith("K"))
+                    (bd.ToUpper().IndexOf("OKQUIT", StringComparison.Ordinal) == -1 || bd.ToUpper().EndsWith("K")))
                 {
                     SetValidBarcode(true);
                     return;
@@ -526,6 +530,10 @@ namespace VeldaLin.Verwaltung.Historie.Ausleihe
         private void cmdOK_ItemClick(object sender, ItemClickEventArgs e)
         {
             // Ausleihen in einem thread speichern, ansonsten wird die applikation blockiert
+            if (Interlocked.CompareExchange(ref _saving, 1, 0) != 0)
+            {
+                return;
+            }
             if ((Control.ModifierKeys & Keys.Control) == Keys.Control)
             {
                 new Thread(() => SaveAusleihen()).Start();
