@@ -638,10 +638,11 @@ namespace VeldaLin.Verwaltung.Historie.Ausleihe
             {
                 Manager.LogError(nameof(frmStapelReservierung), nameof(Save), x);
                 dataSession.RollbackTransaction();
+                VeldaLinMessageBox.Show(this, x.Message, Strings.StringHint, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
 
-            // Runs after commit and rollback alike. A failed save is only logged, and the list is
-            // cleared anyway.
+            // Runs only after a successful commit. A failed save keeps the list for another try.
             lookUpEditLeiherName.EditValue = null;
             lookUpEditLeiherName.ReadOnly = false;
             _dataSource.Clear(); // Datenquelle Reservierungen entfernen
