@@ -740,7 +740,8 @@ namespace VeldaLin.Verwaltung.Historie.Erinnerungen
                     var oldestHistory = x.Value.Where(p => p.Mahnstufe == maxMahnstufe).OrderBy(p => p.AusleiheVon).First();
 
                     // The postage is taken only when the calculated fee is positive. Otherwise
-                    // Porto keeps the value it had before this borrower.
+                    // Porto stays zero for this borrower.
+                    Porto = 0;
                     if (leiher != null && ausleihe.CalculatePortogebuehr(oldestHistory) > 0)
                     {
                         Porto = ausleihe.CalculatePortogebuehr(oldestHistory);
