@@ -865,7 +865,7 @@ namespace VeldaLin.Verwaltung.Historie.Listen
                 var selectedVormerkung =
                     ((VeldaLin.Data.XPO.dboVormerkung) gridVormerkungen.GetRow(gridVormerkungen.GetSelectedRows()[0]));
 
-                var enabled = (selectedVormerkung != null &&
+                var enabled = (selectedVormerkung != null && selectedVormerkung.Medium != null &&
                                selectedVormerkung.Medium.Historie.Where(h => !h.Abgeschlossen).Count() == 0);
 
                 barButtonVormerkungWeiterführen.Enabled = ctxButtonWeiterführen.Enabled = enabled;
