@@ -277,11 +277,22 @@ namespace VeldaLin.Verwaltung.Historie.Termine
             e.Handled = true;
         }
 
+        private bool isRemovingFromView;
+
         private void RemoveAppointment(Appointment appointment)
         {
             mainSchedule.BeginUpdate();
             schedulerStorage1.BeginUpdate();
-            schedulerStorage1.Appointments.Remove(appointment);
+            // Only the appointment is taken out of the view; the termin stays in the database.
+            isRemovingFromView = true;
+            try
+            {
+                schedulerStorage1.Appointments.Remove(appointment);
+            }
+            finally
+            {
+                isRemovingFromView = false;
+            }
             schedulerStorage1.EndUpdate();
             mainSchedule.EndUpdate();
         }
@@ -517,7 +528,7 @@ namespace VeldaLin.Verwaltung.Historie.Termine
 
         void schedulerStorage1_AppointmentDeleting(object sender, PersistentObjectCancelEventArgs e)
         {
-            if (e.Object is Appointment)
+            if (e.Object is Appointment && !isRemovingFromView)
             {
                 using (var session = new DevExpress.Xpo.Session())
                 {
