@@ -528,9 +528,9 @@ namespace VeldaLin.Verwaltung.Leiher
 
                 if (result)
                 {
-                    this.SaveData();
+                    var saved = this.SaveData();
 
-                    return _dataSource.ID >= 0;
+                    return saved && _dataSource.ID > 0;
                 }
                 else
                     return false;
