@@ -44,10 +44,10 @@ namespace VeldaLin.Verwaltung.Leiher
     {
       try
       {
-        // The default template name is given first; ReportFile then sets VorlagenDatei, so an
-        // empty argument still passes through.
+        // The default template name is given first; a non-empty ReportFile then sets VorlagenDatei.
         Quittung quittungsDokument = new Quittung(this._dataSource.ID, "Standardquittung.repx");
-        quittungsDokument.VorlagenDatei = ReportFile;
+        if (!string.IsNullOrEmpty(ReportFile))
+          quittungsDokument.VorlagenDatei = ReportFile;
         // Showing the preview goes through the thread-safe invoker, as printing may be started
         // from outside the UI thread.
         this.SafeInvokeContext.ExecuteThreadSafe((System.Windows.Forms.MethodInvoker)(() => ((VorlagenBase) quittungsDokument).Show(quittungPrintMode.Vorschau, "", "", false, 1)));
