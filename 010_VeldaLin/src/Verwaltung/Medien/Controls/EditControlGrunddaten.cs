@@ -587,9 +587,8 @@ namespace VeldaLin.Verwaltung.Medien.Controls
             medium.Untertitel = txtUntertitel.Text;
             medium.Erscheinungsjahr = txtJahr.Text;
             medium.Seitenzahl = txtSeiten.Text;
-            // This unboxing cast requires EditValue to hold a boxed double. Any other type or null
-            // throws here.
-            medium.Preis = (double)txtPreis.EditValue;
+            // EditValue is converted to double; an empty field (null) is stored as 0.
+            medium.Preis = Convert.ToDouble(txtPreis.EditValue);
             medium.Titel = txtTitel.Text;
             medium.Publikationsort = txtPubOrt.Text;
             medium.Signatur = txtSignatur.Text;
@@ -1599,7 +1598,7 @@ namespace VeldaLin.Verwaltung.Medien.Controls
             this.securityMenuExtender1.SetMenuRequiredLicenseRight(this.btnShowISBN13, VeldaLin.BaseLib.Controls.SecurityRights.licenseTypes.None);
             this.securityMenuExtender1.SetMenuSecurityRightsCategory(this.btnShowISBN13, VeldaLin.Data.XPO.SecurityRightsCategory.None);
             this.btnShowISBN13.Name = "btnShowISBN13";
-            this.btnShowISBN13.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.btnShowISBN13_CheckedChanged);
+            this.btnShowISBN13.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnShowISBN13_CheckedChanged);
             // 
             // btnShowISSN
             // 
@@ -1609,7 +1608,7 @@ namespace VeldaLin.Verwaltung.Medien.Controls
             this.securityMenuExtender1.SetMenuRequiredLicenseRight(this.btnShowISSN, VeldaLin.BaseLib.Controls.SecurityRights.licenseTypes.None);
             this.securityMenuExtender1.SetMenuSecurityRightsCategory(this.btnShowISSN, VeldaLin.Data.XPO.SecurityRightsCategory.None);
             this.btnShowISSN.Name = "btnShowISSN";
-            this.btnShowISSN.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.btnShowISSN_CheckedChanged);
+            this.btnShowISSN.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnShowISSN_CheckedChanged);
             // 
             // btnShowDOICode
             // 
@@ -1619,7 +1618,7 @@ namespace VeldaLin.Verwaltung.Medien.Controls
             this.securityMenuExtender1.SetMenuRequiredLicenseRight(this.btnShowDOICode, VeldaLin.BaseLib.Controls.SecurityRights.licenseTypes.None);
             this.securityMenuExtender1.SetMenuSecurityRightsCategory(this.btnShowDOICode, VeldaLin.Data.XPO.SecurityRightsCategory.None);
             this.btnShowDOICode.Name = "btnShowDOICode";
-            this.btnShowDOICode.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.btnShowDOICode_CheckedChanged);
+            this.btnShowDOICode.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnShowDOICode_CheckedChanged);
             // 
             // btnShowASIN
             // 
@@ -1629,7 +1628,7 @@ namespace VeldaLin.Verwaltung.Medien.Controls
             this.securityMenuExtender1.SetMenuRequiredLicenseRight(this.btnShowASIN, VeldaLin.BaseLib.Controls.SecurityRights.licenseTypes.None);
             this.securityMenuExtender1.SetMenuSecurityRightsCategory(this.btnShowASIN, VeldaLin.Data.XPO.SecurityRightsCategory.None);
             this.btnShowASIN.Name = "btnShowASIN";
-            this.btnShowASIN.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.btnShowASIN_CheckedChanged);
+            this.btnShowASIN.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnShowASIN_CheckedChanged);
             // 
             // barManager1
             // 
