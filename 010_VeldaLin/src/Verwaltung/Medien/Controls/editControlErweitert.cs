@@ -652,7 +652,9 @@ namespace VeldaLin.Verwaltung.Medien.Controls
             if (e.Column.FieldName.Equals(GridHelper.StatusImageColumn))
             {
                 //Image holen
-                e.Value = ImageCollection[GridIconsHelper.GetImageKeyForLanguageString((e.Row as dboSpracheBook).Sprache.Name)];
+                var spracheBook = e.Row as dboSpracheBook;
+                if (spracheBook != null && spracheBook.Sprache != null)
+                    e.Value = ImageCollection[GridIconsHelper.GetImageKeyForLanguageString(spracheBook.Sprache.Name)];
             }
         }
 
