@@ -81,15 +81,13 @@ namespace VeldaLin.Verwaltung.Medien.Dialoge {
                                     if (!File.Exists(targetName))
                                         File.Copy(datei, targetName);
                                     else {
-                                        // Answering No leaves the whole method, not just this
-                                        // file. The files still to come in the list are then
-                                        // neither copied nor linked, and RefreshGrids is skipped
-                                        // too.
+                                        // Answering No skips only this file. The files still to
+                                        // come in the list are handled as usual.
                                         if (VeldaLinMessageBox.Show(this, "Die gewählte Datei ist bereits vorhanden. Datei überschreiben?", "Datei bereits vorhanden", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
                                             File.Copy(datei, targetName, true);
                                         }
                                         else
-                                            return;
+                                            continue;
                                     }
 
                                     // The database keeps the path relative to the archive root,
@@ -530,9 +528,9 @@ namespace VeldaLin.Verwaltung.Medien.Dialoge {
         #endregion Vormerkung
 
         private void verliehenBis_ValueChanged(object sender, EventArgs e) {
-            if (AusleiheCache != null) {
-                // Assumes EditValue is a DateTime. A null value would throw here.
-                AusleiheCache.AusleiheBis = (DateTime)verliehenBis.EditValue;
+            if (AusleiheCache != null && verliehenBis.EditValue is DateTime bis) {
+                // Only a DateTime value is copied; a cleared field leaves the cached date as it is.
+                AusleiheCache.AusleiheBis = bis;
             }
             DataChanged = true;
         }
