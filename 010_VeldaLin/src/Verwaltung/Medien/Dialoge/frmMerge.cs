@@ -91,7 +91,7 @@ namespace VeldaLin.Verwaltung.Medien.Dialoge
 									}
 								}
 							}
-							catch (Exception) { }
+							catch (Exception exc) { Manager.LogError("frmMerge", "cmdMerge_Click", exc); }
 						}
 						else if (_merge[0].GetType() == typeof(dboVerlag))
 						{
@@ -119,7 +119,7 @@ namespace VeldaLin.Verwaltung.Medien.Dialoge
 									}
 								}
 							}
-							catch (Exception) { }
+							catch (Exception exc) { Manager.LogError("frmMerge", "cmdMerge_Click", exc); }
 						}
 						else if (_merge[0].GetType() == typeof(dboStandort))
 						{
@@ -147,7 +147,7 @@ namespace VeldaLin.Verwaltung.Medien.Dialoge
 									}
 								}
 							}
-							catch (Exception) { }
+							catch (Exception exc) { Manager.LogError("frmMerge", "cmdMerge_Click", exc); }
 						}
 						else if (_merge[0].GetType() == typeof(dboBereich))
 						{
@@ -175,7 +175,7 @@ namespace VeldaLin.Verwaltung.Medien.Dialoge
 									}
 								}
 							}
-							catch (Exception) { }
+							catch (Exception exc) { Manager.LogError("frmMerge", "cmdMerge_Click", exc); }
 						}
 						else if (_merge[0].GetType() == typeof(dboMedientyp))
 						{
