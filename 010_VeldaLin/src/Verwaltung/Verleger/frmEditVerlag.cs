@@ -370,6 +370,7 @@ namespace VeldaLin.Verwaltung.Verleger
                     {
                         if (picUser.Image != null)
                             picUser.Image.Dispose();
+                        picUser.Image = null;
 
                         using (ImageCacheVerlag imgCache = new ImageCacheVerlag(_dataSource.GUID))
                         {
@@ -477,7 +478,10 @@ namespace VeldaLin.Verwaltung.Verleger
 
         private void EditDialog_RecordSaved(object sender, EventArgs e)
         {
-            ReloadVerlag();
+            if (DataChanged)
+                StartLoadBooks();
+            else
+                ReloadVerlag();
         }
 
         /// <summary>
@@ -1067,6 +1071,7 @@ namespace VeldaLin.Verwaltung.Verleger
             this.inputFieldZusatz4.Size = new System.Drawing.Size(341, 20);
             this.inputFieldZusatz4.TabIndex = 48;
             this.securityMenuExtender1.SetTextEditSecurityRightsCategory(this.inputFieldZusatz4, VeldaLin.Data.XPO.SecurityRightsCategory.None);
+            this.inputFieldZusatz4.TextChanged += new System.EventHandler(this.txtName_TextChanged);
             // 
             // inputFieldZusatz3
             // 
@@ -1081,6 +1086,7 @@ namespace VeldaLin.Verwaltung.Verleger
             this.inputFieldZusatz3.Size = new System.Drawing.Size(341, 20);
             this.inputFieldZusatz3.TabIndex = 47;
             this.securityMenuExtender1.SetTextEditSecurityRightsCategory(this.inputFieldZusatz3, VeldaLin.Data.XPO.SecurityRightsCategory.None);
+            this.inputFieldZusatz3.TextChanged += new System.EventHandler(this.txtName_TextChanged);
             // 
             // inputFieldZusatz2
             // 
@@ -1095,6 +1101,7 @@ namespace VeldaLin.Verwaltung.Verleger
             this.inputFieldZusatz2.Size = new System.Drawing.Size(341, 20);
             this.inputFieldZusatz2.TabIndex = 46;
             this.securityMenuExtender1.SetTextEditSecurityRightsCategory(this.inputFieldZusatz2, VeldaLin.Data.XPO.SecurityRightsCategory.None);
+            this.inputFieldZusatz2.TextChanged += new System.EventHandler(this.txtName_TextChanged);
             // 
             // inputFieldZusatz1
             // 
@@ -1109,6 +1116,7 @@ namespace VeldaLin.Verwaltung.Verleger
             this.inputFieldZusatz1.Size = new System.Drawing.Size(341, 20);
             this.inputFieldZusatz1.TabIndex = 45;
             this.securityMenuExtender1.SetTextEditSecurityRightsCategory(this.inputFieldZusatz1, VeldaLin.Data.XPO.SecurityRightsCategory.None);
+            this.inputFieldZusatz1.TextChanged += new System.EventHandler(this.txtName_TextChanged);
             // 
             // tabNotizen
             // 
