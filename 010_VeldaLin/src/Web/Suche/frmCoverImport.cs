@@ -188,7 +188,7 @@ namespace VeldaLin.Web.Suche
       if (e.UserState != null)
       {
         var item = (ImageDownloadCacheObject)e.UserState;
-        image1.Image = ImageTools.ImageResizing(item.DownloadedImage, image1.Width, image1.Height);
+        image1.Image = item.DownloadedImage;
       }
       else
       {
