@@ -225,10 +225,11 @@ namespace VeldaLin.Web.Suche
                     }
                     // _automatikStep is already 1 here, so the next tick advances to the next
                     // record.
-                    if (chkAutomatikModus.Checked)
+                    SafeInvokeContext.ExecuteThreadSafe(() =>
                     {
-                        tmrAutomatik.Enabled = true;
-                    }
+                        if (chkAutomatikModus.Checked)
+                            tmrAutomatik.Enabled = true;
+                    });
                 }
             });
             workerThread.Start();
