@@ -99,8 +99,8 @@ namespace VeldaLin.Web.Suche {
                     } else {
                         searchJob.Limit = 1;
                         searchJob.Titel = book.Titel;
-                        searchJob.Autor = book.Autor.Name;
-                        searchJob.Verlag = book.Verlag.Name;
+                        searchJob.Autor = book.Autor != null ? book.Autor.Name : null;
+                        searchJob.Verlag = book.Verlag != null ? book.Verlag.Name : null;
                     }
                     // Media type names outside the four listed are searched as books.
                     switch (book.Medientyp.Name) {
@@ -143,9 +143,9 @@ namespace VeldaLin.Web.Suche {
             // Provider results may arrive on a worker thread, so grid items and controls are
             // touched only through the UI-thread invoke.
             SafeInvokeContext.ExecuteThreadSafe(new MethodInvoker(() => {
-                if (e.Success) {
-                    mergeListItem item = e.Tag as mergeListItem;
-                    if (item != null) {
+                mergeListItem item = e.Tag as mergeListItem;
+                if (item != null) {
+                    if (e.Success) {
                         // The results are sorted ascending by Quality, so Last() picks the
                         // highest-quality record.
                         var sortedData = e.Mediendaten.OrderBy(data => data.Quality);
