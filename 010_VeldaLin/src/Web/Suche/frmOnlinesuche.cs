@@ -414,7 +414,7 @@ namespace VeldaLin.Web.Suche
 
                         // Refreshing re-reads Saved for each row, which switches the status icon
                         // in CustomUnboundColumnData.
-                        mainGrid.RefreshDataSource();
+                        SafeInvokeContext.ExecuteThreadSafe(() => mainGrid.RefreshDataSource());
                     }
                 }
                 catch (Exception ex)
