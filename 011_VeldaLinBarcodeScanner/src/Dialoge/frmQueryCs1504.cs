@@ -66,6 +66,8 @@ namespace VeldaLin.BarcodeScanner.Dialoge
                     // Verbindung aufbauen
                     if (_symbolCs1504.Connect(true, this.comComPort.Text))
                     {
+                        try
+                        {
                         // Daten aus dem Puffer lesen
                         if (_symbolCs1504.GetAvailableBarcodes() > 0)
                         {
@@ -81,8 +83,12 @@ namespace VeldaLin.BarcodeScanner.Dialoge
                             _symbolCs1504.ClearData();
                         }
 
+                        }
+                        finally
+                        {
                         // Verbindung abbauen
                         _symbolCs1504.Disconnect();
+                        }
                     }
                 }
                 catch (Exception ex)
