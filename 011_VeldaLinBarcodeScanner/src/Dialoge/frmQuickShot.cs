@@ -8,6 +8,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
 using System.IO;
 using System.Windows.Forms;
 using Vintasoft.Barcode;
@@ -415,17 +416,20 @@ namespace VeldaLin.BarcodeScanner.Dialoge
 
                                 }
                             }
-                            // Invoke blocks the capture thread until the UI has stored a clone of
-                            // the annotated image and shown it. The clone is kept separately so
+                            // BeginInvoke hands the annotated image to the UI thread, which stores
+                            // a clone of it and shows it. The clone is kept separately so
                             // the snapshot button has its own copy, and the previous one is
                             // disposed to free its GDI memory.
-                            Invoke((MethodInvoker)(() => { statusLabel.Caption = string.Format("Barcode erkannt - {0} ({1})",barcode,resultCodeInfo.BarcodeType);
+                            BeginInvoke((MethodInvoker)(() => { statusLabel.Caption = string.Format("Barcode erkannt - {0} ({1})",barcode,resultCodeInfo.BarcodeType);
 
+                                lock (lockObject)
+                                {
                                 if (_lastScannedImage != null)
                                 {
                                     _lastScannedImage.Dispose();
                                 }
                                 _lastScannedImage = (Image)processedImage.Clone();
+                                }
                                 ImageBoxHelper.SetImage(processingImage, processedImage);
                                 if (!processingImage.Visible)
                                     processingImage.Visible = true;
@@ -444,7 +448,7 @@ namespace VeldaLin.BarcodeScanner.Dialoge
                                 //Schickt hier via Tastatur
                                 // -> Kein Prefix möglich!!!. Optional überflüssig..Auch wenn für NIchtgefocued Controlls gut
                                 //di-> alternativ über SendKeys. Anbieten, falls Veldalin Control nch keine Suche mit Tastatureingabe kann
-                                SendKeys.SendWait(barcode);
+                                SendKeys.SendWait(Regex.Replace(barcode, @"[+^%~(){}\[\]]", "{$0}"));
                                 // The barcode text followed by Enter goes to whichever window has
                                 // focus, as if it were typed.
                                 SendKeys.SendWait("{ENTER}");
@@ -470,6 +474,8 @@ namespace VeldaLin.BarcodeScanner.Dialoge
                                 }
                             }
                        
+                            lock (lockObject)
+                            {
                             if (_lastScannedImage != null)
                             {
                                 _lastScannedImage.Dispose();
@@ -477,6 +483,7 @@ namespace VeldaLin.BarcodeScanner.Dialoge
                             // The stored preview is a clone so the snapshot stays valid when the
                             // displayed image changes.
                             _lastScannedImage = (Bitmap)preview.Clone();
+                            }
 
                             VeldaLin.BaseLib.Helpers.ImageBox.ImageBoxHelper.SetImage(processingImage, preview);
                         }
@@ -500,11 +507,14 @@ namespace VeldaLin.BarcodeScanner.Dialoge
                            }
                         }
 
+                        lock (lockObject)
+                        {
                         if (_lastScannedImage != null)
                         {
                             _lastScannedImage.Dispose();
                         }
                         _lastScannedImage = (Bitmap)preview.Clone();
+                        }
 
                         VeldaLin.BaseLib.Helpers.ImageBox.ImageBoxHelper.SetImage(processingImage, preview);
                     }
@@ -532,7 +542,10 @@ namespace VeldaLin.BarcodeScanner.Dialoge
             // has arrived there is no image, and only an error is logged.
             if (_lastScannedImage != null)
             {
-                ReturnImage = new Bitmap(_lastScannedImage);
+                lock (lockObject)
+                {
+                    ReturnImage = new Bitmap(_lastScannedImage);
+                }
                 DialogResult = DialogResult.OK;
                 Close();
             }
