@@ -105,14 +105,22 @@ namespace VeldaLin.BarcodeScanner.Scanner.CipherLab
             // The loop reads the device, raises one event per code, then waits 10 seconds before
             // the next read. Events are raised on this worker thread, so handlers that touch
             // controls must switch to the UI thread themselves.
+            _isThreadActive = true;
             var monitorThread = new Thread(() =>
             {
-                _isThreadActive = true;
                 // The loop checks the flag only before each read, so after StopMonitoring it may
                 // run up to one more 10 second wait before it ends.
                 while (_isThreadActive)
                 {
-                    var l = TriggerScan();
+                    List<string> l;
+                    try
+                    {
+                        l = TriggerScan();
+                    }
+                    catch (Exception ex) when (ex is FormatException || ex is ArgumentOutOfRangeException || ex is OverflowException || ex is NullReferenceException)
+                    {
+                        l = new List<string>();
+                    }
                     foreach (var code in l)
                     {
                         OnBarcodeReceived(new BarcodeScannedEventArgs(code));
@@ -226,7 +234,10 @@ namespace VeldaLin.BarcodeScanner.Scanner.CipherLab
         {
             if (!disposed)
             {
-
+                if (disposing)
+                {
+                    StopMonitoring();
+                }
 
                 // Indicate that the instance has been disposed.
                 disposed = true;
