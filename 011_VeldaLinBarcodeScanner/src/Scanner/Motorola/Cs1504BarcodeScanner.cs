@@ -160,7 +160,7 @@ namespace VeldaLin.BarcodeScanner.Scanner.Motorola
         /// <returns></returns>
         public string GetPort()
         {
-            return _comPort;
+            return _portName;
         }
 
 
