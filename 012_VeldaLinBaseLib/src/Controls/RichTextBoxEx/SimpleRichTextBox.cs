@@ -14,6 +14,7 @@ namespace VeldaLin.BaseLib.Controls.RichTextBoxEx
     public class SimpleRichTextBox : UserControl
     {
         private string lastTextFromDb;
+        private bool settingText;
         private DevExpress.XtraRichEdit.RichEditControl rtb1;
         private DevExpress.XtraSpellChecker.SpellChecker spellChecker1;
         private System.ComponentModel.IContainer components;
@@ -35,6 +36,7 @@ namespace VeldaLin.BaseLib.Controls.RichTextBoxEx
 
                 // Any value containing "rtf1" is loaded as RTF; if parsing throws, the old content
                 // stays and lastTextFromDb is set from it.
+                settingText = true;
                 if (value.Contains("rtf1")) 
                 {
                     try
@@ -52,6 +54,7 @@ namespace VeldaLin.BaseLib.Controls.RichTextBoxEx
                 // Stored after the assignment so it holds the editor's normalized plain text,
                 // which is what rtb1_TextChanged compares against.
                 lastTextFromDb = rtb1.Text;
+                settingText = false;
             }
         }
 
@@ -139,7 +142,7 @@ namespace VeldaLin.BaseLib.Controls.RichTextBoxEx
 
             // Compares plain text, so formatting-only changes do not raise DataChanged, and
             // changes made by the Text setter itself are suppressed.
-            if (rtb1.Text == lastTextFromDb)
+            if (settingText || rtb1.Text == lastTextFromDb)
                 return;
 
             if (DataChanged != null)
