@@ -106,6 +106,10 @@ namespace VeldaLin.BaseLib.Controls
                                     }
                                     // The medium flags are saved through deleteSession before the
                                     // delete, so a rollback undoes them too.
+                                    var vormerkungMedium = (databaseObject as dboVormerkung)?.Medium;
+                                    var vorgemerktBefore = vormerkungMedium?.Vorgemerkt;
+                                    var historyMedium = (databaseObject as dboHistory)?.Medium;
+                                    var verliehenBefore = historyMedium?.Verliehen;
                                     PreSteps(databaseObject);
                                     // The medium ID is taken now, while the record still exists,
                                     // so PostSteps can refresh that medium after the commit. The
@@ -146,6 +150,19 @@ namespace VeldaLin.BaseLib.Controls
                                         if (granularDeletion)
                                         {
                                             throw;
+                                        }
+
+                                        // The record stays, so its medium flag gets its earlier
+                                        // value back.
+                                        if (vormerkungMedium != null && vorgemerktBefore.HasValue)
+                                        {
+                                            vormerkungMedium.Vorgemerkt = vorgemerktBefore.Value;
+                                            vormerkungMedium.Save();
+                                        }
+                                        if (historyMedium != null && verliehenBefore.HasValue)
+                                        {
+                                            historyMedium.Verliehen = verliehenBefore.Value;
+                                            historyMedium.Save();
                                         }
 
                                         // Keeps only the last failure and moves on to the next
