@@ -162,7 +162,7 @@ namespace VeldaLin.BaseLib.Encryption {
                 // Read decrypted data from the memory stream
                 byte[] temp = memoryStream.ToArray ();
 
-                plainText = System.Text.Encoding.ASCII.GetString ( temp , 0 , temp.Length );
+                plainText = System.Text.Encoding.UTF8.GetString ( temp , 0 , temp.Length );
             }
             finally {
                 // Close both streams.
@@ -255,8 +255,8 @@ namespace VeldaLin.BaseLib.Encryption {
 
             try {
                 // Convert our plain text into a byte array. 
-                // Let us assume that plain text contains ASCII characters.
-                byte[] inClearTextBytes = Encoding.ASCII.GetBytes ( inClearText );
+                // The plain text is encoded as UTF-8.
+                byte[] inClearTextBytes = Encoding.UTF8.GetBytes ( inClearText );
                 // Start encrypting.
                 cryptoStream.Write ( inClearTextBytes , 0 , inClearTextBytes.Length );
                 cryptoStream.FlushFinalBlock ();
