@@ -80,7 +80,8 @@ namespace VeldaLin.BaseLib.ErrorHandling.Dialog
                                                                        string.IsNullOrEmpty(txtComments.Text)
                                                                            ? TrackedException.ToString()
                                                                            : txtComments.Text, files,
-                                                                       MantisWrapper.Crash, txtContactMail.Text);
+                                                                       MantisWrapper.Crash,
+                                                                       chkSendMailAddress.Checked ? txtContactMail.Text : "");
                             sent = true;
                         }
                         catch (Exception ex)
