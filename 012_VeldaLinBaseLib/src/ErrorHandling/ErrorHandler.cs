@@ -28,12 +28,12 @@ namespace VeldaLin.BaseLib.ErrorHandling
             string sMethodName = "";
             string sClassName = "";
 
-            // Frame 0 is this method and frame 1 its caller, so frame 2 is one level above the
-            // caller. With fewer frames, class and method stay empty.
-            if (stackTrace.FrameCount >= 3)
+            // Frame 0 is this method and frame 1 its caller, the method where the error was
+            // caught. With fewer frames, class and method stay empty.
+            if (stackTrace.FrameCount >= 2)
             {
-                sMethodName = stackTrace.GetFrame(2).GetMethod().Name;
-                sClassName = stackTrace.GetFrame(2).GetMethod().DeclaringType.FullName;
+                sMethodName = stackTrace.GetFrame(1).GetMethod().Name;
+                sClassName = stackTrace.GetFrame(1).GetMethod().DeclaringType.FullName;
             }
             Manager.LogError(sClassName, sMethodName, exception);
             // Flushed before the modal box opens, so the entry is written even while the dialog
