@@ -211,14 +211,14 @@ namespace VeldaLin.BaseLib.Helpers.Ausleihe
                         }
                         else
                         {
-                            // retVal is still None here, so a medium lent to another borrower
-                            // returns None rather than FehlerMediumBereitsVerliehen.
-                            return retVal;
+                            // A medium lent to another borrower returns
+                            // FehlerMediumBereitsVerliehen.
+                            return intRetVal;
                         }
                     }
                     else
                     {
-                        return retVal;
+                        return intRetVal;
                     }
                 }
 
