@@ -800,7 +800,7 @@ namespace VeldaLin.BaseLib.Helpers.Ausleihe
                     DateTime dateTime;
 	                // The birth date is turned into text and parsed back. If parsing fails, the
 	                // age check is skipped and the loan is allowed.
-	                if (!DateTime.TryParse(l.Geburtsdatum.ToString(System.Globalization.CultureInfo.InvariantCulture), out dateTime))
+	                if (!DateTime.TryParse(l.Geburtsdatum.ToString(System.Globalization.CultureInfo.InvariantCulture), System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dateTime))
                     {
                         result = true;
                     }
@@ -1124,19 +1124,14 @@ namespace VeldaLin.BaseLib.Helpers.Ausleihe
                 }
             }
             // Continuous loans are charged again for each loan period that has passed.
-            if (!Medientyp.AusleiheKontinuierlich)
+            if (!Medientyp.AusleiheKontinuierlich || Medientyp.Ausleihdauer <= 0)
             {
                 return result;
             }
             int durationInDays = Helpers.DateTimeCalculation.BaseCalculator.CalculatorFactory.DauerInTagen(AusleiheVon, System.DateTime.Now);
-            // The multiplier is the number of whole loan periods since the start, plus 1 when the
-            // days divide evenly. With periods of 14 days: 14 days give 2, 15 days give 1, 28 days
-            // give 3.
-            int multiplier = durationInDays / Medientyp.Ausleihdauer;
-            if (durationInDays % Medientyp.Ausleihdauer == 0)
-            {
-                multiplier++;
-            }
+            // The multiplier is the number of loan periods started since the start. With periods
+            // of 14 days: 13 days give 1, 14 days give 2, 15 days give 2, 28 days give 3.
+            int multiplier = durationInDays / Medientyp.Ausleihdauer + 1;
             return multiplier * result;
         }
         #endregion
@@ -1192,12 +1187,12 @@ namespace VeldaLin.BaseLib.Helpers.Ausleihe
                     // AusleiheBisUrsprünglich gets the due date before this renewal, not the first
                     // due date of the loan.
                     historie.AusleiheBisUrsprünglich = historie.AusleiheBis;
-                    historie.AusleiheBis = DataLayer.DateTimeToDbDateTime(iVerliehenBis);
+                    // For permanent loans, the due date is set to DauerleihgabeDateTime
+                    // instead of the value passed in.
+                    historie.AusleiheBis = DataLayer.DateTimeToDbDateTime(iDauerleihgabe ? AusleihHelper.DauerleihgabeDateTime : iVerliehenBis);
                     if (iVerliehenVon != System.DateTime.MinValue)
                     {
-                        // For permanent loans, the start date is set to DauerleihgabeDateTime
-                        // instead of the value passed in.
-                        historie.AusleiheVon = DataLayer.DateTimeToDbDateTime(iDauerleihgabe ? AusleihHelper.DauerleihgabeDateTime : iVerliehenVon);
+                        historie.AusleiheVon = DataLayer.DateTimeToDbDateTime(iVerliehenVon);
                     }
                     historie.Dauerleihgabe = iDauerleihgabe;
                     historie.LetzteÄnderung = System.DateTime.Now;
