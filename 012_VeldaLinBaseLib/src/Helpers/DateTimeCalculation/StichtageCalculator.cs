@@ -121,10 +121,10 @@ namespace VeldaLin.BaseLib.Helpers.DateTimeCalculation
 
                         if(calS2 < (s2 - s1))
                         {
-                            return calS2;
+                            return s1 + calS2;
                         }
 
-                        DateTime shouldDate2 = NaechsterOffnungstag( shouldDate.Date.AddDays( s2 ) );
+                        DateTime shouldDate2 = NaechsterOffnungstag( shouldDate.Date.AddDays( s2 - s1 ) );
 
                         if(shouldDate2 >= DateTime.Today)
                         {
@@ -135,12 +135,12 @@ namespace VeldaLin.BaseLib.Helpers.DateTimeCalculation
                         {
                             Int32 calS3 = DauerInTagen( shouldDate2.Date, DateTime.Today );
 
-                            if(calS3 < (s3 - s2 - s1))
+                            if(calS3 < (s3 - s2))
                             {
-                                return calS3;
+                                return s2 + calS3;
                             }
 
-                            DateTime shouldDate3 = NaechsterOffnungstag( shouldDate2.Date.AddDays( s3 ) );
+                            DateTime shouldDate3 = NaechsterOffnungstag( shouldDate2.Date.AddDays( s3 - s2 ) );
 
                             if(shouldDate3 >= DateTime.Today)
                             {
