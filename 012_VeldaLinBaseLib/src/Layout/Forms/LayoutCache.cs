@@ -719,7 +719,6 @@ namespace VeldaLin.BaseLib.Layout.Forms
                 controlToLoad.Size = tempSetting.ControlSize;
             }
 
-            controlToLoad.Location = tempSetting.ControlLocation;
             // Location is only treated as valid when the saved top-left point falls inside the
             // bounds of a connected screen. This keeps windows from being restored to a monitor
             // that is no longer present.
