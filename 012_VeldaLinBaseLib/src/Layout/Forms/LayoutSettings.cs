@@ -111,10 +111,11 @@ namespace VeldaLin.BaseLib.Layout.Forms
                     {
                         LayoutSettings Settings = (LayoutSettings)serializer.Deserialize(stream);
 
-                        // Only the lists are taken from the file; LayoutVersion is not copied, so
-                        // CheckVersion compares against this instance's own value.
+                        // The lists and LayoutVersion are taken from the file, so
+                        // CheckVersion compares against the stored value.
                         _controls = Settings.Controls;
                         _openWindows = Settings.OpenWindows;
+                        LayoutVersion = Settings.LayoutVersion;
                     }
                 }
                 else
