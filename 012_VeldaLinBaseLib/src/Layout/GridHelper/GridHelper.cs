@@ -149,6 +149,8 @@ namespace VeldaLin.BaseLib.Layout.GridHelper
                 var handle = grid.FocusedRowHandle;
                 // Dropping the identity map makes the reload fetch current database values instead
                 // of cached objects.
+                try
+                {
                 serverCollection.Session.DropIdentityMap();
 
                 serverCollection.Reload();
@@ -161,8 +163,12 @@ namespace VeldaLin.BaseLib.Layout.GridHelper
                     grid.FocusedRowHandle = handle;
                 }
                 
+                }
+                finally
+                {
                 grid.EndUpdate();
                 grid.EndSelection();
+                }
 
                 Singleton.Manager.LogDebug("GridHelper", "RefreshServerSideGrid", "Refreshed Grid \"{0}\"", grid.Name);
 
@@ -314,12 +320,17 @@ namespace VeldaLin.BaseLib.Layout.GridHelper
 
                 // One identity map drop covers every collection, since they all share this
                 // session.
+                try
+                {
                 dataSession.DropIdentityMap();
 
                 foreach (var col in collections)
                 {
                     col.Reload();
                 }
+                }
+                finally
+                {
 
                 int i = 0;
                 foreach (var g in grids)
@@ -341,6 +352,7 @@ namespace VeldaLin.BaseLib.Layout.GridHelper
 
                     Singleton.Manager.LogDebug("GridHelper", "RefreshGrids", "Refreshed GridView \"{0}\"", g.Name);
                     i++;
+                }
                 }
 
 
