@@ -133,6 +133,11 @@ namespace VeldaLin.BaseLib.LocalSearchServer
                             // the frame back.
                             SearchForDataAsync(DataFrame);
                         }
+                        else if (connection.Client.Poll(0, SelectMode.SelectRead) && connection.Available == 0)
+                        {
+                            // Readable with no bytes waiting means the client has closed the connection.
+                            keepAlive = false;
+                        }
 
                         if ( this.SearchFinished )
                         {
@@ -156,7 +161,7 @@ namespace VeldaLin.BaseLib.LocalSearchServer
                 }
             }
 
-            connection.Close();
+            connection?.Close();
 
             // mark as stopped
             IsRunning = false;
@@ -174,6 +179,8 @@ namespace VeldaLin.BaseLib.LocalSearchServer
                 builder.IntegratedSecurity = true;
                 builder.InitialCatalog = "Titeldaten";
 
+                try
+                {
                 using (var connection = new SqlConnection( builder.ToString()))
                 {
                     connection.Open();
@@ -193,6 +200,11 @@ namespace VeldaLin.BaseLib.LocalSearchServer
 
                         frame.Record = Record;
                     }
+                }
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.ToString());
                 }
 
                 // Set back signals
