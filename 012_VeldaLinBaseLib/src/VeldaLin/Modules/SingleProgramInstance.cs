@@ -38,7 +38,7 @@ namespace VeldaLin.Modules
         public SingleProgramInstance()
         {
             // Create a new Global Mutex.
-            _processSync = new Mutex(true, Assembly.GetExecutingAssembly().GetName().Name, out _owned);
+            _processSync = new Mutex(true, (Assembly.GetEntryAssembly() ?? Assembly.GetExecutingAssembly()).GetName().Name, out _owned);
         }
 
         public SingleProgramInstance(string identifier)
@@ -84,9 +84,8 @@ namespace VeldaLin.Modules
             // Get the current process, and iterate through the other processes
             // with the same name
             var proc = Process.GetCurrentProcess();
-            // Matches by process name equal to the assembly name, which holds only while the
-            // executable file keeps that name.
-            foreach (var procCheck in Process.GetProcessesByName(Assembly.GetExecutingAssembly().GetName().Name))
+            // Matches by the name of the current process.
+            foreach (var procCheck in Process.GetProcessesByName(proc.ProcessName))
             {
                 // Skips the current process so the caller never raises itself; the first other
                 // match wins.
