@@ -4541,7 +4541,7 @@ namespace VeldaLin.Configuration
         {
             try
             {
-                return Directory.Exists(Path.Combine(GetRoamingPath(), "VeldaLin.config"));
+                return File.Exists(Path.Combine(GetRoamingPath(), "VeldaLin.config"));
             }
             catch (System.Exception)
             {
@@ -4670,6 +4670,7 @@ namespace VeldaLin.Configuration
                                 BiblioName = configuration.BiblioName;
 
                                 this.CheckUpdates = configuration.CheckUpdates;
+                                this.ExtendetLogfiles = configuration.ExtendetLogfiles;
 
                                 this.RegName = configuration.RegName;
 
@@ -4685,6 +4686,7 @@ namespace VeldaLin.Configuration
                                 this.LastClassUpset = configuration.LastClassUpset;
 
                                 this.AutoUpdateNavigation = configuration.AutoUpdateNavigation;
+                                this.UseNotifyIcon = configuration.UseNotifyIcon;
 
                                 this.DisplayInfo = configuration.DisplayInfo;
 
@@ -4912,6 +4914,7 @@ namespace VeldaLin.Configuration
                                 this.webOPACOeffnungszeiten = configuration.webOPACOeffnungszeiten;
 
                                 this.webOpacNavigationsTexte = configuration.webOpacNavigationsTexte;
+                                this.webOpacIsbnErfassung = configuration.webOpacIsbnErfassung;
 
                                 this.webOPACAlwaysHideAntolin = configuration.webOPACAlwaysHideAntolin;
                                 this.webOPACAlwaysHideReporte = configuration.webOPACAlwaysHideReporte;
@@ -4931,6 +4934,7 @@ namespace VeldaLin.Configuration
                                 this.MaxPagedItems = configuration.MaxPagedItems;
                                 this.CompactModeList = configuration.CompactModeList;
                                 this.AlwaysUseUnpagedMode = configuration.AlwaysUseUnpagedMode;
+                                this.DefaultDatabasePath = configuration.DefaultDatabasePath;
                                 this.UseSymbolCs1504DebuggingMode = configuration.UseSymbolCs1504DebuggingMode;
                                 this.ShowDatabaseSelectionDlg = configuration.ShowDatabaseSelectionDlg;
                                 this.FastScrollEnabled = configuration.FastScrollEnabled;
