@@ -109,7 +109,7 @@ namespace VeldaLin.Data.XPO.Checks
                     {
                         string fieldName = prop.Name;
                         if (prop.GetCustomAttributes(typeof(PersistentAttribute), true).Any())
-                            fieldName = (prop.GetCustomAttributes(typeof(PersistentAttribute), true).First() as PersistentAttribute).MapTo;
+                            fieldName = (prop.GetCustomAttributes(typeof(PersistentAttribute), true).First() as PersistentAttribute).MapTo ?? prop.Name;
 
                         SizeAttribute size = prop.GetCustomAttributes(typeof(SizeAttribute), true).First() as SizeAttribute;
                         // A failing field is logged and marks the result false, but the loop goes
@@ -300,8 +300,9 @@ namespace VeldaLin.Data.XPO.Checks
             {
                 // A unique constraint on the column also blocks ALTER COLUMN, so the first one
                 // found is dropped before resizing and is not recreated.
-                SqlCommand cmdConstraint = new SqlCommand(@"select chk.name from sys.key_constraints chk inner join sys.columns col
-                                                                    on chk.parent_object_id = col.object_id inner join sys.tables st
+                SqlCommand cmdConstraint = new SqlCommand(@"select chk.name from sys.key_constraints chk inner join sys.index_columns ic
+                                                                    on chk.parent_object_id = ic.object_id and chk.unique_index_id = ic.index_id inner join sys.columns col
+                                                                    on ic.object_id = col.object_id and ic.column_id = col.column_id inner join sys.tables st
                                                                     on chk.parent_object_id = st.object_id
                                                                     where col.name = @fieldName and st.name = @tableName AND chk.type = 'UQ'", (SqlConnection)this._databaseConnection);
                 cmdConstraint.Parameters.AddWithValue("@tableName", tableName);
