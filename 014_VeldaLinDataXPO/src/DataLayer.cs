@@ -692,9 +692,8 @@ namespace VeldaLin.Data.XPO
 
         public static int SearchVerlagIdByName(string Bezeichner, DevExpress.Xpo.Session SessionObject)
         {
-            // The autoInsert argument here is false. If the publisher is missing, the lookup
-            // returns null and reading .ID throws.
-            return DataLayer.SearchVerlagByName(Bezeichner, SessionObject, false).ID;
+            // The autoInsert argument here is true, so a missing publisher is created first.
+            return DataLayer.SearchVerlagByName(Bezeichner, SessionObject, true).ID;
         }
 
 
@@ -905,10 +904,10 @@ namespace VeldaLin.Data.XPO
                 {
                     foreach (var ChildStichwort in Stichwort.ChildrenKeyword)
                     {
-                        // The same short-circuit applies here. Once SichtbarkeitGeändert is false,
-                        // no further child keyword is assigned. Children are assigned without any
+                        // Every child keyword is assigned, and the result is true if any link was
+                        // created. Children are assigned without any
                         // further cascade in either direction.
-                        SichtbarkeitGeändert = SichtbarkeitGeändert && StichwortZuweisen(Medium, ChildStichwort, sessionObject, false, false);
+                        SichtbarkeitGeändert = StichwortZuweisen(Medium, ChildStichwort, sessionObject, false, false) || SichtbarkeitGeändert;
                     }
                 }
             }
@@ -1561,7 +1560,7 @@ namespace VeldaLin.Data.XPO
                     DOI = sourceBook.DOI,
                     ISSN = sourceBook.ISSN,
                     IdentityToken = sourceBook.IdentityToken,
-                    AusleihrechteStufe = sourceBook.AusleihrechteStufe,
+                    AusleihrechteStufe = sourceBook.AusleihrechteStufe != null ? SearchAusleihrechteStufeByName(sourceBook.AusleihrechteStufe.Name, true, targetSession) : null,
                     Notiz = sourceBook.Notiz,
                 };
 
@@ -1608,9 +1607,9 @@ namespace VeldaLin.Data.XPO
                 foreach (var s in sourceBook.Stichworte)
                 {
                     // Each keyword link is recreated in targetSession. The keyword object from the
-                    // source is first looked up by its ID there, so the keyword must exist in the
-                    // target under the same ID.
-                    StichwortZuweisen(newMedium,s.Stichwort,targetSession, false,false);
+                    // source is first looked up by its ID there. If no keyword has that ID, it is
+                    // found by name or created in the target.
+                    StichwortZuweisen(newMedium, EnsureSession(s.Stichwort, targetSession) ?? SearchStichwortByName(s.Stichwort.Name, true, targetSession, s.Stichwort.kuerzel), targetSession, false, false);
                 }
             }
 
