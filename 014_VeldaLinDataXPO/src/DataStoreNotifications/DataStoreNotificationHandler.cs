@@ -18,11 +18,14 @@ namespace VeldaLin.Data.XPO.DataStoreNotifications
         private object _lastObjectSender = null;
 
         List<ChangedObjects> changedObjectsCollection = new List<ChangedObjects>();
+        private readonly object _syncRoot = new object();
         bool disposed = false;
 
         public DataStoreNotificationHandler(Form parentForm, Type filterType = null)
         {
             FilterTypes = new List<Type>();
+            if (filterType != null)
+                FilterTypes.Add(filterType);
             refreshTriggerTimer.Elapsed += RefreshTriggerTimer_Elapsed;
             DataStoreNotification.OnDataStoreObjectChanged += DataStoreNotification_OnDataStoreObjectChanged;
         }
@@ -35,10 +38,17 @@ namespace VeldaLin.Data.XPO.DataStoreNotifications
             refreshTriggerTimer.Stop();
             if (TriggerRefresh != null)
             {
-                // Handlers get the live list, which is cleared as soon as they return, so they
-                // must copy anything they keep.
-                TriggerRefresh(_lastObjectSender, new TriggerRefreshEventArgs() { ListOfChangedObjects = changedObjectsCollection });
-                changedObjectsCollection.Clear();
+                // Handlers get a copy of the collected changes; the shared list is cleared
+                // before they run.
+                List<ChangedObjects> snapshot;
+                object lastSender;
+                lock (_syncRoot)
+                {
+                    snapshot = new List<ChangedObjects>(changedObjectsCollection);
+                    lastSender = _lastObjectSender;
+                    changedObjectsCollection.Clear();
+                }
+                TriggerRefresh(lastSender, new TriggerRefreshEventArgs() { ListOfChangedObjects = snapshot });
             }
         }
 
@@ -48,6 +58,8 @@ namespace VeldaLin.Data.XPO.DataStoreNotifications
             // sender matches, not subclasses.
             if (FilterTypes.Count == 0 || FilterTypes.Contains(sender.GetType()))
             {
+                lock (_syncRoot)
+                {
                 // Stopping and restarting moves the 500 ms countdown to the last change.
                 refreshTriggerTimer.Stop();
                 _lastObjectSender = sender;
@@ -57,6 +69,7 @@ namespace VeldaLin.Data.XPO.DataStoreNotifications
                     changedObjectsCollection.RemoveAt(0);
                 changedObjectsCollection.Add(e.changedObjects);
                 refreshTriggerTimer.Start();
+                }
             }
         }
 
