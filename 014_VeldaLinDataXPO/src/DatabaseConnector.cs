@@ -148,6 +148,7 @@ namespace VeldaLin.Data.XPO {
                 }
                 catch (Exception ex) {
                     Logger.Error("DatabaseConnector", "DatabaseConnector", ex);
+                    ExceptionList?.Add(ex);
                     IsConnected = false;
                     ValidDatabase = false;
                 }
@@ -455,9 +456,8 @@ namespace VeldaLin.Data.XPO {
 
             cn.Open();
             // Reads the expected schema from the data assembly loaded from the application folder,
-            // and goes through XpoDefault.DataLayer, so this needs that layer to be set when it
-            // runs.
-            foreach (DBTable table in XpoDefault.DataLayer.Dictionary.GetDataStoreSchema(System.Reflection.Assembly.LoadFile(Path.Combine(Application.StartupPath, "VeldaLin.Data.XPO.dll")))) {
+            // through a reflection dictionary of its own.
+            foreach (DBTable table in new DevExpress.Xpo.Metadata.ReflectionDictionary().GetDataStoreSchema(System.Reflection.Assembly.LoadFile(Path.Combine(Application.StartupPath, "VeldaLin.Data.XPO.dll")))) {
                 foreach (DBColumn column in table.Columns) {
                     try {
                         if (column.ColumnType == DBColumnType.String) {
@@ -515,7 +515,7 @@ namespace VeldaLin.Data.XPO {
             SqlConnection cn = new SqlConnection(DatabaseConnectionString);
 
             cn.Open();
-            foreach (DBTable table in XpoDefault.DataLayer.Dictionary.GetDataStoreSchema(System.Reflection.Assembly.LoadFile(Path.Combine(Application.StartupPath, "VeldaLin.Data.XPO.dll")))) {
+            foreach (DBTable table in new DevExpress.Xpo.Metadata.ReflectionDictionary().GetDataStoreSchema(System.Reflection.Assembly.LoadFile(Path.Combine(Application.StartupPath, "VeldaLin.Data.XPO.dll")))) {
                 foreach (DBColumn column in table.Columns) {
                     try {
                         if (column.ColumnType == DBColumnType.String) {
@@ -565,7 +565,7 @@ namespace VeldaLin.Data.XPO {
             MySqlConnection cn = new MySqlConnection(DatabaseConnectionString);
 
             cn.Open();
-            foreach (DBTable table in XpoDefault.DataLayer.Dictionary.GetDataStoreSchema(System.Reflection.Assembly.LoadFile(Path.Combine(Application.StartupPath, "VeldaLin.Data.XPO.dll")))) {
+            foreach (DBTable table in new DevExpress.Xpo.Metadata.ReflectionDictionary().GetDataStoreSchema(System.Reflection.Assembly.LoadFile(Path.Combine(Application.StartupPath, "VeldaLin.Data.XPO.dll")))) {
                 foreach (DBColumn column in table.Columns) {
                     try {
                         if (column.ColumnType == DBColumnType.String) {
