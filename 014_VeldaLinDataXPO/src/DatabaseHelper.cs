@@ -198,6 +198,13 @@ namespace VeldaLin.Data.XPO
                                 // part can be pinged, e.g. "srv01\SQLEXPRESS" pings "srv01".
                                 if (server.Contains("\\"))
                                     server = server.Split('\\')[0];
+                                // A port is written as "host,port"; only the host part is pinged,
+                                // and the local aliases "." and "(local)" are pinged as localhost.
+                                if (server.Contains(","))
+                                    server = server.Split(',')[0];
+                                server = server.Trim();
+                                if (server == "." || server.Equals("(local)", StringComparison.OrdinalIgnoreCase))
+                                    server = "localhost";
 
                                 var reply = pingSender.Send(server, 10);
 
