@@ -38,8 +38,8 @@ namespace VeldaLin.Data.XPO {
 
             // Provider names must match exactly; any other value leaves brackets unchanged.
             if (DatabaseProvider == "Provider.SQLServer") {
-                lReturn =  lReturn.Replace("[", "[[");
-                lReturn =  lReturn.Replace("]", "]]");
+                // A closing bracket outside a set is already literal.
+                lReturn =  lReturn.Replace("[", "[[]");
             }
 
             return lReturn.ToString();
