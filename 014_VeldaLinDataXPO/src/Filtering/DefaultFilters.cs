@@ -134,8 +134,9 @@ namespace VeldaLin.Data.XPO.Filtering
             var join = new JoinOperand();
             join.JoinTypeName = "dboStichworteBook";
             join.AggregateType = Aggregate.Exists;
-            // Unlike the quick search, asterisks become "%" here rather than being removed.
-            if (toSearch.Contains("*")) toSearch = toSearch.Replace("*", "%");
+            // Leading and trailing asterisks are dropped, as Contains already matches anywhere;
+            // inner ones become "%", a wildcard for the SQLite provider's LIKE.
+            if (toSearch.Contains("*")) toSearch = toSearch.Trim('*').Replace("*", "%");
             var join2 = new GroupOperator();
             // The link row's Medium must equal the outer medium's ID, as in the quick search join.
             join2.Operands.Add(new BinaryOperator("^.ID", new OperandProperty("Medium")));
