@@ -115,6 +115,9 @@ namespace VeldaLin.Data.XPO.Functions.Strings {
         public static string EllipseString(int minLength, int maxLength, string source) {
             try {
                 if(!string.IsNullOrEmpty(source)) {
+                    if(source.Length < maxLength) {
+                        return source.Trim();
+                    }
                     int index = source.IndexOf(" ", StringComparison.Ordinal);
                     // Advances to the first space whose index lies within minLength..maxLength, or
                     // stops at -1 when none is left.
