@@ -112,10 +112,10 @@ namespace VeldaLin.Data.XPO.ISBN
                                         string suffix = result.Substring(3);
                                         string prefix = get_country_code(suffix);
                                         suffix = suffix.Substring(prefix.Length);
-                                        // The prefix is always written as 978, so a 979 code is
-                                        // looked up and labelled under 978.
-                                        string publisher = get_publisher("978-" + prefix, suffix, false);
-                                        result = string.Format("978-{0}-{1}-", prefix, publisher);
+                                        // The prefix is taken from the code itself, so a 979 code
+                                        // is looked up and labelled under 979.
+                                        string publisher = get_publisher(header + "-" + prefix, suffix, false);
+                                        result = string.Format("{0}-{1}-{2}-", header, prefix, publisher);
 
                                         string check = suffix.Substring(suffix.Length - 1, 1);
                                         suffix = suffix.Substring(0, suffix.Length - 1);
