@@ -8,14 +8,14 @@ namespace VeldaLin.Data.XPO.ISBN
         #region ...Constructors...
 
         /// <summary>
-        /// The length is tested before hyphens are removed, so a hyphenated ISBN-13 is not
-        /// converted and is only formatted.
+        /// Hyphens are removed before the length is tested; only a 978-prefixed ISBN-13 is
+        /// converted, anything else is only formatted.
         /// </summary>
         public static string Isbn13ToIsbn10(string isbn, IsbnFormatType type = IsbnFormatType.IsbnWithMinus)
         {
-            if (isbn.Length == 13)
+            isbn = ISBN.NormalizeIsbn(isbn);
+            if (isbn.Length == 13 && isbn.StartsWith("978", StringComparison.Ordinal))
             {
-                isbn = ISBN.NormalizeIsbn(isbn);
 
                 string isbn10 = isbn.Substring(3, 9);
                 isbn10 += ((char)ISBN10.EAN10CalculateChecksum(isbn10)).ToString();
