@@ -164,8 +164,8 @@ namespace VeldaLin.Data.XPO {
 
         public override string ToString()
         {
-            // This uses AutorName and VerlagsName, so it throws while Autor or Verlag is null.
-            return $"{AutorName}: {Titel} ({VerlagsName})";
+            // This reads the names directly, so a missing Autor or Verlag shows as empty text.
+            return $"{Autor?.Name}: {Titel} ({Verlag?.Name})";
         }
 
         [Size(255), Persistent("butitel"), Filter("Untertitel"), Import("Untertitel", Comment = "Untertitel des Mediums")]
