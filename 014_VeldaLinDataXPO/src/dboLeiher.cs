@@ -974,7 +974,7 @@ namespace VeldaLin.Data.XPO
 		{
 			DateTime bday;
 
-			if (DateTime.TryParse(Geburtsdatum.ToString(CultureInfo.InvariantCulture), out bday) || DateTime.TryParse(Geburtsdatum.ToString(CultureInfo.CurrentCulture), out bday))
+			if (DateTime.TryParse(Geburtsdatum.ToString(CultureInfo.InvariantCulture), CultureInfo.InvariantCulture, DateTimeStyles.None, out bday) || DateTime.TryParse(Geburtsdatum.ToString(CultureInfo.CurrentCulture), out bday))
 			{
 				if (bday > DateTime.MinValue)
 					Alter = (int)Math.Floor((DateTime.Now - bday).TotalDays / 365.25);
