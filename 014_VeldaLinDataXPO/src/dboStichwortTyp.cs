@@ -26,7 +26,7 @@ namespace VeldaLin.Data.XPO
         public string Name
         {
             get { return faname; }
-            set { SetPropertyValue<string>("name", ref faname, value); }
+            set { SetPropertyValue<string>("Name", ref faname, value); }
         }
 
         /// <summary>
