@@ -532,7 +532,7 @@ namespace VeldaLin.Data.XPO {
         }
 
         public override bool Equals(object obj) {
-            return (obj is dboVerlag) && (obj as dboVerlag).ID == ID;
+            return ReferenceEquals(this, obj) || ((obj is dboVerlag) && ID != 0 && (obj as dboVerlag).ID == ID);
         }
         /// <summary>
         /// The hash is the ID itself, matching Equals; it changes once the key is assigned on save,
