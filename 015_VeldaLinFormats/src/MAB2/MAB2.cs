@@ -416,7 +416,7 @@ namespace VeldaLin.Formats.MAB2
                 var language = this.Ländercode.FieldData;
                 if (language == "Deutschland")
                     searchItem.Sprache.Add("Deutsch");
-                else searchItem.Sprache.Add("Deutsch");
+                else searchItem.Sprache.Add(language);
             }
             // The format tag is always "MAB2", whatever layout the record was read from.
             searchItem.Format = "MAB2";
