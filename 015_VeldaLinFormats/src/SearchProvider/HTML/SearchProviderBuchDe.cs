@@ -93,7 +93,7 @@ namespace VeldaLin.Formats.SearchProvider.HTML
                         ReportProgress(new ReportProgressArgs()
                         {
                             CurrentStep = counter,
-                            TotalSteps = total > MaximumResults ? MaximumResults : total
+                            TotalSteps = MaximumResults > -1 && total > MaximumResults ? MaximumResults : total
                         });
 
                         counter++;
@@ -106,7 +106,7 @@ namespace VeldaLin.Formats.SearchProvider.HTML
 
                         // Counts fetched links, not successful records, so pages without a title
                         // still use up the result budget.
-                        if (counter >= MaximumResults) break;
+                        if (MaximumResults > -1 && counter >= MaximumResults) break;
                     }
                 }
                 else
