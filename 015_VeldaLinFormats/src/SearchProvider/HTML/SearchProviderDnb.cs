@@ -118,7 +118,7 @@ namespace VeldaLin.Formats.SearchProvider.HTML
                             results.Add(new DnbResultLink
                                             {
                                                 MarcXmlUri = marcXmlLink.Attributes["href"].Value,
-                                                ImageUri = imageLink != null ? imageLink.Attributes["href"].Value : ""
+                                                ImageUri = imageLink != null && imageLink.Attributes["href"] != null ? imageLink.Attributes["href"].Value : ""
                                             });
 
                         }
