@@ -62,8 +62,6 @@ namespace VeldaLin.Formats.SearchProvider
             {
                 #region QueryALL Search
                 //Alle vorhandenen Anbieter sammeln
-                searchProviderPool.Add(SearchProviderFactoryType.DnbSru);
-                searchProviderPool.Add(SearchProviderFactoryType.DnbWeb);
                 searchProviderPool.Add(SearchProviderFactoryType.Lcdb);
                 searchProviderPool.Add(SearchProviderFactoryType.Zdb);
                 searchProviderPool.Add(SearchProviderFactoryType.Gvk);
@@ -97,8 +95,8 @@ namespace VeldaLin.Formats.SearchProvider
 
         /// <summary>
         /// Same pooling as SearchForIsbn, but with an empty ISBN, so providers build a keyword
-        /// query from title, author and publisher. The all-providers list uses Bvb instead of
-        /// DnbSru and Dnb.
+        /// query from title, author and publisher. The all-providers list adds Bvb and takes DnbWeb
+        /// for Dnb.
         /// </summary>
         public static List<TransferData> SearchForTitleAuthor(SearchProviderFactoryType iFactoryType,
                                                             SearchProviderFactoryType iFallbackFactoryType,
