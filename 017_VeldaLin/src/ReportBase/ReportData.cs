@@ -69,14 +69,16 @@ namespace VeldaLin.ReportBase
 
         /// <summary>
         /// Chooses a translator from the name of the table or relation that holds the field. The
-        /// first matching branch wins, so the order of the branches matters. tableName is compared
-        /// exactly as passed and is never lowercased here, so only lower-case names match the
-        /// suffixes. The field name is lowercased before it is handed on. For example, a relation
+        /// first matching branch wins, so the order of the branches matters. tableName is lowercased
+        /// before it is compared, so the match ignores case.
+        /// The field name is lowercased before it is handed on. For example, a relation
         /// named "fk_books_bautor" ends with "autor", so its fields go to TranslateAutorField and
         /// never reach the "books" branch.
         /// </summary>
         private string RenameFieldNames(string fieldName, string tableName = "")
         {
+            tableName = tableName.ToLower();
+
             //statistic tables
             if (tableName.Equals("statistikbereiche"))
             {
