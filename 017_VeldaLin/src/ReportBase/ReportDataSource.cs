@@ -354,7 +354,15 @@ namespace VeldaLin.ReportBase
 
             // Here history is ordered by change time and history id, not by borrower name as in
             // the unfiltered load.
-            FillTableWithSql(ds.history, "select * from history where " + selectCommandTextBuilder.ToString() + " order by blastchange, histid", ap);
+            if (maxRowCount > 0)
+            {
+                ap.SelectCommand.CommandText = "select * from history where " + selectCommandTextBuilder.ToString() + " order by blastchange, histid";
+                ap.Fill(0, maxRowCount, ds.history);
+            }
+            else
+            {
+                FillTableWithSql(ds.history, "select * from history where " + selectCommandTextBuilder.ToString() + " order by blastchange, histid", ap);
+            }
 
             FillTableWithSql(ds.gebuehren, "select * from gebuehren where " + selectCommandTextBuilder.ToString(), ap);
 
