@@ -101,6 +101,34 @@ namespace VeldaLin.Tests.AdsSyncService
         }
 
         [Fact]
+        public void GroupNameThatIsOnlyPartOfAnotherGroupsNameImportsNobody()
+        {
+            string output = Run(Settings + "AdsSyncGroups=1\n[AdsSyncGroup1]\nAdsGroupName=Lehr\nImportAsUser=True\nUserRights=Administratoren\n");
+            Assert.Contains("I: 0 Mitglieder der Gruppe \"Lehr\" importiert", output);
+            using (var session = new Session(XpoDefault.DataLayer))
+                Assert.Empty(new XPCollection<dboLeiher>(session));
+        }
+
+        [Fact]
+        public void SyncKeepsTheStoredGenderOfAnExistingBorrower()
+        {
+            using (var uow = new UnitOfWork(XpoDefault.DataLayer))
+            {
+                new dboLeiher(uow) { Name = "Conrad", Vorname = "Clara", AdSyncGuid = "cconrad", Männlich = false, Weiblich = true };
+                uow.CommitChanges();
+            }
+            Run(Settings + "AdsSyncGroups=1\n[AdsSyncGroup1]\nAdsGroupName=Schueler\n");
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                dboLeiher clara = session.FindObject<dboLeiher>(CriteriaOperator.Parse("AdSyncGuid = 'cconrad'"));
+                Assert.Equal((false, true), (clara.Männlich, clara.Weiblich));
+                // A borrower new to VeldaLin is stored as male, as before.
+                dboLeiher david = session.FindObject<dboLeiher>(CriteriaOperator.Parse("AdSyncGuid = 'ddorn'"));
+                Assert.Equal((true, false), (david.Männlich, david.Weiblich));
+            }
+        }
+
+        [Fact]
         public void AccountsNoLongerInTheDirectoryAreDeletedUnlessTheBorrowerHasOpenLoans()
         {
             using (var uow = new UnitOfWork(XpoDefault.DataLayer))
