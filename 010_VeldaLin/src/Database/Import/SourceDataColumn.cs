@@ -52,10 +52,7 @@ namespace VeldaLin.Database.Import
                     // With duplicate PropertyName values, only the first matching column is
                     // updated.
                     var temp = Spalten.Where(x => x.PropertyName == columnImport.PropertyName).First();
-                    // This updates the existing DestinationColumnName object in place rather than
-                    // replacing it.
-                    temp.DestinationColumnName.ColumnIndex = columnImport.SourceColumnIndex;
-                    temp.DestinationColumnName.ColumnName = columnImport.SourceColumnName;
+                    temp.DestinationColumnName = new SourceDataColumn() { ColumnIndex = columnImport.SourceColumnIndex, ColumnName = columnImport.SourceColumnName };
                 }
             }
         }
