@@ -245,5 +245,26 @@ namespace VeldaLin.Tests.Main
                 Assert.False(Assert.Single(new XPCollection<dboHistory>(session)).Abgeschlossen);
             }
         }
+
+        [Fact]
+        public void CleanUpKeepsAnAccountWhoseDeleteIsUnticked()
+        {
+            NewDatabase();
+            VeldaLin.Configuration.Configuration.AppDataPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "data-management-" + Guid.NewGuid().ToString("N"))).FullName;
+            Manager.Settings = new VeldaLin.Configuration.Configuration();
+            using (var session = new Session(XpoDefault.DataLayer))
+                session.Save(new dboLeiher(session) { Name = "Alt", Vorname = "A" });
+
+            using (var form = new frmManagement())
+            {
+                typeof(frmManagement).GetMethod("StartDatabaseScan", Flags).Invoke(form, null);
+                // The user unticks the account in the list before the clean-up.
+                Assert.Single((System.Collections.Generic.List<DatabaseCleanWorkerEntry>)Field(form, "_cleanWorkerEntrys")).Delete = false;
+                typeof(frmManagement).GetMethod("StartDatabaseCleanup", Flags).Invoke(form, null);
+            }
+
+            using (var session = new Session(XpoDefault.DataLayer))
+                Assert.Equal("Alt", Assert.Single(new XPCollection<dboLeiher>(session)).Name);
+        }
     }
 }
