@@ -788,6 +788,11 @@ namespace VeldaLin.Main
                     }
 
                 }
+                else
+                {
+                    DatabaseHelper.OnBeginAction -= DbConnectivity_OnBeginAction;
+                    DatabaseHelper.OnEndAction -= DbConnectivity_OnEndAction;
+                }
             })
             { IsBackground = true };
             Globals.SetThreadInformation(createDbThread);
