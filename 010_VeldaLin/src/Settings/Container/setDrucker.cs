@@ -110,12 +110,11 @@ namespace VeldaLin.Settings.Container {
     }
 
     public override void Serialize() {
-      // The editor value is unboxed as decimal. Any other boxed type would throw
-      // InvalidCastException here.
-      Singleton.Manager.Settings.QuittungsExemplarAnzahl = (int)(decimal)spinEditAnzahlQuittungen.EditValue;
+      // Value yields the editor content as decimal whatever boxed type EditValue holds.
+      Singleton.Manager.Settings.QuittungsExemplarAnzahl = (int)spinEditAnzahlQuittungen.Value;
       Singleton.Manager.Settings.PrinterSettingsUsePrintServer = chkEditPrintPrintServer.Checked;
       Singleton.Manager.Settings.PrinterSettingsPrintServerIp = txtPrintServerIp.Text;
-      Singleton.Manager.Settings.PrinterSettingsPrintServerPort = (int)(decimal)spinEditPort.EditValue;
+      Singleton.Manager.Settings.PrinterSettingsPrintServerPort = (int)spinEditPort.Value;
       Singleton.Manager.Settings.QuittungsMailSenden = chkSendQuittungMail.Checked;
       // The combo's item order must match the enum's order, because the index is cast directly.
       // With nothing selected, the index is -1.
