@@ -215,6 +215,55 @@ namespace VeldaLin.Tests.Main
         }
 
         [Fact]
+        public void DatabaseCheckSwapsIsbnFieldsThatHoldEachOthersFormat()
+        {
+            string cs = NewDatabase();
+            Manager.Settings = new VeldaLin.Configuration.Configuration { DatabaseProvider = "Provider.SQLite", UnencryptedConnectionString = cs };
+            int id;
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var book = new dboBook(session) { Titel = "Vertauscht", ISBN = "9783161484100", ISBN13 = "316148410X" };
+                book.Save();
+                id = book.ID;
+            }
+
+            using (var main = new VeldaLin.Main.frmMain())
+            using (var session = new Session())
+                typeof(VeldaLin.Main.frmMain).GetMethod("DoDatabaseCheck", Flags).Invoke(main, new object[] { session });
+
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var book = session.GetObjectByKey<dboBook>(id);
+                Assert.Equal("316148410X", book.ISBN);
+                Assert.Equal("9783161484100", book.ISBN13);
+            }
+        }
+
+        [Fact]
+        public void AccountCheckLocksABorrowerOverdueLongerThanTheLockDays()
+        {
+            string cs = NewDatabase();
+            Manager.Settings = new VeldaLin.Configuration.Configuration { DatabaseProvider = "Provider.SQLite", UnencryptedConnectionString = cs, KontoSperrTageUeberfaellig = 3 };
+            int id;
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                Manager.CurrentUser = new UserCache(new dboUser(session));
+                var leiher = new dboLeiher(session) { Name = "Spät", Vorname = "S" };
+                var book = new dboBook(session) { Titel = "Buch" };
+                var loan = new dboHistory(session) { Leiher = leiher, Medium = book, AusleiheVon = DateTime.Today.AddDays(-30), AusleiheBis = DateTime.Today.AddDays(-10) };
+                foreach (var o in new PersistentBase[] { leiher, book, loan }) session.Save(o);
+                id = leiher.ID;
+            }
+
+            using (var main = new VeldaLin.Main.frmMain())
+            using (var session = new Session())
+                typeof(VeldaLin.Main.frmMain).GetMethod("CheckLeiherKonten", Flags).Invoke(main, new object[] { session });
+
+            using (var session = new Session(XpoDefault.DataLayer))
+                Assert.True(session.GetObjectByKey<dboLeiher>(id).Gesperrt);
+        }
+
+        [Fact]
         public void CleanUpDeletesOldClosedLoansAndIdleAccountsOnly()
         {
             NewDatabase();
