@@ -502,6 +502,7 @@ namespace VeldaLin.Verwaltung.Autoren
             this.inputFieldZusatz4.Size = new System.Drawing.Size(341, 20);
             this.inputFieldZusatz4.TabIndex = 44;
             this.securityMenuExtender1.SetTextEditSecurityRightsCategory(this.inputFieldZusatz4, VeldaLin.Data.XPO.SecurityRightsCategory.None);
+            this.inputFieldZusatz4.TextChanged += new System.EventHandler(this.txtName_TextChanged);
             // 
             // inputFieldZusatz3
             // 
@@ -516,6 +517,7 @@ namespace VeldaLin.Verwaltung.Autoren
             this.inputFieldZusatz3.Size = new System.Drawing.Size(341, 20);
             this.inputFieldZusatz3.TabIndex = 43;
             this.securityMenuExtender1.SetTextEditSecurityRightsCategory(this.inputFieldZusatz3, VeldaLin.Data.XPO.SecurityRightsCategory.None);
+            this.inputFieldZusatz3.TextChanged += new System.EventHandler(this.txtName_TextChanged);
             // 
             // inputFieldZusatz2
             // 
@@ -530,6 +532,7 @@ namespace VeldaLin.Verwaltung.Autoren
             this.inputFieldZusatz2.Size = new System.Drawing.Size(341, 20);
             this.inputFieldZusatz2.TabIndex = 42;
             this.securityMenuExtender1.SetTextEditSecurityRightsCategory(this.inputFieldZusatz2, VeldaLin.Data.XPO.SecurityRightsCategory.None);
+            this.inputFieldZusatz2.TextChanged += new System.EventHandler(this.txtName_TextChanged);
             // 
             // inputFieldZusatz1
             // 
@@ -544,6 +547,7 @@ namespace VeldaLin.Verwaltung.Autoren
             this.inputFieldZusatz1.Size = new System.Drawing.Size(341, 20);
             this.inputFieldZusatz1.TabIndex = 41;
             this.securityMenuExtender1.SetTextEditSecurityRightsCategory(this.inputFieldZusatz1, VeldaLin.Data.XPO.SecurityRightsCategory.None);
+            this.inputFieldZusatz1.TextChanged += new System.EventHandler(this.txtName_TextChanged);
             // 
             // tabKommunikation
             // 
