@@ -55,6 +55,24 @@ namespace VeldaLin.Tests.Main
         }
 
         [Fact]
+        public void MergedLookupWithoutShelfMarkKeepsTheStoredOne()
+        {
+            NewDatabase();
+            dboBook stored;
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                stored = new dboBook(session) { Titel = "Faust", Signatur = "GOE-1" };
+                session.Save(stored);
+            }
+
+            // As the online merge saves a found record over the stored medium.
+            VeldaLin.Modules.Globals.MediaDataLayer.CreateBookFromTransferData(new VeldaLin.Formats.SearchFormats.TransferData { Titel = "Faust", ImageSearched = true }, true, stored);
+
+            using (var session = new Session(XpoDefault.DataLayer))
+                Assert.Equal("GOE-1", session.GetObjectByKey<dboBook>(stored.ID).Signatur);
+        }
+
+        [Fact]
         public void ScannedCodeMarksTheMediumInventoriedWithTheChosenCondition()
         {
             NewDatabase();
