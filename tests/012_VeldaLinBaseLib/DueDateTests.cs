@@ -2,6 +2,7 @@ using System;
 using VeldaLin.BaseLib.Helpers.DateTimeCalculation;
 using VeldaLin.BaseLib.Singleton;
 using VeldaLin.Configuration;
+using VeldaLin.Data.XPO;
 using Xunit;
 
 namespace VeldaLin.Tests.BaseLib
@@ -33,6 +34,33 @@ namespace VeldaLin.Tests.BaseLib
             Assert.Equal(new DateTime(2026, 4, 7), calculator.AusleihRueckgabeBerechnen(new DateTime(2026, 4, 2), 1));
             Assert.Equal(new DateTime(2026, 4, 7), calculator.NaechsterOffnungstag(new DateTime(2026, 4, 3)));
             Assert.Equal(1, calculator.DauerInTagen(new DateTime(2026, 4, 2), new DateTime(2026, 4, 7)));
+        }
+
+        [Fact]
+        public void OverdueDaysGrowDayByDayThroughTheDunningLevels()
+        {
+            // Levels after 3, 6 and 9 days, as a new database sets them; open every weekday, a
+            // holiday only holds a level back for a while.
+            Manager.Settings = new VeldaLin.Configuration.Configuration();
+            Manager.Settings.SchliesstageKonfiguration.SamstagOeffnungstag = Manager.Settings.SchliesstageKonfiguration.SonntagOeffnungstag = true;
+            SchließtageCalculations.UpdateSchliesstage();
+            var calculator = new StichtageCalculator();
+            var medientyp = new dboMedientyp(new DevExpress.Xpo.Session()) { MahndauerStufe1 = 3, MahndauerStufe2 = 6, MahndauerStufe3 = 9 };
+            int before = 0;
+            try
+            {
+                for (int days = 0; days <= 20; days++)
+                {
+                    int overdue = calculator.UeberfaelligkeitInTagen(DateTime.Today.AddDays(-days), medientyp);
+                    Assert.InRange(overdue, before, days);
+                    before = overdue;
+                }
+            }
+            finally
+            {
+                Manager.Settings = new VeldaLin.Configuration.Configuration();
+                SchließtageCalculations.UpdateSchliesstage();
+            }
         }
     }
 }

@@ -46,5 +46,28 @@ namespace VeldaLin.Tests.BaseLib
                 Assert.Throws<AusleihException>(() => ausleihe.BuchRueckgabe(lent));
             }
         }
+
+        [Fact]
+        public void ALoanRenewedAsPermanentLoanKeepsItsStartAndIsNoLongerDue()
+        {
+            if (Environment.GetEnvironmentVariable("TEMP") == null) Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
+            string file = Path.Combine(Path.GetTempPath(), "lending-rules-" + Guid.NewGuid().ToString("N") + ".veldalin");
+            using (var connector = new DatabaseConnector("Provider.SQLite", new System.Data.SQLite.SQLiteConnectionStringBuilder { DataSource = file }.ToString(), AutoCreateOption.DatabaseAndSchema))
+                Assert.True(connector.ValidDatabase, connector.ErrorMessage);
+            Manager.Settings = new VeldaLin.Configuration.Configuration();
+
+            using (var session = new Session(XpoDefault.DataLayer))
+            using (var ausleihe = new Ausleihe(session))
+            {
+                var book = new dboBook(session) { Titel = "Dauerleihgabe", Medientyp = DataLayer.SearchMedientypByName("Buch", session, true) };
+                var anna = new dboLeiher(session) { Name = "Anna", Vorname = "A" };
+                foreach (var o in new PersistentBase[] { book, anna }) session.Save(o);
+                Assert.True(ausleihe.BuchAusleihen(book, anna, DateTime.Today.AddDays(-20), DateTime.Today.AddDays(-6), false).Success);
+
+                var loan = ausleihe.BuchVerlaengern(book, DateTime.Today.AddDays(-20), DateTime.Today.AddDays(8), true).Historie;
+                Assert.Equal(DateTime.Today.AddDays(-20), loan.AusleiheVon.Date);
+                Assert.Equal(AusleihHelper.DauerleihgabeDateTime, loan.AusleiheBis.Date);
+            }
+        }
     }
 }
