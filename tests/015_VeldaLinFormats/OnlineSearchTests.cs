@@ -85,6 +85,18 @@ namespace VeldaLin.Tests.Formats
             Assert.True(search.IsFinished);
         }
 
+        [Fact]
+        public void IsbnSearchInAllCataloguesAsksEachCatalogueOnce()
+        {
+            // By default all catalogues are asked: Lcdb, Zdb, Gvk, Dnb and Swissbib each hold the
+            // book once, and the DNB, reached under three names, counts once.
+            var found = LocalServerSearchService.SearchForIsbn(SearchProviderFactoryType.Gvk, SearchProviderFactoryType.Lcdb,
+                SearchProviderMediaType.Book, "9783161484100", 5);
+
+            Assert.Equal(5, found.Count);
+            Assert.All(found, m => Assert.Equal("Der kleine Leuchtturm", m.Titel));
+        }
+
         [Theory]
         [InlineData("9783446000018", ImageLoaderFinishState.CoverFound, 120)]
         [InlineData("9783423700153", ImageLoaderFinishState.NoImageFound, 200)]
