@@ -193,13 +193,12 @@ namespace VeldaLin.Data.XPO
             get { return GetCollection<dboBook>("Medien"); }
         }
         /// <summary>
-        /// Equality by ID: two unsaved authors both have ID 0 and count as equal, which affects
-        /// Medien collections and hash lookups.
+        /// Equality by ID; an unsaved author (ID 0) equals only itself.
         /// </summary>
         public override bool Equals(object obj)
         {
             if (obj is dboAutor)
-                return (obj as dboAutor).ID == ID;
+                return ReferenceEquals(this, obj) || (ID != 0 && (obj as dboAutor).ID == ID);
 
             return false;
         }
