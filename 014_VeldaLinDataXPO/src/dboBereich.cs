@@ -113,12 +113,11 @@ namespace VeldaLin.Data.XPO
         }
 
         /// <summary>
-        /// Equality rests on ID alone, so two unsaved objects that both still have ID 0 count as
-        /// equal.
+        /// Equality rests on ID alone; an unsaved object that still has ID 0 equals only itself.
         /// </summary>
         public override bool Equals(object obj)
         {
-            return obj is dboBereich bereich && bereich.ID == this.ID;
+            return ReferenceEquals(this, obj) || (obj is dboBereich bereich && this.ID != 0 && bereich.ID == this.ID);
         }
 
         /// <summary>
