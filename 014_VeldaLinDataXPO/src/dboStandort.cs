@@ -165,13 +165,12 @@ namespace VeldaLin.Data.XPO
         }
 
         /// <summary>
-        /// Locations are equal when their IDs match. All unsaved locations share ID 0 and therefore
-        /// compare as equal.
+        /// Locations are equal when their IDs match. An unsaved location (ID 0) equals only itself.
         /// </summary>
         public override bool Equals(object obj)
         {
             if (obj is dboStandort)
-                return (obj as dboStandort).ID == ID;
+                return ReferenceEquals(this, obj) || (ID != 0 && (obj as dboStandort).ID == ID);
 
             return false;
         }
