@@ -96,6 +96,46 @@ namespace VeldaLin.Tests.DataXpo
         }
 
         [Fact]
+        public void EveryChildKeywordIsAssignedWhenTheFirstIsAlreadyLinked()
+        {
+            using (var connector = new DatabaseConnector("Provider.SQLite", NewSqliteConnectionString(), AutoCreateOption.DatabaseAndSchema))
+                Assert.True(connector.ValidDatabase, connector.ErrorMessage);
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var musik = DataLayer.SearchStichwortByName("Musik", true, session);
+                new dboStichwort(session) { Name = "Jazz", ParentKeyword = musik }.Save();
+                new dboStichwort(session) { Name = "Klassik", ParentKeyword = musik }.Save();
+                var book = new dboBook(session) { Titel = "Musiklexikon" };
+                book.Save();
+                DataLayer.StichwortZuweisen(book, "Jazz", session);
+                Assert.True(DataLayer.StichwortZuweisen(book, musik, session, false, true));
+            }
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var book = session.FindObject<dboBook>(new BinaryOperator("Titel", "Musiklexikon"));
+                Assert.Equal(new[] { "Jazz", "Klassik", "Musik" }, book.Stichworte.Select(s => s.Stichwort.Name).OrderBy(n => n));
+            }
+        }
+
+        [Fact]
+        public void NewPublishersOfOneUnitOfWorkAreAllStored()
+        {
+            using (var connector = new DatabaseConnector("Provider.SQLite", NewSqliteConnectionString(), AutoCreateOption.DatabaseAndSchema))
+                Assert.True(connector.ValidDatabase, connector.ErrorMessage);
+            using (var uow = new UnitOfWork(XpoDefault.DataLayer))
+            {
+                new dboVerlag(uow) { Name = "Carlsen" };
+                new dboVerlag(uow) { Name = "Ravensburger" };
+                uow.CommitChanges();
+            }
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                Assert.NotNull(DataLayer.SearchVerlagByName("Carlsen", session, false));
+                Assert.NotNull(DataLayer.SearchVerlagByName("Ravensburger", session, false));
+            }
+        }
+
+        [Fact]
         public void MariaDbDatabaseIsCreatedAndKeepsMediaAndBorrowers()
         {
             // .ci/servers starts MariaDB on this machine with the database veldalin_test.
