@@ -500,6 +500,7 @@ namespace VeldaLin.Verwaltung.Leiher
             this.inputFieldZusatz4.Size = new System.Drawing.Size(167, 20);
             this.inputFieldZusatz4.TabIndex = 93;
             this.securityMenuExtender1.SetTextEditSecurityRightsCategory(this.inputFieldZusatz4, VeldaLin.Data.XPO.SecurityRightsCategory.None);
+            this.inputFieldZusatz4.TextChanged += new System.EventHandler(this.txtName_TextChanged);
             this.securityMenuExtender1.SetBaseControlRequiredLicenseRight(this.inputFieldZusatz3, VeldaLin.BaseLib.Controls.SecurityRights.licenseTypes.Always);
             this.securityMenuExtender1.SetBaseControlSecurityRightsCategory(this.inputFieldZusatz3, VeldaLin.Data.XPO.SecurityRightsCategory.None);
             this.inputFieldZusatz3.Location = new System.Drawing.Point(93, 65);
@@ -511,6 +512,7 @@ namespace VeldaLin.Verwaltung.Leiher
             this.inputFieldZusatz3.Size = new System.Drawing.Size(167, 20);
             this.inputFieldZusatz3.TabIndex = 92;
             this.securityMenuExtender1.SetTextEditSecurityRightsCategory(this.inputFieldZusatz3, VeldaLin.Data.XPO.SecurityRightsCategory.None);
+            this.inputFieldZusatz3.TextChanged += new System.EventHandler(this.txtName_TextChanged);
             this.securityMenuExtender1.SetBaseControlRequiredLicenseRight(this.inputFieldZusatz2, VeldaLin.BaseLib.Controls.SecurityRights.licenseTypes.Always);
             this.securityMenuExtender1.SetBaseControlSecurityRightsCategory(this.inputFieldZusatz2, VeldaLin.Data.XPO.SecurityRightsCategory.None);
             this.inputFieldZusatz2.Location = new System.Drawing.Point(93, 40);
@@ -522,6 +524,7 @@ namespace VeldaLin.Verwaltung.Leiher
             this.inputFieldZusatz2.Size = new System.Drawing.Size(167, 20);
             this.inputFieldZusatz2.TabIndex = 91;
             this.securityMenuExtender1.SetTextEditSecurityRightsCategory(this.inputFieldZusatz2, VeldaLin.Data.XPO.SecurityRightsCategory.None);
+            this.inputFieldZusatz2.TextChanged += new System.EventHandler(this.txtName_TextChanged);
             this.securityMenuExtender1.SetBaseControlRequiredLicenseRight(this.inputFieldZusatz1, VeldaLin.BaseLib.Controls.SecurityRights.licenseTypes.Always);
             this.securityMenuExtender1.SetBaseControlSecurityRightsCategory(this.inputFieldZusatz1, VeldaLin.Data.XPO.SecurityRightsCategory.None);
             this.inputFieldZusatz1.Location = new System.Drawing.Point(93, 15);
