@@ -38,6 +38,7 @@ namespace VeldaLin.Verwaltung.Leiher
             this.inputFieldZusatz1.Size = new System.Drawing.Size(167, 20);
             this.inputFieldZusatz1.TabIndex = 90;
             this.securityMenuExtender1.SetTextEditSecurityRightsCategory(this.inputFieldZusatz1, VeldaLin.Data.XPO.SecurityRightsCategory.None);
+            this.inputFieldZusatz1.TextChanged += new System.EventHandler(this.txtName_TextChanged);
             this.securityMenuExtender1.SetBaseControlRequiredLicenseRight(this.lookUpStandort, VeldaLin.BaseLib.Controls.SecurityRights.licenseTypes.Einzelplatz_Server_und_Client);
             this.securityMenuExtender1.SetBaseControlSecurityRightsCategory(this.lookUpStandort, VeldaLin.Data.XPO.SecurityRightsCategory.None);
             this.lookUpStandort.EditValue = "[Kein Standort]";
