@@ -99,8 +99,7 @@ namespace VeldaLin.Verwaltung.Gebühren
         {
             // The initial query becomes the grid filter before the first load, so the first server
             // query is already filtered.
-            var criteria = _intialquery != null;
-            if (criteria)
+            if (_intialquery != null)
             {
                 var e1 = new FilterChangedEventArgs("", null, "", null, _intialquery);
                 filter_onFilterChanged(e1);

@@ -66,8 +66,7 @@ namespace VeldaLin.Verwaltung.Medien.Dialoge
 			{
 				// Stepping away is refused while unsaved changes remain and the user declines to
 				// save.
-				bool flag = this.EnsureSaved(true, false);
-				if (flag)
+				if (this.EnsureSaved(true, false))
 				{
 					using (Session session = new Session())
 					{
@@ -101,8 +100,7 @@ namespace VeldaLin.Verwaltung.Medien.Dialoge
 							{
 								// When no neighbour exists in that direction, the user may start a
 								// new, unsaved medium in its place.
-								bool flag2 = VeldaLinMessageBox.Show("Es befindet sich kein weiteres Medium in der Datenbank. Neues Medium anlegen?", "Kein weiteres Medium", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
-								if (flag2)
+								if (VeldaLinMessageBox.Show("Es befindet sich kein weiteres Medium in der Datenbank. Neues Medium anlegen?", "Kein weiteres Medium", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 								{
 									_dataSource = new dboBook(this.DataSession);
 									this.DisplayData();
@@ -117,13 +115,11 @@ namespace VeldaLin.Verwaltung.Medien.Dialoge
 		{
 			// A medium with ID zero or below counts as not yet stored, so it is always saved first
 			// even when nothing was edited.
-			bool flag = this.DataChanged || _dataSource.ID <= 0 || (alsoSaveExiting && this.DataChanged);
 			bool result;
-			if (flag)
+			if (this.DataChanged || _dataSource.ID <= 0 || (alsoSaveExiting && this.DataChanged))
 			{
 				// With saveWithoutUser set, the save runs at once and no question is shown.
-				bool flag3 = saveWithoutUser ? true : (VeldaLinMessageBox.Show(this, "Das Medium muss vor der Ausführung der gewählten Aktion gespeichert werden. Medium nun speichern?", "Speichern?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes);
-				if (flag3)
+				if (saveWithoutUser || VeldaLinMessageBox.Show(this, "Das Medium muss vor der Ausführung der gewählten Aktion gespeichert werden. Medium nun speichern?", "Speichern?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 				{
 					this.SaveData();
 					// Success is judged by the ID after saving; a negative ID means the save did
@@ -145,19 +141,16 @@ namespace VeldaLin.Verwaltung.Medien.Dialoge
 		{
 			// When the keyword link mode is Keinerlei, or no area is given, the handler does
 			// nothing, and the Systematik field is left as it was.
-			bool flag = Manager.Settings.StichworteLink != StichworteLinkMode.Keinerlei && e.Bereich != null;
-			if (flag)
+			if (Manager.Settings.StichworteLink != StichworteLinkMode.Keinerlei && e.Bereich != null)
 			{
 				this.Systemfelder.Systematik = e.Bereich.Systematik;
 				// In Bereich_mit_Stichworte mode keywords are assigned without asking; in any
 				// other active mode the user is asked first.
-				bool flag2 = Manager.Settings.StichworteLink == StichworteLinkMode.Bereich_mit_Stichworte || VeldaLinMessageBox.Show(this, "Schlagworte für Systematik oder Bereich suchen und dem Medium zuweisen?", "Schlagworte zuweisen", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
-				if (flag2)
+				if (Manager.Settings.StichworteLink == StichworteLinkMode.Bereich_mit_Stichworte || VeldaLinMessageBox.Show(this, "Schlagworte für Systematik oder Bereich suchen und dem Medium zuweisen?", "Schlagworte zuweisen", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 				{
 					// The medium is saved silently first, so that there is a stored record for the
 					// keywords to be linked to.
-					bool flag3 = this.EnsureSaved(false, true);
-					if (flag3)
+					if (this.EnsureSaved(false, true))
 					{
 						using (Session session = new Session())
 						{
@@ -166,15 +159,13 @@ namespace VeldaLin.Verwaltung.Medien.Dialoge
 							BinaryOperator filterCriteria = !string.IsNullOrEmpty(e.Bereich.Systematik) ? new BinaryOperator("Systematik", e.Bereich.Systematik, BinaryOperatorType.Equal) : new BinaryOperator("Name", e.Bereich.Name, BinaryOperatorType.Equal);
 							using (XPCollection<dboStichwort> XPCollection = new XPCollection<dboStichwort>(session, filterCriteria, Array.Empty<SortProperty>()))
 							{
-								bool flag4 = XPCollection.Count > 0;
-								if (flag4)
+								if (XPCollection.Count > 0)
 								{
 									foreach (dboStichwort current in XPCollection)
 									{
 										// Keywords already linked to the medium are skipped, so
 										// that picking the same area again adds no duplicates.
-										bool flag5 = !DataLayer.StichwortBereitsZugewiesen(this._dataSource, current);
-										if (flag5)
+										if (!DataLayer.StichwortBereitsZugewiesen(this._dataSource, current))
 										{
 											DataLayer.StichwortZuweisen(this._dataSource, current, this.DataSession, true, false);
 										}
@@ -203,12 +194,10 @@ namespace VeldaLin.Verwaltung.Medien.Dialoge
 
 		private void treeStichworte_CellValueChanged(object sender, DevExpress.XtraTreeList.CellValueChangedEventArgs e)
 		{
-			bool flag = e.Node != null;
-			if (flag)
+			if (e.Node != null)
 			{
 				dboStichworteBook dboStichworteBook = this.treeStichworte.GetDataRecordByNode(e.Node) as dboStichworteBook;
-				bool flag2 = dboStichworteBook != null;
-				if (flag2)
+				if (dboStichworteBook != null)
 				{
 					dboStichworteBook.Save();
 				}
@@ -217,8 +206,7 @@ namespace VeldaLin.Verwaltung.Medien.Dialoge
 		private void gridVormerkungen_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
 		{
 			dboVormerkung dboVormerkung = this.gridVormerkungen.GetRow(e.RowHandle) as dboVormerkung;
-			bool flag = dboVormerkung != null;
-			if (flag)
+			if (dboVormerkung != null)
 			{
 				try
 				{
@@ -232,15 +220,13 @@ namespace VeldaLin.Verwaltung.Medien.Dialoge
 		}
 		private void cmdSaveVormerkungen_Click(object sender, EventArgs e)
 		{
-			bool isEditing = this.gridVormerkungen.IsEditing;
-			if (isEditing)
+			if (this.gridVormerkungen.IsEditing)
 			{
 				// The open editor is closed first so that its pending value reaches the row before
 				// the row is updated.
 				this.gridVormerkungen.CloseEditor();
 			}
-			bool focusedRowModified = this.gridVormerkungen.FocusedRowModified;
-			if (focusedRowModified)
+			if (this.gridVormerkungen.FocusedRowModified)
 			{
 				this.gridVormerkungen.UpdateCurrentRow();
 			}

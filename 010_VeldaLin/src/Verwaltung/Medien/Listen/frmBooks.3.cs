@@ -234,11 +234,10 @@ namespace VeldaLin.Verwaltung.Medien.Listen
 					// This dialog is parented to the main form, while the multi-edit and copy
 					// dialogs use this form's MdiParent.
 					frmDiffMerge.MdiParent = frmMain.MainForm;
-					frmDiffMerge frmDiffMerge2 = frmDiffMerge;
 					// Registered so this list can react to the records that are edited in the
 					// dialog.
-					base.RegisterRecordEditDialog((VeldaLinBaseForm)frmDiffMerge2);
-					((Control)frmDiffMerge2).Show();
+					base.RegisterRecordEditDialog((VeldaLinBaseForm)frmDiffMerge);
+					((Control)frmDiffMerge).Show();
 				}
 			}
 		}
@@ -259,9 +258,8 @@ namespace VeldaLin.Verwaltung.Medien.Listen
 				{
 					frmMehrfachaenderungMedien frmMehrfachaenderungMedien = new frmMehrfachaenderungMedien(list);
 					frmMehrfachaenderungMedien.MdiParent = this.MdiParent;
-					frmMehrfachaenderungMedien frmMehrfachaenderungMedien2 = frmMehrfachaenderungMedien;
-					base.RegisterRecordEditDialog((VeldaLinBaseForm)frmMehrfachaenderungMedien2);
-					((Control)frmMehrfachaenderungMedien2).Show();
+					base.RegisterRecordEditDialog((VeldaLinBaseForm)frmMehrfachaenderungMedien);
+					((Control)frmMehrfachaenderungMedien).Show();
 				}
 			}
 		}
