@@ -50,7 +50,7 @@ namespace VeldaLin.Verwaltung.Leiher
           quittungsDokument.VorlagenDatei = ReportFile;
         // Showing the preview goes through the thread-safe invoker, as printing may be started
         // from outside the UI thread.
-        this.SafeInvokeContext.ExecuteThreadSafe((System.Windows.Forms.MethodInvoker)(() => ((VorlagenBase) quittungsDokument).Show(quittungPrintMode.Vorschau, "", "", false, 1)));
+        this.SafeInvokeContext.ExecuteThreadSafe(() => quittungsDokument.Show(quittungPrintMode.Vorschau, "", "", false, 1));
       }
       catch (Exception ex)
       {
@@ -70,18 +70,18 @@ namespace VeldaLin.Verwaltung.Leiher
       // Minus looks for the nearest lower ID, Plus for the nearest higher one; the sort direction
       // below must match, so that the single returned row is the direct neighbour and not the
       // first or last borrower.
-      BinaryOperator criterion = new BinaryOperator("ID", (object)this._dataSource.ID, e.Button.Kind == ButtonPredefines.Minus ? BinaryOperatorType.Less : BinaryOperatorType.Greater);
+      BinaryOperator criterion = new BinaryOperator("ID", this._dataSource.ID, e.Button.Kind == ButtonPredefines.Minus ? BinaryOperatorType.Less : BinaryOperatorType.Greater);
       using (Session session = new Session())
       {
-        XPCollection<dboLeiher> xpCollection = new XPCollection<dboLeiher>(session, (CriteriaOperator) criterion, new SortProperty[1]{ new SortProperty("ID", e.Button.Kind == ButtonPredefines.Minus ? SortingDirection.Descending : SortingDirection.Ascending) });
+        XPCollection<dboLeiher> xpCollection = new XPCollection<dboLeiher>(session, criterion, new SortProperty[1]{ new SortProperty("ID", e.Button.Kind == ButtonPredefines.Minus ? SortingDirection.Descending : SortingDirection.Ascending) });
         xpCollection.TopReturnedObjects = 1;
         using (XPCollection<dboLeiher> dboLeihers = xpCollection)
         {
-          if (((IEnumerable<dboLeiher>) dboLeihers).Any<dboLeiher>())
+          if (dboLeihers.Any<dboLeiher>())
           {
             // The row was loaded in a short-lived Session that is disposed on leaving the using
             // block, so it is moved into the form's DataSession before it is bound.
-            this._dataSource = DataLayer.EnsureSession(((IEnumerable<dboLeiher>) dboLeihers).First<dboLeiher>(), this.DataSession);
+            this._dataSource = DataLayer.EnsureSession(dboLeihers.First<dboLeiher>(), this.DataSession);
             this.ResetTaskHistoryMarker();
             this.ReloadLeiher();
           }
@@ -106,7 +106,7 @@ namespace VeldaLin.Verwaltung.Leiher
     {
       if (e.FieldName != "FormalString")
         return;
-      e.Value = (object) (((dboAnrede) this.collectionAnreden[e.RecordIndex]).Formal ? "Ja" : "Nein");
+      e.Value = ((dboAnrede) this.collectionAnreden[e.RecordIndex]).Formal ? "Ja" : "Nein";
     }
 
     private void lookUpAnrede_EditValueChanged(object sender, EventArgs e)
@@ -133,12 +133,12 @@ namespace VeldaLin.Verwaltung.Leiher
       if (editValue.BefreiungJahresgebuehren || !editValue.Familienbeitrag)
       {
         if (editValue.BefreiungJahresgebuehren)
-          VeldaLinMessageBox.Show((IWin32Window) this, "Der gewählte Leiher ist von der Beitragsbezahlung befreit. Bitte wählen Sie einen anderen Leiher aus.", "Leiher befreit", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+          VeldaLinMessageBox.Show(this, "Der gewählte Leiher ist von der Beitragsbezahlung befreit. Bitte wählen Sie einen anderen Leiher aus.", "Leiher befreit", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         else if (!editValue.Familienbeitrag)
-          VeldaLinMessageBox.Show((IWin32Window) this, "Der gewählte Leiher ist momentan nicht als Zahler des Famlienbeitrages gesetzt. Bitte setzen Sie zuerst die Option Famlienbeitrag.", "Leiher kein Famlienzahler", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+          VeldaLinMessageBox.Show(this, "Der gewählte Leiher ist momentan nicht als Zahler des Famlienbeitrages gesetzt. Bitte setzen Sie zuerst die Option Famlienbeitrag.", "Leiher kein Famlienzahler", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         // This resets the selection to 0, which has no borrower behind it, so an invalid payer is
         // not kept.
-        this.gridLeiherZahlungBeitrag.EditValue = (object) 0;
+        this.gridLeiherZahlungBeitrag.EditValue = 0;
       }
       else
         this.checkedComboBoxEdit1.Properties.Items[2].CheckState = System.Windows.Forms.CheckState.Checked;
@@ -149,7 +149,7 @@ namespace VeldaLin.Verwaltung.Leiher
       // The Combo button clears the payer; other buttons keep their default behaviour.
       if (e.Button.Kind != ButtonPredefines.Combo)
         return;
-      this.gridLeiherZahlungBeitrag.EditValue = (object) null;
+      this.gridLeiherZahlungBeitrag.EditValue = null;
     }
 
     private static void LoadFreifelderDataForComboBox(
@@ -169,7 +169,7 @@ namespace VeldaLin.Verwaltung.Leiher
       }
       comboBox.Properties.Items.BeginUpdate();
       comboBox.Properties.Items.Clear();
-      comboBox.Properties.Items.AddRange((object[]) source.ToArray());
+      comboBox.Properties.Items.AddRange(source.ToArray());
       // Sorted is set here as well, so the list stays in order even as items are added later.
       comboBox.Properties.Sorted = true;
       comboBox.Properties.Items.EndUpdate();
@@ -193,7 +193,7 @@ namespace VeldaLin.Verwaltung.Leiher
       }
     }
 
-    private void barButtonDSGVO_Click(object sender, EventArgs e) => PrintHelper.ThrowErrorIfNeeded(PrintHelper.PrintReport(Path.Combine(Singleton.Manager.Settings.BasePathFormulare, "FormularDSGVO.repx"), "", VeldaLin.ReportBase.reportFilterType.Leiher, this._dataSource.ID, true, "", false), (Form) null);
+    private void barButtonDSGVO_Click(object sender, EventArgs e) => PrintHelper.ThrowErrorIfNeeded(PrintHelper.PrintReport(Path.Combine(Singleton.Manager.Settings.BasePathFormulare, "FormularDSGVO.repx"), "", VeldaLin.ReportBase.reportFilterType.Leiher, this._dataSource.ID, true, "", false), null);
 
     private void cmdOpenRichTextInEditor_Click(object sender, EventArgs e) => this.txtNotiz.OpenEditor();
 

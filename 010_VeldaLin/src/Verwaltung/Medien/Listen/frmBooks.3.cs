@@ -36,7 +36,7 @@ namespace VeldaLin.Verwaltung.Medien.Listen
 		{
 			// Prints the grid as currently shown, so only the rows that pass the active filter and
 			// the visible columns are printed; the form name is passed along with it.
-			GridPrintExtension.PrintGrid(this.gridBooks, this.Name, (VeldaLinBaseForm)this);
+			GridPrintExtension.PrintGrid(this.gridBooks, this.Name, this);
 		}
 
 		private void spaltenKonfigurieren(object sender, ItemClickEventArgs e)
@@ -81,7 +81,7 @@ namespace VeldaLin.Verwaltung.Medien.Listen
 		{
 			if (GridHelper.HasRowSelected(this.gridBooks))
 			{
-				foreach (dboBook selectedItem in GridHelper.GetSelectedItems<dboBook>((ColumnView)this.gridBooks))
+				foreach (dboBook selectedItem in GridHelper.GetSelectedItems<dboBook>(this.gridBooks))
 				{
 					// Rows that are not marked Antolin are skipped. A browser window opens for
 					// every matching selected row, so a multi-selection can open many pages.
@@ -103,7 +103,7 @@ namespace VeldaLin.Verwaltung.Medien.Listen
 
 		private void StartSchnellsuche()
 		{
-			((ColumnView)this.gridBooks).ActiveFilterCriteria = DefaultFilters.FilterSchnellsucheMedien(this._schnellsuche);
+			this.gridBooks.ActiveFilterCriteria = DefaultFilters.FilterSchnellsucheMedien(this._schnellsuche);
 		}
 
 		private void repositoryItemButtonEdit1_ButtonClick(object sender, ButtonPressedEventArgs e)
@@ -206,7 +206,7 @@ namespace VeldaLin.Verwaltung.Medien.Listen
 			{
 				criteria = new BinaryOperator("Gesperrt", true);
 			}
-			((ColumnView)this.gridBooks).ActiveFilterCriteria = criteria;
+			this.gridBooks.ActiveFilterCriteria = criteria;
 		}
 
 		private void medienseiteDrucken(object sender, ItemClickEventArgs e)
@@ -219,7 +219,7 @@ namespace VeldaLin.Verwaltung.Medien.Listen
 			if (GridHelper.HasRowSelected(this.gridBooks))
 			{
 				List<int> list = new List<int>();
-				foreach (dboBook selectedItem in GridHelper.GetSelectedItems<dboBook>((ColumnView)this.gridBooks))
+				foreach (dboBook selectedItem in GridHelper.GetSelectedItems<dboBook>(this.gridBooks))
 				{
 					if (selectedItem != null)
 					{
@@ -236,8 +236,8 @@ namespace VeldaLin.Verwaltung.Medien.Listen
 					frmDiffMerge.MdiParent = frmMain.MainForm;
 					// Registered so this list can react to the records that are edited in the
 					// dialog.
-					base.RegisterRecordEditDialog((VeldaLinBaseForm)frmDiffMerge);
-					((Control)frmDiffMerge).Show();
+					base.RegisterRecordEditDialog(frmDiffMerge);
+					frmDiffMerge.Show();
 				}
 			}
 		}
@@ -247,7 +247,7 @@ namespace VeldaLin.Verwaltung.Medien.Listen
 			if (GridHelper.HasRowSelected(this.gridBooks))
 			{
 				List<int> list = new List<int>();
-				foreach (dboBook selectedItem in GridHelper.GetSelectedItems<dboBook>((ColumnView)this.gridBooks))
+				foreach (dboBook selectedItem in GridHelper.GetSelectedItems<dboBook>(this.gridBooks))
 				{
 					if (selectedItem != null)
 					{
@@ -258,8 +258,8 @@ namespace VeldaLin.Verwaltung.Medien.Listen
 				{
 					frmMehrfachaenderungMedien frmMehrfachaenderungMedien = new frmMehrfachaenderungMedien(list);
 					frmMehrfachaenderungMedien.MdiParent = this.MdiParent;
-					base.RegisterRecordEditDialog((VeldaLinBaseForm)frmMehrfachaenderungMedien);
-					((Control)frmMehrfachaenderungMedien).Show();
+					base.RegisterRecordEditDialog(frmMehrfachaenderungMedien);
+					frmMehrfachaenderungMedien.Show();
 				}
 			}
 		}
@@ -269,7 +269,7 @@ namespace VeldaLin.Verwaltung.Medien.Listen
 			if (GridHelper.HasRowSelected(this.gridBooks))
 			{
 				List<int> list = new List<int>();
-				foreach (dboBook selectedItem in GridHelper.GetSelectedItems<dboBook>((ColumnView)this.gridBooks))
+				foreach (dboBook selectedItem in GridHelper.GetSelectedItems<dboBook>(this.gridBooks))
 				{
 					if (selectedItem != null)
 					{
@@ -292,7 +292,7 @@ namespace VeldaLin.Verwaltung.Medien.Listen
 			{
 				// Only the first selected row serves as the template, even when several rows are
 				// selected.
-				dboBook dboBook = ((ColumnView)this.gridBooks).GetRow(((ColumnView)this.gridBooks).GetSelectedRows()[0]) as dboBook;
+				dboBook dboBook = this.gridBooks.GetRow(this.gridBooks.GetSelectedRows()[0]) as dboBook;
 				if (dboBook != null)
 				{
 					List<CriteriaOperator> list = new List<CriteriaOperator>();
@@ -314,7 +314,7 @@ namespace VeldaLin.Verwaltung.Medien.Listen
 						new OperandProperty("Titel"),
 						dboBook.Titel
 					}));
-					((ColumnView)this.gridBooks).ActiveFilterCriteria = CriteriaOperator.Or((IEnumerable<CriteriaOperator>)list);
+					this.gridBooks.ActiveFilterCriteria = CriteriaOperator.Or(list);
 				}
 			}
 		}
@@ -329,14 +329,14 @@ namespace VeldaLin.Verwaltung.Medien.Listen
 			if (GridHelper.HasRowSelected(this.gridBooks))
 			{
 				LabelWizard labelWizard = new LabelWizard(true, true);
-				foreach (dboBook selectedItem in GridHelper.GetSelectedItems<dboBook>((ColumnView)this.gridBooks))
+				foreach (dboBook selectedItem in GridHelper.GetSelectedItems<dboBook>(this.gridBooks))
 				{
 					if (selectedItem != null)
 					{
 						labelWizard.AddBookToFilterList(selectedItem.ID);
 					}
 				}
-				((Control)(object)labelWizard).Show();
+				labelWizard.Show();
 			}
 		}
 
@@ -347,21 +347,21 @@ namespace VeldaLin.Verwaltung.Medien.Listen
 
 		private void gridBooks_ColumnFilterChanged(object sender, EventArgs e)
 		{
-			GridHelper.UpdateStatusBar((ColumnView)this.gridBooks, (BarItem)this.statusLabel, (BarItem)this.barFilterActive, "");
+			GridHelper.UpdateStatusBar(this.gridBooks, this.statusLabel, this.barFilterActive, "");
 		}
 
 		private void gridBooks_RowCountChanged(object sender, EventArgs e)
 		{
-			GridHelper.UpdateStatusBar((ColumnView)this.gridBooks, (BarItem)this.statusLabel, (BarItem)this.barFilterActive, "");
+			GridHelper.UpdateStatusBar(this.gridBooks, this.statusLabel, this.barFilterActive, "");
 		}
 
 		private void gridBooks_DoubleClick(object sender, EventArgs e)
 		{
 			// The cast assumes that the grid delivers DXMouseEventArgs. Only left double-clicks on
 			// a data row open the editor; clicks on headers or empty space are ignored.
-			if (((MouseEventArgs)(e as DXMouseEventArgs)).Button == MouseButtons.Left && this.gridBooks.CalcHitInfo(((Control)this.booksGridControl).PointToClient(Control.MousePosition)).InRow)
+			if ((e as DXMouseEventArgs).Button == MouseButtons.Left && this.gridBooks.CalcHitInfo(this.booksGridControl.PointToClient(Control.MousePosition)).InRow)
 			{
-				this.mediumBearbeiten(sender, new ItemClickEventArgs((BarItem)this.barButtonLeiherBearbeiten, (BarItemLink)null));
+				this.mediumBearbeiten(sender, new ItemClickEventArgs(this.barButtonLeiherBearbeiten, null));
 			}
 		}
 
@@ -371,7 +371,7 @@ namespace VeldaLin.Verwaltung.Medien.Listen
 			// the standard behaviour.
 			if (e.MenuType == GridMenuType.Row || e.MenuType == GridMenuType.Column)
 			{
-				this.contextMenu.ShowPopup(((Control)this.booksGridControl).PointToScreen(e.Point));
+				this.contextMenu.ShowPopup(this.booksGridControl.PointToScreen(e.Point));
 			}
 		}
 
@@ -385,7 +385,7 @@ namespace VeldaLin.Verwaltung.Medien.Listen
 
 		private void barButtonFilterErweitert_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			((ColumnView)this.gridBooks).ShowFilterEditor(((ColumnView)this.gridBooks).Columns.ColumnByFieldName("Titel"));
+			this.gridBooks.ShowFilterEditor(this.gridBooks.Columns.ColumnByFieldName("Titel"));
 		}
 
 		private void barFilterPapierkorb_CheckedChanged(object sender, ItemClickEventArgs e)
@@ -406,16 +406,16 @@ namespace VeldaLin.Verwaltung.Medien.Listen
 		{
 			if (GridHelper.HasRowSelected(this.gridBooks))
 			{
-				ThreadingHelper.Start((ThreadStart)delegate
+				ThreadingHelper.Start(delegate
 				{
 					using (new WorkingProgressHelper("Wird wiederhergestellt", this))
 					{
 						List<int> booksId = null;
 						// The selected IDs must be read on the UI thread, because the grid may not
 						// be accessed from this worker thread.
-						base.SafeInvokeContext.ExecuteThreadSafe((MethodInvoker)delegate
+						base.SafeInvokeContext.ExecuteThreadSafe(delegate
 						{
-							booksId = GridHelper.GetSelectedItems<dboBook>((ColumnView)this.gridBooks).Select((dboBook p) => p.ID).ToList();
+							booksId = GridHelper.GetSelectedItems<dboBook>(this.gridBooks).Select((dboBook p) => p.ID).ToList();
 						});
 						// A separate session keeps the restore out of the form's own session. The
 						// transaction commits all the changes together after the loop.
@@ -423,7 +423,7 @@ namespace VeldaLin.Verwaltung.Medien.Listen
 						{
 							tempSession.BeginTransaction();
 							IEnumerable<dboBook> enumerable = from p in booksId
-							select tempSession.GetObjectByKey<dboBook>((object)p);
+							select tempSession.GetObjectByKey<dboBook>(p);
 							foreach (dboBook item in enumerable)
 							{
 								if (item != null)
@@ -453,8 +453,8 @@ namespace VeldaLin.Verwaltung.Medien.Listen
 			int num2 = imgFullSize.Height;
 			// Truncating toward zero: a 250×120 image at 10% becomes 25×12, and at 1% a 50 px edge
 			// becomes 0.
-			num = (int)((double)num * ((double)nScalePercentage / 100.0));
-			num2 = (int)((double)num2 * ((double)nScalePercentage / 100.0));
+			num = (int)(num * (nScalePercentage / 100.0));
+			num2 = (int)(num2 * (nScalePercentage / 100.0));
 			return this.getThumbnail(imgFullSize, num, num2);
 		}
 
@@ -493,9 +493,9 @@ namespace VeldaLin.Verwaltung.Medien.Listen
 		{
 			// Selected rows keep the selection colours; only rows that are not selected are
 			// recoloured.
-			if (((ColumnView)this.gridBooks).IsValidRowHandle(e.RowHandle) && !((ColumnView)this.gridBooks).IsRowSelected(e.RowHandle))
+			if (this.gridBooks.IsValidRowHandle(e.RowHandle) && !this.gridBooks.IsRowSelected(e.RowHandle))
 			{
-				dboBook dboBook = ((ColumnView)this.gridBooks).GetRow(e.RowHandle) as dboBook;
+				dboBook dboBook = this.gridBooks.GetRow(e.RowHandle) as dboBook;
 				if (dboBook != null)
 				{
 					if (dboBook.CheckVerliehen() && dboBook.Leihvorgang != null)
