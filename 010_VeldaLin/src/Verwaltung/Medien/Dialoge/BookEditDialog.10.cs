@@ -75,7 +75,7 @@ namespace VeldaLin.Verwaltung.Medien.Dialoge
 						// neighbour. Example: from ID 50 with 48, 49 and 52 present, Left finds 49
 						// and Right finds 52.
 						BinaryOperator filterCriteria = new BinaryOperator("ID", _dataSource.ID, (e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Left) ? BinaryOperatorType.Less : BinaryOperatorType.Greater);
-						using (XPCollection<dboBook> XPCollection = new XPCollection<dboBook>(session, filterCriteria, new SortProperty[]
+						using (XPCollection<dboBook> books = new XPCollection<dboBook>(session, filterCriteria, new SortProperty[]
                         {
                             new SortProperty
                             {
@@ -86,13 +86,13 @@ namespace VeldaLin.Verwaltung.Medien.Dialoge
 						{
 							// Only the neighbour record is needed, so the query returns at most
 							// one row.
-							XPCollection.TopReturnedObjects = 1;
-							if (XPCollection.Any<dboBook>())
+							books.TopReturnedObjects = 1;
+							if (books.Any<dboBook>())
 							{
 								// The record was read in the short-lived query session, so it is
 								// moved into the dialog's DataSession before that session is
 								// disposed.
-								_dataSource = DataLayer.EnsureSession(XPCollection.First<dboBook>(), this.DataSession);
+								_dataSource = DataLayer.EnsureSession(books.First<dboBook>(), this.DataSession);
 								this.ResetTaskHistoryMarker();
 								this.ReloadBook();
 							}
@@ -157,11 +157,11 @@ namespace VeldaLin.Verwaltung.Medien.Dialoge
 							// Keywords are matched by the area's Systematik; the area name is used
 							// only when the Systematik is empty.
 							BinaryOperator filterCriteria = !string.IsNullOrEmpty(e.Bereich.Systematik) ? new BinaryOperator("Systematik", e.Bereich.Systematik, BinaryOperatorType.Equal) : new BinaryOperator("Name", e.Bereich.Name, BinaryOperatorType.Equal);
-							using (XPCollection<dboStichwort> XPCollection = new XPCollection<dboStichwort>(session, filterCriteria, Array.Empty<SortProperty>()))
+							using (XPCollection<dboStichwort> stichworte = new XPCollection<dboStichwort>(session, filterCriteria, Array.Empty<SortProperty>()))
 							{
-								if (XPCollection.Count > 0)
+								if (stichworte.Count > 0)
 								{
-									foreach (dboStichwort current in XPCollection)
+									foreach (dboStichwort current in stichworte)
 									{
 										// Keywords already linked to the medium are skipped, so
 										// that picking the same area again adds no duplicates.

@@ -449,13 +449,13 @@ namespace VeldaLin.Verwaltung.Medien.Listen
 			{
 				throw new ArgumentException("Scale percentage must be between 1 and 99");
 			}
-			int num = imgFullSize.Width;
-			int num2 = imgFullSize.Height;
+			int width = imgFullSize.Width;
+			int height = imgFullSize.Height;
 			// Truncating toward zero: a 250×120 image at 10% becomes 25×12, and at 1% a 50 px edge
 			// becomes 0.
-			num = (int)(num * (nScalePercentage / 100.0));
-			num2 = (int)(num2 * (nScalePercentage / 100.0));
-			return this.getThumbnail(imgFullSize, num, num2);
+			width = (int)(width * (nScalePercentage / 100.0));
+			height = (int)(height * (nScalePercentage / 100.0));
+			return this.getThumbnail(imgFullSize, width, height);
 		}
 
 		public Image getThumbnail(Image imgFullSize, int nWidth, int nHeight)
