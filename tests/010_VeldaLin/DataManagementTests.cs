@@ -70,7 +70,7 @@ namespace VeldaLin.Tests.Main
             NewDatabase();
             using (var session = new Session(XpoDefault.DataLayer))
                 Manager.CurrentUser = new UserCache(new dboUser(session));
-            string csv = Path.Combine(Path.GetTempPath(), "h14b-" + Guid.NewGuid().ToString("N") + ".csv");
+            string csv = Path.Combine(Path.GetTempPath(), "data-management-" + Guid.NewGuid().ToString("N") + ".csv");
             File.WriteAllText(csv, "Titel,Untertitel,ISBN\nDer kleine Drache,Eine Geschichte,9783161484100\nReise zum Mond,Ein Abenteuer,9780306406157\nGarten im Winter,Sachbuch,9781861972712\n");
 
             using (var form = new frmImport())
@@ -113,7 +113,7 @@ namespace VeldaLin.Tests.Main
             NewDatabase();
             using (var session = new Session(XpoDefault.DataLayer))
                 Manager.CurrentUser = new UserCache(new dboUser(session));
-            string mab = Path.Combine(Path.GetTempPath(), "h14b-" + Guid.NewGuid().ToString("N") + ".mab");
+            string mab = Path.Combine(Path.GetTempPath(), "data-management-" + Guid.NewGuid().ToString("N") + ".mab");
             File.WriteAllText(mab, string.Join("\r\n", "### 0000001h", "100 Berger, Anna", "331 Der kleine Leuchtturm", "",
                 "### 0000002h", "100 Krause, Jonas", "331 Rechnen mit Brüchen", ""));
 

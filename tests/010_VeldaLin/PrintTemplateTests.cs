@@ -31,7 +31,7 @@ namespace VeldaLin.Tests.Main
         void NewLibrary()
         {
             if (Environment.GetEnvironmentVariable("TEMP") == null) Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
-            var folder = Path.Combine(Path.GetTempPath(), "h17-" + Guid.NewGuid().ToString("N"));
+            var folder = Path.Combine(Path.GetTempPath(), "print-templates-" + Guid.NewGuid().ToString("N"));
             VeldaLin.Configuration.Configuration.AppDataPath = folder;
             var settings = new VeldaLin.Configuration.Configuration
             {
