@@ -8,8 +8,7 @@ using VeldaLin.Formats.SearchFormats;
 using VeldaLin.Formats.SearchProvider.HTML;
 using VeldaLin.Formats.SearchProvider.SRU;
 using VeldaLin.Configuration;
-using LocalSettingsManager = VeldaLin.BaseLib.Singleton;
-using SQLConnectionManager = VeldaLin.BaseLib.Singleton;
+using Singleton = VeldaLin.BaseLib.Singleton;
 
 namespace VeldaLin.Formats.SearchProvider
 {
@@ -45,7 +44,7 @@ namespace VeldaLin.Formats.SearchProvider
         {
 
             List<SearchProviderFactoryType> searchProviderPool = new List<SearchProviderFactoryType>();
-            bool queryAllProviders = LocalSettingsManager.Manager.Settings.QueryAllSuchanbieter;//Einstellung global nach allen providern suchen
+            bool queryAllProviders = Singleton.Manager.Settings.QueryAllSuchanbieter;//Einstellung global nach allen providern suchen
             if (!queryAllProviders)
             {
                 #region EinzelSearch
@@ -88,7 +87,7 @@ namespace VeldaLin.Formats.SearchProvider
             {
                 // Any exception discards the records already gathered from earlier providers and
                 // yields an empty list.
-                SQLConnectionManager.Manager.LogError("LocalServerSearchService", "SearchForIsbn", ex);
+                Singleton.Manager.LogError("LocalServerSearchService", "SearchForIsbn", ex);
                 return new List<TransferData>();
             }
         }
@@ -104,7 +103,7 @@ namespace VeldaLin.Formats.SearchProvider
         {
 
             List<SearchProviderFactoryType> searchProviderPool = new List<SearchProviderFactoryType>();
-            bool queryAllProviders = LocalSettingsManager.Manager.Settings.QueryAllSuchanbieter;//Einstellung global nach allen providern suchen
+            bool queryAllProviders = Singleton.Manager.Settings.QueryAllSuchanbieter;//Einstellung global nach allen providern suchen
             if (!queryAllProviders)
             {
                 #region EinzelSearch
@@ -142,7 +141,7 @@ namespace VeldaLin.Formats.SearchProvider
             }
             catch (Exception ex)
             {
-                SQLConnectionManager.Manager.LogError("LocalServerSearchService", "SearchForTitleAuthor", ex);
+                Singleton.Manager.LogError("LocalServerSearchService", "SearchForTitleAuthor", ex);
                 return new List<TransferData>();
             }
         }
@@ -252,7 +251,7 @@ namespace VeldaLin.Formats.SearchProvider
                         MaximumResults = iMaxNumberOfResults
                     };
                 }
-                else if (String.IsNullOrEmpty(LocalSettingsManager.Manager.Settings.DnbAccessToken))
+                else if (String.IsNullOrEmpty(Singleton.Manager.Settings.DnbAccessToken))
                 {
                     searchProviderBaseClass = new SearchProviderDnb
                     {
@@ -320,7 +319,7 @@ namespace VeldaLin.Formats.SearchProvider
             }
             catch (Exception ex)
             {
-                SQLConnectionManager.Manager.LogError("LocalServerSearchService", "RetrieveBaseBookData", ex);
+                Singleton.Manager.LogError("LocalServerSearchService", "RetrieveBaseBookData", ex);
                 return new List<TransferData>();
             }
 

@@ -7,7 +7,7 @@ using HtmlAgilityPack;
 using VeldaLin.BaseLib;
 using VeldaLin.BaseLib.Web;
 using VeldaLin.Configuration;
-using LocalSettingsManager = VeldaLin.BaseLib.Singleton;
+using Singleton = VeldaLin.BaseLib.Singleton;
 using VeldaLin.Formats.MarcXml;
 using VeldaLin.Formats.SearchFormats;
 using VeldaLin.Formats.SearchProvider;
@@ -125,7 +125,7 @@ namespace VeldaLin.Formats.SearchProvider.HTML
                     }
                     else
                     {
-                        LocalSettingsManager.Manager.LogError("SearchProviderWebDnb", "StartSearchProcess", "marcXmlLink is null");
+                        Singleton.Manager.LogError("SearchProviderWebDnb", "StartSearchProcess", "marcXmlLink is null");
                     }
 
                     HtmlNode nextPageLink = doc.DocumentNode.SelectSingleNode("//*[contains(@title, 'zum nächsten Treffer blättern')]");
@@ -158,14 +158,14 @@ namespace VeldaLin.Formats.SearchProvider.HTML
                 }
                 else
                 {
-                    LocalSettingsManager.Manager.LogError("SearchProviderWebDnb", "StartSearchProcess", "No regexParserMatches");
+                    Singleton.Manager.LogError("SearchProviderWebDnb", "StartSearchProcess", "No regexParserMatches");
                 }
 
 
             }
             else
             {
-                LocalSettingsManager.Manager.LogError("SearchProviderWebDnb", "StartSearchProcess", "No pageAmountNode");
+                Singleton.Manager.LogError("SearchProviderWebDnb", "StartSearchProcess", "No pageAmountNode");
             }
 
             // Errors in parsing are logged and yield only the links gathered so far, never null.
@@ -217,14 +217,14 @@ namespace VeldaLin.Formats.SearchProvider.HTML
                 }
                 else
                 {
-                    LocalSettingsManager.Manager.LogError("SearchProviderWebDnb", "StartSearchProcess", "No marcXmlResultFiles");
+                    Singleton.Manager.LogError("SearchProviderWebDnb", "StartSearchProcess", "No marcXmlResultFiles");
                 }
             }
             catch (Exception ex)
             {
                 // Exceptions are logged here and not rethrown, so records added before the failure
                 // remain in Mediendaten.
-                LocalSettingsManager.Manager.LogError("SearchProviderBuchDe", "StartSearchProcess", ex);
+                Singleton.Manager.LogError("SearchProviderBuchDe", "StartSearchProcess", ex);
             }
             finally
             {

@@ -2,7 +2,7 @@ using System;
 using VeldaLin.Formats.Protocols.SRU;
 using VeldaLin.BaseLib;
 using VeldaLin.Configuration;
-using LocalSettingsManager = VeldaLin.BaseLib.Singleton;
+using Singleton = VeldaLin.BaseLib.Singleton;
 using VeldaLin.Formats.SearchProvider;
 
 namespace VeldaLin.Formats.SearchProvider.SRU
@@ -30,7 +30,7 @@ namespace VeldaLin.Formats.SearchProvider.SRU
             }
             // A token set on the static Token field takes precedence over the configured
             // DnbAccessToken. The trailing clause restricts hits to books.
-            VeldaLin.Formats.Protocols.SRU.SRU sru = new VeldaLin.Formats.Protocols.SRU.SRU("http://services.dnb.de/sru/dnb", !string.IsNullOrEmpty(ISBN) ? ISBN : String.Format("{0} {1} {2}", Titel, Autor, Verlag), !string.IsNullOrEmpty(ISBN) ? "dnb.num" : "dnb.woe", SRUSchema.Marc21Xml, MaximumResults, SRURecordPacking.XML, String.Format("&accessToken={0}", !string.IsNullOrEmpty(Token) ? Token : LocalSettingsManager.Manager.Settings.DnbAccessToken), " and dnb.mat=books");
+            VeldaLin.Formats.Protocols.SRU.SRU sru = new VeldaLin.Formats.Protocols.SRU.SRU("http://services.dnb.de/sru/dnb", !string.IsNullOrEmpty(ISBN) ? ISBN : String.Format("{0} {1} {2}", Titel, Autor, Verlag), !string.IsNullOrEmpty(ISBN) ? "dnb.num" : "dnb.woe", SRUSchema.Marc21Xml, MaximumResults, SRURecordPacking.XML, String.Format("&accessToken={0}", !string.IsNullOrEmpty(Token) ? Token : Singleton.Manager.Settings.DnbAccessToken), " and dnb.mat=books");
             sru.DownloadResults();
             // On failure Mediendaten stays null, which the caller reports as no data delivered.
             if (sru.Results.Success && sru.Results.Results != null)
