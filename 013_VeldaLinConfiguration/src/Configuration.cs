@@ -214,8 +214,8 @@ namespace VeldaLin.Configuration
                 {
                     try
                     {
-                        string strDummy = Decode(this.DatabaseConnectionString);
-                        string decodedConnectionString = Encryption.DecryptOnTheFly(strDummy, Encryption.CreateDatabaseKey());
+                        string encryptedConnectionString = Decode(this.DatabaseConnectionString);
+                        string decodedConnectionString = Encryption.DecryptOnTheFly(encryptedConnectionString, Encryption.CreateDatabaseKey());
                         return decodedConnectionString;
                     }
                     catch (Exception)
