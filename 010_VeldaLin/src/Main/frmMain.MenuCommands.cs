@@ -350,9 +350,9 @@ namespace VeldaLin.Main
                 frm.Show();
             }
 
-            if (Manager.Settings.LetzteFilterUserMedien == null)
+            if (Manager.Settings.LetzteFilterMedien == null)
             {
-                Manager.Settings.LetzteFilterUserMedien = new List<LastUsedFilter>();
+                Manager.Settings.LetzteFilterMedien = new List<LastUsedFilter>();
             }
 
             if ((filter != null) == true)
