@@ -281,6 +281,25 @@ namespace VeldaLin.Tests.Main
         }
 
         [Fact]
+        public void AuthorPickerAddsNoAuthorForAnEmptyQuery()
+        {
+            int before = DataLayer.GetObjectCount<dboAutor>();
+            using (var dialog = new VeldaLin.Dialoge.Filter.Dialoge.frmComboBoxFilter())
+            {
+                dialog.Shown += (s, e) => dialog.BeginInvoke(new Action(() =>
+                {
+                    // F3 in the empty query box, then a click on Add.
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field<Control>(dialog, "txtQuery"), new object[] { new KeyEventArgs(Keys.F3) });
+                    Field<DevExpress.XtraEditors.SimpleButton>(dialog, "cmdAdd").PerformClick();
+                    dialog.Close();
+                }));
+                dialog.ShowDialog(VeldaLin.Dialoge.Filter.Klassen.ComboFilterDialogType.Autor, "", null);
+            }
+
+            Assert.Equal(before, DataLayer.GetObjectCount<dboAutor>());
+        }
+
+        [Fact]
         public void ReminderListShowsTheOverdueDays()
         {
             using (var session = new Session(XpoDefault.DataLayer))

@@ -432,7 +432,7 @@ namespace VeldaLin.Dialoge.Filter.Dialoge
         /// </summary>
         private void EintragHinzufügen()
         {
-            if (!NoIdenticalMatch(txtQuery.Text) || !HasRightsForAction()) return;
+            if (string.IsNullOrEmpty(txtQuery.Text) || !NoIdenticalMatch(txtQuery.Text) || !HasRightsForAction()) return;
             try
             {
                 dboStichwort newRow;
@@ -659,9 +659,10 @@ namespace VeldaLin.Dialoge.Filter.Dialoge
         }
 
         /// <summary>
-        /// Accept is enabled when the visible list has a selection. Add is enabled only if no
-        /// record has exactly this name and the user holds write rights. Enter triggers Add only
-        /// when the grid is empty and adding is allowed; otherwise it triggers Accept.
+        /// Accept is enabled when the visible list has a selection. Add is enabled only if the
+        /// query box holds a name, no record has exactly this name and the user holds write
+        /// rights. Enter triggers Add only when the grid is empty and adding is allowed;
+        /// otherwise it triggers Accept.
         /// </summary>
         private void SwitchEnableStateAcceptButton()
         {
@@ -674,7 +675,7 @@ namespace VeldaLin.Dialoge.Filter.Dialoge
                 cmdAccept.Enabled = treeListStichworte.Selection.Count > 0;
             }
 
-            cmdAdd.Enabled = NoIdenticalMatch(txtQuery.Text) && HasRightsForAction();
+            cmdAdd.Enabled = !string.IsNullOrEmpty(txtQuery.Text) && NoIdenticalMatch(txtQuery.Text) && HasRightsForAction();
             // mainView.RowCount is checked even while the keyword tree is shown, so in keyword
             // mode Enter follows the state of the hidden grid.
             AcceptButton = cmdAdd.Enabled && mainView.RowCount == 0 ? cmdAdd : cmdAccept;
