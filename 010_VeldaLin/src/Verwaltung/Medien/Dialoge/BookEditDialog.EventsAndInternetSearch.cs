@@ -123,11 +123,11 @@ namespace VeldaLin.Verwaltung.Medien.Dialoge
 
         private void verliehenVon_ValueChanged(object sender, EventArgs e)
         {
-            if (AusleiheCache != null)
+            if (AusleiheCache != null && verliehenVon.EditValue is DateTime von)
             {
-                // The lending cache is kept in step with the date picker. The cast assumes the
-                // picker never holds a null EditValue.
-                AusleiheCache.AusleiheVon = (DateTime)verliehenVon.EditValue;
+                // The lending cache is kept in step with the date picker. Only a DateTime value is
+                // copied; a cleared field leaves the cached date as it is.
+                AusleiheCache.AusleiheVon = von;
             }
 
             DataChanged = true;
