@@ -128,6 +128,34 @@ namespace VeldaLin.Tests.SchildImport
         }
 
         [Fact]
+        public void ImportWithoutBarcodesKeepsTheBarcodeOfAnExistingBorrower()
+        {
+            string schild = Databases();
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var müller = new XPCollection<dboLeiher>(session, CriteriaOperator.Parse("Name = 'Müller'")).Single();
+                müller.Benutzerbarcode = "L-1";
+                müller.Save();
+            }
+            using (var form = new frmImportSchild())
+            {
+                // The barcode mode stays at its default, "kein Barcode importieren".
+                Run(form, "LoadSchuelerFromSchildNrw", schild);
+                var answer = new Timer { Interval = 100 };
+                answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")?.Close();
+                answer.Start();
+                Run(form, "SaveDataToVeldaLin");
+                answer.Stop();
+            }
+
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var leiher = new XPCollection<dboLeiher>(session).ToList();
+                Assert.Equal(("L-1", "A103"), (leiher.Single(l => l.Name == "Müller").Benutzerbarcode, leiher.Single(l => l.Name == "Neu").Benutzerbarcode));
+            }
+        }
+
+        [Fact]
         public void AccessFileOpenedFromTheMenuIsListedAndImported()
         {
             // data/006/schild-test.mdb (see make-schild-mdb.py there): Lena Krüger (G-101, 5a, female),
