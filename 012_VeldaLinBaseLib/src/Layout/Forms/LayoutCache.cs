@@ -16,7 +16,11 @@ namespace VeldaLin.BaseLib.Layout.Forms
     /// </summary>
     public class SettingsContainer
     {
-        private List<ListViewColumnSettings> _listViewColumns;
+        /// <summary>
+        /// The list exists from the start, because the read-only property can only be filled,
+        /// not set, when the settings file is read.
+        /// </summary>
+        private List<ListViewColumnSettings> _listViewColumns = new List<ListViewColumnSettings>();
         /// <summary>
         /// Sorting is on by default for containers that have never been saved.
         /// </summary>
@@ -787,6 +791,26 @@ namespace VeldaLin.BaseLib.Layout.Forms
                             splitContainer.Panel2.Size = tempSetting.Panel2Size;
                             splitContainer.SplitterPosition = tempSetting.SplitterDistance;
                             splitContainer.ResumeLayout();
+                        }
+                    }
+                }
+
+                if (tempSetting.IsListView && p.Parent is ListView listView)
+                {
+                    // Columns are matched by index. They are placed in ascending display order,
+                    // so that moving one column does not shift a column already placed.
+                    foreach (ListViewColumnSettings column in tempSetting.ListViewColumns
+                        .Where(set => set.ColumnIndex < listView.Columns.Count && set.ColumnDisplayIndex < listView.Columns.Count)
+                        .OrderBy(set => set.ColumnDisplayIndex))
+                    {
+                        if (p.RestoreColumnsWidth)
+                        {
+                            listView.Columns[column.ColumnIndex].Width = column.ColumnWidth;
+                        }
+
+                        if (p.RestoreColumnsSorting)
+                        {
+                            listView.Columns[column.ColumnIndex].DisplayIndex = column.ColumnDisplayIndex;
                         }
                     }
                 }
