@@ -4553,25 +4553,38 @@ namespace VeldaLin.Configuration
         {
             byte[] b = new UnicodeEncoding().GetBytes(connectionString);
             SymmetricAlgorithm algorithm = DES.Create();
+            // Key and IV from the database key, so DecryptConnectionString reads the result.
+            using (Rfc2898DeriveBytes key = new Rfc2898DeriveBytes(Encryption.CreateDatabaseKey(), Encoding.UTF8.GetBytes("VeldaLin.Configuration"), 1000))
+            {
+                algorithm.Key = key.GetBytes(8);
+                algorithm.IV = key.GetBytes(8);
+            }
             using (MemoryStream ms = new MemoryStream())
             {
                 CryptoStream crS = new CryptoStream(ms, algorithm.CreateEncryptor(), CryptoStreamMode.Write);
                 crS.Write(b, 0, b.Length);
+                crS.FlushFinalBlock();
                 byte[] encBytes = ms.ToArray();
-                return new UnicodeEncoding().GetString(encBytes);
+                return Convert.ToBase64String(encBytes);
             }
         }
 
         public string DecryptConnectionString(string connectionString)
         {
-            byte[] b = new UnicodeEncoding().GetBytes(connectionString);
+            byte[] b = Convert.FromBase64String(connectionString);
             SymmetricAlgorithm algorithm = DES.Create();
+            // The same key and IV as EncryptConnectionString.
+            using (Rfc2898DeriveBytes key = new Rfc2898DeriveBytes(Encryption.CreateDatabaseKey(), Encoding.UTF8.GetBytes("VeldaLin.Configuration"), 1000))
+            {
+                algorithm.Key = key.GetBytes(8);
+                algorithm.IV = key.GetBytes(8);
+            }
             using (MemoryStream ms = new MemoryStream(b))
             {
                 CryptoStream crS = new CryptoStream(ms, algorithm.CreateDecryptor(), CryptoStreamMode.Read);
                 byte[] decBytes = new byte[b.Length];
-                crS.Read(decBytes, 0, b.Length);
-                return new UnicodeEncoding().GetString(decBytes);
+                int read = crS.Read(decBytes, 0, b.Length);
+                return new UnicodeEncoding().GetString(decBytes, 0, read);
             }
         }
 

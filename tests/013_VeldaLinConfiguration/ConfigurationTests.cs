@@ -46,6 +46,16 @@ namespace VeldaLin.Tests.Configuration
         }
 
         [Fact]
+        public void EncryptedConnectionStringIsDecryptedAgain()
+        {
+            var configuration = new VeldaLin.Configuration.Configuration();
+            string cs = "server=127.0.0.1;database=veldalin;user id=bibliothek;password=geheim";
+            string encrypted = configuration.EncryptConnectionString(cs);
+            Assert.NotEqual(cs, encrypted);
+            Assert.Equal(cs, new VeldaLin.Configuration.Configuration().DecryptConnectionString(encrypted));
+        }
+
+        [Fact]
         public void EachClosingDayChoiceOfTheSettingsPageIsSavedAndLoaded()
         {
             // The settings page stores the index of its three choices.
