@@ -679,12 +679,15 @@ namespace DataBackup
             db.DatabaseProvider == "Provider.SQLServer" || db.DatabaseProvider == "Provider.MySQL").Any())
             {
                 // This folder is deleted in CreateBackup after the zip is closed. The .bak and
-                // .mysqlbak files must still exist while WriteToZipStream reads them.
-                TempPathToDeleteAfterBackup = Path.Combine(Environment.GetEnvironmentVariable("TEMP"), "VeldaLinSQLBackup");
+                // .mysqlbak files must still exist while WriteToZipStream reads them. Each run
+                // gets a new folder of its own, which no other run or user has made before.
+                TempPathToDeleteAfterBackup = Path.Combine(Environment.GetEnvironmentVariable("TEMP"), "VeldaLinSQLBackup" + Guid.NewGuid().ToString("N"));
 
                 var dirInfo = Directory.CreateDirectory(TempPathToDeleteAfterBackup);
-                // Only Windows has ACLs (Mono throws PlatformNotSupportedException here).
-                if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                // Only Windows has ACLs (Mono throws PlatformNotSupportedException here). Only a
+                // SQL Server backup needs the grant below; the MySQL dumps are written by this process.
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT &&
+                    configuration.LetzteDatenbanken.Any(db => db.DatabaseProvider == "Provider.SQLServer"))
                 {
                     var dSecurity = dirInfo.GetAccessControl();
                     var everyone =

@@ -84,6 +84,35 @@ namespace VeldaLin.Tests.DataBackup
         }
 
         [Fact]
+        public void BackupOfAServerDatabaseLeavesTheDumpsOfAnotherBackupAlone()
+        {
+            string root = NewAppDataPath();
+            Directory.CreateDirectory(Path.Combine(root, "Layout"));
+            var settings = new VeldaLin.Configuration.Configuration();
+            settings.DatabaseProvider = "Provider.MySQL";
+            settings.LetzteDatenbanken.Add(new VeldaLin.Configuration.LastUsedDatabase { DatabaseAlias = "Server", DatabaseProvider = "Provider.MySQL", UnencryptedConnectionString = "server=localhost;database=veldalin_test;uid=veldalin;pwd=veldalin" });
+            Assert.True(settings.Save());
+            // A backup started from the menu while the timed one still runs: its dump lies in %TEMP%.
+            string temp = Environment.GetEnvironmentVariable("TEMP");
+            Environment.SetEnvironmentVariable("TEMP", root);
+            try
+            {
+                string otherDump = Path.Combine(root, "VeldaLinSQLBackup", "veldalin_test.mysqlbak");
+                Directory.CreateDirectory(Path.GetDirectoryName(otherDump));
+                File.WriteAllText(otherDump, "-- dump of the other backup");
+
+                using (var service = new DataBackupService())
+                    service.CreateBackup(new BackupOptions { TargetZipFilePath = Path.Combine(root, "sicherung.zip") });
+
+                Assert.Equal("-- dump of the other backup", File.ReadAllText(otherDump));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TEMP", temp);
+            }
+        }
+
+        [Fact]
         public void RestoreWritesNothingOutsideTheDataFolder()
         {
             string root = NewAppDataPath();
