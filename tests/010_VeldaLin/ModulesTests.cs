@@ -73,6 +73,14 @@ namespace VeldaLin.Tests.Main
         }
 
         [Fact]
+        public void AntolinLookupBeforeAnyDownloadFindsNothing()
+        {
+            NewDatabase();
+            Assert.False(VeldaLin.Web.Antolin.AntolinCache.DataFileAvailable);
+            Assert.Null(new VeldaLin.Web.Antolin.AntolinCache().GetRecordForIsbn("3161484100", "9783161484100"));
+        }
+
+        [Fact]
         public void ScannedCodeMarksTheMediumInventoriedWithTheChosenCondition()
         {
             NewDatabase();

@@ -128,15 +128,15 @@ namespace VeldaLin.Web.Antolin
 
     public AntolinRow GetRecordForIsbn(string isbn10, string isbn13)
     {
-      // load data file if not already done
-      if (!_dataFileLoaded)
-      {
-        // The file is parsed on the first lookup only; later calls reuse the list in memory.
-        ParseAntolinFile();
-      }
-      
       try
       {
+        // load data file if not already done
+        if (!_dataFileLoaded)
+        {
+          // The file is parsed on the first lookup only; later calls reuse the list in memory.
+          ParseAntolinFile();
+        }
+
         if (_dataFileLoaded)
         {
           // Each non-empty argument is compared against all four ISBN columns, so either form of
