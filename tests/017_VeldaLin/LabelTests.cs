@@ -63,6 +63,18 @@ namespace VeldaLin.Tests.ReportBase
         }
 
         [Fact]
+        public void LabelListIsReadBackFromXml()
+        {
+            var serializer = new System.Xml.Serialization.XmlSerializer(typeof(ReportLabelInfoCollection));
+            var text = new StringWriter();
+            serializer.Serialize(text, new ReportLabelInfoCollection { LabelsArray = new List<ReportLabelInfo> { new ReportLabelInfo("Avery", "L7160", 66.0, 38.1, 63.5, 38.1, 21.0, 29.7, 7.2, 15.1, 7, 3) } });
+
+            var label = ((ReportLabelInfoCollection)serializer.Deserialize(new StringReader(text.ToString()))).LabelsArray.Single();
+            Assert.Equal("L7160", label.LabelName);
+            Assert.Equal(3, label.ColsPerRow);
+        }
+
+        [Fact]
         public void StartLabelShiftsTheLabels()
         {
             var report = LabelSheet();

@@ -34,6 +34,13 @@ namespace VeldaLin.ReportBase.Etiketten
         public bool Rotate90DegreeForQL { get; set; }
 
         /// <summary>
+        /// Lets XmlSerializer create the labels of a ReportLabelInfoCollection.
+        /// </summary>
+        public ReportLabelInfo()
+        {
+        }
+
+        /// <summary>
         /// The total sizes come before the label sizes, unlike the property order. _labelsPerRow
         /// fills ColsPerRow.
         /// </summary>
