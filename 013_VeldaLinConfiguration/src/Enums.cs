@@ -50,10 +50,10 @@ namespace VeldaLin.Configuration
     {
         Difference,
         [XmlIgnore] Diff = Difference,
-        [XmlIgnore] NeverOverwrite = Difference,
+        [XmlIgnore] OverwriteAlways = Difference,
         Empty,
         [XmlIgnore] EmptyFields = Empty,
-        [XmlIgnore] OverwriteAlways = Empty,
+        [XmlIgnore] NeverOverwrite = Empty,
         Combined,
         [XmlIgnore] Selected = Combined,
         [XmlIgnore] OverwriteWithConfiguration = Combined

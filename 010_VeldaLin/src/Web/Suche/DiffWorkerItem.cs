@@ -371,10 +371,10 @@ namespace VeldaLin.Web.Suche
                 keywordRecord.SetNewValueList(_internetBookRecord.Stichworte.Select(p => p.Trim()).ToList());
                 _fields.Add(keywordRecord);
                 // The keyword decision only applies when some catalogue keyword is missing from
-                // the stored list. NeverOverwrite still adopts it. OverwriteWithConfiguration
-                // adopts it only if the keyword bit is set. OverwriteAlways adopts it only when
+                // the stored list. OverwriteAlways adopts it. OverwriteWithConfiguration
+                // adopts it only if the keyword bit is set. NeverOverwrite adopts it only when
                 // the book has no keywords yet.
-                _fields[_fields.Count - 1].SaveChanges = _fields[_fields.Count - 1].FieldHasDifferences && (handler.Options == MergeOptions.NeverOverwrite || (handler.Options == MergeOptions.OverwriteWithConfiguration && new MergeHandlerFieldSettings().GetBit(MergeField.Stichworte)) || (handler.Options == MergeOptions.OverwriteAlways && _fields[_fields.Count - 1].OldValueList.Count == 0));
+                _fields[_fields.Count - 1].SaveChanges = _fields[_fields.Count - 1].FieldHasDifferences && (handler.Options == MergeOptions.OverwriteAlways || (handler.Options == MergeOptions.OverwriteWithConfiguration && new MergeHandlerFieldSettings().GetBit(MergeField.Stichworte)) || (handler.Options == MergeOptions.NeverOverwrite && _fields[_fields.Count - 1].OldValueList.Count == 0));
             }
         }
 
