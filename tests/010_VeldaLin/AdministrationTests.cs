@@ -101,6 +101,70 @@ namespace VeldaLin.Tests.Main
         }
 
         [Fact]
+        public void ClearedLendingRightsLevelIsNotWrittenByTheMassChange()
+        {
+            NewDatabase();
+            int stufeId;
+            var ids = new System.Collections.Generic.List<int>();
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var stufe = new dboAusleihrechteStufe(session) { Name = "Schüler" };
+                session.Save(stufe);
+                stufeId = stufe.ID;
+                foreach (var name in new[] { "Adler", "Clausen" })
+                {
+                    var leiher = new dboLeiher(session) { Name = name, Ort = "Köln" };
+                    session.Save(leiher);
+                    ids.Add(leiher.ID);
+                }
+            }
+
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            using (var dialog = new VeldaLin.Verwaltung.Leiher.frmMehrfachaenderungLeiher(ids))
+            {
+                dialog.Show();
+                // The level is picked as the filter dialog writes it back, then the text is cleared.
+                var rechte = (System.Windows.Forms.Control)dialog.GetType().GetField("txtAusleihrechte", flags).GetValue(dialog);
+                rechte.Text = "Schüler";
+                rechte.Tag = stufeId;
+                rechte.Text = "";
+                ((System.Windows.Forms.Control)dialog.GetType().GetField("txtOrt", flags).GetValue(dialog)).Text = "Aachen";
+                Assert.Equal("Information", SaveMassChange(dialog));
+                dialog.Close();
+            }
+
+            using (var session = new Session(XpoDefault.DataLayer))
+                Assert.Equal(new[] { "Adler Aachen -", "Clausen Aachen -" },
+                    new XPCollection<dboLeiher>(session).Select(l => l.Name + " " + l.Ort + " " + (l.AusleihrechteStufe == null ? "-" : l.AusleihrechteStufe.Name)).OrderBy(t => t));
+        }
+
+        /// <summary>
+        /// Runs the mass change's save and answers its closing message box; returns the box's caption.
+        /// </summary>
+        private static string SaveMassChange(System.Windows.Forms.Form dialog)
+        {
+            dialog.GetType().GetMethod("cmdSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+            string answered = null;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    var box = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                    if (box == null) return;
+                    answered = box.Text;
+                    box.Close();
+                };
+                timer.Start();
+                for (int i = 0; i < 600 && answered == null; i++)
+                {
+                    System.Threading.Thread.Sleep(50);
+                    System.Windows.Forms.Application.DoEvents();
+                }
+            }
+            return answered;
+        }
+
+        [Fact]
         public void UserRightsAllowTheirLevelAndBelowOnly()
         {
             NewDatabase();

@@ -205,8 +205,8 @@ namespace VeldaLin.Verwaltung.Leiher
                             try
                             {
                                 // Tag holds the level's ID, set by SearchOrInsertAusleihrechte or
-                                // the filter dialog. A failure here is only logged and does not
-                                // count toward hadErrors.
+                                // the filter dialog and cleared when the text changes. A failure
+                                // here is only logged and does not count toward hadErrors.
                                 if (txtAusleihrechte.InputValid && txtAusleihrechte.Tag != null)
                                 {
                                     var ausleihrechte = session.GetObjectByKey<dboAusleihrechteStufe>((int)txtAusleihrechte.Tag);
@@ -347,6 +347,15 @@ namespace VeldaLin.Verwaltung.Leiher
             }
 
             return true;
+        }
+
+        /// <summary>
+        /// Any change of the text, typed or not, discards the resolved level, so it is looked up
+        /// again. Code that resolves a level sets Text first, then Tag.
+        /// </summary>
+        private void txtAusleihrechte_TextChanged(object sender, EventArgs e)
+        {
+            txtAusleihrechte.Tag = null;
         }
 
         private bool ShowComboBoxFilterDialog(DevExpress.XtraEditors.TextEdit editorControl, ComboFilterDialogType comboFilterType)
@@ -699,6 +708,7 @@ namespace VeldaLin.Verwaltung.Leiher
             this.txtAusleihrechte.TabIndex = 50;
             this.txtAusleihrechte.ValidationMethod = default(VeldaLin.BaseLib.Controls.TextBox.AutoCheckTextBoxValidationMethod);
             this.txtAusleihrechte.InputValidation += new VeldaLin.BaseLib.Controls.TextBox.AutoCheckTextBox.validateInput(this.ValidateFieldInput);
+            this.txtAusleihrechte.TextChanged += new System.EventHandler(this.txtAusleihrechte_TextChanged);
             // 
             // labelControl13
             // 
