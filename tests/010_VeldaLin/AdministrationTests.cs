@@ -138,6 +138,36 @@ namespace VeldaLin.Tests.Main
                     new XPCollection<dboLeiher>(session).Select(l => l.Name + " " + l.Ort + " " + (l.AusleihrechteStufe == null ? "-" : l.AusleihrechteStufe.Name)).OrderBy(t => t));
         }
 
+        [Fact]
+        public void MassChangeSkipsABorrowerDeletedMeanwhile()
+        {
+            NewDatabase();
+            var ids = new System.Collections.Generic.List<int>();
+            using (var session = new Session(XpoDefault.DataLayer))
+                foreach (var name in new[] { "Adler", "Bauer", "Clausen" })
+                {
+                    var leiher = new dboLeiher(session) { Name = name, Ort = "Köln" };
+                    session.Save(leiher);
+                    ids.Add(leiher.ID);
+                }
+
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            using (var dialog = new VeldaLin.Verwaltung.Leiher.frmMehrfachaenderungLeiher(ids))
+            {
+                dialog.Show();
+                // Another user deletes the first chosen borrower before the change is saved.
+                using (var session = new Session(XpoDefault.DataLayer))
+                    session.Delete(session.GetObjectByKey<dboLeiher>(ids[0]));
+                ((System.Windows.Forms.Control)dialog.GetType().GetField("txtOrt", flags).GetValue(dialog)).Text = "Aachen";
+                Assert.Equal("Information", SaveMassChange(dialog));
+                dialog.Close();
+            }
+
+            using (var session = new Session(XpoDefault.DataLayer))
+                Assert.Equal(new[] { "Bauer Aachen", "Clausen Aachen" },
+                    new XPCollection<dboLeiher>(session).Select(l => l.Name + " " + l.Ort).OrderBy(t => t));
+        }
+
         /// <summary>
         /// Runs the mass change's save and answers its closing message box; returns the box's caption.
         /// </summary>

@@ -124,6 +124,8 @@ namespace VeldaLin.Verwaltung.Leiher
                             bool recordChanged = false;
 
                             dboLeiher leiher = session.GetObjectByKey<dboLeiher>(id);
+                            // Deleted by another user since the list was read: nothing to change.
+                            if (leiher == null) continue;
 
                             if (chkActivateGesperrt.Checked)
                             {
@@ -237,8 +239,8 @@ namespace VeldaLin.Verwaltung.Leiher
                                 }
                             }
 
-                            // Advances once per id whether or not the record was saved, so the bar
-                            // reaches Maximum (= Leiher.Count) at the end.
+                            // Advances once per id found, whether or not the record was saved, so
+                            // the bar reaches Maximum (= Leiher.Count) unless one was deleted.
                             SafeInvokeContext.ExecuteThreadSafe(new MethodInvoker(() =>
                             {
                                 progressBarControl1.EditValue = (int)progressBarControl1.EditValue + 1;
