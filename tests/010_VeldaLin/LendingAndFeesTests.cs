@@ -147,6 +147,36 @@ namespace VeldaLin.Tests.Main
         }
 
         [Fact]
+        public void ALendingRightsLevelClearedInTheBorrowerEditorIsSavedAsNone()
+        {
+            NewDatabase();
+            int leiherId;
+            using (var session = new Session(XpoDefault.DataLayer))
+            {
+                var stufe = new dboAusleihrechteStufe(session) { Name = "Schüler" };
+                stufe.Save();
+                var leiher = new dboLeiher(session) { Name = "Becker", Vorname = "B", AusleihrechteStufe = stufe };
+                leiher.Save();
+                leiherId = leiher.ID;
+            }
+
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            using (var editor = new VeldaLin.Verwaltung.Leiher.frmEditLeiher(leiherId))
+            {
+                editor.Show();
+                Application.DoEvents();
+                var rechte = (Control)typeof(VeldaLin.Verwaltung.Leiher.frmEditLeiher).GetField("txtAusleihrechte", flags).GetValue(editor);
+                Assert.Equal("Schüler", rechte.Text);
+                rechte.Text = "";
+                Assert.True((bool)typeof(VeldaLin.Verwaltung.Leiher.frmEditLeiher).GetMethod("SaveData", flags).Invoke(editor, null));
+                editor.Close();
+            }
+
+            using (var session = new Session(XpoDefault.DataLayer))
+                Assert.Null(session.GetObjectByKey<dboLeiher>(leiherId).AusleihrechteStufe);
+        }
+
+        [Fact]
         public void AContributionBilledButNotPaidIsChargedOnceAndNotDueAgain()
         {
             NewDatabase();

@@ -550,6 +550,15 @@ namespace VeldaLin.Verwaltung.Leiher
 			else return false;
 		}
 
+		/// <summary>
+		/// Any change of the text, typed or not, discards the resolved level, so it is looked up
+		/// again. Code that resolves a level sets Text first, then Tag.
+		/// </summary>
+		private void txtAusleihrechte_TextChanged(object sender, EventArgs e)
+		{
+			txtAusleihrechte.Tag = null;
+		}
+
 		private void txtAusleihrechte_InputValidation(object sender, ValidationEventArgs e)
 		{
 

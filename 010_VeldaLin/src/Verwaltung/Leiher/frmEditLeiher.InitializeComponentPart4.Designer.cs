@@ -199,6 +199,7 @@ namespace VeldaLin.Verwaltung.Leiher
             this.txtAusleihrechte.ValidationMethod = VeldaLin.BaseLib.Controls.TextBox.AutoCheckTextBoxValidationMethod.Textbox_NotEmpty;
             this.txtAusleihrechte.InputValidation += new VeldaLin.BaseLib.Controls.TextBox.AutoCheckTextBox.validateInput(this.txtAusleihrechte_InputValidation);
             this.txtAusleihrechte.TextChanged += new System.EventHandler(this.txtName_TextChanged);
+            this.txtAusleihrechte.TextChanged += new System.EventHandler(this.txtAusleihrechte_TextChanged);
             // 
             // labelControl1
             // 
