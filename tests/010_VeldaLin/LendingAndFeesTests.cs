@@ -147,7 +147,7 @@ namespace VeldaLin.Tests.Main
         }
 
         [Fact]
-        public void ALendingRightsLevelClearedInTheBorrowerEditorIsSavedAsNone()
+        public void ALendingRightsLevelClearedOrRetypedInTheBorrowerEditorIsSavedAsShown()
         {
             NewDatabase();
             int leiherId;
@@ -155,10 +155,13 @@ namespace VeldaLin.Tests.Main
             {
                 var stufe = new dboAusleihrechteStufe(session) { Name = "Schüler" };
                 stufe.Save();
+                new dboAusleihrechteStufe(session) { Name = "Lehrer" }.Save();
                 var leiher = new dboLeiher(session) { Name = "Becker", Vorname = "B", AusleihrechteStufe = stufe };
                 leiher.Save();
                 leiherId = leiher.ID;
+                Manager.CurrentUser = new UserCache(session.FindObject<dboUser>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Name = 'system'")));
             }
+            SecurityRightsManager.ChangedUser(Manager.CurrentUser);
 
             var flags = BindingFlags.NonPublic | BindingFlags.Instance;
             using (var editor = new VeldaLin.Verwaltung.Leiher.frmEditLeiher(leiherId))
@@ -169,11 +172,20 @@ namespace VeldaLin.Tests.Main
                 Assert.Equal("Schüler", rechte.Text);
                 rechte.Text = "";
                 Assert.True((bool)typeof(VeldaLin.Verwaltung.Leiher.frmEditLeiher).GetMethod("SaveData", flags).Invoke(editor, null));
+                using (var session = new Session(XpoDefault.DataLayer))
+                    Assert.Null(session.GetObjectByKey<dboLeiher>(leiherId).AusleihrechteStufe);
+
+                // Another level's name typed in, then the field is left: that level is stored.
+                rechte.Text = "Lehrer";
+                typeof(Control).GetMethod("OnLeave", flags).Invoke(rechte, new object[] { EventArgs.Empty });
+                Assert.True((bool)typeof(VeldaLin.Verwaltung.Leiher.frmEditLeiher).GetMethod("SaveData", flags).Invoke(editor, null));
                 editor.Close();
             }
 
+            SecurityRightsManager.ChangedUser(null);
+            Manager.CurrentUser = null;
             using (var session = new Session(XpoDefault.DataLayer))
-                Assert.Null(session.GetObjectByKey<dboLeiher>(leiherId).AusleihrechteStufe);
+                Assert.Equal("Lehrer", session.GetObjectByKey<dboLeiher>(leiherId).AusleihrechteStufe?.Name);
         }
 
         [Fact]

@@ -10,10 +10,11 @@ namespace VeldaLin.BaseLib.Controls.Forms
         TabKeyPressed = 2,
         TimerTicked = 3,
         Code = 4,
+        ValidatingToolTip = 5,
 
         // The forms name the members in many words: each stands for the member it means.
         EnterKey = EnterKeyPressed, TabKey = TabKeyPressed, Timer = TimerTicked,
-        LOST_FOCUS = TextBoxLeft, UserLeave = TextBoxLeft, Validating = TextBoxLeft, ValidatingToolTip = TextBoxLeft,
+        LOST_FOCUS = TextBoxLeft, UserLeave = TextBoxLeft, Validating = TextBoxLeft,
         ValueChanged = TimerTicked, UserInput = TimerTicked,
         ActiveChange = Code, FormLoad = Code, ProgramClose = Code, OK_BUTTON = Code, SAVE_BUTTON = Code, SaveButtonCreate = Code
     }
