@@ -71,27 +71,7 @@ namespace VeldaLin.Tests.Main
                 var dialog = System.Windows.Forms.Application.OpenForms.OfType<VeldaLin.Verwaltung.Leiher.frmMehrfachaenderungLeiher>().Single();
                 Assert.Equal("Mehrfachänderung an 2 Leihern", dialog.Text);
                 ((System.Windows.Forms.Control)dialog.GetType().GetField("txtOrt", flags).GetValue(dialog)).Text = "Aachen";
-                dialog.GetType().GetMethod("cmdSave_Click", flags).Invoke(dialog, new object[] { null, EventArgs.Empty });
-                // The worker ends with its message box on this (the dialog's) thread: a timer
-                // answers it while the test lets the thread's messages run.
-                string answered = null;
-                using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
-                {
-                    timer.Tick += (sender, e) =>
-                    {
-                        var box = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
-                        if (box == null) return;
-                        answered = box.Text;
-                        box.Close();
-                    };
-                    timer.Start();
-                    for (int i = 0; i < 600 && answered == null; i++)
-                    {
-                        System.Threading.Thread.Sleep(50);
-                        System.Windows.Forms.Application.DoEvents();
-                    }
-                }
-                Assert.Equal("Information", answered);
+                Assert.Equal("Information", SaveMassChange(dialog));
                 dialog.Close();
             }
 
@@ -170,6 +150,8 @@ namespace VeldaLin.Tests.Main
 
         /// <summary>
         /// Runs the mass change's save and answers its closing message box; returns the box's caption.
+        /// The worker ends with its message box on this (the dialog's) thread: a timer answers it
+        /// while the test lets the thread's messages run.
         /// </summary>
         private static string SaveMassChange(System.Windows.Forms.Form dialog)
         {
