@@ -433,8 +433,7 @@ namespace ImportSchildNRW
                             // The school ID is left-padded with zeros up to the chosen length. For
                             // example, ID 42 with length 5 gives "00042". With length 0, or a
                             // length not longer than the digits, the ID is used as it is, so
-                            // nothing is ever cut off. Without barcode import only a new borrower
-                            // gets the school card number; an existing one keeps its barcode.
+                            // nothing is ever cut off.
                             if (importOfBarcodes == BarcodeImportMode.BarcodeOfId)
                             {
                                 int final = element.ImportDaten.ID;
@@ -448,6 +447,8 @@ namespace ImportSchildNRW
                                     Leiher.Benutzerbarcode = finalString.PadLeft((int)barCodeLength, '0');
                                 }
                             }
+                            // Without barcode import only a new borrower gets the school card
+                            // number; an existing one keeps its barcode.
                             else if (importOfBarcodes == BarcodeImportMode.BarcodeOfSchild || element.TargetLeiherDaten == null)
                             {
                                 Leiher.Benutzerbarcode = element.ImportDaten.Ausweis;

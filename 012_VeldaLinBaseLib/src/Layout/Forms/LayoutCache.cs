@@ -799,9 +799,7 @@ namespace VeldaLin.BaseLib.Layout.Forms
                 {
                     // Columns are matched by index. They are placed in ascending display order,
                     // so that moving one column does not shift a column already placed.
-                    foreach (ListViewColumnSettings column in tempSetting.ListViewColumns
-                        .Where(set => set.ColumnIndex < listView.Columns.Count && set.ColumnDisplayIndex < listView.Columns.Count)
-                        .OrderBy(set => set.ColumnDisplayIndex))
+                    foreach (ListViewColumnSettings column in tempSetting.ListViewColumns.OrderBy(set => set.ColumnDisplayIndex))
                     {
                         if (p.RestoreColumnsWidth)
                         {
