@@ -131,7 +131,9 @@ namespace VeldaLin.Tests.Main
                 WaitFor(() => Field<MemoEdit>(Field<EditControlGrunddaten>(dialog, "Grunddaten"), "txtTitel").Text == "Der kleine Leuchtturm");
                 Field<SimpleButton>(dialog, "btnKomplettierung").PerformClick();
                 var merge = Application.OpenForms.OfType<VeldaLin.Web.Suche.frmDiffMerge>().Single();
-                WaitFor(() => Field<Control>(merge, "mainGrid").Controls.OfType<DataGridView>().Single().RowCount > 0 && !merge.IsWorkInProgress);
+                // The button comes back after IsWorkInProgress is cleared (StopWorkingProgress
+                // enables it through the window's message queue); a click before does nothing.
+                WaitFor(() => Field<Control>(merge, "mainGrid").Controls.OfType<DataGridView>().Single().RowCount > 0 && !merge.IsWorkInProgress && Field<SimpleButton>(merge, "cmdSaveNext").Enabled);
                 Field<SimpleButton>(merge, "cmdSaveNext").PerformClick();
                 using (var session = new Session(XpoDefault.DataLayer))
                     WaitFor(() => { session.DropIdentityMap(); return session.GetObjectByKey<dboBook>(id).Erscheinungsjahr == "2019" && !merge.IsWorkInProgress; });
